@@ -1,0 +1,1 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeFile="Auth.aspx.cs" Inherits="Auth" %>

@@ -1,0 +1,3 @@
+public partial class WebMail_ContactList : PageBase
+{
+}

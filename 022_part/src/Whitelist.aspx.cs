@@ -1,0 +1,703 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+using System.Web.Caching;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Xml.Linq;
+using Resources;
+using Telerik.Web.UI;
+using TaldaTec.TorlaNor.Config;
+
+public partial class WebAdmin_User_Setting_Whitelist : CommonPage
+{
+    private bool isGrouping;
+
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        if (!IsPostBack)
+        {
+            string domain = Request.QueryString["domain"];
+            string accName = Request.QueryString["accName"];
+            ViewState["domain"] = domain;
+            ViewState["accountName"] = accName;
+            if (!WebAdmin_Utility.IsValidUser(Page.User.Identity.Name, domain))
+            {
+                Response.Redirect("~/Logout.aspx", true);
+            }
+            //Translate grid columns
+            TransalationTool.Transalate_Grid(this.RadGrid1, this.GetCurrentCulture());
+
+            SetData();
+        }
+    }
+
+    private void SetData()
+    {
+        //Clear the whitelist string list from session
+        Session["UserWhitelist"] = null;
+        if (ViewState["domain"] == null || ViewState["accountName"] == null)
+        {
+            this.RadGrid1.DataSource  = new List<WebAdmin_StringWrapper>();
+            return;
+        }
+        TorlaNorUser user = WebAdmin_Users.GetUser(ViewState["domain"].ToString(), ViewState["accountName"].ToString());
+        if (user == null)
+        {
+            this.RadGrid1.DataSource = new List<WebAdmin_StringWrapper>();
+            return;
+        }
+        TorlaNorSettingFieldStringList sfield = user.Settings.GetSettingField<List<string>, TorlaNorSettingFieldStringList>("Whitelist User");
+        this.sinfo1.SetSetting<List<string>>(sfield);
+        this.sinfo1.EnableInheriting = false;
+        this.sinfo1.EnableLock = WebAdmin_Utility.CanAccessLock(sfield, Page.User.Identity.Name);
+
+        this.RadGrid1.Enabled = !sfield.Locked;
+        this.chklocked.Value = (sfield.Locked ? "locked" : null);
+        List<string> tlist = new List<string>(sfield.EffectiveValue);
+        //Save string list into session
+        Session["UserWhitelist"] = tlist;
+        this.RadGrid1.Rebind();
+    }
+
+
+    #region Grid Control
+    //Handles the RadGrid1 NeedDataSource event
+    protected void RadGrid1_NeedDataSource(object source, GridNeedDataSourceEventArgs e)
+    {
+        if (Session["UserWhitelist"] == null)
+        {
+            this.RadGrid1.DataSource = new List<WebAdmin_StringWrapper>();
+            return;
+        }
+        List<string> tlist = Session["UserWhitelist"] as List<string>;
+
+        int count = tlist.Count;
+        int index = RadGrid1.CurrentPageIndex;
+        int pageSize = RadGrid1.PageSize;
+        int leftCount = count - index * pageSize;
+        int pageCount = leftCount / pageSize;
+        int currentPageCount = pageCount > 0 ? pageSize : leftCount;
+        if (ShouldApplySortFilterOrGroup())
+        {
+            List<WebAdmin_StringWrapper> binddList = new List<WebAdmin_StringWrapper>(count);
+            for (int i = 0; i < tlist.Count; i++)
+            {
+                binddList.Add(new WebAdmin_StringWrapper(tlist[i]));
+            }
+            RadGrid1.VirtualItemCount = count;
+            RadGrid1.AllowCustomPaging = false;
+            RadGrid1.DataSource = binddList;
+        }
+        else
+        {
+            List<WebAdmin_StringWrapper> binddList = new List<WebAdmin_StringWrapper>(currentPageCount);
+            for (int i = 0, j = index * pageSize; i < currentPageCount; i++, j++)
+            {
+                binddList.Add(new WebAdmin_StringWrapper(tlist[j]));
+            }
+            RadGrid1.VirtualItemCount = count;
+            RadGrid1.AllowCustomPaging = true;
+            RadGrid1.DataSource = binddList;
+        }
+    }
+
+    //Handles the RadGrid1 DataBound event
+    protected void RadGrid1_DataBound(object sender, EventArgs e)
+    {
+        if (RadGrid1.Items.Count < 1)
+        {
+            if (RadGrid1.SelectedIndexes.Count > 0)
+            {
+                RadGrid1.SelectedIndexes.Clear();
+            }
+        }
+        else
+        {
+            if (RadGrid1.SelectedIndexes.Count < 1)
+            {
+                RadGrid1.SelectedIndexes.Add(0);
+            }
+        }
+    }
+
+    //Handles the RadGrid1 GroupsChanging event
+    protected void RadGrid1_GroupsChanging(object source, GridGroupsChangingEventArgs e)
+    {
+        isGrouping = true;
+        if (e.Action == GridGroupsChangingAction.Ungroup
+            && RadGrid1.CurrentPageIndex > 0)
+        {
+            isGrouping = false;
+        }
+    }
+
+    public bool ShouldApplySortFilterOrGroup()
+    {
+        return RadGrid1.MasterTableView.FilterExpression != ""
+                || RadGrid1.MasterTableView.GroupByExpressions.Count > 0
+                || isGrouping
+                || RadGrid1.MasterTableView.SortExpressions.Count > 0;
+    }
+    #endregion
+
+    #region AJAX AREA
+    protected void RadAjaxManager1_AjaxRequest(Object sender, AjaxRequestEventArgs e)
+    {
+        if (String.IsNullOrEmpty(e.Argument)) { return; }
+
+        if (e.Argument == "Delete")
+        {
+            DeleteData();
+            return;
+        }
+
+        if (e.Argument == "RebindAndNavigate")
+        {
+            if (RadGrid1.Items.Count == RadGrid1.PageSize)
+            {
+                RadGrid1.MasterTableView.CurrentPageIndex = RadGrid1.MasterTableView.CurrentPageIndex + 1;
+            }
+            RadGrid1.Rebind();
+            return;
+        }
+
+        if (e.Argument == "DisableGrid")
+        {
+            RadGrid1.Enabled = false;
+            this.chklocked.Value = "locked";
+            this.sinfo1.EnableInheriting = false;
+            this.sinfo1.EnableVisible = false;
+            this.sinfo1.EnableApply = false;
+            this.sinfo1.EnableSetToDefault = false;
+
+            return;
+        }
+
+        if (e.Argument == "EnableGrid")
+        {
+            RadGrid1.Enabled = true;
+            this.chklocked.Value = "";
+            this.sinfo1.EnableInheriting = false;
+            this.sinfo1.EnableVisible = true;
+            this.sinfo1.EnableApply = true;
+            this.sinfo1.EnableSetToDefault = true;
+
+            return;
+        }
+
+        if (e.Argument == "Rebind")
+        {
+            RadGrid1.Rebind();
+            return;
+        }
+
+        if (e.Argument == "RebindGrid")
+        {
+            RefreshData();
+
+            RadGrid1.Rebind();
+            return;
+        }
+
+        TorlaNorDomainXML dm = GetDomain(ViewState["domain"]);
+        if (dm == null) { return; }
+
+        if (e.Argument.Contains(","))
+        {
+            SaveSelectedWhitelistAjax(dm, e.Argument);
+        }
+        else if (e.Argument != "SaveAll" && !e.Argument.Contains("SaveCurrent"))
+        {
+            if (!this.currStatus.Checked)
+            {
+                SaveWhitelist(dm);
+            }
+            SaveWhitelistAjax(dm, e.Argument);
+        }
+        if (e.Argument == "SaveAll")
+        {
+            SaveWhitelist(dm);
+            SaveAllWhitelistAjax(dm);
+        }
+        if (e.Argument == "SaveCurrent1")
+        {
+            SaveWhitelist(dm);
+            if (this.currStatus.Checked)
+            {
+                this.currStatus.Checked = false;
+                this.RadAjaxManager1.ResponseScripts.Add("ShowError(\"" + Translation.SucMsgSvrUpdated + "\");");
+            }
+            else
+            {
+                this.RadAjaxManager1.ResponseScripts.Add("ShowError(\"" + Translation.ErrMsgCrtUserUpdateFailed + "<br/>" + Translation.ErrMsgError + " " + WebAdmin_Utility.FormatMessage(this.currErr.Text) + "\");");
+            }
+        }
+        if (e.Argument == "SaveCurrent2")
+        {
+            SaveWhitelist(dm);
+            return;
+        }
+
+        SetData();
+    }
+    private void DeleteData()
+    {
+        if (Session["UserWhitelist"] == null) { return; }
+        //Iterate the selected row's indexes
+        int deletingCount = 0;
+        List<string> tlist = Session["UserWhitelist"] as List<string>;
+        for (int i = 0; i < RadGrid1.SelectedItems.Count; i++)
+        {
+            GridItem gridRow = RadGrid1.SelectedItems[i];
+
+            bool result = tlist.Remove(((Hashtable)gridRow.OwnerTableView.DataKeyValues[gridRow.ItemIndex])["StringValue"].ToString());
+            if (result)
+            {
+                deletingCount++;
+            }
+        }
+        if (deletingCount > 0)
+        {
+            //When the all rows in the current page are deleted, then refresh the data to get the grid the rows and set change the current page index
+            if (deletingCount == RadGrid1.Items.Count)
+            {
+                if (RadGrid1.MasterTableView.CurrentPageIndex != 0)
+                {
+                    RadGrid1.MasterTableView.CurrentPageIndex = RadGrid1.MasterTableView.CurrentPageIndex - 1;
+                }
+                else
+                {
+                    RadGrid1.MasterTableView.CurrentPageIndex = 0;
+                }
+            }
+            Session["UserWhitelist"] = tlist;
+            RadGrid1.Rebind();
+        }
+    }
+    private void RefreshData()
+    {
+        if (ViewState["domain"] == null || ViewState["accountName"] == null)
+        {
+            return;
+        }
+        TorlaNorUser user = WebAdmin_Users.GetUser(ViewState["domain"].ToString(), ViewState["accountName"].ToString());
+        if (user == null)
+        {
+            return;
+        }
+        TorlaNorSettingFieldStringList sfield = user.Settings.GetSettingField<List<string>, TorlaNorSettingFieldStringList>("Whitelist User");
+        if (Session["UserWhitelist"] != null)
+        {
+            List<string> wlist = Session["UserWhitelist"] as List<string>;
+            wlist.Clear();
+        }
+
+        //Save string list into session
+        List<string> tlist = new List<string>(sfield.EffectiveValue);
+        Session["UserWhitelist"] = tlist;
+
+        return;
+    }
+    private void SaveWhitelist(TorlaNorDomainXML obj)
+    {
+        if (ViewState["accountName"] == null)
+        {
+            this.currStatus.Checked = false;
+            this.currErr.Text = Translation.ExceptionUserNotFound;
+            return;
+        }
+        if (obj == null)
+        {
+            this.currStatus.Checked = false;
+            this.currErr.Text = Translation.ExceptionDomainNotFound;
+            return;
+        }
+        TorlaNorUser user = obj.GetUser(ViewState["accountName"].ToString());
+        if (user == null)
+        {
+            this.currStatus.Checked = false;
+            this.currErr.Text = Translation.ExceptionUserNotFound;
+            return;
+        }
+
+        TorlaNorSettingFieldStringList sfield = user.Settings.GetSettingField<List<string>, TorlaNorSettingFieldStringList>("Whitelist User");
+        List<string> tmp = new List<string>(sfield.EffectiveValue.Count);
+        var locked = sfield.Locked;
+        var visible = sfield.Visible;
+        var lockedby = sfield.LockedBy;
+        try
+        {
+            tmp.AddRange(sfield.EffectiveValue);
+            ChangeSetting(sfield, this.sinfo1);
+
+            bool result = user.Settings.SaveWhitelist();
+            if (result)
+            {
+                this.currStatus.Checked = true;
+                this.currErr.Text = null;
+                return;
+            }
+            else
+            {
+                throw new Exception(Translation.ExceptionFileOperation);
+            }
+        }
+        catch (Exception exception)
+        {
+            RestoreSetting(sfield, locked, visible, lockedby, tmp);
+            this.currStatus.Checked = false;
+            this.currErr.Text = exception.Message;
+        }
+        finally
+        {
+            tmp.Clear();
+        }
+    }
+    private bool SaveWhitelist(TorlaNorDomainXML obj, string accname)
+    {
+        if (obj == null || String.IsNullOrEmpty(accname))
+        {
+            return false;
+        }
+
+        TorlaNorUser user = obj.GetUser(accname);
+        if (user == null)
+        {
+            return false;
+        }
+
+        #region Temp Data
+        TorlaNorSettingFieldStringList sfield = user.Settings.GetSettingField<List<string>, TorlaNorSettingFieldStringList>("Whitelist User");
+        List<string> tmp = new List<string>(sfield.EffectiveValue.Count);
+        var locked = sfield.Locked;
+        var visible = sfield.Visible;
+        var lockedby = sfield.LockedBy;
+        #endregion
+        if (this.sinfo1.ApplyChecked)
+        {
+            try
+            {
+                tmp.AddRange(sfield.EffectiveValue);
+                if (this.sinfo1.ApplyChecked)
+                {
+                    ChangeSetting(sfield, this.sinfo1);
+                }
+                bool result = user.Settings.SaveWhitelist();
+                if (result)
+                {
+                    return true;
+                }
+                else
+                {
+                    throw new Exception();
+                }
+            }
+            catch (Exception)
+            {
+                RestoreSetting(sfield, locked, visible, lockedby, tmp);
+            }
+            finally
+            {
+                tmp.Clear();
+            }
+            return false;
+        }
+        return true;
+    }
+    private bool SaveWhitelist(TorlaNorUser user)
+    {
+        if (user == null)
+        {
+            return false;
+        }
+
+        #region Temp Data
+        TorlaNorSettingFieldStringList sfield = user.Settings.GetSettingField<List<string>, TorlaNorSettingFieldStringList>("Whitelist User");
+        List<string> tmp = new List<string>(sfield.EffectiveValue.Count);
+        var locked = sfield.Locked;
+        var visible = sfield.Visible;
+        var lockedby = sfield.LockedBy;
+        #endregion
+        if (this.sinfo1.ApplyChecked)
+        {
+            try
+            {
+                tmp.AddRange(sfield.EffectiveValue);
+                if (this.sinfo1.ApplyChecked)
+                {
+                    ChangeSetting(sfield, this.sinfo1);
+                }
+                bool result = user.Settings.SaveWhitelist();
+                if (result)
+                {
+                    return true;
+                }
+                else
+                {
+                    throw new Exception();
+                }
+            }
+            catch (Exception)
+            {
+                RestoreSetting(sfield, locked, visible, lockedby, tmp);
+            }
+            finally
+            {
+                tmp.Clear();
+            }
+            return false;
+        }
+        return true;
+    }
+    private bool SaveAllWhitelist(out int count, out int allcount, List<string> fs, TorlaNorDomainXML obj)
+    {
+        count = 0;
+        allcount = 0;
+        if (obj == null || fs == null)
+        {
+            return false;
+        }
+        fs.Clear();
+        List<TorlaNorUser> users = obj.GetUser(TorlaNorDomainXML.GetUserBy.AccountName, TorlaNorDomainXML.MatchingCondition.Any, "");
+        int i = users.Count;
+        for (int j = 0; j < users.Count; j++)
+        {
+            if (ViewState["accountName"] != null && users[j].AccountName.Equals(ViewState["accountName"].ToString(), StringComparison.OrdinalIgnoreCase))
+            {
+                --i;
+                continue;
+            }
+            bool result = SaveWhitelist(users[j]);
+            if (result)
+            {
+                count = count + 1;
+            }
+            else
+            {
+                fs.Add(users[j].AccountName);
+            }
+        }
+        allcount = i;
+        if (count == i)
+        {
+            return true;
+        }
+        return false;
+    }
+
+    #region Ajax Request
+    private void SaveWhitelistAjax(TorlaNorDomainXML obj, string accname)
+    {
+        bool result = SaveWhitelist(obj, accname);
+        if (result)
+        {
+            if (this.currStatus.Checked)
+            {
+                this.RadAjaxManager1.ResponseScripts.Add("ShowMsgInLookup(\"" + Translation.SucMsgSvrUpdated + "\");");
+            }
+            else
+            {
+                this.RadAjaxManager1.ResponseScripts.Add("ShowMsgInLookup(\"" + Translation.ErrMsgCrtUserUpdateFailed + "<br/>" + Translation.ErrMsgError + " " + this.currErr.Text + "<br/>" + Translation.SucMsgSelectedUserUpdate + "\");");
+            }
+        }
+        else
+        {
+            if (this.currStatus.Checked)
+            {
+                this.RadAjaxManager1.ResponseScripts.Add("ShowMsgInLookup(\"" + Translation.SucMsgCrtUserUpdate + "<br/>" + Translation.ErrMsgSelectedUserUpdateFailed + "\");");
+            }
+            else
+            {
+                this.RadAjaxManager1.ResponseScripts.Add("ShowMsgInLookup(\"" + Translation.ErrMsgUpdatedFailed + "\");");
+            }
+        }
+    }
+    private void SaveSelectedWhitelistAjax(TorlaNorDomainXML obj, string arg)
+    {
+        int sucCount = 0;
+        string[] names = arg.Split(",".ToCharArray());
+        List<string> fs = new List<string>();
+        for (int i = 0; i < names.Length; i++)
+        {
+            bool result = SaveWhitelist(obj, names[i]);
+            if (result)
+            {
+                sucCount++;
+            }
+            else
+            {
+                fs.Add(names[i]);
+            }
+        }
+        if (sucCount == names.Length)
+        {
+            if (this.currStatus.Checked)
+            {
+                this.RadAjaxManager1.ResponseScripts.Add("ShowMsgInLookup(\"" + Translation.SucMsgSvrUpdated + "\");");
+            }
+            else
+            {
+                this.RadAjaxManager1.ResponseScripts.Add("ShowMsgInLookup(\"" + Translation.ErrMsgCrtUserUpdateFailed + "<br/>" + Translation.ErrMsgError + " " + this.currErr.Text + "<br/>" + Translation.SucMsgAllUserUpdate + "\");");
+            }
+        }
+        else
+        {
+            if (this.currStatus.Checked)
+            {
+                this.RadAjaxManager1.ResponseScripts.Add("ShowMsgInLookup(\"" + Translation.SucMsgCrtUserUpdate + "<br/>" + WebAdmin_Utility.BuildFailList(fs, "user(s)") + "\");");
+            }
+            else
+            {
+                this.RadAjaxManager1.ResponseScripts.Add("ShowMsgInLookup(\"" + Translation.ErrMsgCrtUserUpdateFailed + "<br/>" + Translation.ErrMsgError + " " + this.currErr.Text + "<br/>" + WebAdmin_Utility.BuildFailList(fs, "user(s)") + "\");");
+            }
+        }
+    }
+    private void SaveAllWhitelistAjax(TorlaNorDomainXML obj)
+    {
+        int count;
+        int allcount;
+        List<string> fs = new List<string>();
+        bool result = SaveAllWhitelist(out count, out allcount, fs, obj);
+        if (result)
+        {
+            if (this.currStatus.Checked)
+            {
+                this.currStatus.Checked = false;
+                this.RadAjaxManager1.ResponseScripts.Add("ShowError(\"" + Translation.SucMsgSvrUpdated + "\");");
+            }
+            else
+            {
+                this.RadAjaxManager1.ResponseScripts.Add("ShowError(\"" + Translation.ErrMsgCrtUserUpdateFailed + "<br/>" + Translation.ErrMsgError + " " + WebAdmin_Utility.FormatMessage(this.currErr.Text) + "<br/>" + Translation.SucMsgUserUpdateAllUser + "\");");
+            }
+        }
+        else
+        {
+            if (this.currStatus.Checked)
+            {
+                this.currStatus.Checked = false;
+                this.RadAjaxManager1.ResponseScripts.Add("ShowError(\"" + Translation.SucMsgCrtUserUpdate + "<br/>" + WebAdmin_Utility.BuildFailList(fs, "user(s)") + "\");");
+            }
+            else
+            {
+                this.RadAjaxManager1.ResponseScripts.Add("ShowError(\"" + Translation.ErrMsgCrtUserUpdateFailed + "<br/>" + Translation.ErrMsgError + " " + WebAdmin_Utility.FormatMessage(this.currErr.Text) + "<br/>" + WebAdmin_Utility.BuildFailList(fs, "user(s)") + "\");");
+            }
+        }
+    }
+
+    #endregion
+    #endregion
+
+    #region Helper Methods
+
+    private TorlaNorDomainXML GetDomain(object vstate)
+    {
+        if (vstate == null)
+        {
+            this.RadAjaxManager1.ResponseScripts.Add("ShowError('" + Translation.ExceptionDomainNotFound + "');");
+            return null;
+        }
+        TorlaNorDomainXML domain = WebAdmin_DomainXML.GetDomain(vstate.ToString());
+        if (domain == null)
+        {
+            this.RadAjaxManager1.ResponseScripts.Add("ShowError('" + Translation.ExceptionDomainNotFound + "');");
+            return null;
+        }
+        return domain;
+    }
+    private void ChangeSetting(TorlaNorSettingFieldStringList s, WebAdmin_Control_SettingInfo sinfo)
+    {
+        try
+        {
+            //change unlocking
+            if (!s.Locked)
+            {
+                if (sinfo.DefaultChecked)
+                {
+                    s.SetDefaultProperties();
+                    s.SetDefault(new List<string>());
+                }
+                else
+                {
+                    s.Visible = sinfo.visible;
+                    if (sinfo.OverridingOrInheriting && Session["UserWhitelist"] != null)
+                    {
+                        List<string> tlist = Session["UserWhitelist"] as List<string>;
+                        s.SettingValue = tlist;
+                    }
+                }
+            }
+
+            //Change locking
+            sinfo.DoLocking<List<string>>(s);
+
+            //change locking
+            if (!(s.Locked))
+            {
+                if (sinfo.DefaultChecked)
+                {
+                    s.SetDefaultProperties();
+                    s.SetDefault(new List<string>());
+                }
+                else
+                {
+                    s.Visible = sinfo.visible;
+                    if (sinfo.OverridingOrInheriting && Session["UserWhitelist"] != null)
+                    {
+                        List<string> tlist = Session["UserWhitelist"] as List<string>;
+                        s.SettingValue = tlist;
+                    }
+                }
+            }
+        }
+        catch(Exception exc)
+        {
+            throw exc;
+        }
+    }
+    private void RestoreSetting(TorlaNorSettingFieldStringList s, bool locked, bool visible, string lockedby, List<string> tmp)
+    {
+        try
+        {
+            string uname = Page.User.Identity.Name;
+            //Restore Unlock
+            if (locked)
+            {
+                if (!(s.Locked))
+                {
+                    s.Visible = visible;
+                    s.SettingValue = tmp;
+                    WebAdmin_Utility.Lock(s, lockedby);
+                }
+            }
+            //Restore Lock
+            if (!(locked))
+            {
+                if (s.Locked)
+                {
+                    WebAdmin_Utility.Unlock(s, uname);
+                    if (!(s.Locked))
+                    {
+                        s.Visible = visible;
+                        s.SettingValue = tmp;
+                    }
+                }
+            }
+            //Restore Normal
+            if ((!locked) && (!s.Locked))
+            {
+                s.Visible = visible;
+                s.SettingValue = tmp;
+            }
+        }
+        catch
+        {
+
+        }
+    }
+    #endregion
+}

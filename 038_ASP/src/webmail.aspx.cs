@@ -1,0 +1,3 @@
+public partial class WebAdmin_Setting_Webmail : BasePage
+{
+}

@@ -1,0 +1,9 @@
+namespace AllaTia;
+
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Action is by reference so the handler's choice goes back to the component.
+/// </summary>
+[ComVisible(false)]
+public delegate void _IwodSmtpServerComEvents_ConnectingEventHandler([MarshalAs(UnmanagedType.Interface)] SmtpUser User, ref SmtpActions Action);
