@@ -56,7 +56,7 @@ namespace TaldaTec.TorlaNor.Logging
                         if (m_instance == null)
                         {
                             // The log folder sits next to the executing assembly, under "Logs".
-                            m_instance = new TorlaNorLogManager(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Logs");
+                            m_instance = new TorlaNorLogManager(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Logs"));
                         }
                     }
                 }
@@ -270,7 +270,7 @@ namespace TaldaTec.TorlaNor.Logging
                         // unique per domain and log type for the current day.
                         int nextID = GetNextTicketID(logType, domain);
                         ticketID = nextID.ToString();
-                        key = string.Format("{0},{1},{2}", domain, logType, ticketID);
+                        key = string.Format("{0},{1},{2}", domain, logType, ticketID).ToLower();
                     }
 
 
@@ -356,7 +356,7 @@ namespace TaldaTec.TorlaNor.Logging
                     {
                         //Close the child log and the corresponding stream writer reference
                         //header written.. close the child log file connection.
-                        _CloseChildLogStreamWriter(string.Format("{0}\\{1}", ticket.LogFileDirectory, ticket.LogFileName));
+                        _CloseChildLogStreamWriter(Path.Combine(ticket.LogFileDirectory, ticket.LogFileName));
                         // Removal happens after the child writer is released, and both happen
                         // under the same lock as CreateTicket.
                         m_openTickets.Remove(key);
@@ -408,7 +408,7 @@ namespace TaldaTec.TorlaNor.Logging
                 {
                     cLogFileDirectory = logFileDirectory;
                 }
-                sw = _OpenChildLogStreamWriter(string.Format("{0}\\{1}", cLogFileDirectory, cLogFileName));
+                sw = _OpenChildLogStreamWriter(Path.Combine(cLogFileDirectory, cLogFileName));
 
             }
             catch (Exception)
@@ -556,7 +556,7 @@ namespace TaldaTec.TorlaNor.Logging
 
         private void LoadSavedTicketID()
         {
-            string idPath = string.Format("{0}\\{1}", LogPath, TICKET_ID_LOG_MANAGER_LOG_FILE);
+            string idPath = Path.Combine(LogPath, TICKET_ID_LOG_MANAGER_LOG_FILE);
 
             //the file doesn't exist at all return
             if (!File.Exists(idPath))
@@ -652,7 +652,7 @@ namespace TaldaTec.TorlaNor.Logging
         /// </summary>
         private void SaveTicketID()
         {            
-            string idPath = string.Format("{0}\\{1}", LogPath, TICKET_ID_LOG_MANAGER_LOG_FILE);
+            string idPath = Path.Combine(LogPath, TICKET_ID_LOG_MANAGER_LOG_FILE);
             
             //write the ids in this way @
             //<date of writing>;<log type>;<id>
@@ -805,7 +805,7 @@ namespace TaldaTec.TorlaNor.Logging
         private string GenerateMasterLogFilePath(TorlaNorLogType logType, string domain, DateTime date)
         {
             string path;
-            path = string.Format("{0}\\{1}\\{2}-{3}.log", Instance.LogPath, domain, logType, date.ToString("yyyy-MM-dd"));
+            path = Path.Combine(Instance.LogPath, domain, string.Format("{0}-{1}.log", logType, date.ToString("yyyy-MM-dd")));
 
 
             return path;
@@ -836,9 +836,9 @@ namespace TaldaTec.TorlaNor.Logging
                 logFileName = string.Format("{0}.log", ticketID);
             }
 
-            string logFileDirectory = string.Format("{0}\\{1}\\{2}\\{3}", Instance.LogPath, domain, log_type, date_);
+            string logFileDirectory = Path.Combine(Instance.LogPath, domain, log_type, date_);
 
-            return string.Format("{0}\\{1}", logFileDirectory, logFileName);
+            return Path.Combine(logFileDirectory, logFileName);
            
         }
 
@@ -1258,16 +1258,16 @@ namespace TaldaTec.TorlaNor.Logging
                 return null;
             }
             //on windows, keys into the dictionary are case insenstive
-            pathToChildLog = pathToChildLog.ToLower();
-            if (m_childLogStreamWriteDict.ContainsKey(pathToChildLog))
+            string key = pathToChildLog.ToLower();
+            if (m_childLogStreamWriteDict.ContainsKey(key))
             {
                 //there is already a stream we shall simply reuse the stream and increase the ref count
-                StreamWriterReferenceCountPair refObj = m_childLogStreamWriteDict[pathToChildLog];
+                StreamWriterReferenceCountPair refObj = m_childLogStreamWriteDict[key];
                 // The pair is a struct, so this changes only a copy. The next line writes it back;
                 // without that write the count in the dictionary would never change.
                 refObj.referenceCount += 1;
-                m_childLogStreamWriteDict[pathToChildLog] = refObj;
-                return m_childLogStreamWriteDict[pathToChildLog].sw;
+                m_childLogStreamWriteDict[key] = refObj;
+                return m_childLogStreamWriteDict[key].sw;
             }
             else
             {
@@ -1284,7 +1284,7 @@ namespace TaldaTec.TorlaNor.Logging
                     StreamWriterReferenceCountPair swrefpair = new StreamWriterReferenceCountPair();
                     swrefpair.sw = sw;
                     swrefpair.referenceCount = 1;
-                    m_childLogStreamWriteDict.Add(pathToChildLog, swrefpair);
+                    m_childLogStreamWriteDict.Add(key, swrefpair);
                     return sw;
                 }
                 catch (Exception e)

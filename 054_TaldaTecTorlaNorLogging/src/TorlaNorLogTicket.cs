@@ -123,7 +123,7 @@ namespace TaldaTec.TorlaNor.Logging
             // ticket still open after midnight keeps writing to the earlier day's folder. For
             // example, LogPath C:\Logs, domain example.com and a log type named X give
             // C:\Logs\example.com\X\ followed by the yyyy-MM-dd date.
-            return String.Format("{0}\\{1}\\{2}\\{3}", TorlaNorLogManager.Instance.LogPath, domain,logType.ToString(), DateTime.Now.ToString("yyyy-MM-dd"));
+            return Path.Combine(TorlaNorLogManager.Instance.LogPath, domain, logType.ToString(), DateTime.Now.ToString("yyyy-MM-dd"));
         }
 
         /// <summary>

@@ -1,0 +1,22 @@
+using System;
+using System.IO;
+
+namespace TaldaTec.TorlaNor.Logging
+{
+    [Serializable]
+    public class TorlaNorLogTicketAntivirusUpdate : TorlaNorLogTicket
+    {
+        public TorlaNorLogTicketAntivirusUpdate(TorlaNorLogManager logManager, ITorlaNorLogActivityTracker tracker, string ticketID, string domain, string logFileName, string logDirectory, StreamWriter sw)
+            : base(logManager, tracker, ticketID, domain, TorlaNorLogType.AntivirusUpdate, logFileName, logDirectory, sw)
+        {
+        }
+
+        public override string SummaryLine
+        {
+            get
+            {
+                return "";
+            }
+        }
+    }
+}

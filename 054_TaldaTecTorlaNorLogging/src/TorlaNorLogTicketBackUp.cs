@@ -1,0 +1,22 @@
+using System;
+using System.IO;
+
+namespace TaldaTec.TorlaNor.Logging
+{
+    [Serializable]
+    public class TorlaNorLogTicketBackUp : TorlaNorLogTicket
+    {
+        public TorlaNorLogTicketBackUp(TorlaNorLogManager logManager, ITorlaNorLogActivityTracker tracker, string ticketID, string domain, string logFileName, string logDirectory, StreamWriter sw)
+            : base(logManager, tracker, ticketID, domain, TorlaNorLogType.BackUp, logFileName, logDirectory, sw)
+        {
+        }
+
+        public override string SummaryLine
+        {
+            get
+            {
+                return "";
+            }
+        }
+    }
+}
