@@ -27,6 +27,10 @@ namespace TaldaTec.TorlaNor.Licensing
         /// </summary>
         private TorlaNorLicenseManager()
         {
+            // The licence server's base address (ending with a slash) comes from the host's
+            // appSettings key "LicenseServerURL" when it is set.
+            m_baseURL = System.Configuration.ConfigurationSettings.AppSettings["LicenseServerURL"] ?? m_baseURL;
+
             //Register the certificate validation callback.
             RemoteCertificateValidationCallback oldCallback = ServicePointManager.ServerCertificateValidationCallback;
 

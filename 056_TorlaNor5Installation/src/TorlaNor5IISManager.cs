@@ -1139,7 +1139,7 @@ namespace TorlaNor5Installation
             {
                 //Ports to be Secured
                 string windir = Environment.ExpandEnvironmentVariables("%WinDir%");
-                string filename = string.Format("{0}\\MN5Installer.ini", windir);
+                string filename = Path.Combine(windir, "MN5Installer.ini");
                 
                 {
                     foreach (Microsoft.Web.Administration.Site site in win7.Sites)

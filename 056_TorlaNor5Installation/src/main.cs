@@ -68,6 +68,8 @@ namespace TorlaNor5Installation
             get
             {
                 string ret = string.Empty;
+                // WMI exists only on Windows; elsewhere the edition is unknown.
+                if (Environment.OSVersion.Platform != PlatformID.Win32NT) { return UNKNOWN; }
                 ManagementObjectSearcher mos = new ManagementObjectSearcher("SELECT Caption FROM Win32_OperatingSystem");
                 foreach (ManagementObject managementObject in mos.Get())
                 {
@@ -261,6 +263,8 @@ namespace TorlaNor5Installation
         public static List<string> GetAccounts()
         {
             List<string> ret = new List<string>();
+            // WMI exists only on Windows; elsewhere no account is listed and the bare names are used.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT) { return ret; }
             // Restricting Domain to the machine name limits the result to local accounts and
             // groups.
             string st = string.Format("Domain='{0}'", Environment.MachineName);
@@ -688,6 +692,8 @@ namespace TorlaNor5Installation
         public static string GetServicePath(string ServiceName)
         {
             string ret = "";
+            // WMI exists only on Windows; elsewhere the service's registry key tells its path.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT) { return GetServicePathOld(ServiceName); }
             ManagementClass managementClass = new ManagementClass("Win32_Service");
             foreach (ManagementObject mo in managementClass.GetInstances())
             {
@@ -710,6 +716,16 @@ namespace TorlaNor5Installation
 
             string path;
             ManagementObject wmiService;
+
+            // WMI exists only on Windows; elsewhere the list goes to the service's registry key.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+            {
+                RegistryKey key = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Services\\" + serviceName, true);
+                if (key == null) { return false; }
+                key.SetValue("DependOnService", dependencies ?? new string[0]);
+                key.Close();
+                return true;
+            }
 
             try
             {
@@ -781,7 +797,7 @@ namespace TorlaNor5Installation
                 // Worked example: a system folder of "C:\Windows\system32" puts the log at
                 // "C:\MN5InstallerLog.txt". FileMode.Create empties the file on each run, and
                 // FileShare.Read lets it be read while the helper runs.
-                string basepath = String.Format("{0}{1}", Directory.GetDirectoryRoot(dir),
+                string basepath = String.Format("{0}{1}", dir.Length > 0 ? Directory.GetDirectoryRoot(dir) : Path.GetTempPath(),
                     "MN5InstallerLog.txt");
 
                 FileStream str = new FileStream(basepath, FileMode.Create, FileAccess.Write, FileShare.Read, 8);
@@ -824,7 +840,7 @@ namespace TorlaNor5Installation
             // The installer's settings file is read from the Windows folder, e.g.
             // "C:\Windows\MN5Installer.ini".
             string insfile_home = Environment.ExpandEnvironmentVariables("%WinDir%");
-            string insfile = string.Format(@"{0}\MN5Installer.ini", insfile_home);
+            string insfile = Path.Combine(insfile_home, "MN5Installer.ini");
             InfFile iis_file = new InfFile(insfile);
             
             string bindings = string.Empty;
@@ -915,6 +931,19 @@ namespace TorlaNor5Installation
         public string InfReadValue(string Section, string Key)
         {
             System.Text.StringBuilder temp = new System.Text.StringBuilder(255);
+            // kernel32 exists only on Windows; elsewhere the file is read here.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+            {
+                string section = null;
+                foreach (string line in File.Exists(path) ? File.ReadAllLines(path) : new string[0])
+                {
+                    string l = line.Trim();
+                    if (l.StartsWith("[") && l.EndsWith("]")) { section = l.Substring(1, l.Length - 2); }
+                    else if (l.Contains("=") && string.Compare(section, Section, true) == 0 && string.Compare(l.Substring(0, l.IndexOf('=')).Trim(), Key, true) == 0)
+                    { return l.Substring(l.IndexOf('=') + 1).Trim(); }
+                }
+                return "";
+            }
             // Values longer than 254 characters are cut off. A missing file, section or key gives
             // "", which makes Post_Installation fall back to port 8383.
             GetPrivateProfileString(Section, Key, "", temp, 255, path);

@@ -29,7 +29,7 @@ namespace Deativate
                 return 0;
             }
             InstallPath = (string)rk.GetValue("Path");
-            XMLFile = string.Format(@"{0}users\Setting.xml", InstallPath);
+            XMLFile = System.IO.Path.Combine(InstallPath ?? string.Empty, "users", "Setting.xml");
             if (!System.IO.File.Exists(XMLFile))
             {
                 Trace.WriteLine("Loading Setting.xml Failed.");
@@ -137,6 +137,9 @@ namespace Deativate
         public static bool IsConnectedToInternet()
         {
             int Desc;
+            // wininet exists only on Windows; elsewhere the state of the network interfaces answers.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+                return System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable();
             return InternetGetConnectedState(out Desc, 0);
         }
     }
