@@ -92,7 +92,7 @@ namespace TaldaTec.TorlaNor.Plugin.Antivirus
 			}
 
 			// Create the logger
-			TorlaNorLogTicketAntivirusUpdate logTicket = (TorlaNorLogTicketAntivirusUpdate)m_logManager.CreateTicket(TorlaNorLogType.AntivirusUpdateEvent, "Combined", "Antivirus update");
+			TorlaNorLogTicketAntivirusUpdate logTicket = (TorlaNorLogTicketAntivirusUpdate)m_logManager.CreateTicket(TorlaNorLogType.AntivirusUpdate, "Combined", "Antivirus update");
 
 			// We want to update the last update time setting
 			m_configManager.Settings.GetSettingField<DateTime>("AV Update Last Checked Datetime").SettingValue = DateTime.Now;

@@ -48,7 +48,7 @@ namespace TaldaTec.TorlaNor.BackUp
 
         protected override void RunTaskActual()
         {
-           TorlaNorLogTicket ticket = TorlaNorLogManager.Instance.CreateTicket(TorlaNorLogType.BackupOperation, "Combined", "Scheduled backup");
+           TorlaNorLogTicket ticket = TorlaNorLogManager.Instance.CreateTicket(TorlaNorLogType.BackUp, "Combined", "Scheduled backup");
            try
            {
                 TorlaNorSettingField<String> backUpDestDir = m_configMgr.Settings.GetSettingField<String>("Backup Destination Dir");
@@ -66,17 +66,17 @@ namespace TaldaTec.TorlaNor.BackUp
                 if (m_configMgr.Settings.GetSettingField<bool>("Backup Setting").EffectiveValue)
                 {
                     ticket.Info("Backing up configuration settings");
-                    // CreateParameterFile's return value is taken as a file name inside C:\temp,
+                    // CreateParameterFile's return value is taken as a file name inside the temp folder,
                     // and the file is renamed to the fixed name ExcludeFile.txt. The previous copy
                     // is deleted first because File.Move throws when the target exists.
-                    srcListFile = String.Format(@"C:\temp\{0}",Api.CreateParameterFile(GetUserSettingExclusionList()));
-                    if (File.Exists(@"C:\temp\ExcludeFile.txt"))
+                    srcListFile = String.Format("{0}{1}", TorlaNorFoldersManager.m_tempdir, Api.CreateParameterFile(GetUserSettingExclusionList()));
+                    if (File.Exists(TorlaNorFoldersManager.m_tempdir + "ExcludeFile.txt"))
                     {
-                        File.Delete(@"C:\temp\ExcludeFile.txt");
+                        File.Delete(TorlaNorFoldersManager.m_tempdir + "ExcludeFile.txt");
                     }
                     // Both backups share this one exclude-file name, so the settings backup must
                     // finish before the mailbox list replaces it.
-                    File.Move(srcListFile, @"C:\temp\ExcludeFile.txt");
+                    File.Move(srcListFile, TorlaNorFoldersManager.m_tempdir + "ExcludeFile.txt");
                     // Settings are backed up from the Users folder under the installation
                     // directory, the same root whose paths GetUserSettingExclusionList makes
                     // relative.
@@ -103,12 +103,12 @@ namespace TaldaTec.TorlaNor.BackUp
                 // backup users data
                 ticket.Info("Backing up users data");
                 // The mailbox exclusion file replaces the settings one at the same fixed path.
-                srcListFile = String.Format(@"C:\temp\{0}", Api.CreateParameterFile(GetMailboxExclusionList()));
-                if (File.Exists(@"C:\temp\ExcludeFile.txt"))
+                srcListFile = String.Format("{0}{1}", TorlaNorFoldersManager.m_tempdir, Api.CreateParameterFile(GetMailboxExclusionList()));
+                if (File.Exists(TorlaNorFoldersManager.m_tempdir + "ExcludeFile.txt"))
                 {
-                    File.Delete(@"C:\temp\ExcludeFile.txt");
+                    File.Delete(TorlaNorFoldersManager.m_tempdir + "ExcludeFile.txt");
                 }
-                File.Move(srcListFile, @"C:\temp\ExcludeFile.txt");
+                File.Move(srcListFile, TorlaNorFoldersManager.m_tempdir + "ExcludeFile.txt");
 
                 srcDir = m_mailBoxPath;
                 destDir = String.Format(@"{0}\Mails", backUpDestDirString);
@@ -168,12 +168,12 @@ namespace TaldaTec.TorlaNor.BackUp
             for (int i = 0; i < domains.Count; i++)
             {
                 // A prefix match on an empty account name is used to fetch the domain's users.
-                users = domains[i].GetUser(TorlaNorDomainBase.GetUserBy.AccountName, TorlaNorDomainBase.MatchingCondition.PrefixMatching, "");
+                users = domains[i].GetUser(TorlaNorDomainBase.GetUserBy.AccountName, TorlaNorDomainBase.MatchingCondition.Beginning, "");
                 reservedUsers = domains[i].GetReservedUser();
 
                 foreach (TorlaNorUser user in users)
                 {
-                    folders = user.GetFolderNames(TorlaNorFoldersManager.FolderItemType.System, TorlaNorFoldersManager.FolderPermanencyType.Permanent);
+                    folders = user.GetFolderNames(TorlaNorFoldersManager.FolderItemType.All, TorlaNorFoldersManager.FolderPermanencyType.Permanent);
                     foreach (ITorlaNorFolder folder in folders)
                     {
                         for (int j = 0; j < excludeFolderList.EffectiveValue.Count; j++)
@@ -211,7 +211,7 @@ namespace TaldaTec.TorlaNor.BackUp
                 {
                     foreach (TorlaNorUser resUser in reservedUsers)
                     {
-                        folders = resUser.GetFolderNames(TorlaNorFoldersManager.FolderItemType.System, TorlaNorFoldersManager.FolderPermanencyType.Permanent);
+                        folders = resUser.GetFolderNames(TorlaNorFoldersManager.FolderItemType.All, TorlaNorFoldersManager.FolderPermanencyType.Permanent);
                         foreach (ITorlaNorFolder folder in folders)
                         {
                             for (int j = 0; j < excludeFolderList.EffectiveValue.Count; j++)

@@ -404,7 +404,7 @@ namespace TaldaTec.TorlaNor.Config
                 try
                 {
                     // Folder errors are swallowed per user so the rest are still processed.
-                    string userDir = Path.Combine(".\\users\\", DomainName);
+                    string userDir = Path.Combine(TorlaNorConfigManager.Instance.UsersDirectory, DomainName);
                     string accountDir = Path.Combine(userDir, user.AccountName);
                     if (Directory.Exists(accountDir))
                     {
@@ -470,7 +470,7 @@ namespace TaldaTec.TorlaNor.Config
                 TorlaNorUser user = m_users[idx];
 
                 // Delete User Folders
-                string userDir = Path.Combine(".\\users\\", DomainName);
+                string userDir = Path.Combine(TorlaNorConfigManager.Instance.UsersDirectory, DomainName);
                 string accountDir = Path.Combine(userDir, user.AccountName);
                 if (Directory.Exists(accountDir))
                 {
@@ -548,7 +548,7 @@ namespace TaldaTec.TorlaNor.Config
                 TorlaNorUser user = m_reserved_users[idx];
 
                 // Delete User Folders
-                string userDir = Path.Combine(".\\users\\", DomainName);
+                string userDir = Path.Combine(TorlaNorConfigManager.Instance.UsersDirectory, DomainName);
                 string accountDir = Path.Combine(userDir, user.AccountName);
                 if (Directory.Exists(accountDir))
                 {
@@ -1724,7 +1724,7 @@ namespace TaldaTec.TorlaNor.Config
             {
                 domainName = paths[paths.Length-2];
             }
-            TorlaNorLogManager.Instance.Info(TorlaNorLogType.System, "Combined", null,
+            TorlaNorLogManager.Instance.Info(TorlaNorLogType.PasswordConversion, "Combined", null,
                     string.Format("Converting the users passwords from UTF16 to Base64 for {0}.", domainName));
 
             XmlDocument xmldoc = new XmlDocument();
@@ -1779,7 +1779,7 @@ namespace TaldaTec.TorlaNor.Config
                             if (string.IsNullOrEmpty(plainPass))
                             {
                                 plainPass = "user123";
-                                TorlaNorLogManager.Instance.Info(TorlaNorLogType.MailDelivery_Msg, "Combined", null,
+                                TorlaNorLogManager.Instance.Info(TorlaNorLogType.PasswordConversion, "Combined", null,
                                         string.Format("Password for {0}@{1} has been reset to the default password", accountName, domainName));
                             }
                             
@@ -1829,7 +1829,7 @@ namespace TaldaTec.TorlaNor.Config
                     fs.Close();
                 }
             }
-            TorlaNorLogManager.Instance.Info(TorlaNorLogType.System, "Combined", null,
+            TorlaNorLogManager.Instance.Info(TorlaNorLogType.PasswordConversion, "Combined", null,
                     string.Format("Completed converting the users passwords from UTF16 to Base64 for {0}.", domainName));
 
         }
@@ -1856,16 +1856,14 @@ namespace TaldaTec.TorlaNor.Config
             
             bool ret = false;
             
-            // Paths are relative to the process working directory, so saving depends on where the
-            // process was started.
-            if (Directory.Exists(".\\users\\") == false)
+            if (Directory.Exists(TorlaNorConfigManager.Instance.UsersDirectory) == false)
             {
                 throw new Exception("Configuration not found.");
             }
 
             try
             {
-                string domainFolder = Path.Combine(".\\users\\", 
+                string domainFolder = Path.Combine(TorlaNorConfigManager.Instance.UsersDirectory, 
                                                     DomainName);
                 if (Directory.Exists(domainFolder) == false)
                 {

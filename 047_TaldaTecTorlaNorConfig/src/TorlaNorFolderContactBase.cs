@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using TaldaTec.Lib.Config;
 using System.Xml.Serialization;
 using System.Collections.ObjectModel;
-using TaldaTec.Lib.Constants;
 using System.Runtime.Remoting;
 using System.Collections.Specialized;
 using System.Security.Permissions;
@@ -173,11 +171,11 @@ namespace TaldaTec.TorlaNor.Config
                 SortByKeys.BusinessPostalCode,
                 SortByKeys.BusinessState,
                 SortByKeys.BusinessStreet,
-                SortByKeys.BusinessWebPage,
+                SortByKeys.BusinessWebsite,
                 SortByKeys.Categories,
                 SortByKeys.Company,
-                SortByKeys.Departmennt,
-                SortByKeys.DisplayAsInCompany,
+                SortByKeys.Department,
+                SortByKeys.DisplayAs,
                 SortByKeys.Emails,
                 SortByKeys.HomeCity,
                 SortByKeys.HomeCountry,
@@ -186,10 +184,10 @@ namespace TaldaTec.TorlaNor.Config
                 SortByKeys.HomePostalCode,
                 SortByKeys.HomeState,
                 SortByKeys.HomeStreet,
-                SortByKeys.HomeWebPage,
+                SortByKeys.HomeWebsite,
                 SortByKeys.IMAddress,
                 SortByKeys.JobTitle,
-                SortByKeys.MobilePhone,
+                SortByKeys.Mobile,
                 SortByKeys.NameFull,
                 SortByKeys.NameFull,
                 SortByKeys.NameLast,
@@ -197,7 +195,7 @@ namespace TaldaTec.TorlaNor.Config
                 SortByKeys.NameSuffix,
                 SortByKeys.NameTitle,
                 SortByKeys.Notes,
-                SortByKeys.OfficeLocation,
+                SortByKeys.Office,
                 SortByKeys.OtherPhone,
                 SortByKeys.UID
             };

@@ -57,7 +57,7 @@ namespace TaldaTec.TorlaNor.Config
         /// <summary>
         /// Reference to a temporary folder used by the api
         /// </summary>
-        public static string m_tempdir = "c:\\Temp\\";
+        public static string m_tempdir = Path.GetTempPath();
 
         /// <summary>
         /// Has the storage engine been started
@@ -987,11 +987,11 @@ namespace TaldaTec.TorlaNor.Config
         {
             // This is the same directory as the default m_tempdir. Callers ignore the result and
             // go on even when it could not be created.
-            if (System.IO.Directory.Exists(@"C:\Temp")) return true;
+            if (System.IO.Directory.Exists(m_tempdir)) return true;
 
             try
             {
-                System.IO.Directory.CreateDirectory(@"C:\Temp");
+                System.IO.Directory.CreateDirectory(m_tempdir);
                 return true;
             }
             catch (NotSupportedException) { }

@@ -4,7 +4,6 @@ using System.IO;
 using System.Collections.Specialized;
 using System.Text;
 using System.Net.Mail;
-using AntiVirus;
 using Chilkat;
 using System.Collections.ObjectModel;
 

@@ -96,7 +96,7 @@ namespace TaldaTec.TorlaNor.Config
                     }
                     catch (Exception ex)
                     {
-                        TorlaNorLogManager.Instance.Error(TorlaNorLogType.System, "Combined", null, String.Format("Error occurred while trying to execute schedule task ({0}). Error - {1}",task.TaskName, ex.ToString()));
+                        TorlaNorLogManager.Instance.Error(TorlaNorLogType.Service, "Combined", null, String.Format("Error occurred while trying to execute schedule task ({0}). Error - {1}",task.TaskName, ex.ToString()));
                     }
                 }
             }

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Xml;
 using System.Xml.XPath;
 
-using TaldaTec.TorlaNor.Management;
-using TaldaTec.TorlaNor.Util;
 using System.Windows.Forms;
 
 namespace TaldaTec.TorlaNor.Config 

@@ -4,9 +4,6 @@ using System.Xml;
 using System.IO;
 using System.Timers;
 
-using TaldaTec.TorlaNor.AntiSpam;
-using TaldaTec.TorlaNor.AntiVirus;
-using TaldaTec.TorlaNor.Backup;
 
 namespace TaldaTec.TorlaNor.Config
 {

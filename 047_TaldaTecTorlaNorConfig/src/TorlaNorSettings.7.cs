@@ -2,9 +2,7 @@ using System;
 using System.IO;
 using System.Xml;
 using System.Collections.Generic;
-using AntiVirus;
 using TaldaTec.TorlaNor;
-using TaldaTec.TorlaNor.SmtpServer;
 using System.Threading;
 using System.Web;
 

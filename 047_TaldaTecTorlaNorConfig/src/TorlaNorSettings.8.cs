@@ -3,20 +3,8 @@ using System.Collections.Generic;
 using System.Xml;
 using System.IO;
 using System.Reflection;
-using LogManager;
-using TaldaTec.TorlaNor.Utils;
 using TaldaTec.TorlaNor.MessageRules;
 using System.Windows.Forms;
-using TaldaTec.TorlaNor.AntiVirus;
-using TaldaTec.TorlaNor.Listener.AntiVirus.Config;
-using TaldaTec.TorlaNor.Listener.SpamFiltering.Config;
-using TaldaTec.TorlaNor.Plugin.SpamFiltering.Config;
-using TaldaTec.TorlaNor.Reports.Scheduling.Config;
-using TaldaTec.TorlaNor.SpamFiltering;
-using SortMessageRules = TaldaTec.TorlaNor.MessageRules.SortMessageRules;
-using TaldaTec.TorlaNor.Listener.AntiVirus.Config.BadDomain;
-using TaldaTec.TorlaNor.Utils.AntiVirus;
-using TaldaTec.TorlaNor.Reports.Scheduling;
 
 namespace TaldaTec.TorlaNor.Config
 {
@@ -642,7 +630,7 @@ namespace TaldaTec.TorlaNor.Config
             // The second file of each sync save goes under an "SE" folder beside the running
             // assembly, not under UsersDirectory. The users directory check does not cover this
             // folder.
-            string settingRoot = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\SE\\";
+            string settingRoot = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "SE") + Path.DirectorySeparatorChar;
             string settingFilename = "BlackberryDirectSyncConfig.xml";
             string settingFilenameTmp = string.Format("{0}.tmp", settingFilename);
             string settingFilenameOri = string.Format("{0}.ori", settingFilename);
@@ -767,7 +755,7 @@ namespace TaldaTec.TorlaNor.Config
         private bool SaveBlackberryDirectSyncAuthListThreadUnsafe()
         {
             string usersRoot = UsersDirectory;
-            string settingRoot = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\SE\\";
+            string settingRoot = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "SE") + Path.DirectorySeparatorChar;
             string settingFilename = "BlackberryDirectSyncAuthList.xml";
             string settingFilenameTmp = string.Format("{0}.tmp", settingFilename);
             string settingFilenameOri = string.Format("{0}.ori", settingFilename);

@@ -3,7 +3,6 @@ using System.Data;
 using System.Xml;
 using System.Collections.Generic;
 
-using TaldaTec.EasyByte;
 
 using TaldaTec.TorlaNor.MessageRules;
 

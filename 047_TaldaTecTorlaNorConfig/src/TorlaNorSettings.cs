@@ -6,8 +6,6 @@ using System.IO;
 using System.Reflection;
 
 using TaldaTec;
-using TaldaTec.TorlaNor.Common;
-using AntiVirus;
 
 namespace TaldaTec.TorlaNor.Config
 {
@@ -294,7 +292,7 @@ namespace TaldaTec.TorlaNor.Config
             // The users directory is placed beside the running assembly, not the process working
             // directory, so it stays the same whichever program hosts this class.
             string configDll = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-            UsersDirectory = configDll + "\\users\\";
+            UsersDirectory = Path.Combine(configDll, "users") + Path.DirectorySeparatorChar;
         }
 
         public TorlaNorSettings Parent

@@ -4,7 +4,6 @@ using System.Xml;
 
 using TaldaTec.TorlaNor.Logging;
 using TaldaTec.TorlaNor.SMTP;
-using TaldaTec.TorlaNor.AntiVirus;
 
 namespace TaldaTec.TorlaNor.Config
 {

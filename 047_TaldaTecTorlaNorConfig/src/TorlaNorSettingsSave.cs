@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using System.Xml.XPath;
-using TaldaTec.TorlaNor.Common;
 
 namespace TaldaTec.TorlaNor.Config
 {

@@ -66,18 +66,18 @@ namespace TaldaTec.TorlaNor.Config
             TorlaNorSettingField<byte> mainOutgoingNonLocalDomainsEnabled = GetSettingField<byte>(MSG_PROCESSING_TNEF_PARSING_OUTGOING_NON_LOCAL_DOMAINS_ENABLED);
             TorlaNorSettingField<byte> mainOutgoingNonLocalDomainsExtractAttsOnly = GetSettingField<byte>(MSG_PROCESSING_TNEF_PARSING_OUTGOING_NON_LOCAL_DOMAINS_EXTRACT_ATTS_ONLY);
             //
-            XmlNode xTNEFParsingLockedBy = null;
-            XmlNode xTNEFParsingAccessLevel = null;
+            XmlElement xTNEFParsingLockedBy = null;
+            XmlElement xTNEFParsingAccessLevel = null;
             string tsTNEFParsingProporties = null;
             bool tsTNEFParsing = false;
             //
-            XmlNode xTNEFParsingWebmailOnlyLockedBy = null;
-            XmlNode xTNEFParsingWebmailOnlyAccessLevel = null;
+            XmlElement xTNEFParsingWebmailOnlyLockedBy = null;
+            XmlElement xTNEFParsingWebmailOnlyAccessLevel = null;
             string tsTNEFParsingWebmailOnlyProporties = null;
             bool tsTNEFParsingWebmailOnly = false;
             //
-            XmlNode xTNEFParsingExtractAttsOnlyLockedBy = null;
-            XmlNode xTNEFParsingExtractAttsOnlyAccessLevel = null;
+            XmlElement xTNEFParsingExtractAttsOnlyLockedBy = null;
+            XmlElement xTNEFParsingExtractAttsOnlyAccessLevel = null;
             string tsTNEFParsingExtractAttsOnlyProporties = null;
             bool tsTNEFParsingExtractAttsOnly = false;
             //

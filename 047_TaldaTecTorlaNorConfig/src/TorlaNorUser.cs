@@ -5,7 +5,6 @@ using System.Text;
 using System.Xml;
 using System.Security.Cryptography;
 using TaldaTec.TorlaNor.MessageRules;
-using TaldaTec.TorlaNor.Configuration;
 using TaldaTec.TorlaNor.Logging;
 using System.Security.Principal;
 using System.Net.Mail;
@@ -756,14 +755,14 @@ namespace TaldaTec.TorlaNor.Config
 
 			bool	fRetVal		= false;
 
-			if (!Directory.Exists(".\\users\\"))
+			if (!Directory.Exists(TorlaNorConfigManager.Instance.UsersDirectory))
 			{
 				throw new Exception("Configuration not found.");
 			}
 
 			try
 			{
-				string	domainPath = Path.Combine(".\\users\\", Domain.DomainName);
+				string	domainPath = Path.Combine(TorlaNorConfigManager.Instance.UsersDirectory, Domain.DomainName);
 			
 				if (!Directory.Exists(domainPath))
 				{
@@ -1320,7 +1319,7 @@ namespace TaldaTec.TorlaNor.Config
 			}
 			catch (Exception e)
 			{
-				TorlaNorLogManager.Instance.Error(TorlaNorLogType.User, "Combined", null, String.Format("Failed to encrypt user's ({0}) password: {1}", accountName, e.ToString()));
+				TorlaNorLogManager.Instance.Error(TorlaNorLogType.CriticalError, "Combined", null, String.Format("Failed to encrypt user's ({0}) password: {1}", accountName, e.ToString()));
 				return null;
 			}
 		}
@@ -1337,7 +1336,7 @@ namespace TaldaTec.TorlaNor.Config
 			}
 			catch (Exception e)
 			{
-				TorlaNorLogManager.Instance.Error(TorlaNorLogType.User, "Combined", null, String.Format("Failed to decrypt user's ({0}) password: {1}", accountName, e));
+				TorlaNorLogManager.Instance.Error(TorlaNorLogType.CriticalError, "Combined", null, String.Format("Failed to decrypt user's ({0}) password: {1}", accountName, e));
 				return null;
 			}
 		}
@@ -1354,7 +1353,7 @@ namespace TaldaTec.TorlaNor.Config
 			}
 			catch (Exception e)
 			{
-				TorlaNorLogManager.Instance.Error(TorlaNorLogType.User, "Combined", null, String.Format("Failed to decrypt user's ({0}) password: {1}", accountName, e));
+				TorlaNorLogManager.Instance.Error(TorlaNorLogType.CriticalError, "Combined", null, String.Format("Failed to decrypt user's ({0}) password: {1}", accountName, e));
 				return null;
 			}
 		}

@@ -30,7 +30,7 @@ namespace TaldaTec.TorlaNor.Config
         private TorlaNorConfigManager()
         {
             String exeDir = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-            UsersDirectory = exeDir + @"\users\";
+            UsersDirectory = Path.Combine(exeDir, "users") + Path.DirectorySeparatorChar;
 
             m_settings = (TorlaNorSettingsSystemLevel)TorlaNorSettingsFactory.MakeTorlaNorSettings(TorlaNorSettingsFactory.SettingsCollectionType.SystemLevel, this);
             m_domainList = new List<TorlaNorDomainBase>();
@@ -246,7 +246,7 @@ namespace TaldaTec.TorlaNor.Config
                 String backupIncludeFile = Path.Combine(path, "backup.includelist");
                 String backupExcludeFile = Path.Combine(path, "backup.excludelist");
 
-                String se_path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\SE\";
+                String se_path = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "SE") + Path.DirectorySeparatorChar;
 
                 String blackberryDirectSyncConfigFile = Path.Combine(path, "BlackberryDirectSyncConfig.xml");
                 String blackberryLdapConfigFile = Path.Combine(se_path, "variable.ldapblackberry.config");
@@ -457,7 +457,7 @@ namespace TaldaTec.TorlaNor.Config
         {
             get
             {
-                return Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + @"\";
+                return Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + Path.DirectorySeparatorChar;
             }
         }
         public string TorlaNorSMTPQueueDirectory

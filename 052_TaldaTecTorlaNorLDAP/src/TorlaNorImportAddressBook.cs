@@ -891,6 +891,37 @@ namespace TaldaTec.TorlaNor.LDAP
             }
         }
 
+        /// <summary>
+        /// The service's manager, reached over IPC through its wrapper; the caller's process has
+        /// registered the client channel (InitalMailCofig is given a remoted config manager). Same
+        /// retries as LDAPManager.
+        /// </summary>
+        private TorlaNorLDAPManager LDAPManagerRemoting
+        {
+            get
+            {
+                for (int i = 0; i < 4; i++)
+                {
+                    try
+                    {
+                        TorlaNorLDAPManagerWrapper wrapper = (TorlaNorLDAPManagerWrapper)Activator.GetObject(
+                            typeof(TorlaNorLDAPManagerWrapper), "ipc://torlanor_server/TorlaNorLDAPManagerWrapper");
+                        TorlaNorLDAPManager Ld = wrapper.GetSingletonLDAPManager();
+                        if (Ld != null)
+                        {
+                            Ld.GetHashCode();
+                            return Ld;
+                        }
+                    }
+                    catch (System.Runtime.Remoting.RemotingException)
+                    {
+                    }
+                    System.Threading.Thread.Sleep(1000);
+                }
+                return null;
+            }
+        }
+
         #endregion New Method
 
         #region  In Module TorlaNorImportAddressBook

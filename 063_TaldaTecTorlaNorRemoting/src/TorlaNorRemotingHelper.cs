@@ -45,8 +45,8 @@ namespace TaldaTec.TorlaNor.Remoting
 
 			try
 			{
-				// The second argument, true, is ensureSecurity and asks for a secured channel.
-				ChannelServices.RegisterChannel(clientChannel, true);
+				// ensureSecurity is false: Mono cannot secure an IPC channel and refuses true.
+				ChannelServices.RegisterChannel(clientChannel, false);
 			}
 			catch (RemotingException)
 			{
@@ -190,7 +190,7 @@ namespace TaldaTec.TorlaNor.Remoting
 
 			try
 			{
-				ChannelServices.RegisterChannel(clientChannel, true);
+				ChannelServices.RegisterChannel(clientChannel, false);
 			}
 			catch (RemotingException)
 			{
@@ -239,7 +239,7 @@ namespace TaldaTec.TorlaNor.Remoting
 
             try
             {
-                ChannelServices.RegisterChannel(clientChannel, true);
+                ChannelServices.RegisterChannel(clientChannel, false);
             }
             catch (RemotingException)
             {
@@ -286,7 +286,7 @@ namespace TaldaTec.TorlaNor.Remoting
 
 			try
 			{
-				ChannelServices.RegisterChannel(clientChannel, true);
+				ChannelServices.RegisterChannel(clientChannel, false);
 			}
 			catch (RemotingException)
 			{
@@ -333,7 +333,7 @@ namespace TaldaTec.TorlaNor.Remoting
 
 			try
 			{
-				ChannelServices.RegisterChannel(clientChannel, true);
+				ChannelServices.RegisterChannel(clientChannel, false);
 			}
 			catch (RemotingException)
 			{
@@ -383,7 +383,7 @@ namespace TaldaTec.TorlaNor.Remoting
 
 			try
 			{
-				ChannelServices.RegisterChannel(clientChannel, true);
+				ChannelServices.RegisterChannel(clientChannel, false);
 			}
 			catch (RemotingException)
 			{
@@ -489,7 +489,7 @@ namespace TaldaTec.TorlaNor.Remoting
 
 			try
 			{
-				ChannelServices.RegisterChannel(clientChannel, true);
+				ChannelServices.RegisterChannel(clientChannel, false);
 			}
 			catch (RemotingException)
 			{
@@ -538,7 +538,7 @@ namespace TaldaTec.TorlaNor.Remoting
 
             try
             {
-                ChannelServices.RegisterChannel(clientChannel, true);
+                ChannelServices.RegisterChannel(clientChannel, false);
             }
             catch (RemotingException)
             {
@@ -587,7 +587,7 @@ namespace TaldaTec.TorlaNor.Remoting
 
 			try
 			{
-				ChannelServices.RegisterChannel(clientChannel, true);
+				ChannelServices.RegisterChannel(clientChannel, false);
 			}
 			catch (RemotingException)
 			{
@@ -636,7 +636,7 @@ namespace TaldaTec.TorlaNor.Remoting
 
 			try
 			{
-				ChannelServices.RegisterChannel(clientChannel, true);
+				ChannelServices.RegisterChannel(clientChannel, false);
 			}
 			catch (RemotingException)
 			{

@@ -69,11 +69,11 @@ namespace StorageEngineApi
             m_mailBox = MailBox;
 
             m_tempPath = m_tempPath.Replace("//", "\\");
-            // The trailing backslash is required because CreateParameterFile joins the folder and
+            // The trailing separator is required because CreateParameterFile joins the folder and
             // file name by plain concatenation.
-            if (!m_tempPath.EndsWith("\\")) m_tempPath += "\\";
+            if (!m_tempPath.EndsWith(Path.DirectorySeparatorChar.ToString())) m_tempPath += Path.DirectorySeparatorChar;
             m_mailBox = m_mailBox.Replace("//", "\\");
-            if (!m_mailBox.EndsWith("\\")) m_mailBox += "\\";
+            if (!m_mailBox.EndsWith(Path.DirectorySeparatorChar.ToString())) m_mailBox += Path.DirectorySeparatorChar;
 
             // read how many instances are required
             string strExePath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;

@@ -1,0 +1,81 @@
+using System;
+using System.IO;
+using System.Xml;
+using TaldaTec.TorlaNor.Config;
+using Xunit;
+
+// The config manager is a process-wide singleton over the users folder beside the assembly:
+// these tests share it, so they run one after another and remove what they add.
+[Collection("ConfigManager")]
+public class ConfigManagerTests
+{
+    private static TorlaNorDomainXML AddDomain(TorlaNorConfigManager cm, string name)
+    {
+        TorlaNorDomainXML domain = new TorlaNorDomainXML(name);
+        Assert.True(cm.AddDomain(domain));
+        Assert.True(domain.Save());
+        return domain;
+    }
+
+    [Fact]
+    public void DomainUserAuthenticateAndSettingSurvivesReload()
+    {
+        TorlaNorConfigManager cm = TorlaNorConfigManager.Instance;
+        try
+        {
+            TorlaNorDomainXML domain = AddDomain(cm, "one.test");
+            TorlaNorUser user = new TorlaNorUser("ann");
+            user.Password = "s3cret";
+            Assert.True(domain.AddUser(user));
+            Assert.True(domain.Save());
+
+            Assert.True(cm.Authenticate("ann@one.test", "s3cret"));
+            Assert.False(cm.Authenticate("ann@one.test", "wrong"));
+            Assert.Same(user, cm.GetUser("ann@one.test"));
+
+            cm.Settings.GetSettingField<string>("Misc Host Name").SettingValue = "mail.one.test";
+            Assert.True(cm.Settings.Save());
+
+            string file = Path.Combine(cm.UsersDirectory, "Setting.xml");
+            Assert.Contains("mail.one.test", File.ReadAllText(file));
+            cm.Settings.GetSettingField<string>("Misc Host Name").SettingValue = "changed";
+            Assert.True(cm.Settings.LoadFromFile(file));
+            Assert.Equal("mail.one.test", cm.Settings.GetSettingField<string>("Misc Host Name").EffectiveValue);
+
+            TorlaNorDomainXML reloaded = TorlaNorDomainXML.LoadFromFile(Path.Combine(cm.UsersDirectory, "one.test"));
+            Assert.True(reloaded.Authenticate("ann@one.test", "s3cret"));
+        }
+        finally
+        {
+            cm.DeleteDomain("one.test");
+        }
+    }
+
+    [Fact]
+    public void DefaultLicenceRefusesFourthDomainAndEleventhUser()
+    {
+        TorlaNorConfigManager cm = TorlaNorConfigManager.Instance;
+        Assert.Equal(0, cm.NoOfDomains);
+        try
+        {
+            TorlaNorDomainXML first = AddDomain(cm, "d1.test");
+            AddDomain(cm, "d2.test");
+            AddDomain(cm, "d3.test");
+            InvalidOperationException refused = Assert.Throws<InvalidOperationException>(() => cm.AddDomain(new TorlaNorDomainXML("d4.test")));
+            Assert.Equal(TorlaNorDomainBase.DOMAIN_LIMIT_EXCEPTION, refused.Message);
+
+            for (int i = 0; i < 10; i++)
+            {
+                Assert.True(first.AddUser(new TorlaNorUser("u" + i)));
+            }
+            Assert.Throws<InvalidOperationException>(() => first.AddUser(new TorlaNorUser("u10")));
+            Assert.Equal(10, cm.NoOfUsers);
+        }
+        finally
+        {
+            cm.DeleteDomain("d1.test");
+            cm.DeleteDomain("d2.test");
+            cm.DeleteDomain("d3.test");
+        }
+    }
+}
