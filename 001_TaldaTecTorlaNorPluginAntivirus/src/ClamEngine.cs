@@ -26,32 +26,44 @@ namespace TaldaTec.TorlaNor.Plugin.Antivirus
 		const uint CL_DB_STDOPT = (CL_DB_PHISHING | CL_DB_PHISHING_URLS);
 
 
+		const uint CL_INIT_DEFAULT = 0x0;
+		const int RTLD_NOW = 2;
+
 		/// <summary>
-		/// The module handle and function addresses are held as int, which only holds a pointer in
-		/// a 32-bit process.
+		/// The library is loaded with the dynamic loader (dlopen/dlsym/dlclose); handles and
+		/// function addresses are pointer-sized.
 		/// </summary>
-		[DllImport("kernel32", EntryPoint = "LoadLibrary")]
-		public static extern int LoadLibrary(string lpLibFileName);
+		[DllImport("libdl.so.2", EntryPoint = "dlopen")]
+		public static extern IntPtr LoadLibrary(string lpLibFileName, int flags);
 
-		[DllImport("kernel32", EntryPoint = "FreeLibrary")]
-		public static extern bool FreeLibrary(int hLibModule);
+		[DllImport("libdl.so.2", EntryPoint = "dlclose")]
+		public static extern int FreeLibrary(IntPtr hLibModule);
 
-		[DllImport("kernel32", CharSet = CharSet.Ansi)]
-		public static extern int GetProcAddress(int hModule, string lpProcName);
+		[DllImport("libdl.so.2", EntryPoint = "dlsym", CharSet = CharSet.Ansi)]
+		public static extern IntPtr GetProcAddress(IntPtr hModule, string lpProcName);
 
-		delegate int Mycl_init();
+		/// <summary>
+		/// struct cl_scan_options of libclamav: the option bits grouped by kind.
+		/// </summary>
+		[StructLayout(LayoutKind.Sequential)]
+		struct cl_scan_options
+		{
+			public uint general, parse, heuristic, mail, dev;
+		}
+
+		delegate int Mycl_init(uint initoptions);
 		delegate int Mycl_load(string dirname, IntPtr cl_engine, ref uint signo, uint options);
 		delegate IntPtr Mycl_engine_new();
 		delegate int Mycl_engine_compile(IntPtr mycl_engine);
-		delegate int Mycl_scanfile(string filename, ref IntPtr virname, ref ulong scanned, IntPtr cl_engine, uint options);
+		delegate int Mycl_scanfile(string filename, ref IntPtr virname, ref UIntPtr scanned, IntPtr cl_engine, ref cl_scan_options options);
 		delegate void Mycl_engine_free(IntPtr mycl_engine);
 		/// <summary>
-		/// The native string returned is marshalled into a managed string.
+		/// The library owns the returned string; it is copied, not freed.
 		/// </summary>
-		delegate string Myget_version();
+		delegate IntPtr Myget_version();
 
-		int DllFuncAddress;
-		int DllHmod;
+		IntPtr DllFuncAddress;
+		IntPtr DllHmod;
 
 		Mycl_init mycl_init;
 		Mycl_engine_new mycl_engine_new;
@@ -67,9 +79,8 @@ namespace TaldaTec.TorlaNor.Plugin.Antivirus
 		/// <param name="Signature_DB_Path">Path to the virus signature database</param>
 		public void LoadDLL(string Signature_DB_Path)
 		{
-			// Relative path, so it resolves against the process working directory, as do the
-			// signature paths.
-			DllHmod = LoadLibrary(@"Antivirus\Clam\libclamav.dll");
+			// The system's libclamav; the signature paths resolve against the working directory.
+			DllHmod = LoadLibrary("libclamav.so.12", RTLD_NOW);
 			DllFuncAddress = GetProcAddress(DllHmod, "cl_init");
 			mycl_init = (Mycl_init)Marshal.GetDelegateForFunctionPointer((IntPtr)DllFuncAddress, typeof(Mycl_init));
 
@@ -109,8 +120,8 @@ namespace TaldaTec.TorlaNor.Plugin.Antivirus
 			}
 			FreeLibrary(DllHmod);
 			
-			DllHmod = 0;
-			DllFuncAddress = 0;
+			DllHmod = IntPtr.Zero;
+			DllFuncAddress = IntPtr.Zero;
 			// Delegates are cleared so nothing calls into the freed library through a stale
 			// pointer.
 			mycl_init = null;
@@ -127,7 +138,7 @@ namespace TaldaTec.TorlaNor.Plugin.Antivirus
 			int ret = 1;
 			// Each step runs only if the one before returned zero; ret keeps 1 unless compile
 			// runs, in which case it is compile's result.
-			if (mycl_init() == 0) {
+			if (mycl_init(CL_INIT_DEFAULT) == 0) {
 				engine = mycl_engine_new();
 				if (mycl_load(Signature_DB_Path, engine, ref signaturcount, CL_DB_STDOPT) == 0) {
 					ret = mycl_engine_compile(engine);
@@ -179,11 +190,12 @@ namespace TaldaTec.TorlaNor.Plugin.Antivirus
 			// false output = not 0
 
 			try {
-				ulong size = 0;
+				UIntPtr size = UIntPtr.Zero;
 				IntPtr virName = (IntPtr)0;
-				// Only ScanArchive is passed, so the other ScanOptions flags stay off; any error
-				// code is turned into an exception before the name is read.
-				int returnValue = ThrowException(mycl_scanfile(FilePath, ref virName, ref size, engine, (uint)(ScanOptions.ScanArchive)));
+				// Only ScanArchive is passed (CL_SCAN_PARSE_ARCHIVE), so the other ScanOptions flags
+				// stay off; any error code is turned into an exception before the name is read.
+				cl_scan_options options = new cl_scan_options { parse = (uint)(ScanOptions.ScanArchive) };
+				int returnValue = ThrowException(mycl_scanfile(FilePath, ref virName, ref size, engine, ref options));
 				// virName stays zero on a clean result, which yields a null name.
 				VirusName = Marshal.PtrToStringAnsi(virName);
 
@@ -287,7 +299,7 @@ namespace TaldaTec.TorlaNor.Plugin.Antivirus
 
 		public string Get_EngineVer()
 		{
-			return myget_version();
+			return Marshal.PtrToStringAnsi(myget_version());
 		}
 
 		/// <summary>

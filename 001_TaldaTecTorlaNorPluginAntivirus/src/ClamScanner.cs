@@ -23,7 +23,7 @@ namespace TaldaTec.TorlaNor.Plugin.Antivirus
 		private static System.Threading.ReaderWriterLock rwl = new System.Threading.ReaderWriterLock();
 
 		//this is the path to main.cvd and daily.cvd
-		private static string signaturePath = @"Antivirus\Clam";
+		private static string signaturePath = Path.Combine("Antivirus", "Clam");
 		/// <summary>
 		/// The engine is static and shared by every reader and by UpdateDB, so all use of it goes
 		/// through rwl.
@@ -121,12 +121,12 @@ namespace TaldaTec.TorlaNor.Plugin.Antivirus
 
 			// Temp holds what FreshClam downloads; the paths without Temp are the live files the
 			// engine loads from signaturePath.
-			string newSigMain = System.IO.Path.GetFullPath(@"Antivirus\Clam\Temp\main.cvd");
-			string newSigPathMain = System.IO.Path.GetFullPath(@"Antivirus\Clam\main.cvd");
-			string newSigDaily = System.IO.Path.GetFullPath(@"Antivirus\Clam\Temp\daily.cvd");
-			string newSigPathDaily = System.IO.Path.GetFullPath(@"Antivirus\Clam\daily.cvd");
-			string newSigByteCode = System.IO.Path.GetFullPath(@"Antivirus\Clam\Temp\bytecode.cvd");
-			string newSigPathByteCode = System.IO.Path.GetFullPath(@"Antivirus\Clam\bytecode.cvd");
+			string newSigMain = System.IO.Path.GetFullPath(Path.Combine(signaturePath, "Temp", "main.cvd"));
+			string newSigPathMain = System.IO.Path.GetFullPath(Path.Combine(signaturePath, "main.cvd"));
+			string newSigDaily = System.IO.Path.GetFullPath(Path.Combine(signaturePath, "Temp", "daily.cvd"));
+			string newSigPathDaily = System.IO.Path.GetFullPath(Path.Combine(signaturePath, "daily.cvd"));
+			string newSigByteCode = System.IO.Path.GetFullPath(Path.Combine(signaturePath, "Temp", "bytecode.cvd"));
+			string newSigPathByteCode = System.IO.Path.GetFullPath(Path.Combine(signaturePath, "bytecode.cvd"));
 
 			FileInfo mainTemp = new FileInfo(newSigMain);
 			FileInfo mainLive = new FileInfo(newSigPathMain);
@@ -268,7 +268,7 @@ namespace TaldaTec.TorlaNor.Plugin.Antivirus
 				rwl.AcquireReaderLock(-1);
 				try {
 					// The date is read from the live daily.cvd header, not from the loaded engine.
-					retVal = m_clamEngine.GetAntiVirusDef(@"Antivirus\Clam\daily.cvd");
+					retVal = m_clamEngine.GetAntiVirusDef(Path.Combine(signaturePath, "daily.cvd"));
 				}
 				finally {
 					rwl.ReleaseReaderLock();

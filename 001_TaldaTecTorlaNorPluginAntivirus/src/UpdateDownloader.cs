@@ -113,11 +113,11 @@ namespace TaldaTec.TorlaNor.Plugin.Antivirus
 				DateTime previousByteCodeLastWriteTime = DateTime.MinValue;
 				FileNameFileSizePair nameSizePair = null;
 
-				string newSigMain = System.IO.Path.GetFullPath(@"Antivirus\Clam\Temp\main.cvd");
-				string newSigDaily = System.IO.Path.GetFullPath(@"Antivirus\Clam\Temp\daily.cvd");
-				string newSigByteCode = System.IO.Path.GetFullPath(@"Antivirus\Clam\Temp\bytecode.cvd");
+				string newSigMain = System.IO.Path.GetFullPath(Path.Combine("Antivirus", "Clam", "Temp", "main.cvd"));
+				string newSigDaily = System.IO.Path.GetFullPath(Path.Combine("Antivirus", "Clam", "Temp", "daily.cvd"));
+				string newSigByteCode = System.IO.Path.GetFullPath(Path.Combine("Antivirus", "Clam", "Temp", "bytecode.cvd"));
 
-				string freshclam = System.IO.Path.GetFullPath(@"Antivirus\Clam\FreshClam.exe");
+				string freshclam = "freshclam";
 
 				// Only main.cvd decides whether earlier downloads exist; missing daily or bytecode
 				// files then read with a fixed placeholder time, so any real file afterwards
@@ -274,9 +274,9 @@ namespace TaldaTec.TorlaNor.Plugin.Antivirus
 			string proxyAddress = string.Empty;
 			string proxyPort = string.Empty;
 
-			string freshclamFile = System.IO.Path.GetFullPath(@"Antivirus\Clam\freshclam.conf");
-			string tempNewFreshclamFile = System.IO.Path.GetFullPath(@"Antivirus\Clam\Temp\freshclam.conf");
-			string tempFreshclamFile = System.IO.Path.GetFullPath(@"Antivirus\Clam\Temp\freshclamtmp.conf");
+			string freshclamFile = System.IO.Path.GetFullPath(Path.Combine("Antivirus", "Clam", "freshclam.conf"));
+			string tempNewFreshclamFile = System.IO.Path.GetFullPath(Path.Combine("Antivirus", "Clam", "Temp", "freshclam.conf"));
+			string tempFreshclamFile = System.IO.Path.GetFullPath(Path.Combine("Antivirus", "Clam", "Temp", "freshclamtmp.conf"));
 
 			// Temp must exist before the config files are written into it and before FreshClam
 			// uses it as its data directory.
@@ -320,7 +320,7 @@ namespace TaldaTec.TorlaNor.Plugin.Antivirus
 			sr.Close();
 
 			// Relative path to the same file as tempFreshclamFile.
-			sr = new StreamReader(@"Antivirus\Clam\Temp\freshclamtmp.conf");
+			sr = new StreamReader(Path.Combine("Antivirus", "Clam", "Temp", "freshclamtmp.conf"));
 			sw = new StreamWriter(tempNewFreshclamFile);
 
 			if (bProxySet) {
@@ -348,7 +348,7 @@ namespace TaldaTec.TorlaNor.Plugin.Antivirus
 			sw.Close();
 			sr.Close();
 
-			File.Delete(@"Antivirus\Clam\Temp\freshclamtmp.conf");
+			File.Delete(Path.Combine("Antivirus", "Clam", "Temp", "freshclamtmp.conf"));
 
 			return tempNewFreshclamFile;
 		}

@@ -577,8 +577,11 @@ namespace TaldaTec.TorlaNor.MessageRules
 
         public bool Execute(TorlaNorMailMessage mail, List<ITorlaNorMessageRuleConditionOutput> extraInformationFromCondition)
         {
+            m_mail = mail;
 
-            return true;
+            // The message is stored in the destination folder in place of the Inbox.
+            ITorlaNorFolder DestinationFolder = TorlaNorConfigManager.Instance.GetUser(User).GetFolder<TorlaNorMailBase>(m_destinationFolder);
+            return !string.IsNullOrEmpty(DestinationFolder.AddItem(Mail));
         }
     }
 

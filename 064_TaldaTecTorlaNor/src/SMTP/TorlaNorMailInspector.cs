@@ -13,6 +13,7 @@ using TaldaTec.TorlaNor.Logging;
 using TaldaTec.TorlaNor.Plugin.Antivirus;
 using TaldaTec.TorlaNor.Plugin.Antispam;
 using System.Diagnostics;
+using static TaldaTec.TorlaNor.SMTP.TorlaNorSMTPServerConfiguration;
 
 #endregion
 
@@ -152,7 +153,7 @@ namespace TaldaTec.TorlaNor.SMTP
             TorlaNorMailMessage mailboxThresholdWarningMail = null;
             if (mailboxQuota.EffectiveValue > 0)
             {
-                ulong recipianUserMailboxSize = recipientUser.GetSizeInBytes(TorlaNorFoldersManager.FolderItemType.MailMessages);
+                ulong recipianUserMailboxSize = recipientUser.GetSizeInBytes(TorlaNorFoldersManager.FolderItemType.Mail);
                 // Mailbox size is in bytes and the quota in kilobytes, so the size is divided by
                 // 1024 before taking the percentage. Example: 45,000,000 bytes is about 43,945 KB;
                 // against a 51,200 KB quota that gives 85.8, which rounds to 86 percent.
@@ -289,7 +290,7 @@ namespace TaldaTec.TorlaNor.SMTP
                 return;
             }
             //--Check if stage1 inspected for external spam filtering engines
-            if (independentInspectionInfo.SpamScanOutcome != TorlaNorIndependentInspectionInfo.SpamScanResult.Unknown)
+            if (independentInspectionInfo.SpamScanOutcome != TorlaNorIndependentInspectionInfo.SpamScanResult.NotYetDone)
             {
                 if (independentInspectionInfo.SpamScanOutcome == TorlaNorIndependentInspectionInfo.SpamScanResult.IsSpam)
                 {
@@ -965,7 +966,7 @@ namespace TaldaTec.TorlaNor.SMTP
             // Both sizes are in kilobytes. Example: 50,000 KB used plus a 300 KB mail gives
             // 50,300, which is tested against the quota. Convert.ToInt32 throws once the total
             // passes Int32.MaxValue KB.
-            int _currentMailBoxSize = Convert.ToInt32(userToCheck.GetSizeInBytes(TorlaNorFoldersManager.FolderItemType.MailMessages) / 1024ul);
+            int _currentMailBoxSize = Convert.ToInt32(userToCheck.GetSizeInBytes(TorlaNorFoldersManager.FolderItemType.Mail) / 1024ul);
             newMailBoxSize = _currentMailBoxSize + Convert.ToInt32(sizeOfMailToAdd / 1024);
             return !limit.TestCondition(newMailBoxSize);
         }
@@ -979,7 +980,7 @@ namespace TaldaTec.TorlaNor.SMTP
             {
                 return false;
             }
-            int _currentMailBoxSize = Convert.ToInt32(artifactTray.Recipient.Domain.GetUsersSizeInBytes(TorlaNorFoldersManager.FolderItemType.MailMessages) / 1024ul);
+            int _currentMailBoxSize = Convert.ToInt32(artifactTray.Recipient.Domain.GetUsersSizeInBytes(TorlaNorFoldersManager.FolderItemType.Mail) / 1024ul);
             int newMailBoxSize = _currentMailBoxSize + Convert.ToInt32(artifactTray.Artifact.Size / 1024);
             bool _exceedQuota = !limit.TestCondition(newMailBoxSize);
             if (_exceedQuota)
@@ -1041,7 +1042,7 @@ namespace TaldaTec.TorlaNor.SMTP
             string newPathToModifiedEmail = GeneratePathOfModifiedEmail();
             // Work is done on a throwaway copy so a failed rewrite leaves the current modified
             // file in place.
-            string pathToTempFile = Path.GetFullPath(String.Format(".\\temp\\{0}.org", TorlaNorUtils.GenerateUniqueID()));
+            string pathToTempFile = Path.GetFullPath(Path.Combine(".", "temp", TorlaNorUtils.GenerateUniqueID() + ".org"));
             if (!String.IsNullOrEmpty(artifactTray.IndependentInfo.PathToModifiedEmail))
             {
                 File.Copy(artifactTray.IndependentInfo.PathToModifiedEmail, pathToTempFile);
@@ -1080,7 +1081,7 @@ namespace TaldaTec.TorlaNor.SMTP
 
         private static String GeneratePathOfModifiedEmail()
         {
-            String newPathToModifiedEmail = Path.GetFullPath(String.Format(".\\temp\\{0}.tmp", TorlaNorUtils.GenerateUniqueID()));
+            String newPathToModifiedEmail = Path.GetFullPath(Path.Combine(".", "temp", TorlaNorUtils.GenerateUniqueID() + ".tmp"));
             return newPathToModifiedEmail;
         }
 
@@ -1473,7 +1474,7 @@ namespace TaldaTec.TorlaNor.SMTP
             catch (Exception ex)
             {
                 m_postman.LogTicket.Error(String.Format("Failed to insert corporate signature. Error:{0}", ex.ToString()));
-                m_postman.QueueManager.LogManager.Error(TorlaNorLogType.All, "Combined", null, String.Format("Failed to insert corporate signature. Error:{0}", ex.ToString()));
+                m_postman.QueueManager.LogManager.Error(TorlaNorLogType.SMTP, "Combined", null, String.Format("Failed to insert corporate signature. Error:{0}", ex.ToString()));
             }
         }
 
@@ -1563,7 +1564,7 @@ namespace TaldaTec.TorlaNor.SMTP
                 {
                     string errMsg = String.Format("Failed to insert corporate signature {1}.{2}Signature(HTML):{3}{4} Signature(plain-text):{5}{6} Error:{0}", errorLog, m_postman.Job.PathToQueueJobFile, System.Environment.NewLine, richTextCorporateSignature, System.Environment.NewLine, plainTextCorporateSignature, System.Environment.NewLine);
                     m_postman.LogTicket.Error(errMsg);
-                    m_postman.QueueManager.LogManager.Error(TorlaNorLogType.All, "Combined", null, errMsg);
+                    m_postman.QueueManager.LogManager.Error(TorlaNorLogType.SMTP, "Combined", null, errMsg);
                     string badDirectory = String.Format("{0}\\{1}\\", ".\\smtpqueue", "bad");
                     badDirectory = Path.GetFullPath(badDirectory);
                     artifactTray.Artifact.SaveToMIMEFile(String.Format("{0}\\{1}", badDirectory, Path.GetFileName(m_postman.Job.PathToMIMEFile)));
@@ -1622,7 +1623,7 @@ namespace TaldaTec.TorlaNor.SMTP
                 {
                     String errMsg = String.Format("Failed to insert HTML corporate signature {1}.{2}Signature:{3}{4} Error:{0}", ex.ToString(), m_postman.Job.PathToQueueJobFile, System.Environment.NewLine, richTextCorporateSignature, System.Environment.NewLine);
                     m_postman.LogTicket.Error(errMsg);
-                    m_postman.QueueManager.LogManager.Error(TorlaNorLogType.All, "Combined", null, errMsg);
+                    m_postman.QueueManager.LogManager.Error(TorlaNorLogType.SMTP, "Combined", null, errMsg);
                     string badDirectory = String.Format("{0}\\{1}\\", ".\\smtpqueue", "bad");
                     badDirectory = Path.GetFullPath(badDirectory);
                     artifactTray.Artifact.SaveToMIMEFile(String.Format("{0}\\{1}", badDirectory, Path.GetFileName(m_postman.Job.PathToMIMEFile)));
@@ -1767,7 +1768,7 @@ namespace TaldaTec.TorlaNor.SMTP
             catch (Exception ex)
             {
                 m_postman.LogTicket.Error(String.Format("Failed to insert corporate signature. Error:{0}", ex.ToString()));
-                m_postman.QueueManager.LogManager.Error(TorlaNorLogType.All, "Combined", null, String.Format("Failed to insert corporate signature. Error:{0}", ex.ToString()));
+                m_postman.QueueManager.LogManager.Error(TorlaNorLogType.SMTP, "Combined", null, String.Format("Failed to insert corporate signature. Error:{0}", ex.ToString()));
             }
         }
 
@@ -2281,7 +2282,7 @@ namespace TaldaTec.TorlaNor.SMTP
             }
 
             //--Check if stage1 inspected for external spam filtering engines
-            if (independentInspectionInfo.SpamScanOutcome != TorlaNorIndependentInspectionInfo.SpamScanResult.Unknown)
+            if (independentInspectionInfo.SpamScanOutcome != TorlaNorIndependentInspectionInfo.SpamScanResult.NotYetDone)
             {
                 if (independentInspectionInfo.SpamScanOutcome == TorlaNorIndependentInspectionInfo.SpamScanResult.IsSpam)
                 {

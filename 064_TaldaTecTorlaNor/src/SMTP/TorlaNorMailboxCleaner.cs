@@ -59,7 +59,7 @@ namespace TaldaTec.TorlaNor.SMTP {
             try {
                 JunkMailsCleaner();
             } catch (Exception ex) {
-                m_logManager.Error(TorlaNorLogType.SCHEDULER, "Combined", null, String.Format("Failed to purge junk mails. Error - {0}", ex));
+                m_logManager.Error(TorlaNorLogType.MailboxCleaner, "Combined", null, String.Format("Failed to purge junk mails. Error - {0}", ex));
             }
 
             try {
@@ -106,7 +106,7 @@ namespace TaldaTec.TorlaNor.SMTP {
             // instant.
             DateTime now = DateTime.Now;
             ushort daysToKeepSpams = 0;
-            TorlaNorLogTicketMailboxCleaner ticket = (TorlaNorLogTicketMailboxCleaner)m_logManager.CreateTicket(TorlaNorLogType.SCHEDULER_MAIL_BOX_CLEANER, 
+            TorlaNorLogTicketMailboxCleaner ticket = (TorlaNorLogTicketMailboxCleaner)m_logManager.CreateTicket(TorlaNorLogType.MailboxCleaner, 
                                                                                           "Combined",
                                                                                           "Spam purging");
 
@@ -123,8 +123,8 @@ namespace TaldaTec.TorlaNor.SMTP {
                         daysToKeepSpams = domain.Settings.GetSettingField<ushort>("Antispam Purge Days To Keep").EffectiveValue;
                         ticket.Info(String.Format("Domain {0} configured to purge spam older than {1} days", domain.DomainName, daysToKeepSpams));
 
-                        List<TorlaNorUser> users = domain.GetUser(TorlaNorDomainBase.GetUserBy.User,
-                                                                 TorlaNorDomainBase.MatchingCondition.IsEqualTo,
+                        List<TorlaNorUser> users = domain.GetUser(TorlaNorDomainBase.GetUserBy.AccountName,
+                                                                 TorlaNorDomainBase.MatchingCondition.Beginning,
                                                                  "");
 
                         ticket.Info(String.Format("Users:{0}", users.Count));
@@ -151,12 +151,12 @@ namespace TaldaTec.TorlaNor.SMTP {
 
                                     // Only the first item is fetched here; the rest are reached
                                     // one at a time through GetNextItem.
-                                    List<ITorlaNorFolderItem> mails = junk.GetItemSummary(UInt32.MinValue, 1);
+                                    List<ITorlaNorFolderItem> mails = junk.GetItemSummary((int)UInt32.MinValue, 1);
 
                                     TorlaNorMailBase mail;
                                     if (mails.Count == 1) mail = (TorlaNorMailBase)mails[0];
                                     else {
-                                        m_logManager.Error(TorlaNorLogType.SCHEDULER, "Combined", null, String.Format("User:{0}@{1} GetItemSummary somehow returned 0", user.AccountName, user.Domain.DomainName, junk.ItemsCount));
+                                        m_logManager.Error(TorlaNorLogType.MailboxCleaner, "Combined", null, String.Format("User:{0}@{1} GetItemSummary somehow returned 0", user.AccountName, user.Domain.DomainName, junk.ItemsCount));
                                         ticket.Error(String.Format("User:{0}@{1} GetItemSummary somehow returned 0", user.AccountName, user.Domain.DomainName, junk.ItemsCount));
                                         continue;
                                     }
@@ -236,7 +236,7 @@ namespace TaldaTec.TorlaNor.SMTP {
         }
 
         private void PurgeOldMails(String userEmailAddress, String folderName, bool recursive, bool deleteEmptyFolder, int age, int level) {
-            TorlaNorLogTicketMailboxCleaner ticket = (TorlaNorLogTicketMailboxCleaner)m_logManager.CreateTicket(TorlaNorLogType.SCHEDULER_MAIL_BOX_CLEANER, 
+            TorlaNorLogTicketMailboxCleaner ticket = (TorlaNorLogTicketMailboxCleaner)m_logManager.CreateTicket(TorlaNorLogType.MailboxCleaner, 
                                                                                           "Combined",
                                                                                           String.Format("Purging old mails for {0}, folder:{1}, recursive:{2}, delete empty folder:{3}, keep for: {4} days",
                                                                                                         userEmailAddress,
@@ -261,7 +261,7 @@ namespace TaldaTec.TorlaNor.SMTP {
             List<ITorlaNorFolder> folders = new List<ITorlaNorFolder>();
 
             // Null or empty selects every folder, of every item and permanency type.
-            if (String.IsNullOrEmpty(folderName)) folders.AddRange(user.GetFolderNames(TorlaNorFoldersManager.FolderItemType.AllFolders, TorlaNorFoldersManager.FolderPermanencyType.AllFolders));
+            if (String.IsNullOrEmpty(folderName)) folders.AddRange(user.GetFolderNames(TorlaNorFoldersManager.FolderItemType.All, TorlaNorFoldersManager.FolderPermanencyType.Both));
             else {
                 ITorlaNorFolder folder = user.GetFolder<TorlaNorMailBase>(folderName);
                 if (folder == null) ticket.Info(String.Format("Folder {0} not found", folderName));
@@ -276,12 +276,12 @@ namespace TaldaTec.TorlaNor.SMTP {
 
                 if (f.ItemsCount > 0) {
                     // Same first-item-then-successor walk as the junk purge.
-                    List<ITorlaNorFolderItem> mails = f.GetItemSummary(UInt32.MinValue, 1);
+                    List<ITorlaNorFolderItem> mails = f.GetItemSummary((int)UInt32.MinValue, 1);
 
                     TorlaNorMailBase mail;
                     if (mails.Count == 1) mail = (TorlaNorMailBase)mails[0];
                     else {
-                        m_logManager.Error(TorlaNorLogType.SCHEDULER, "Combined", null, String.Format("User:{0} GetItemSummary somehow returned 0", userEmailAddress));
+                        m_logManager.Error(TorlaNorLogType.MailboxCleaner, "Combined", null, String.Format("User:{0} GetItemSummary somehow returned 0", userEmailAddress));
                         ticket.Error(String.Format("User:{0} GetItemSummary somehow returned 0", userEmailAddress));
                         continue;
                     }

@@ -24,7 +24,7 @@ namespace TaldaTec.TorlaNor.SMTP
 
             //STEP 2:
             //Ensure it exists
-            string newFolderPath = ".\\smtpqueue\\new";
+            string newFolderPath = Path.Combine(".", "smtpqueue", "new");
 
             // The folder path is relative, so it resolves against the process working directory.
             if (!Directory.Exists(newFolderPath))
@@ -73,14 +73,14 @@ namespace TaldaTec.TorlaNor.SMTP
             FileInfo[] files;
 
             //STEP 4a:
-            winampDirecInfo = new DirectoryInfo(".\\smtpqueue\\new");
+            winampDirecInfo = new DirectoryInfo(Path.Combine(".", "smtpqueue", "new"));
             
             Trace.WriteLine("Entering WatcherThread");
             // Stops when the app domain unloads or QuitWatching sets the volatile flag; the flag
             // is only seen between sleeps.
             while ((AppDomain.CurrentDomain.IsFinalizingForUnload() == false) && (!m_quitWatching))
             {
-                DateTime modificationDate = Directory.GetLastWriteTime(".\\smtpqueue\\new");
+                DateTime modificationDate = Directory.GetLastWriteTime(winampDirecInfo.FullName);
                 // An unchanged timestamp means no rescan; it checks again in 3 s.
                 if (m_LastChecked == modificationDate)
                 {

@@ -30,7 +30,7 @@ namespace TaldaTec.TorlaNor.SMTP
         private List<TorlaNorPostman> m_listLocalPostman;
         private List<TorlaNorPostman> m_listNonLocalPostman;
         private TorlaNorNewFolderWatcher m_newFolderWatcher;
-        private readonly string m_smtpQueuePath = @".\smtpqueue";
+        private readonly string m_smtpQueuePath = Path.Combine(".", "smtpqueue");
 
         //Used to ensure that only one ProcessQueues() is actually doing something at any one time
         private object m_syncProcessingLocalQueue = new object();
@@ -175,7 +175,7 @@ namespace TaldaTec.TorlaNor.SMTP
             //Move all .DAT and .QJB files from domain queues to the new folder.
             //These files will be treated as new job files and consumed by the FolderWatcher.
             ReadOnlyCollection<TorlaNorDomainBase> domainList = m_configMgr.GetDomain();
-            string newFolderPath = string.Format(@"{0}\{1}", m_smtpQueuePath, "new");
+            string newFolderPath = Path.Combine(m_smtpQueuePath, "new");
             if (!Directory.Exists(newFolderPath))
             {
                 Directory.CreateDirectory(newFolderPath);
@@ -185,14 +185,14 @@ namespace TaldaTec.TorlaNor.SMTP
             foreach (TorlaNorDomainBase domain in domainList)
             {
                 //Handle this domain...
-                domainQueuePath = string.Format(@"{0}\{1}", m_smtpQueuePath, domain.DomainName);
+                domainQueuePath = Path.Combine(m_smtpQueuePath, domain.DomainName);
                 if (Directory.Exists(domainQueuePath))
                 {
                     _MoveAllLeftOverJobsFilesForOneDomain(newFolderPath, domainQueuePath);
                 }
             }
             //Now Also handle the TRUSTED_SOURCE queue
-            domainQueuePath = string.Format(@"{0}\{1}", m_smtpQueuePath, TRUSTED_SOURCE);
+            domainQueuePath = Path.Combine(m_smtpQueuePath, TRUSTED_SOURCE);
             if (Directory.Exists(domainQueuePath))
             {
                 _MoveAllLeftOverJobsFilesForOneDomain(newFolderPath, domainQueuePath);
@@ -213,13 +213,13 @@ namespace TaldaTec.TorlaNor.SMTP
                 fileList = Directory.GetFiles(domainQueuePath, "*.DAT");
                 foreach (string file in fileList)
                 {
-                    File.Move(file, string.Format(@"{0}\{1}", newFolderPath, Path.GetFileName(file)));
+                    File.Move(file, Path.Combine(newFolderPath, Path.GetFileName(file)));
                 }
                 //Now move the .QJB Files
                 fileList = Directory.GetFiles(domainQueuePath, "*.QJB");
                 foreach (string file in fileList)
                 {
-                    File.Move(file, string.Format(@"{0}\{1}", newFolderPath, Path.GetFileName(file)));
+                    File.Move(file, Path.Combine(newFolderPath, Path.GetFileName(file)));
                 }
             }
             catch (Exception)
@@ -438,7 +438,7 @@ namespace TaldaTec.TorlaNor.SMTP
                     return false;
                 }
 
-                // The total is only raised here; nothing shown lowers it, and Reset sets it back
+                // The postman lowers the total again when its delivery ends; Reset sets it back
                 // to 0.
                 this.m_totalMailsBeingProcessedInKB = this.m_totalMailsBeingProcessedInKB + mimeFileSize;
                 Trace.Write(string.Format("ProcessQueues - processing {0}KB mail, new total is {1}KB", mimeFileSize, this.m_totalMailsBeingProcessedInKB));
@@ -729,11 +729,11 @@ namespace TaldaTec.TorlaNor.SMTP
                     string destinationQueueFolder;
                     if (qDomain == m_DomainQueueTable[TRUSTED_SOURCE])
                     {
-                        destinationQueueFolder = m_smtpQueuePath + @"\TRUSTED_SOURCE";
+                        destinationQueueFolder = Path.Combine(m_smtpQueuePath, TRUSTED_SOURCE);
                     }
                     else
                     {
-                        destinationQueueFolder = m_smtpQueuePath + @"\" + domain;
+                        destinationQueueFolder = Path.Combine(m_smtpQueuePath, domain);
                     }
                     //Check whether this file is already in the domain queue folder or not
                     if (String.Compare(Path.GetDirectoryName(job.PathToQueueJobFile), Path.GetFullPath(destinationQueueFolder),true) != 0)
@@ -774,7 +774,7 @@ namespace TaldaTec.TorlaNor.SMTP
             {
                 //Move the queue job files to the bad directory
                 //Job files are removed from processed queue.
-                string badQueueFolder = String.Format(@"{0}\{1}\", m_smtpQueuePath, "bad");
+                string badQueueFolder = Path.Combine(m_smtpQueuePath, "bad") + Path.DirectorySeparatorChar;
                 badQueueFolder = Path.GetFullPath(badQueueFolder);
                 // The MIME file is assumed to share the job file's name with a .DAT extension.
                 string pathToMIMEFile = Path.ChangeExtension(pathToJobFile, "DAT");

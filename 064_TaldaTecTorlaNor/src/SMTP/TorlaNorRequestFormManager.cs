@@ -708,8 +708,8 @@ namespace TaldaTec.TorlaNor.SMTP
             TorlaNorMailMessage mail = new TorlaNorMailMessage(from, to, cc, bcc, subject, MailPriority.Normal, bodyTextPlain, bodyTextHTML, attachments, fileNamesAttached);
 
             string fileID = TorlaNorUtils.GenerateUniqueID();
-            string directoryW = string.Format(@"{0}\{1}", @".\smtpqueue", "new");
-            string fileNameW = string.Format(@"{0}\{1}{2}.dat", directoryW, "LIN", fileID);
+            string directoryW = Path.Combine(".", "smtpqueue", "new");
+            string fileNameW = Path.Combine(directoryW, string.Format("{0}{1}.DAT", "LIN", fileID));
 
             mail.SaveToMIMEFile(fileNameW);
 

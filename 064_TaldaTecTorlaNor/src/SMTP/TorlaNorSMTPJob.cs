@@ -22,6 +22,14 @@ namespace TaldaTec.TorlaNor.SMTP
         public const string INTERNAL_MAIL_CODE = "LIN";
         public const string EXTERNAL_UNDELIVERABLE_MAIL_CODE = "EUN";
         public const string INTERNAL_UNDELIVERABLE_MAIL_CODE = "LUN";
+
+        /// <summary>Job priorities as the webmail compose page sets them.</summary>
+        public enum SMTPAllJobPriority : byte
+        {
+            Low = 1,
+            Normal = 2,
+            High = 3
+        }
    
         bool m_isLocal;
 
@@ -372,9 +380,9 @@ namespace TaldaTec.TorlaNor.SMTP
                     m_isHeaderStamped = false;
                 }
 
-                // The MIME file is the job path with its extension swapped to .dat, so both files
+                // The MIME file is the job path with its extension swapped to .DAT, so both files
                 // must keep the same base name, which MoveJobFiles preserves.
-                this.m_pathToMIMEFile = Path.ChangeExtension(pathToJobFile, ".dat");
+                this.m_pathToMIMEFile = Path.ChangeExtension(pathToJobFile, MIME_FILE_EXTENSION);
                 this.m_pathToQueueJobFile = pathToJobFile;
                 if (File.Exists(this.m_pathToMIMEFile) == false)
                 {
@@ -407,7 +415,7 @@ namespace TaldaTec.TorlaNor.SMTP
             {
                 senderAddress = "noaddress@provided.com";
             }
-            else if (TorlaNorUtils.IsValidEmailAddress(senderAddress, out address) == false)
+            else if (TorlaNorUtils.IsValidEmailAddress(senderAddress, ref address) == false)
             {
                 senderAddress = "invalidaddress@provided.com";
             }
@@ -421,7 +429,7 @@ namespace TaldaTec.TorlaNor.SMTP
                     // we need something to rely the delivery failure on
                     validRecipients.Add("noaddress@provided.com");
                 }
-                else if (TorlaNorUtils.IsValidEmailAddress(recipientAddress.Trim(), out address) == false)
+                else if (TorlaNorUtils.IsValidEmailAddress(recipientAddress.Trim(), ref address) == false)
                 {
                     validRecipients.Add("invalidaddress@provided.com");
                 }
@@ -435,7 +443,7 @@ namespace TaldaTec.TorlaNor.SMTP
 
             if (!string.IsNullOrEmpty(SMTPAuthenticatedAccount.Trim()))
             {
-                if (TorlaNorUtils.IsValidEmailAddress(SMTPAuthenticatedAccount, out address) == false)
+                if (TorlaNorUtils.IsValidEmailAddress(SMTPAuthenticatedAccount, ref address) == false)
                 {
                     SMTPAuthenticatedAccount = "invalidaddress@provided.com";
                 }
@@ -672,12 +680,11 @@ namespace TaldaTec.TorlaNor.SMTP
             {
                 Directory.CreateDirectory(destinationFolder);
             }
-            // Paths are joined with a backslash, which assumes Windows paths. File.Move throws if
-            // the destination file already exists.
-            File.Move(m_pathToMIMEFile, destinationFolder + @"\" + Path.GetFileName(m_pathToMIMEFile));
-            m_pathToMIMEFile = destinationFolder + @"\" + Path.GetFileName(m_pathToMIMEFile);
-            File.Move(m_pathToQueueJobFile, destinationFolder + @"\" + Path.GetFileName(m_pathToQueueJobFile));
-            m_pathToQueueJobFile = destinationFolder + @"\" + Path.GetFileName(m_pathToQueueJobFile);
+            // File.Move throws if the destination file already exists.
+            File.Move(m_pathToMIMEFile, Path.Combine(destinationFolder, Path.GetFileName(m_pathToMIMEFile)));
+            m_pathToMIMEFile = Path.Combine(destinationFolder, Path.GetFileName(m_pathToMIMEFile));
+            File.Move(m_pathToQueueJobFile, Path.Combine(destinationFolder, Path.GetFileName(m_pathToQueueJobFile)));
+            m_pathToQueueJobFile = Path.Combine(destinationFolder, Path.GetFileName(m_pathToQueueJobFile));
         }
 
         public void SaveJobFile(string jobFileName, string destinationFolder)
@@ -716,8 +723,8 @@ namespace TaldaTec.TorlaNor.SMTP
                 Directory.CreateDirectory(destinationFolder);
             }
 
-            // Unless the name is complete, it gains "LIN" or "EOU" in front and ".qjb" after, e.g.
-            // "123" for an external job becomes "EOU123.qjb". The prefix letter is what the
+            // Unless the name is complete, it gains "LIN" or "EOU" in front and ".QJB" after, e.g.
+            // "123" for an external job becomes "EOU123.QJB". The prefix letter is what the
             // reading constructor uses to restore IsLocal.
             if (jobFileNameAlreadyComplete == false)
             {
@@ -730,11 +737,11 @@ namespace TaldaTec.TorlaNor.SMTP
                 {
                     queueId = EXTERNAL_MAIL_CODE + jobFileName;
                 }
-                queueId = queueId + ".qjb";
+                queueId = queueId + "." + JOB_FILE_EXTENSION;
             }
 
             // StreamWriter overwrites an existing file of the same name.
-            using (TextWriter writer = new StreamWriter(destinationFolder + @"\" + queueId))
+            using (TextWriter writer = new StreamWriter(Path.Combine(destinationFolder, queueId)))
             {
                 //Sender
                 writer.WriteLine(this.m_senderAddress);

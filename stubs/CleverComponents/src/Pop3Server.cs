@@ -10,6 +10,7 @@ using System.Net.Sockets;
 using System.Security.Authentication;
 using System.Text;
 using System.Threading;
+using System.Xml;
 using CleverComponents.InetSuite.Sspi;
 
 namespace CleverComponents.InetSuite
@@ -57,8 +58,7 @@ namespace CleverComponents.InetSuite
         public Pop3Server()
         {
             Port = 110;
-            // No address from the caller: the app setting "CleverComponents.LocalBinding" (tests set 127.0.0.1), else every address.
-            LocalBinding = System.Configuration.ConfigurationManager.AppSettings["CleverComponents.LocalBinding"] ?? "";
+            LocalBinding = DefaultBinding();
             ServerName = "POP3 server";
             TlsFlags = TlsFlags.UseTLS | TlsFlags.UseTLS11 | TlsFlags.UseTLS12;
         }
@@ -87,6 +87,22 @@ namespace CleverComponents.InetSuite
         public event Pop3DeleteEventHandler Delete;
         public event Pop3ConnectionEventHandler Reset;
         public event Pop3ConnectionEventHandler StateChanged;
+
+        /// <summary>
+        /// With no address from the caller: the app setting "CleverComponents.LocalBinding" (tests
+        /// set 127.0.0.1), else every address. The config file is read directly, because on Mono
+        /// System.Web (used by the storage engine client) takes over ConfigurationManager.
+        /// </summary>
+        private static string DefaultBinding()
+        {
+            string file = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
+            if (string.IsNullOrEmpty(file) || !File.Exists(file))
+                return "";
+            XmlDocument doc = new XmlDocument();
+            doc.Load(file);
+            XmlElement setting = doc.SelectSingleNode("/configuration/appSettings/add[@key='CleverComponents.LocalBinding']") as XmlElement;
+            return setting == null ? "" : setting.GetAttribute("value");
+        }
 
         public void Start()
         {

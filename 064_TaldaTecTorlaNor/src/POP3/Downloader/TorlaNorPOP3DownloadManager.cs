@@ -66,8 +66,8 @@ namespace TaldaTec.TorlaNor.POP3.Downloader {
 			for (int domainIdx = 0; domainIdx < domainList.Count; domainIdx++) {
 				newDomainAdded = false;
 				
-				// Matching on Contains with an empty string selects every user of the domain.
-				List <TorlaNorUser> users = domainList[domainIdx].GetUser (TorlaNorDomainBase.GetUserBy.AccountName, TorlaNorDomainBase.MatchingCondition.Contains, "");
+				// Matching Anywhere with an empty string selects every user of the domain.
+				List <TorlaNorUser> users = domainList[domainIdx].GetUser (TorlaNorDomainBase.GetUserBy.AccountName, TorlaNorDomainBase.MatchingCondition.Anywhere, "");
 				
 				foreach (TorlaNorUser user in users) {
 					List <TorlaNorSettingField <Dictionary <string, object >>> settingsList = ((TorlaNorSettings)user.Settings).GetSettingField <List <TorlaNorSettingField <Dictionary <string, object >>>> ("POP3 Download Account").EffectiveValue;

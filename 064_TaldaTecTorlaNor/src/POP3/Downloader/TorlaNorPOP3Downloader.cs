@@ -97,7 +97,7 @@ namespace TaldaTec.TorlaNor.POP3.Downloader
             }
             catch (Exception ex)
             {                
-                m_pop3DownloadManager.LogManager.Error(TorlaNorLogType.General, "Combined", null, string.Format("Error while downloading POP3 mails. Error - {0}", ex.ToString()));
+                m_pop3DownloadManager.LogManager.Error(TorlaNorLogType.POP3Download, "Combined", null, string.Format("Error while downloading POP3 mails. Error - {0}", ex.ToString()));
             }
             finally
             {
@@ -428,8 +428,8 @@ namespace TaldaTec.TorlaNor.POP3.Downloader
         {
             //STEP 1 get file name generate
             string fileName = TorlaNorUtils.GenerateUniqueID();
-            string tempPath = @".\" + TEMP_PATH;
-            string tempFile = tempPath + @"\" + fileName + ".p3d";
+            string tempPath = Path.Combine(".", TEMP_PATH);
+            string tempFile = Path.Combine(tempPath, fileName + ".p3d");
             FileStream fileStream = null;
             //checking if directories exist
             if (!Directory.Exists(tempPath))
@@ -444,16 +444,16 @@ namespace TaldaTec.TorlaNor.POP3.Downloader
                 fileStream.Close();
 
                 //STEP 4 
-                TorlaNorSMTPJob job = TorlaNorSMTPJob.SafelyCreateSMTPJob(senderAddress, recipientAddresses, TorlaNorSMTPJob.SMTPAllJobPriority.Normal, "", DateTime.MinValue, true, System.Net.IPAddress.Broadcast, "");
+                TorlaNorSMTPJob job = TorlaNorSMTPJob.SafelyCreateSMTPJob(senderAddress, recipientAddresses, (byte)TorlaNorSMTPJob.SMTPAllJobPriority.Normal, "", DateTime.MinValue, true, System.Net.IPAddress.Broadcast, "");
                 job.LogTicketID = m_logTicket.TicketID;
                 job.LogFileName = m_logTicket.LogFileName;
                 job.LogDirectory = m_logTicket.LogFileDirectory;
                 string fileName2 = TorlaNorUtils.GenerateUniqueID();
-                string dstPath = string.Format("{0}\\{1}\\{2}{3}.{4}", @".\smtpqueue", "new", "LIN", fileName2, "DAT");
+                string dstPath = Path.Combine(".", "smtpqueue", "new", string.Format("{0}{1}.{2}", "LIN", fileName2, "DAT"));
                 // The data file is copied before the job file is written, so the watcher never
                 // sees a job file whose data file is missing.
                 File.Copy(tempFile, dstPath);
-                job.SaveJobFile(fileName2, @".\smtpqueue\new");
+                job.SaveJobFile(fileName2, Path.Combine(".", "smtpqueue", "new"));
                 FileInfo finfo = new FileInfo(tempFile);
 
                 m_logTicket.Info(string.Format("Msg #{0}: Downloaded & queued:{1}, S:{2}, SJ:{3} SZ:{4}", messageIndex, fileName2, header.Get("From"), header.Get("Subject"), finfo.Length));
