@@ -719,12 +719,9 @@ namespace TorlaNor5Installation
                 bool targetWebSiteExists = false;
                 DirectoryEntry w3svc = new DirectoryEntry(w3SvcPath);
 
-                foreach (DirectoryEntry entry in w3svc.Children)
+                foreach (string serverComment in ServerComments(w3svc))
                 {
-                    if (entry.Properties["ServerComment"] != null
-                        && entry.Properties["ServerComment"].Value != null
-                        && string.Compare(
-                        entry.Properties["ServerComment"].Value.ToString(), "torlanor", true) == 0)
+                    if (string.Compare(serverComment, "torlanor", true) == 0)
                     {
                         //commit the change
                         using (Microsoft.Web.Administration.ServerManager manager = new Microsoft.Web.Administration.ServerManager())
@@ -750,12 +747,9 @@ namespace TorlaNor5Installation
 
                 if (!targetWebSiteExists)
                 {
-                    foreach (DirectoryEntry entry in w3svc.Children)
+                    foreach (string serverComment in ServerComments(w3svc))
                     {
-                        if (entry.Properties["ServerComment"] != null
-                            && entry.Properties["ServerComment"].Value != null
-                            && string.Compare(
-                            entry.Properties["ServerComment"].Value.ToString(), "Default Web Site", true) == 0)
+                        if (string.Compare(serverComment, "Default Web Site", true) == 0)
                         {
                             //commit the change
                             using (Microsoft.Web.Administration.ServerManager manager = new Microsoft.Web.Administration.ServerManager())
@@ -785,6 +779,26 @@ namespace TorlaNor5Installation
             }
 
             Program.mainform.Output("Enabling caching for IIS7 ended.");
+        }
+
+        /// <summary>
+        /// The ServerComment of each site under the metabase's W3SVC entry. The IIS 6 metabase
+        /// (IIS://) exists only on Windows; elsewhere a site's ServerComment is its name among the
+        /// ServerManager's sites.
+        /// </summary>
+        private static System.Collections.Generic.List<string> ServerComments(DirectoryEntry w3svc)
+        {
+            System.Collections.Generic.List<string> comments = new System.Collections.Generic.List<string>();
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+            {
+                foreach (Microsoft.Web.Administration.Site site in new Microsoft.Web.Administration.ServerManager().Sites)
+                    comments.Add(site.Name);
+                return comments;
+            }
+            foreach (DirectoryEntry entry in w3svc.Children)
+                if (entry.Properties["ServerComment"] != null && entry.Properties["ServerComment"].Value != null)
+                    comments.Add(entry.Properties["ServerComment"].Value.ToString());
+            return comments;
         }
 
         /// <summary>

@@ -242,6 +242,17 @@ namespace TorlaNor5Installation
             Program.mainform.SetDetails(string.Format("Starting Add Permission method with dirName={0}, account={1}", dirName, account));
             try
             {
+                // ACLs exist only on Windows; elsewhere the folder's group stands for the web
+                // server's accounts, and full control is read/write/search for it on the whole tree.
+                if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+                {
+                    Process chmod = Process.Start(new ProcessStartInfo("chmod", string.Format("-R g+rwX \"{0}\"", dirName)) { UseShellExecute = false, RedirectStandardError = true });
+                    string error = chmod.StandardError.ReadToEnd();
+                    chmod.WaitForExit();
+                    if (chmod.ExitCode != 0) { throw new UnauthorizedAccessException(error.Trim()); }
+                }
+                else
+                {
                 // get old rules
                 DirectorySecurity dirAcl = Directory.GetAccessControl(dirName);
                 // add the new rule
@@ -252,6 +263,7 @@ namespace TorlaNor5Installation
                 dirAcl.AddAccessRule(fsAccessRule);
                 // apply the new dirAcl object
                 Directory.SetAccessControl(dirName, dirAcl);
+                }
             }
             catch (Exception e)
             {
@@ -397,12 +409,18 @@ namespace TorlaNor5Installation
                 process.StartInfo.CreateNoWindow = true;
                 process.OutputDataReceived += new DataReceivedEventHandler(OutputHandler);
 
+                // sc.exe exists only on Windows; elsewhere the failure actions are kept in the
+                // service's registry key, as sc.exe keeps them.
+                if (Environment.OSVersion.Platform != PlatformID.Win32NT) { SetServiceValue(servicename, "FailureActions", process.StartInfo.Arguments); }
+                else
+                {
                 process.Start();
                 // Asynchronous reading must start after Start and before WaitForExit so that
                 // output lines are forwarded while sc.exe runs.
                 process.BeginOutputReadLine();
                 process.WaitForExit();
                 process.Close();
+                }
             }
             catch (Exception e) { Program.mainform.Output(e.Message); Program.mainform.Output("SetRecoverySettings failed"); }
             Program.mainform.Output("Recovery Settings Method ended..");
@@ -551,11 +569,17 @@ namespace TorlaNor5Installation
             {
                 TimeSpan timeout = TimeSpan.FromMilliseconds(timeoutMilliseconds);
 
+                // The service manager exists only on Windows; elsewhere the state is kept in the
+                // service's registry key.
+                if (Environment.OSVersion.Platform != PlatformID.Win32NT) { SetServiceValue(serviceName, "Status", ServiceControllerStatus.Running.ToString()); }
+                else
+                {
                 service.Start();
                 // WaitForStatus throws a timeout exception when the state is not reached in time.
                 // That and a failed Start are only logged, and the completion line is written
                 // either way.
                 service.WaitForStatus(ServiceControllerStatus.Running, timeout);
+                }
             }
             catch (Exception ex) { Program.mainform.Output(string.Format("Failed to start service {0}: {1}", serviceName, ex.ToString())); }
             Program.mainform.Output(string.Format("Completed the starting of service:{0}", serviceName));
@@ -573,11 +597,30 @@ namespace TorlaNor5Installation
             {
                 TimeSpan timeout = TimeSpan.FromMilliseconds(timeoutMilliseconds);
 
+                // The service manager exists only on Windows; elsewhere the state is kept in the
+                // service's registry key.
+                if (Environment.OSVersion.Platform != PlatformID.Win32NT) { SetServiceValue(serviceName, "Status", ServiceControllerStatus.Stopped.ToString()); }
+                else
+                {
                 service.Stop();
                 service.WaitForStatus(ServiceControllerStatus.Stopped, timeout);
+                }
             }
             catch (Exception ex) { Trace.WriteLine(string.Format("Failed to stop service {0}: {1}", serviceName, ex.ToString())); }
             Trace.WriteLine(string.Format("Completed the stopping of service:{0}", serviceName));
+        }
+
+        /// <summary>
+        /// Where there is no service manager (not Windows), keeps what a service is asked (its
+        /// state, its failure actions) in its registry key. An unregistered service fails there
+        /// as ServiceController fails.
+        /// </summary>
+        static void SetServiceValue(string serviceName, string name, object value)
+        {
+            RegistryKey key = Registry.LocalMachine.OpenSubKey("SYSTEM\\CurrentControlSet\\Services\\" + serviceName, true);
+            if (key == null) { throw new InvalidOperationException(string.Format("Service {0} was not found on computer '.'.", serviceName)); }
+            key.SetValue(name, value);
+            key.Close();
         }
 
         public static void UninstallPOP3Service()

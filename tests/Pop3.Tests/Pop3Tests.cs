@@ -8,6 +8,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using TaldaTec.TorlaNor.Config;
+using TaldaTec.TorlaNor.SMTP;
 using TaldaTec.TorlaNor.Logging;
 using TaldaTec.TorlaNor.POP3;
 using TaldaTec.TorlaNor.POP3.Downloader;
@@ -258,7 +259,7 @@ public class Pop3ServerTests : IClassFixture<MailServerFixture>
         List<string> before = new List<string>(Directory.GetFiles(queue));
         new TorlaNorPOP3DownloaderTask("POP3 Downloader", new TorlaNorPOP3DownloadManager(m_f.Config, TorlaNorLogManager.Instance)).RunTask();
         List<string> jobs = new List<string>();
-        foreach (string file in Directory.GetFiles(queue, "*.qjb"))
+        foreach (string file in Directory.GetFiles(queue, "*." + TorlaNorSMTPJob.JOB_FILE_EXTENSION))
             if (!before.Contains(file) && File.ReadAllText(file).Contains(Address(owner)))
                 jobs.Add(file);
         // The account stays enabled; later passes in other tests must not fetch it again.
