@@ -23,7 +23,7 @@ namespace TaldaTec.TorlaNor.Imap
     {
         private wodImapServerComClass m_wodImapServer = Singleton.Server;
         private const string MSG_STORAGE_ENGINE_ERROR = "Internal storage engine error";
-        private string m_tempDir = @"C:\Temp\";
+        private string m_tempDir = TorlaNorFoldersManager.m_tempdir;
         private TorlaNorImapFolderSubcriber m_subscriber = new TorlaNorImapFolderSubcriber();
         /// <summary>
         /// One lock per instance guards the IsLoading flags of every folder served through it.
@@ -38,7 +38,7 @@ namespace TaldaTec.TorlaNor.Imap
         /// </summary>
         private static bool StartedMain = false;
 
-        public TorlaNorImapServer() : this("0.0.0.0", 143, ThreadTypes.wodImapServerTTMixed)
+        public TorlaNorImapServer() : this("0.0.0.0", TorlaNorConfigManager.Instance.Settings.GetSettingField<List<ushort>>("IMAP Server Port").EffectiveValue[0], ThreadTypes.wodImapServerTTMixed)
         {
         }
 
@@ -133,7 +133,7 @@ namespace TaldaTec.TorlaNor.Imap
         public void SetSSLOn()
         {
             //setting ssl certificates
-            WODCERTMNGLib.Certificate cert = new WODCERTMNGLib.Certificate();
+            WODCERTMNGLib.Certificate cert = new WODCERTMNGLib.CertificateClass();
             cert.LoadKey("imap.pfx", "<certificate-password>");
             cert.Load("imap.pfx", "<certificate-password>");
 
@@ -187,7 +187,7 @@ namespace TaldaTec.TorlaNor.Imap
         private WODCERTMNGLib.Certificate ParseCertificate(string filename, string password)
         {
 
-            WODCERTMNGLib.Certificate cert = new WODCERTMNGLib.Certificate();
+            WODCERTMNGLib.Certificate cert = new WODCERTMNGLib.CertificateClass();
             try
             {
                 cert.LoadKey(filename, password);
@@ -1146,7 +1146,8 @@ Trace.WriteLine("dbg->SuscribeFolder");
                 {
                     fillMailBoxFromScratch(User, torlanorFolder, ImapFolder, User.Index, caller, out msgsToSent);
                 }
-                if (msgsToSent != null)
+                // For STATUS these lines describe the asked mailbox, not the selected one, so they are not sent.
+                if (msgsToSent != null && caller != FillMailBoxCaller.Status)
                 {
                     foreach (string msg in msgsToSent)
                     {
@@ -1601,7 +1602,7 @@ Trace.WriteLine(string.Format("dbg->Parsing {0}", imapmsg.UID));
             }
 
             ReadOnlyCollection<ITorlaNorFolder> folders = torlanorUser.GetFolderNames(
-                TorlaNorFoldersManager.FolderItemType.MailFolder, TorlaNorFoldersManager.FolderPermanencyType.Both).AsReadOnly();
+                TorlaNorFoldersManager.FolderItemType.Mail, TorlaNorFoldersManager.FolderPermanencyType.Both).AsReadOnly();
 
             populateFolder(torlanorUser, User, null, folders);
             Data.AreFoldersAdded = true;
@@ -1857,6 +1858,8 @@ Trace.WriteLine(string.Format("dbg->Parsing {0}", imapmsg.UID));
         private void updateFlagsForOtherUsersAccessingTheSameAccount(TorlaNorUser torlanorUser, ImapUser User, string folderpath, ImapMessage Message)
         {
             StringBuilder strbuilder = new StringBuilder();
+            // IMAP names of the flag bits 1 << j, in the order of getFlagsNameValues.
+            string[] imapFlagNames = { "Flagged", "Seen", "Answered", "Deleted", "Draft", "Recent" };
             int lFlags = (int)Message.Flags;
             for (int j = 0; j < 6; j++)
             {
@@ -1865,9 +1868,9 @@ Trace.WriteLine(string.Format("dbg->Parsing {0}", imapmsg.UID));
                 {
                     ImapMessageFlags m_flags = (ImapMessageFlags)flagpower;
                     if (strbuilder.Length == 0)
-                        strbuilder.Append("\\" + m_flags.ToString());
+                        strbuilder.Append("\\" + imapFlagNames[j]);
                     else
-                        strbuilder.Append(" \\" + m_flags.ToString());
+                        strbuilder.Append(" \\" + imapFlagNames[j]);
                 }
             }
 

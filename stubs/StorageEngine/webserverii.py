@@ -128,13 +128,18 @@ def get_folder(acct, name, ftype=None):
     return found[0]
 
 
+def new_folder_uid():
+    # A folder's UID is its IMAP UIDVALIDITY: a positive 31-bit number.
+    return str(uuid.uuid4().int % 2147483646 + 1)
+
+
 def make_folder(path, display):
     for sub in ("new", "cur", "tmp", "index"):
         os.makedirs(os.path.join(path, sub), exist_ok=True)
     with open(os.path.join(path, "index", "name"), "w", encoding="utf-8") as f:
         f.write(display)
     with open(os.path.join(path, "index", "uid"), "w") as f:
-        f.write(uuid.uuid4().hex)
+        f.write(new_folder_uid())
 
 
 def display_name(path, ftype):
@@ -153,7 +158,7 @@ def folder_uid(path):
             return f.read().strip()
     except OSError:
         os.makedirs(os.path.dirname(uid_file), exist_ok=True)
-        uid = uuid.uuid4().hex
+        uid = new_folder_uid()
         with open(uid_file, "w") as f:
             f.write(uid)
         return uid

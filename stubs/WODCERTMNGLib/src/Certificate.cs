@@ -134,6 +134,14 @@ namespace WODCERTMNGLib
             }
         }
 
+        /// <summary>
+        /// The loaded certificate, for the protocol servers' stand-ins that serve TLS with it.
+        /// </summary>
+        public X509Certificate2 X509Certificate2
+        {
+            get { return m_loaded; }
+        }
+
         public string CommonName
         {
             get { return m_commonName; }
