@@ -80,7 +80,7 @@ namespace TaldaTec.TorlaNor.BackUp
                     // Settings are backed up from the Users folder under the installation
                     // directory, the same root whose paths GetUserSettingExclusionList makes
                     // relative.
-                    srcDir = String.Format(@"{0}\Users", m_torlaNorInstallationDir);
+                    srcDir = Path.Combine(m_torlaNorInstallationDir, "users");
                     destDir = String.Format(@"{0}\Users", backUpDestDirString);
                     backUpResult = m_backUpMgr.doBackUpBlocking(srcDir, destDir, rollBackInterval, backUpDurationLimitInSec);
 
@@ -241,7 +241,7 @@ namespace TaldaTec.TorlaNor.BackUp
         private List<String> GetUserSettingExclusionList()//return a list of relative paths
         {
             List<String> res = new List<string>();
-            String userSettingsDir = String.Format(@"{0}\Users", m_torlaNorInstallationDir);
+            String userSettingsDir = Path.Combine(m_torlaNorInstallationDir, "users");
             try
             {
                 String[] domainsDir = Directory.GetDirectories(userSettingsDir);

@@ -819,8 +819,7 @@ namespace TaldaTec.TorlaNor.Config
                 return null;
             }
 
-            string att_path = string.Format("{1}\\{0}\\winmail_dat", 
-                mailAddress.User, mailAddress.Host);
+            string att_path = Path.Combine(mailAddress.Host, mailAddress.User, "winmail_dat");
             return SafePathCombine(configManager.UsersDirectory, att_path);
         }
 

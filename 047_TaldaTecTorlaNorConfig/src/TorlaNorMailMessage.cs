@@ -1340,8 +1340,8 @@ namespace TaldaTec.TorlaNor.Config
                 System.IO.Path.GetDirectoryName(pathToSaveTo), pathToSaveTo))
             {
                 // Chilkat allows only saving with a fixed filename. Name changes come later.
-                string newName = System.IO.Path.GetDirectoryName(pathToSaveTo)
-                    + @"\" + _GetAttachmentFilename(m_backEndMailMessage, attachment.AttachmentType, attachment.Index);
+                string newName = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(pathToSaveTo),
+                    _GetAttachmentFilename(m_backEndMailMessage, attachment.AttachmentType, attachment.Index));
                 // The back end saves under the attachment's stored name inside the target folder.
                 // When that name differs from the requested one, the file is renamed afterwards;
                 // the names are compared case-insensitively.

@@ -243,6 +243,20 @@ namespace TaldaTec.TorlaNor.Config
             }
         }
 
+        public override DateTime ReceiveDateTime
+        {
+            get
+            {
+                EnsureMIMEFileParsed();
+                return base.ReceiveDateTime;
+            }
+            set
+            {
+                EnsureMIMEFileParsed();
+                base.ReceiveDateTime = value;
+            }
+        }
+
         public override uint Size
         {
             get

@@ -366,9 +366,11 @@ namespace TaldaTec.TorlaNor.Config
         /// <summary>
         /// Same lookup as above, but the field is returned cast to U. The object must still be a
         /// TorlaNorSettingField&lt;T&gt;. If it is not a U, the "as" cast gives null, which is
-        /// default(U) because U is a class.
+        /// default(U) because U is a class. The unused second parameter gives this overload a
+        /// signature of its own: Mono's remoting finds the called method by name and parameter
+        /// types, and could not tell it from GetSettingField&lt;T&gt;(string).
         /// </summary>
-        public U GetSettingField<T, U>(string settingFieldName) where U : class
+        public U GetSettingField<T, U>(string settingFieldName, bool asFieldType = true) where U : class
         {
             if (string.IsNullOrEmpty(settingFieldName))
                 return default(U);

@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.ServiceProcess;
 
 using TaldaTec.TorlaNor.Licensing;
-using TaldaTec.TorlaNor.Common;
 using TaldaTec.TorlaNor.Config;
 
 

@@ -44,25 +44,25 @@ namespace Service
 
 		public TorlaNorService()
 		{
-			TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "-------------------------------------");
-			TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Starting TorlaNor! service");
+			TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "-------------------------------------");
+			TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Starting TorlaNor! service");
 
 			// This call is required by the Windows.Forms Designer.
-			TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Trying to start initialize components");
+			TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Trying to start initialize components");
 			this.InitializeComponent();
-			TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Successfully initialized components");
+			TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Successfully initialized components");
 
 			// set the current working directory..fiddling with the app config and 
 			// setting up the remoting config manager is just too complicated..so we are better of doing this
 			// also note - the following step has to be performed after the installation as well...because we dont do
 			// this during installation
-			TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Trying to set working directory");
-			Directory.SetCurrentDirectory(Path.GetDirectoryName(Process.GetCurrentProcess().MainModule.FileName));
-			TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Successfully set working directory");
+			TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Trying to set working directory");
+			Directory.SetCurrentDirectory(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location));
+			TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Successfully set working directory");
 
-			TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Trying to configure exception handlers");
+			TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Trying to configure exception handlers");
 			ConfigureUnhandledExceptionHandler();
-			TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Successfully configured exception handlers");
+			TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Successfully configured exception handlers");
 		}
 
 		private void ConfigureUnhandledExceptionHandler()
@@ -72,7 +72,7 @@ namespace Service
 
 		private void CurrentDomain_UnhandledException(object sender, UnhandledExceptionEventArgs e)
 		{
-			TorlaNorLogManager.Instance.Error(TorlaNorLogType.FOR_ERRORS, "Combined", null, e.ExceptionObject.ToString());
+			TorlaNorLogManager.Instance.Error(TorlaNorLogType.CriticalError, "Combined", null, e.ExceptionObject.ToString());
 		}
 
 		/// <summary>
@@ -95,47 +95,50 @@ namespace Service
 					StartSMTPServer();
 				}
 
-				TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Trying to create license checker task");
+				try { StartIMAPServer(); } catch (Exception ex) { TorlaNorLogManager.Instance.Error(TorlaNorLogType.CriticalError, "Combined", null, ex.ToString()); }
+				try { StartPOP3Server(); } catch (Exception ex) { TorlaNorLogManager.Instance.Error(TorlaNorLogType.CriticalError, "Combined", null, ex.ToString()); }
+
+				TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Trying to create license checker task");
 				_CreateLicenseCheckerTask();
-				TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Successfully created license checker task");
+				TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Successfully created license checker task");
 
-				TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Trying to create POP3 download manager");
+				TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Trying to create POP3 download manager");
 				_CreatePOP3DownloadManager();
-				TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Successfully created POP3 download manager");
+				TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Successfully created POP3 download manager");
 
-				TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Trying to create back up task");
+				TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Trying to create back up task");
 				_CreateBackUpTask();
-				TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Successfully created back up task");
+				TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Successfully created back up task");
 
-				TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Trying to create mailbox cleaner task");
+				TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Trying to create mailbox cleaner task");
 				_CreateMailboxCleanerTask();
-				TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Successfully created mailbox cleaner task");
+				TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Successfully created mailbox cleaner task");
 
-				TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Trying to create spam update task");
+				TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Trying to create spam update task");
 				_CreateSpamUpdateDownloaderTask();
-				TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Successfully created spam update task");
+				TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Successfully created spam update task");
 
-				TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Trying to create antivirus task");
+				TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Trying to create antivirus task");
 				_CreateClamAVUpdateDownloaderTask();
-				TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Successfully created antivirus update task");
+				TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Successfully created antivirus update task");
 
-				TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "TorlaNor! service started successfully.");
+				TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "TorlaNor! service started successfully.");
 			}
 			catch (Exception ex)
 			{
-				TorlaNorLogManager.Instance.Error(TorlaNorLogType.FOR_ERRORS, "Combined", null, ex.ToString());
+				TorlaNorLogManager.Instance.Error(TorlaNorLogType.CriticalError, "Combined", null, ex.ToString());
 				throw ex;
 			}
 		}
 
 		private static void CreateConfigManager()
 		{
-			TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Trying to create config manager");
+			TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Trying to create config manager");
 
 			// hack - creates config manager instance
 			int noOfUsers = TorlaNorConfigManager.Instance.NoOfUsers;
 
-			TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Successfully created config manager");
+			TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Successfully created config manager");
 		}
 
 		private void ConfigureRemoting()
@@ -143,7 +146,7 @@ namespace Service
 			LifetimeServices.LeaseTime = TimeSpan.FromMinutes(10);
 			LifetimeServices.RenewOnCallTime = TimeSpan.FromMinutes(10);
 
-			TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Trying to configure remoting");
+			TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Trying to configure remoting");
 
 			// Create a new Dictionary to hold the configuration information about 
 			// our creation of an ipc channel.
@@ -169,7 +172,7 @@ namespace Service
 			serverChannel = new IpcChannel(serverChannelConfiguration, clientSinkProvider, serverSinkProvider);
 
 			// Register the local channel
-			ChannelServices.RegisterChannel(serverChannel, true);
+			ChannelServices.RegisterChannel(serverChannel, false);
 
 			// Server configuration
 			RemotingConfiguration.RegisterWellKnownServiceType(typeof(TorlaNorConfigManagerWrapper), "TorlaNorConfigManagerWrapper", WellKnownObjectMode.Singleton);
@@ -244,7 +247,7 @@ namespace Service
 			RemotingConfiguration.RegisterActivatedServiceType(typeof(TorlaNorMessageRuleActionFlag));
 			RemotingConfiguration.RegisterActivatedServiceType(typeof(TorlaNorMessageRuleActionAddLineToHeader));
 
-			TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Successfully configured remoting");
+			TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Successfully configured remoting");
 		}
 
 		private void _CreatePOP3DownloadManager()
@@ -342,9 +345,9 @@ namespace Service
 			// using a temporary instance
 			TorlaNorScheduleRuleCollection scheduleRules = new TorlaNorScheduleRuleCollection();
 
-			scheduleRules.Add(new TorlaNorScheduleRule(DateTime.Now.AddMinutes(2), TorlaNorScheduleRule.ScheduleRuleDay.EVERY_DAY));
+			scheduleRules.Add(new TorlaNorScheduleRule(DateTime.Now.AddMinutes(2), TorlaNorScheduleRule.ScheduleRuleDay.Everyday));
 			scheduleRules.Add(new TorlaNorScheduleRule(10800, new DateTime(1, 1, 1, 0, 0, 0),
-				new DateTime(1, 1, 1, 23, 59, 59), TorlaNorScheduleRule.ScheduleRuleDay.EVERY_HOUR));
+				new DateTime(1, 1, 1, 23, 59, 59), TorlaNorScheduleRule.ScheduleRuleDay.Everyday));
 
 			task.ScheduleRules.Clear();
 			foreach (TorlaNorScheduleRule rule in scheduleRules.Rules)
@@ -361,40 +364,43 @@ namespace Service
 		/// </summary>
 		protected override void OnStop()
 		{
-			TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "-------------------------------------");
-			TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Trying to stop TorlaNor! service");
+			TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "-------------------------------------");
+			TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Trying to stop TorlaNor! service");
 
-			TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Trying to unregister remoting channels");
-			ChannelServices.UnregisterChannel(serverChannel);
-			TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Successfully unregistered remoting channels");
+			TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Trying to unregister remoting channels");
+			if (serverChannel != null) ChannelServices.UnregisterChannel(serverChannel);
+			TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Successfully unregistered remoting channels");
 			serverChannel = null;
 
 			StopSMTPServer();			
 
+			try { StopIMAPServer(); } catch (Exception ex) { TorlaNorLogManager.Instance.Error(TorlaNorLogType.CriticalError, "Combined", null, ex.ToString()); }
+			try { StopPOP3Server(); } catch (Exception ex) { TorlaNorLogManager.Instance.Error(TorlaNorLogType.CriticalError, "Combined", null, ex.ToString()); }
+
 			StopStorageEngine();
 
-			TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Successfully stopped TorlaNor! service");
+			TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Successfully stopped TorlaNor! service");
 		}
 
 		private void StartStorageEngine()
 		{
-			TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Trying to start storage engine");			
+			TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Trying to start storage engine");			
 
-			string se = (File.Exists(@"SE\webserverii.py")) ? @"SE\webserverii.py":
-				@"SE\webserverii.pyc";
+			string se = (File.Exists(Path.Combine("SE", "webserverii.py"))) ? Path.Combine("SE", "webserverii.py"):
+				Path.Combine("SE", "webserverii.pyc");
 			ushort port = TorlaNorConfigManager.Instance.Settings.GetSettingField<ushort>("Storage Engine Port").EffectiveValue;
 
 			m_storageEngine = new Process();
 			m_storageEngine.StartInfo.FileName = PythonPath;
-			TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, String.Format("Python path:{0}", PythonPath));
+			TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, String.Format("Python path:{0}", PythonPath));
 			m_storageEngine.StartInfo.Arguments = String.Format("{0} {1}", se, port);
 			m_storageEngine.Start();
-			TorlaNorLogManager.Instance.Debug(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "SE Process started successfully.");
+			TorlaNorLogManager.Instance.Debug(TorlaNorLogType.Service, "Combined", null, "SE Process started successfully.");
 
 			// wait for the storage engine to initialise itself
 			_InitStorageEngine();
 
-			TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null,
+			TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null,
 				"Successfully started storage engine");
 		}
 
@@ -402,7 +408,7 @@ namespace Service
 		{
 			get
 			{
-				string defaultPath = "python.exe";
+				string defaultPath = Environment.OSVersion.Platform == PlatformID.Unix ? "python3" : "python.exe";
 
 				string location;
 
@@ -439,7 +445,7 @@ namespace Service
 				}
 				catch (Exception ex1)
 				{
-					TorlaNorLogManager.Instance.Debug(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, String.Format("Failed to initialise storage engine. Reattempting in 5 seconds. Error:{0}", ex1.ToString()));
+					TorlaNorLogManager.Instance.Debug(TorlaNorLogType.Service, "Combined", null, String.Format("Failed to initialise storage engine. Reattempting in 5 seconds. Error:{0}", ex1.ToString()));
 					ex = ex1;
 					System.Threading.Thread.Sleep(5 * 1000);
 					continue;
@@ -448,7 +454,7 @@ namespace Service
 				return;
 			}
 
-			TorlaNorLogManager.Instance.Error(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, String.Format("Failed to initialise storage engine. Error: {0}", ex));
+			TorlaNorLogManager.Instance.Error(TorlaNorLogType.Service, "Combined", null, String.Format("Failed to initialise storage engine. Error: {0}", ex));
 			Stop();
 		}
 
@@ -458,14 +464,14 @@ namespace Service
 		{
 			try
 			{
-				TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Trying to stop storage engine");
+				TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Trying to stop storage engine");
 				TorlaNorConfigManager.Instance.StopStorageEngine();
 				m_storageEngine.WaitForExit(60 * 1000);
-				TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Successfully stopped storage engine");
+				TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Successfully stopped storage engine");
 			}
 			catch (Exception ex)
 			{
-				TorlaNorLogManager.Instance.Error(TorlaNorLogType.FOR_ERRORS, "Combined", null, String.Format("Failed to stop storage engine: {0}", ex.ToString()));
+				TorlaNorLogManager.Instance.Error(TorlaNorLogType.CriticalError, "Combined", null, String.Format("Failed to stop storage engine: {0}", ex.ToString()));
 			}
 		}
 
@@ -476,70 +482,72 @@ namespace Service
 				m_smtpServer = new TorlaNorSMTPServer(TorlaNorConfigManager.Instance, TorlaNorLogManager.Instance);
 			}
 
-			TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Trying to start SMTP server");
+			TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Trying to start SMTP server");
 			m_smtpServer.Start();
-			TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Successfully started SMTP server");
+			TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Successfully started SMTP server");
 
-			TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Trying to start SMTP server monitor");
+			TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Trying to start SMTP server monitor");
 			TorlaNorProtocolMonitor.Instance.Start(TorlaNorConfigManager.Instance, TorlaNorLogManager.Instance, m_smtpServer);
-			TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Successfully started SMTP server monitor");
+			TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Successfully started SMTP server monitor");
 		}
 
 		private void StopSMTPServer()
 		{
-			TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Trying to stop SMTP server monitor");
+			TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Trying to stop SMTP server monitor");
 			TorlaNorProtocolMonitor.Instance.Stop();
-			TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Successfully stopped SMTP server monitor");
+			TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Successfully stopped SMTP server monitor");
 
-			TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Trying to stop SMTP server");
+			TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Trying to stop SMTP server");
 			if (m_smtpServer != null)
 			{
 				m_smtpServer.Stop();
 			}
-			TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Successfully stopped SMTP server");
+			TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Successfully stopped SMTP server");
 		}
 
 		private void StartIMAPServer()
 		{
-			TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Trying to start IMAP server");
+			if (m_imapServer == null) m_imapServer = new TorlaNorImapServer();
+			TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Trying to start IMAP server");
 			m_imapServer.Start();
-			TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Successfully started IMAP server");
+			TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Successfully started IMAP server");
 		}
 
 		private void StopIMAPServer()
 		{
-			TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Trying to stop IMAP server");
+			TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Trying to stop IMAP server");
 			m_imapServer.Stop();
-			TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Successfully stopped IMAP server");
+			TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Successfully stopped IMAP server");
 		}
 
 		private void StartPOP3Server()
 		{
-			TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Trying to start POP3 server");
+			if (m_pop3Server == null) m_pop3Server = new TorlaNorPOP3Server();
+			TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Trying to start POP3 server");
 			m_pop3Server.Start();
-			TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Successfully started POP3 server");
+			TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Successfully started POP3 server");
 		}
 
 		private void StopPOP3Server()
 		{
-			TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Trying to stop POP3 server");
+			TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Trying to stop POP3 server");
 			m_pop3Server.Stop();
-			TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Successfully stopped POP3 server");
+			TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Successfully stopped POP3 server");
 		}
 
 		private void CheckForPrerequisites()
 		{
-			TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Checking for prerequisites");
+			TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Checking for prerequisites");
 
 			// create attachments directory if it doesnt exist
 			try
 			{
-				string dir = Path.GetFullPath(@".\temp");
+				string dir = Path.GetFullPath(Path.Combine(".", "temp"));
 				if (!Directory.Exists(dir))
 				{
-					TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, String.Format("Trying to create {0}.", dir));
+					TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, String.Format("Trying to create {0}.", dir));
 					Directory.CreateDirectory(dir);
-					TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, String.Format("Succcessfully created {0}.", dir));
+					TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, String.Format("Succcessfully created {0}.", dir));
 				}
 			}
 			catch (Exception ex)
@@ -550,12 +558,12 @@ namespace Service
 
 			if (string.Compare(Directory.GetCurrentDirectory(), Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), true) != 0)
 			{
-				TorlaNorLogManager.Instance.Error(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null,
+				TorlaNorLogManager.Instance.Error(TorlaNorLogType.Service, "Combined", null,
 					String.Format(@"The working directory {0} specified for the service does not match the directory where the service is installed {1}", Directory.GetCurrentDirectory(), Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location)));
 				Stop();
 			}
 
-			TorlaNorLogManager.Instance.Info(TorlaNorLogType.FOR_DEBUG_ONLY, "Combined", null, "Successfully checked for prerequisites");
+			TorlaNorLogManager.Instance.Info(TorlaNorLogType.Service, "Combined", null, "Successfully checked for prerequisites");
 		}
 
 		/// <summary> 

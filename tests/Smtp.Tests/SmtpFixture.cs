@@ -6,6 +6,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Runtime.CompilerServices;
+using System.Text;
 using System.Threading;
 using AllaTia;
 using TaldaTec.TorlaNor.Config;
@@ -20,12 +21,14 @@ namespace Smtp.Tests
     /// (stubs/StorageEngine/webserverii.py, on a free 127.0.0.1 port), domain example.org with a
     /// few users, TorlaNorSMTPServer on a free port with the queue manager, and a "*" relay rule
     /// routing remote mail to an SMTP sink on 127.0.0.1. The working folder (queue, temp) is a
-    /// fresh folder, as the service works in its own.
+    /// fresh folder, as the service works in its own; it holds the antivirus signature database
+    /// (Antivirus/Clam, one signature for the EICAR test string).
     /// </summary>
     public sealed class SmtpFixture : IDisposable
     {
         public const string Domain = "example.org";
-        public static readonly string[] Users = { "alice", "carol", "dave", "erin", "frank", "grace" };
+        public static readonly string[] Users = { "alice", "carol", "dave", "erin", "frank", "grace", "henry", "irene" };
+        public const string Eicar = @"X5O!P%@AP[4\PZX54(P^)7CC)7}$EICAR-STANDARD-ANTIVIRUS-TEST-FILE!$H+H*";
 
         public readonly int SmtpPort = FreePort();
         public readonly int SinkPort = FreePort();
@@ -35,11 +38,16 @@ namespace Smtp.Tests
         public TorlaNorSMTPServer Server;
         private readonly wodSmtpServerComClass m_sink = new wodSmtpServerComClass();
         private readonly Process m_engine;
+        private readonly Dictionary<string, long> m_logStart = new Dictionary<string, long>();
 
         public SmtpFixture()
         {
             Directory.CreateDirectory(Path.Combine(Root, "temp"));
+            Directory.CreateDirectory(Path.Combine(Root, "Antivirus", "Clam"));
+            File.WriteAllText(Path.Combine(Root, "Antivirus", "Clam", "test.ndb"), "Test.EICAR:0:*:" + BitConverter.ToString(Encoding.ASCII.GetBytes(Eicar)).Replace("-", "") + "\n");
             Directory.SetCurrentDirectory(Root);
+            foreach (string file in Directory.GetFiles(TorlaNorLogManager.Instance.LogPath, "*", SearchOption.AllDirectories))
+                m_logStart[file] = new FileInfo(file).Length;
             string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SE", "webserverii.py");
             m_engine = Process.Start(new ProcessStartInfo("python3", string.Format("\"{0}\" {1}", script, EnginePort)) { UseShellExecute = false, WorkingDirectory = Root });
             for (int i = 0; i < 100 && !IsListening(EnginePort); i++)
@@ -94,10 +102,10 @@ namespace Smtp.Tests
             return TorlaNorConfigManager.Instance.GetUser(name + "@" + Domain);
         }
 
-        /// <summary>Waits up to 30 s for a mail whose subject contains the text in the user's folder.</summary>
-        public TorlaNorMailBase WaitForMail(string userName, string folderName, string subject)
+        /// <summary>Waits up to 30 s (tries of 0.2 s) for a mail whose subject contains the text in the user's folder.</summary>
+        public TorlaNorMailBase WaitForMail(string userName, string folderName, string subject, int tries = 150)
         {
-            for (int i = 0; i < 150; i++)
+            for (int i = 0; i < tries; i++)
             {
                 ITorlaNorFolder folder = User(userName).GetFolder<TorlaNorMailBase>(folderName);
                 if (folder != null)
@@ -112,6 +120,26 @@ namespace Smtp.Tests
                 Thread.Sleep(200);
             }
             return null;
+        }
+
+        /// <summary>Waits up to 30 s for the text in what the log files got since the fixture started.</summary>
+        public bool WaitForLog(string text)
+        {
+            for (int i = 0; i < 150; i++)
+            {
+                foreach (string file in Directory.GetFiles(TorlaNorLogManager.Instance.LogPath, "*", SearchOption.AllDirectories))
+                {
+                    using (FileStream stream = new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                    {
+                        long start;
+                        stream.Position = m_logStart.TryGetValue(file, out start) ? start : 0;
+                        if (new StreamReader(stream).ReadToEnd().Contains(text))
+                            return true;
+                    }
+                }
+                Thread.Sleep(200);
+            }
+            return false;
         }
 
         public string WaitForSinkMessage(string text)

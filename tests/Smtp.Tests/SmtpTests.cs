@@ -1,17 +1,22 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Text;
 using MailKit;
 using MailKit.Net.Smtp;
 using MailKit.Security;
 using MimeKit;
+using TaldaTec.TorlaNor.BackUp;
 using TaldaTec.TorlaNor.Config;
+using TaldaTec.TorlaNor.Logging;
 using TaldaTec.TorlaNor.MessageRules;
+using TaldaTec.TorlaNor.SMTP;
 using Xunit;
 
 namespace Smtp.Tests
 {
-    /// <summary>One test per SMTP job (issue 6), each through a real SMTP session.</summary>
+    /// <summary>One test per SMTP job (issue 6) and per inspection or scheduled task of issue 9, each through a real SMTP session or the task as the scheduler runs it.</summary>
     [Collection("Smtp")]
     public class SmtpTests
     {
@@ -27,13 +32,13 @@ namespace Smtp.Tests
             return name + "@" + SmtpFixture.Domain;
         }
 
-        private void Send(string from, string to, string subject, string body, string login = null, string password = null)
+        private void Send(string from, string to, string subject, string body, string login = null, string password = null, MimeEntity content = null)
         {
             MimeMessage message = new MimeMessage();
             message.From.Add(MailboxAddress.Parse(from));
             message.To.Add(MailboxAddress.Parse(to));
             message.Subject = subject;
-            message.Body = new TextPart("plain") { Text = body };
+            message.Body = content ?? new TextPart("plain") { Text = body };
             using (SmtpClient client = new SmtpClient())
             {
                 client.Connect("127.0.0.1", m_fixture.SmtpPort, SecureSocketOptions.None);
@@ -47,6 +52,13 @@ namespace Smtp.Tests
         private static TorlaNorSettingField<T> Setting<T>(TorlaNorUser user, string name)
         {
             TorlaNorSettingField<T> field = user.Settings.GetSettingField<T>(name);
+            field.OverridingOrInheriting = true;
+            return field;
+        }
+
+        private static TorlaNorSettingField<T> DomainSetting<T>(string name)
+        {
+            TorlaNorSettingField<T> field = ((TorlaNorSettings)TorlaNorConfigManager.Instance.GetDomain(SmtpFixture.Domain).Settings).GetSettingField<T>(name);
             field.OverridingOrInheriting = true;
             return field;
         }
@@ -157,6 +169,125 @@ namespace Smtp.Tests
             Send(Address("alice"), Address("grace"), "too big for grace", new string('x', 4096));
             Assert.NotNull(m_fixture.WaitForMail("alice", "Inbox", "Undeliverable"));
             Assert.Equal(0, grace.GetFolder<TorlaNorMailBase>("Inbox").ItemsCount);
+        }
+
+        [Fact]
+        public void MailCarryingEicarIsCaughtAsVirus()
+        {
+            DomainSetting<bool>("AV Enabled").SettingValue = true;
+            Send("someone@remote.test", Address("henry"), "infected", "see the file:\r\n" + SmtpFixture.Eicar);
+            Assert.True(m_fixture.WaitForLog("Detected as virus (Test.EICAR"));
+            Assert.Null(m_fixture.WaitForMail("henry", "Inbox", "infected", 1));
+        }
+
+        [Fact]
+        public void BlacklistedSenderIsRefusedAndWhitelistedOnePasses()
+        {
+            DomainSetting<byte>("Antispam Scan Direction").SettingValue = (byte)(ScanningDirection.ExternalSender | ScanningDirection.InternalSender);
+            ((TorlaNorSettings)TorlaNorConfigManager.Instance.GetDomain(SmtpFixture.Domain).Settings).GetSettingField<List<string>, TorlaNorSettingFieldStringList>("Blacklist Domain").SettingValue = new List<string> { "*@spam.test" };
+            ((TorlaNorSettings)TorlaNorConfigManager.Instance.GetDomain(SmtpFixture.Domain).Settings).GetSettingField<List<string>, TorlaNorSettingFieldStringList>("Whitelist Domain").SettingValue = new List<string> { "friend@pals.test" };
+
+            Send("seller@spam.test", Address("irene"), "cheap offer", "buy");
+            Send("friend@pals.test", Address("irene"), "from a friend", "hi");
+            Assert.NotNull(m_fixture.WaitForMail("irene", "Inbox", "from a friend"));
+            Assert.True(m_fixture.WaitForLog("Sender (friend@pals.test) allowed in by domain level whitelist"));
+            Assert.True(m_fixture.WaitForLog("Sender (seller@spam.test) blocked by domain level blacklist"));
+            Assert.Null(m_fixture.WaitForMail("irene", "Inbox", "cheap offer", 1));
+        }
+
+        [Fact]
+        public void CleanerTaskPurgesOldJunkAndTheAutocleanAccounts()
+        {
+            TorlaNorUser henry = m_fixture.User("henry");
+            ITorlaNorFolder junk = henry.GetFolder<TorlaNorMailBase>("Junk") ?? henry.AddFolder<TorlaNorMailBase>("Junk");
+            junk.AddItem(Stored("old junk", 10));
+            junk.AddItem(Stored("new junk", 0));
+            henry.GetFolder<TorlaNorMailBase>("Inbox").AddItem(Stored("old inbox", 30));
+            DomainSetting<bool>("Antispam Purge Enabled").SettingValue = true;
+            DomainSetting<ushort>("Antispam Purge Days To Keep").SettingValue = 7;
+            File.WriteAllText("autoclean", Address("henry") + "\n20\n");
+
+            TorlaNorMailboxCleaner.Instance.InitiliaseMailboxCleaner(TorlaNorConfigManager.Instance, TorlaNorLogManager.Instance);
+            new MailboxCleanerScheduledTask(MailboxCleanerScheduledTask.MAILBOX_CLEANER_SCHEDULED_TASK).RunTask();
+
+            Assert.Equal(new[] { "new junk" }, junk.GetItemSummary(0, 100).Select(m => ((TorlaNorMailBase)m).Subject));
+            Assert.Null(m_fixture.WaitForMail("henry", "Inbox", "old inbox", 1));
+        }
+
+        /// <summary>A mail received the given number of days ago, as a file.</summary>
+        private TorlaNorMailBase Stored(string subject, int daysAgo)
+        {
+            string file = Path.Combine(m_fixture.Root, Guid.NewGuid().ToString("N") + ".eml");
+            File.WriteAllText(file, "Received: from remote.test by example.org; " + DateTime.UtcNow.AddDays(-daysAgo).ToString("r") + "\r\nFrom: a@remote.test\r\nSubject: " + subject + "\r\n\r\nbody\r\n");
+            return new TorlaNorMailMessageLight(file);
+        }
+
+        [Fact]
+        public void WinmailDatArrivesWithItsAttachmentsUnpacked()
+        {
+            Setting<byte>(m_fixture.User("irene"), "Msg Processing TNEF Parsing Incoming Enabled").SettingValue = 2;
+            MemoryStream tnef = new MemoryStream();
+            BinaryWriter writer = new BinaryWriter(tnef);
+            writer.Write(0x223E9F78);
+            writer.Write((ushort)1);
+            TnefAttribute(writer, 1, 0x00089006, BitConverter.GetBytes(0x00010000));
+            TnefAttribute(writer, 2, 0x00069002, new byte[14]);
+            TnefAttribute(writer, 2, 0x00018010, Encoding.ASCII.GetBytes("notes.txt\0"));
+            TnefAttribute(writer, 2, 0x0006800F, Encoding.ASCII.GetBytes("packed inside"));
+            tnef.Position = 0;
+            Multipart mixed = new Multipart("mixed");
+            mixed.Add(new TextPart("plain") { Text = "see attached" });
+            mixed.Add(new MimePart("application", "ms-tnef") { FileName = "winmail.dat", Content = new MimeContent(tnef), ContentTransferEncoding = ContentEncoding.Base64 });
+
+            Send("someone@remote.test", Address("irene"), "outlook mail", null, content: mixed);
+            TorlaNorMailBase mail = m_fixture.WaitForMail("irene", "Inbox", "outlook mail");
+            Assert.NotNull(mail);
+            Assert.Equal(new[] { "notes.txt" }, mail.Attachments.Select(a => a.Name));
+        }
+
+        /// <summary>One TNEF attribute: level, tag, length, data, then the data's 16-bit byte sum.</summary>
+        private static void TnefAttribute(BinaryWriter writer, byte level, int tag, byte[] data)
+        {
+            writer.Write(level);
+            writer.Write(tag);
+            writer.Write(data.Length);
+            writer.Write(data);
+            writer.Write((ushort)data.Sum(b => b));
+        }
+
+        [Fact]
+        public void CorporateSignatureIsAddedOnceToOutgoingMail()
+        {
+            DomainSetting<string>("Sign Plain").SettingValue = "ACME Ltd, registered in Nowhere";
+            DomainSetting<bool>("Sign Enabled").SettingValue = true;
+            try
+            {
+                Send(Address("carol"), "bob@remote.test", "signed out", "regards", Address("carol"), "carol-secret");
+                string relayed = m_fixture.WaitForSinkMessage("signed out");
+                Assert.NotNull(relayed);
+                string text = MimeMessage.Load(new MemoryStream(Encoding.UTF8.GetBytes(relayed.Substring(relayed.IndexOf('\n') + 1)))).TextBody;
+                Assert.StartsWith("regards", text);
+                Assert.Single(text.Split(new[] { "ACME Ltd, registered in Nowhere" }, StringSplitOptions.None).Skip(1));
+            }
+            finally
+            {
+                DomainSetting<bool>("Sign Enabled").SettingValue = false;
+            }
+        }
+
+        [Fact]
+        public void ScheduledBackupCopiesTheSettings()
+        {
+            TorlaNorConfigManager config = TorlaNorConfigManager.Instance;
+            string destination = Path.Combine(m_fixture.Root, "backup");
+            config.Settings.GetSettingField<string>("Backup Destination Dir").SettingValue = destination;
+            config.Settings.GetSettingField<bool>("Backup Setting").SettingValue = true;
+
+            new TorlaNorBackUpTask(TorlaNorBackUpTask.BACK_UP_SCHEDULED_TASK, config).RunTask();
+
+            string[] settings = Directory.GetFiles(config.UsersDirectory).Select(Path.GetFileName).OrderBy(n => n).ToArray();
+            Assert.NotEmpty(settings);
+            Assert.Equal(settings, Directory.GetFiles(Path.Combine(destination, "Users")).Select(Path.GetFileName).OrderBy(n => n));
         }
     }
 }

@@ -187,7 +187,7 @@ namespace TaldaTec.TorlaNor.SMTP
                     toList.Add(new TorlaNorMailAddress(recipientAddressString, recipientUser.FullName));
                     subject = "Mailbox size warning";
                     string warningLetter = "MailboxSizeWarningHTML";
-                    string warningLetterFilePath = String.Format("{0}\\{1}", "templates", warningLetter);
+                    string warningLetterFilePath = Path.Combine("templates", warningLetter);
                     if (!File.Exists(warningLetterFilePath))
                     {
                         plainText = "Your mailbox size is almost reaching the limit set by administrator. Please clear up your mailbox";
@@ -515,7 +515,7 @@ namespace TaldaTec.TorlaNor.SMTP
             else
             {
                 deleteTempFile = true;
-                pathToModifiedEmail = ".\\temp\\" + TorlaNorUtils.GenerateUniqueID();
+                pathToModifiedEmail = Path.Combine("temp", TorlaNorUtils.GenerateUniqueID());
                 artifactTray.Artifact.SaveToMIMEFile(pathToModifiedEmail);
             }
             Result antispamNowResult = null;
@@ -658,7 +658,7 @@ namespace TaldaTec.TorlaNor.SMTP
             else
             {
                 deleteTempFile = true;
-                pathToModifiedEmail = ".\\temp\\" + TorlaNorUtils.GenerateUniqueID();
+                pathToModifiedEmail = Path.Combine("temp", TorlaNorUtils.GenerateUniqueID());
                 artifactTray.Artifact.SaveToMIMEFile(pathToModifiedEmail);
             }
             try
@@ -1127,7 +1127,7 @@ namespace TaldaTec.TorlaNor.SMTP
             String outputLog;
             // TNEF decoding saves the rich text body into the temporary folder under this fixed
             // name.
-            string pathToRTF = String.Format("{0}\\{1}", tempSaveFolder, "RichTextVersion.rtf");
+            string pathToRTF = Path.Combine(tempSaveFolder, "RichTextVersion.rtf");
             string pathToHTML;
             try
             {
@@ -1185,11 +1185,11 @@ namespace TaldaTec.TorlaNor.SMTP
                     if (String.Compare(attachment.Name, "winmail.dat", true) != 0 || String.Compare(attachment.ContentType_MediaType, "application/ms-tnef", true) != 0)
                     {
                         string attachmentFileName = Path.GetFileName(attachment.Name);
-                        string tempAttFile = String.Format(".\\temp\\{0}", attachmentFileName);
+                        string tempAttFile = Path.Combine("temp", attachmentFileName);
                         // A unique prefix is added when a file of the same name already sits in
                         // the temp folder.
                         if (File.Exists(tempAttFile))
-                            tempAttFile = String.Format(".\\temp\\{0}{1}", TorlaNorUtils.GenerateUniqueID(), attachmentFileName);
+                            tempAttFile = Path.Combine("temp", TorlaNorUtils.GenerateUniqueID() + attachmentFileName);
                         emailToProcess.SaveAttachment(attachment, tempAttFile);
                         emailHTML.AddAttachment(attachment, tempAttFile);
                         TorlaNorUtils.DeleteFile(tempAttFile);
@@ -1234,8 +1234,8 @@ namespace TaldaTec.TorlaNor.SMTP
 
             m_postman.LogTicket.Debug("Winmail.dat attachment detected - converting TNEF to HMTL");
             string uniqueID = TorlaNorUtils.GenerateUniqueID();
-            string pathToTnefFile = Path.GetFullPath(String.Format(".\\temp\\{0}.tnef", uniqueID));
-            string tempSaveFolderPath = Path.GetFullPath(String.Format(".\\temp\\{0}", uniqueID));
+            string pathToTnefFile = Path.GetFullPath(Path.Combine("temp", uniqueID + ".tnef"));
+            string tempSaveFolderPath = Path.GetFullPath(Path.Combine("temp", uniqueID));
             try
             {
                 //save winmail.dat in .\temp directory
@@ -1264,7 +1264,7 @@ namespace TaldaTec.TorlaNor.SMTP
                 {
                     TorlaNorAttachment mnowAtt = new TorlaNorAttachment(att.Name, "");
                     mnowAtt.ContentId = att.ContentID;
-                    emailToProcess.AddAttachment(mnowAtt, String.Format("{0}\\{1}", tempSaveFolderPath, Path.GetFileName(att.Name)));
+                    emailToProcess.AddAttachment(mnowAtt, Path.Combine(tempSaveFolderPath, Path.GetFileName(att.Name)));
                 }
 
                 // When the RTF body was converted, the new mail was built without winmail.dat
@@ -1345,8 +1345,8 @@ namespace TaldaTec.TorlaNor.SMTP
                 if (String.IsNullOrEmpty(winmailCacheFolderPath))
                     return;
                 string winmailCacheFolderNameForAMail = TorlaNorUtils.GetWinmailCacheFolderNameForAMail(artifactTray.Artifact, null, null, "0");
-                string winmailCacheFolderForAMail = String.Format("{0}\\{1}", winmailCacheFolderPath, winmailCacheFolderNameForAMail);
-                string pathForWinmailDat = String.Format("{0}\\{1}", winmailCacheFolderForAMail, "winmail.dat");
+                string winmailCacheFolderForAMail = Path.Combine(winmailCacheFolderPath, winmailCacheFolderNameForAMail);
+                string pathForWinmailDat = Path.Combine(winmailCacheFolderForAMail, "winmail.dat");
                 if (!artifactTray.Artifact.SaveAttachment(winmailAttachment, pathForWinmailDat))
                     return;
                 try
@@ -1508,7 +1508,7 @@ namespace TaldaTec.TorlaNor.SMTP
 
             if (insertedPlainTextCorporateSignature)
             {
-                plainTextCorporateSignature += System.Environment.NewLine + System.Environment.NewLine + plainTextCorporateSignature;
+                plainTextCorporateSignature = System.Environment.NewLine + System.Environment.NewLine + plainTextCorporateSignature;
             }
             if (insertedRichTextCorporateSignature)
             {
@@ -1533,7 +1533,7 @@ namespace TaldaTec.TorlaNor.SMTP
                 // The body is rewritten by ModEml.exe, which sits beside the running executable.
                 // It reads the working file, writes a new one, and takes the signatures as
                 // arguments.
-                String path = Path.GetDirectoryName(Process.GetCurrentProcess().MainModule.FileName) + "\\ModEml.exe";
+                String path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ModEml.exe");
                 // Signatures are Base64-encoded from UTF-16 so quotes, line breaks and HTML
                 // survive the command line.
                 String richTextCorporateSignatureB64Encoded = Convert.ToBase64String(Encoding.Unicode.GetBytes(richTextCorporateSignature), Base64FormattingOptions.None);
@@ -1542,8 +1542,8 @@ namespace TaldaTec.TorlaNor.SMTP
                 Process process = new Process();
                 process.StartInfo.UseShellExecute = false;
                 process.StartInfo.RedirectStandardOutput = true;
-                process.StartInfo.FileName = path;
-                process.StartInfo.Arguments = String.Format("\"{0}\" \"{1}\"", pathToWorkingEmail, pathToModifiedEmail);
+                process.StartInfo.FileName = "mono";
+                process.StartInfo.Arguments = String.Format("\"{2}\" \"{0}\" \"{1}\"", pathToWorkingEmail, pathToModifiedEmail, path);
                 if (insertedRichTextCorporateSignature)
                 {
                     process.StartInfo.Arguments += String.Format(" -a \"{0}\"", richTextCorporateSignatureB64Encoded);
@@ -1565,9 +1565,9 @@ namespace TaldaTec.TorlaNor.SMTP
                     string errMsg = String.Format("Failed to insert corporate signature {1}.{2}Signature(HTML):{3}{4} Signature(plain-text):{5}{6} Error:{0}", errorLog, m_postman.Job.PathToQueueJobFile, System.Environment.NewLine, richTextCorporateSignature, System.Environment.NewLine, plainTextCorporateSignature, System.Environment.NewLine);
                     m_postman.LogTicket.Error(errMsg);
                     m_postman.QueueManager.LogManager.Error(TorlaNorLogType.SMTP, "Combined", null, errMsg);
-                    string badDirectory = String.Format("{0}\\{1}\\", ".\\smtpqueue", "bad");
+                    string badDirectory = Path.Combine("smtpqueue", "bad");
                     badDirectory = Path.GetFullPath(badDirectory);
-                    artifactTray.Artifact.SaveToMIMEFile(String.Format("{0}\\{1}", badDirectory, Path.GetFileName(m_postman.Job.PathToMIMEFile)));
+                    artifactTray.Artifact.SaveToMIMEFile(Path.Combine(badDirectory, Path.GetFileName(m_postman.Job.PathToMIMEFile)));
                     return;
                 }
 
@@ -1624,9 +1624,9 @@ namespace TaldaTec.TorlaNor.SMTP
                     String errMsg = String.Format("Failed to insert HTML corporate signature {1}.{2}Signature:{3}{4} Error:{0}", ex.ToString(), m_postman.Job.PathToQueueJobFile, System.Environment.NewLine, richTextCorporateSignature, System.Environment.NewLine);
                     m_postman.LogTicket.Error(errMsg);
                     m_postman.QueueManager.LogManager.Error(TorlaNorLogType.SMTP, "Combined", null, errMsg);
-                    string badDirectory = String.Format("{0}\\{1}\\", ".\\smtpqueue", "bad");
+                    string badDirectory = Path.Combine("smtpqueue", "bad");
                     badDirectory = Path.GetFullPath(badDirectory);
-                    artifactTray.Artifact.SaveToMIMEFile(String.Format("{0}\\{1}", badDirectory, Path.GetFileName(m_postman.Job.PathToMIMEFile)));
+                    artifactTray.Artifact.SaveToMIMEFile(Path.Combine(badDirectory, Path.GetFileName(m_postman.Job.PathToMIMEFile)));
                     TorlaNorQueueManager.m_accessViolationEncountered = true;
                 }
             }

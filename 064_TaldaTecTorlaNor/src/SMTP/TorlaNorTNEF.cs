@@ -55,7 +55,7 @@ namespace TaldaTec.TorlaNor.SMTP
                     // attachment, and its path is kept so markers can be added after the loop.
                     if (String.Compare(attachment.Name, RTFBodyFileName, true) == 0)
                     {
-                        rtfFile = savePath + @"\" + attachment.Name;
+                        rtfFile = Path.Combine(savePath, attachment.Name);
                     }
 
                     // Both checks use lowercase text, so "Untitled Attachment.BMP" matches. The
@@ -78,7 +78,7 @@ namespace TaldaTec.TorlaNor.SMTP
                     Byte[] result = ms.ToArray();
 
                     // An existing file with the same name in savePath is overwritten.
-                    File.WriteAllBytes(savePath + @"\" + attachment.Name, result);
+                    File.WriteAllBytes(Path.Combine(savePath, attachment.Name), result);
 
                     list.Add(attachment);
                 }
@@ -94,14 +94,14 @@ namespace TaldaTec.TorlaNor.SMTP
             else
             {
                 // It is all corrupted then     
-                string badPath = String.Format(@"{0}\{1}\bad\Winmail", Path.GetDirectoryName(System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName), "smtpqueue");
+                string badPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "smtpqueue", "bad", "Winmail");
 
                 // The quarantine folder is <exe folder>\smtpqueue\bad\Winmail. A unique suffix is
                 // added so files with the same name never overwrite each other.
                 if (!Directory.Exists(badPath))
                     Directory.CreateDirectory(badPath);
 
-                File.Copy(tnefPath, badPath + @"\" + Path.GetFileName(tnefPath) + "_" + TaldaTec.TorlaNor.Config.TorlaNorUtils.GenerateUniqueID()); 
+                File.Copy(tnefPath, Path.Combine(badPath, Path.GetFileName(tnefPath)) + "_" + TaldaTec.TorlaNor.Config.TorlaNorUtils.GenerateUniqueID()); 
             }
 
             if (list.Count == 0)

@@ -1,0 +1,63 @@
+using System;
+using TaldaTec.TorlaNor.Config;
+using Xunit;
+
+namespace Service.Tests
+{
+    /// <summary>
+    /// A second process (this one) works on the running service's configuration over the IPC
+    /// channel, the way WebAdmin does (WebAdmin_DomainXML.AddDomain, WebAdmin_Users.AddUser).
+    /// </summary>
+    public class RemotingTests : IClassFixture<ServiceFixture>
+    {
+        private readonly TorlaNorConfigManager m_configMgr;
+
+        public RemotingTests(ServiceFixture fixture)
+        {
+            m_configMgr = fixture.ConfigMgr;
+        }
+
+        [Fact]
+        public void ListsAddsAndDeletesADomainAndAUser()
+        {
+            TorlaNorDomainXML domain = new TorlaNorDomainXML("remoting.example");
+            Assert.True(m_configMgr.AddDomain(domain));
+            Assert.True(domain.Save());
+            Assert.Contains(m_configMgr.GetDomain(), d => d.DomainName == "remoting.example");
+
+            TorlaNorUser user = new TorlaNorUser("alice");
+            user.Password = "secret";
+            Assert.True(m_configMgr.GetDomain("remoting.example").AddUser(user));
+            Assert.True(domain.Save());
+            Assert.Equal("alice", m_configMgr.GetUser("alice@remoting.example").AccountName);
+            Assert.True(m_configMgr.Authenticate("alice@remoting.example", "secret"));
+
+            Assert.True(domain.DeleteUser("alice"));
+            Assert.Null(m_configMgr.GetUser("alice@remoting.example"));
+            Assert.True(m_configMgr.DeleteDomain("remoting.example"));
+            Assert.Null(m_configMgr.GetDomain("remoting.example"));
+
+            // The settings pages read fields over the channel in both forms.
+            Assert.NotNull(m_configMgr.Settings.GetSettingField<string>("Misc Host Name"));
+            Assert.NotNull(m_configMgr.Settings.GetSettingField<string, TorlaNorSettingField<string>>("Misc Host Name"));
+        }
+
+        [Fact]
+        public void LicenceLimitsHoldAcrossTheChannel()
+        {
+            // Unlicensed (the licence stand-in refuses every key): 3 domains and 10 users.
+            string[] names = { "limit1.example", "limit2.example", "limit3.example" };
+            foreach (string name in names)
+                m_configMgr.AddDomain(new TorlaNorDomainXML(name));
+            Assert.Throws<InvalidOperationException>(() => m_configMgr.AddDomain(new TorlaNorDomainXML("limit4.example")));
+
+            TorlaNorDomainBase domain = m_configMgr.GetDomain(names[0]);
+            for (int i = m_configMgr.NoOfUsers; i < 10; i++)
+                Assert.True(domain.AddUser(new TorlaNorUser("user" + i)));
+            Assert.Throws<InvalidOperationException>(() => domain.AddUser(new TorlaNorUser("oneTooMany")));
+
+            foreach (string name in names)
+                m_configMgr.DeleteDomain(name);
+        }
+    }
+}
