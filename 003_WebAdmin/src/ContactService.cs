@@ -15,15 +15,7 @@ using Telerik.Web.UI;
 using System.Web.Script.Services;
 
 using TaldaTec.TorlaNor.Config;
-using StorageEngineApi = TaldaTec.StorageEngine.API;
-using Resources = TaldaTec.TorlaNor.Lang.UI.Resources;
 using Config = TaldaTec.TorlaNor.Config;
-using WebAdmin_Config = WebAdmin.Config;
-using WebMail_Session = WebMail.Session;
-using WebMail_Page = WebMail.Page;
-using WebMail_DistList = WebMail.DistList;
-using WebMail_Common_Contact = WebMail.Common.Contact;
-using WebMail_Utility = WebMail.Utility;
 
 [WebService(Namespace = "http://tempuri.org/")]
 [WebServiceBinding(ConformsTo = WsiProfiles.BasicProfile1_1)]
@@ -76,7 +68,7 @@ public class ContactService : System.Web.Services.WebService {
             // The full suggestion list is built once and kept in session under "_contactsearch_".
             // Later keystrokes only filter this cached list, so new users, aliases or contacts
             // appear only after that session entry is replaced.
-            List<ContactObject> ls = WebMail.Session.GetSessionRefType<List<ContactObject>>("_contactsearch_", param);
+            List<ContactObject> ls = WebMail_Session.GetSessionRefType<List<ContactObject>>("_contactsearch_", param);
             List<ContactObject> filterddata = null;
 
             if (ls != null)
@@ -134,7 +126,7 @@ public class ContactService : System.Web.Services.WebService {
                 // filtered result is already sorted.
                 filterddata.Sort(CompareByString);
                 ls = filterddata;
-                WebMail.Session.SetSessionRefType<List<ContactObject>>("_contactsearch_", ls, param);
+                WebMail_Session.SetSessionRefType<List<ContactObject>>("_contactsearch_", ls, param);
 
                 // The unfiltered list is cached, not the filtered one, so a later, different
                 // search text still sees every entry.
@@ -235,8 +227,8 @@ public class ContactService : System.Web.Services.WebService {
         searchText = "\"\"";
         try
         {
-            List<ITorlaNorFolder> folders = obj.GetFolderNames(TorlaNorFoldersManager.FolderItemType._Contact, 
-                TorlaNorFoldersManager.FolderPermanencyType.Ignored);
+            List<ITorlaNorFolder> folders = obj.GetFolderNames(TorlaNorFoldersManager.FolderItemType.Contact, 
+                TorlaNorFoldersManager.FolderPermanencyType.Both);
             GetAllContactsDistListFromFolders(folders, ls, searchText, false);
         }
         catch 
@@ -387,8 +379,8 @@ public class ContactService : System.Web.Services.WebService {
         searchText = "\"\"";
         try
         {
-            List<ITorlaNorFolder> folders = obj.GetFolderNames(TorlaNorFoldersManager.FolderItemType._Contact, 
-                TorlaNorFoldersManager.FolderPermanencyType.Ignored);
+            List<ITorlaNorFolder> folders = obj.GetFolderNames(TorlaNorFoldersManager.FolderItemType.Contact, 
+                TorlaNorFoldersManager.FolderPermanencyType.Both);
             GetAllContactsDistListFromFolders(folders, ls, searchText, true);
         }
         catch
@@ -410,7 +402,7 @@ public class ContactService : System.Web.Services.WebService {
             return ls;
 
         // An empty prefix with BeginWith returns every account in the domain.
-        List<TorlaNorUser> results = obj.GetUser(TorlaNorDomainBase.GetUserBy.AccountName, TorlaNorDomainBase.MatchingCondition.BeginWith, "");
+        List<TorlaNorUser> results = obj.GetUser(TorlaNorDomainBase.GetUserBy.AccountName, TorlaNorDomainBase.MatchingCondition.Beginning, "");
         
         if (results != null && results.Count > 0)
         {
@@ -457,7 +449,7 @@ public class ContactService : System.Web.Services.WebService {
         if (string.IsNullOrEmpty(obj.DomainName))
             return ls;
 
-        List<TorlaNorAlias> results = obj.GetAlias(TorlaNorDomainBase.GetAliasBy.AliasName, TorlaNorDomainBase.MatchingCondition.BeginWith, "");
+        List<TorlaNorAlias> results = obj.GetAlias(TorlaNorDomainBase.GetAliasBy.AliasName, TorlaNorDomainBase.MatchingCondition.Beginning, "");
         if (results != null && results.Count > 0)
         {
             for (int i = 0; i < results.Count; i++)
@@ -512,7 +504,7 @@ public class ContactService : System.Web.Services.WebService {
             int myCount = 0;
             // Works on one folder. Deleted items are counted down from the search total only in
             // search mode. Outside search mode the reported total is the folder's item count.
-            string folderpath = WebMail.Page.GetContactFolderPath(folderenc, param);
+            string folderpath = WebMail_Page.GetContactFolderPath(folderenc, param);
             List<string> resultarr = new List<string>(idarr);
 
             TorlaNorUser obj = WebAdmin_Config.ConfigManager.GetUser(WebMail_Page.GetUserName(param));
@@ -648,7 +640,7 @@ public class ContactService : System.Web.Services.WebService {
                 bool success = false;
                 try
                 {
-                    string folderpath = WebMail.Page.GetContactFolderPath(folderencarr[i], param);
+                    string folderpath = WebMail_Page.GetContactFolderPath(folderencarr[i], param);
                     ITorlaNorFolder folder = obj.GetFolder<TorlaNorContactBase>(folderpath);
                     
                     TorlaNorContact obj2 = folder.GetItem(idarr[i]) as TorlaNorContact;
@@ -739,7 +731,7 @@ public class ContactService : System.Web.Services.WebService {
 
             bool success = false;
             int myCount = 0;
-            string folderpath = WebMail.Page.GetContactFolderPath(folderenc, param);
+            string folderpath = WebMail_Page.GetContactFolderPath(folderenc, param);
             List<string> resultarr = new List<string>(idarr);
 
             TorlaNorUser obj = WebAdmin_Config.ConfigManager.GetUser(WebMail_Page.GetUserName(param));
@@ -830,7 +822,7 @@ public class ContactService : System.Web.Services.WebService {
                     // Success is reset for each item, so one failure doesn't carry over to later
                     // items.
                     bool success = false;
-                    string folderpath = WebMail.Page.GetContactFolderPath(folderencarr[i], param);
+                    string folderpath = WebMail_Page.GetContactFolderPath(folderencarr[i], param);
                     ITorlaNorFolder srcFolder = obj.GetFolder<TorlaNorContactBase>(folderpath);
                     try
                     {
@@ -901,7 +893,7 @@ public class ContactService : System.Web.Services.WebService {
             
             bool success = false;
 
-            string folderpath = WebMail.Page.GetContactFolderPath(folderenc, param);
+            string folderpath = WebMail_Page.GetContactFolderPath(folderenc, param);
             List<string> resultarr = new List<string>(idarr);
 
             TorlaNorUser obj = WebAdmin_Config.ConfigManager.GetUser(WebMail_Page.GetUserName(param));
@@ -950,7 +942,7 @@ public class ContactService : System.Web.Services.WebService {
                 try
                 {
                     bool success = false;
-                    string folderpath = WebMail.Page.GetContactFolderPath(folderencarr[i], param);
+                    string folderpath = WebMail_Page.GetContactFolderPath(folderencarr[i], param);
                     ITorlaNorFolder srcFolder = obj.GetFolder<TorlaNorContactBase>(folderpath);
                     try
                     {

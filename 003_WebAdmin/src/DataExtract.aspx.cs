@@ -7,19 +7,13 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
-using TaldaTec.TorlaNor.Core.Client;
 using TaldaTec.TorlaNor.Config;
-using TaldaTec.TorlaNor.Core.Mime;
 using System.Data.Common;
-using SharPop.Pop3;
 using Thought.vCards;
 
-using CheckPoint.StorageEngine.Api;
-using CheckPoint.Storage.Certification;
 using System.Net.Mail;
 using System.Collections.Generic;
 using System.Collections.Specialized;
-using TaldaTec.TorlaNor.Core.Search;
 
 public class WebMail_DataExtract {
 #region Mail

@@ -54,6 +54,11 @@ public class SessionKey
 
 public class WebMail_Session 
 {
+    // Keys of the message-rule dialogs' values that WebAdmin_MsgRuleDialog has no key for.
+    public const string RuleConFromMember = "RuleConFromMember";
+    public const string RuleConSecuritySubject = "RuleConSecuritySubject";
+    public const string RuleConSize = "RuleConSize";
+
     //dic[key] = value
     public static void SetSessionRefType<T>(string sessionKey, T value, string param) where T:class
     {

@@ -40,7 +40,7 @@ public class WebAdmin_AddressBook
         {
             // StartsWith with an empty prefix matches every account name, so this fetches all
             // users of the domain.
-            List<TorlaNorUser> users = objDomain.GetUser(TorlaNorDomainBase.GetUserBy.AccountName, TorlaNorDomainBase.MatchingCondition.StartsWith, "");
+            List<TorlaNorUser> users = objDomain.GetUser(TorlaNorDomainBase.GetUserBy.AccountName, TorlaNorDomainBase.MatchingCondition.Beginning, "");
             if (users != null && users.Count > 0)
             {
                 for (int i = 0; i < users.Count; i++)
@@ -64,7 +64,7 @@ public class WebAdmin_AddressBook
         if (objDomain == null) return lsresults;
         try
         {
-            List<TorlaNorAlias> aliases = objDomain.GetAlias(TorlaNorDomainBase.GetAliasBy.AliasName, TorlaNorDomainBase.MatchingCondition.StartsWith, "");
+            List<TorlaNorAlias> aliases = objDomain.GetAlias(TorlaNorDomainBase.GetAliasBy.AliasName, TorlaNorDomainBase.MatchingCondition.Beginning, "");
             if (aliases != null && aliases.Count > 0)
             {
                 for (int i = 0; i < aliases.Count; i++)

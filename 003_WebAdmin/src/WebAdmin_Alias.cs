@@ -27,7 +27,7 @@ public static class WebAdmin_Alias
     /// </summary>
     public static List<TorlaNorAlias> LoadAliases(string domain)
     {
-        return LoadAliasesSortBy(domain, TorlaNorDomainBase.GetAliasBy.All, TorlaNorDomainBase.MatchingCondition.Begins, "",
+        return LoadAliasesSortBy(domain, TorlaNorDomainBase.GetAliasBy.AllFields, TorlaNorDomainBase.MatchingCondition.Beginning, "",
             TorlaNorAlias.SortBy.AliasName, SortingDirection.Ascending);
     }
 
@@ -56,7 +56,7 @@ public static class WebAdmin_Alias
         TorlaNorDomainXML md = WebAdmin_DomainXML.GetDomain(domain);
         if (md == null) return lsAliases;
 
-        List<TorlaNorAlias> lstAliases = md.GetAlias(TorlaNorDomainBase.GetAliasBy.All, TorlaNorDomainBase.MatchingCondition.Begins, "",
+        List<TorlaNorAlias> lstAliases = md.GetAlias(TorlaNorDomainBase.GetAliasBy.AllFields, TorlaNorDomainBase.MatchingCondition.Beginning, "",
             sortBy, sortDir);
         totalCount = lstAliases.Count;
 

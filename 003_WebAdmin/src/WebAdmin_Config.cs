@@ -141,6 +141,26 @@ public static class WebAdmin_Config
         }
     }
 
+    public static TorlaNorLDAPManager LDAPManager
+    {
+        get
+        {
+            try
+            {
+                Global.IsSessionExpired();
+
+                TorlaNorLDAPManager mgr = null;
+                TorlaNorRemotingHelper.SetUpClientRemotingForLDAPManager( out mgr );
+                return mgr;
+            }
+            catch( System.Exception ex )
+            {
+                Global.LogError( ex );
+            }
+            return null;
+        }
+    }
+
     /// <summary>
     /// Every access builds a new proxy and probes it with a remote read; each retry round tries
     /// twice, so at most eight setups are made before null is returned.

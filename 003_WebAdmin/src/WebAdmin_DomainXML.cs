@@ -22,7 +22,7 @@ public static class WebAdmin_DomainXML
             if( configManager == null )
                 return domains;
 
-            return configManager.GetDomain( TorlaNorDomainBase.SortBy.DomainName, SortingDirection.ASC );
+            return configManager.GetDomain( TorlaNorDomainBase.SortBy.DomainName, SortingDirection.Ascending );
         }
         catch( System.Exception ex )
         {
@@ -35,7 +35,7 @@ public static class WebAdmin_DomainXML
     /// </summary>
     public static ReadOnlyCollection<TorlaNorDomainBase> LoadDomains( int index, int pageSize, out int totalCount )
     {
-        return LoadDomainsSortBy( index, pageSize, out totalCount, TorlaNorDomainBase.SortBy.DomainName, SortingDirection.ASC );
+        return LoadDomainsSortBy( index, pageSize, out totalCount, TorlaNorDomainBase.SortBy.DomainName, SortingDirection.Ascending );
     }
 
     /// <summary>
@@ -126,7 +126,7 @@ public static class WebAdmin_DomainXML
             if( !save )
                 configMgr.DeleteDomain( name );
             else{
-                    AddDomainToLDAP( name ); 
+                    AddDomainToLDAP( configMgr.GetDomain( name ) ); 
             }
             
             return save;
@@ -143,7 +143,7 @@ public static class WebAdmin_DomainXML
     /// Runs on its own thread and swallows every error, so a directory-service failure never fails
     /// the add and is never reported.
     /// </summary>
-    static private void AddDomainToLDAP(string domain)
+    static private void AddDomainToLDAP(TorlaNorDomainBase domain)
     { 
         try
         {
@@ -205,10 +205,11 @@ public static class WebAdmin_DomainXML
         {
             if( configMgr == null )
                 return false;
+            TorlaNorDomainBase domain = configMgr.GetDomain( name );
             bool delDomain = configMgr.DeleteDomain( name);
             if( !delDomain )
                 return false;
-            DeleteDomainInLDAP(name);
+            DeleteDomainInLDAP(domain);
             return true;
         }
         catch( System.Exception ex )
@@ -217,7 +218,7 @@ public static class WebAdmin_DomainXML
         return false;
     }
 
-    static private void DeleteDomainInLDAP(string domain)
+    static private void DeleteDomainInLDAP(TorlaNorDomainBase domain)
     {
         try
         {
@@ -246,7 +247,7 @@ public static class WebAdmin_DomainXML
     public static void GetSortData( GridSortExpression exp, out TorlaNorDomainBase.SortBy sortBy, out SortingDirection sortDir )
     {
         sortBy = TorlaNorDomainBase.SortBy.None;
-        sortDir = SortingDirection.ASC;
+        sortDir = SortingDirection.Ascending;
 
         switch( exp.FieldName )
         {
@@ -255,18 +256,18 @@ public static class WebAdmin_DomainXML
                     if( exp.SortOrder == GridSortOrder.Ascending )
                     {
                         sortBy = TorlaNorDomainBase.SortBy.DomainName;
-                        sortDir = SortingDirection.ASC;
+                        sortDir = SortingDirection.Ascending;
                     }
                     else if( exp.SortOrder == GridSortOrder.Descending )
                     {
                         sortBy = TorlaNorDomainBase.SortBy.DomainName;
-                        sortDir = SortingDirection.DESC;
+                        sortDir = SortingDirection.Descending;
                     }
                 }
                 break;
             default:
                 sortBy = TorlaNorDomainBase.SortBy.None;
-                sortDir = SortingDirection.ASC;
+                sortDir = SortingDirection.Ascending;
                 break;
         }
     }

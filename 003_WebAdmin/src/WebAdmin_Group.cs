@@ -14,7 +14,7 @@ public static class WebAdmin_Group
     /// </summary>
     public static List<TorlaNorGroupPolicy> LoadGroups(string domain)
     {
-        return LoadGroupsSortBy(domain, TorlaNorDomainXML.GetGroupPolicyBy.GROUPPOLICY_NAME, TorlaNorDomainXML.MatchingCondition.DONT_CARE, "", TorlaNorGroupPolicy.SortBy.GroupPolicyName, SortingDirection.Ascending);
+        return LoadGroupsSortBy(domain, TorlaNorDomainXML.GetGroupPolicyBy.GroupPolicyName, TorlaNorDomainXML.MatchingCondition.Beginning, "", TorlaNorGroupPolicy.SortBy.GroupPolicyName, SortingDirection.Ascending);
     }
 
     public static List<TorlaNorGroupPolicy> LoadGroups(string domain, int index, int pageSize, out int totalCount)
@@ -42,7 +42,7 @@ public static class WebAdmin_Group
             return ret;
         }
 
-        List<TorlaNorGroupPolicy> allList = md.GetGroupPolicy(TorlaNorDomainXML.GetGroupPolicyBy.GROUPPOLICY_NAME, TorlaNorDomainXML.MatchingCondition.DONT_CARE, "", sortBy, sortDir);
+        List<TorlaNorGroupPolicy> allList = md.GetGroupPolicy(TorlaNorDomainXML.GetGroupPolicyBy.GroupPolicyName, TorlaNorDomainXML.MatchingCondition.Beginning, "", sortBy, sortDir);
         totalCount = allList.Count; 
         
         // Items left from the start of this page. Example: 25 policies with pageSize 10 give 25,

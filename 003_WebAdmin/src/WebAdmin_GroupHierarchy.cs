@@ -5,7 +5,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 
-using WebAdmin_Config;
+using static WebAdmin_Config;
 using TaldaTec.TorlaNor.Config;
 
 /// <summary>
@@ -15,12 +15,12 @@ public class WebAdmin_GroupHierarchy
 {
 	public static List<TorlaNorUser> LoadUsers(string domain, string groupName)
 	{
-        return LoadUsersSortBy(domain, groupName, TorlaNorUser.SortBy.Name, SortingDirection.Ascending);
+        return LoadUsersSortBy(domain, groupName, TorlaNorUser.SortBy.AccountName, SortingDirection.Ascending);
 	}
 
     public static List<TorlaNorUser> LoadUsers(string domain, string groupName, int index, int pageSize, out int totalCount)
     {
-        return LoadUsersSortBy(domain, groupName, index, pageSize, out totalCount, TorlaNorUser.SortBy.Name, SortingDirection.Ascending);
+        return LoadUsersSortBy(domain, groupName, index, pageSize, out totalCount, TorlaNorUser.SortBy.AccountName, SortingDirection.Ascending);
     }
 
     public static List<TorlaNorUser> LoadUsersSortBy(string domain, string groupName, TorlaNorUser.SortBy sortBy, SortingDirection sortDir)
@@ -92,12 +92,12 @@ public class WebAdmin_GroupHierarchy
 
     public static List<TorlaNorAlias> LoadAliases(string domain, string groupName)
     {
-        return LoadAliasesSortBy(domain, groupName, TorlaNorAlias.SortBy.Alias, SortingDirection.Ascending);
+        return LoadAliasesSortBy(domain, groupName, TorlaNorAlias.SortBy.AliasName, SortingDirection.Ascending);
     }
 
     public static List<TorlaNorAlias> LoadAliases(string domain, string groupName, int index, int pageSize, out int totalCount)
     {
-        return LoadAliasesSortBy(domain, groupName, index, pageSize, out totalCount, TorlaNorAlias.SortBy.Alias, SortingDirection.Ascending);
+        return LoadAliasesSortBy(domain, groupName, index, pageSize, out totalCount, TorlaNorAlias.SortBy.AliasName, SortingDirection.Ascending);
     }
 
     public static List<TorlaNorAlias> LoadAliasesSortBy(string domain, string groupName, TorlaNorAlias.SortBy sortBy, SortingDirection sortDir)

@@ -9,8 +9,8 @@ using System.IO;
 using System.Collections.Generic;
 using System.Text;
 using System.Text.RegularExpressions;
-using Remoting = TaldaTec.TorlaNor.RemoteObject;
 using TaldaTec.TorlaNor.Config;
+using TaldaTec.TorlaNor.LDAP;
 using Telerik.Web.UI;
 
 public class WebAdmin_ImportCsv

@@ -11,7 +11,6 @@ using System.Collections.Generic;
 using System.Net.Mail;
 using TaldaTec.TorlaNor.MessageRules;
 using TaldaTec.TorlaNor.SMTP;
-using TaldaTec.TorlaNor.ConfigMgmt;
 
 	/// <summary>
 	/// Base page for the rule dialog: conditions and actions live in Session under a key made of
@@ -176,11 +175,11 @@ using TaldaTec.TorlaNor.ConfigMgmt;
 			switch (selectedIndex)
 			{
 				case 1:
-					return MessageRulePredicate.MatchAny;
+					return MessageRulePredicate.OR;
 				case 2:
-					return MessageRulePredicate.MatchAll;
+					return MessageRulePredicate.AND;
 				default:
-					return MessageRulePredicate.Unknown;
+					return MessageRulePredicate.NOT;
 			}
 		}
 
@@ -418,10 +417,10 @@ using TaldaTec.TorlaNor.ConfigMgmt;
 		{
 			switch (p)
 			{
-				case MessageRulePredicate.MatchAny:
+				case MessageRulePredicate.OR:
 					cbpred.SelectedIndex = 1;
 					break;
-				case MessageRulePredicate.MatchAll:
+				case MessageRulePredicate.AND:
 					cbpred.SelectedIndex = 2;
 					break;
 				default:

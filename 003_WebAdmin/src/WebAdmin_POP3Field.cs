@@ -6,7 +6,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Xml.XPath;
 using System.Xml.Xsl;
-using TaldaTec.TorlaNor.ConfigMgmt;
 
 	/// <summary>
 	/// Read-only record of a mailbox-collection account shown on the admin page; the parameterless

@@ -27,7 +27,7 @@ public static class WebAdmin_Users
     {
         // An empty search text with BeginWith matches every account, which is how "all users" is
         // expressed.
-        return LoadUsersSortBy(domain, TorlaNorDomainBase.GetUserBy.Alphabetum, TorlaNorDomainBase.MatchingCondition.BeginWith, "", TorlaNorUser.SortBy.AccountName, SortingDirection.Ascending);
+        return LoadUsersSortBy(domain, TorlaNorDomainBase.GetUserBy.AccountName, TorlaNorDomainBase.MatchingCondition.Beginning, "", TorlaNorUser.SortBy.AccountName, SortingDirection.Ascending);
     }
 
     /// <summary>
@@ -69,7 +69,7 @@ public static class WebAdmin_Users
 
         // The whole domain is fetched and sorted before slicing, so every page costs a full read
         // of the user list.
-        List<TorlaNorUser> users = objDom.GetUser(TorlaNorDomainBase.GetUserBy.Alphabetum, TorlaNorDomainBase.MatchingCondition.BeginWith, "", sortBy, sortDir);
+        List<TorlaNorUser> users = objDom.GetUser(TorlaNorDomainBase.GetUserBy.AccountName, TorlaNorDomainBase.MatchingCondition.Beginning, "", sortBy, sortDir);
         totalCount = users.Count;
 
         // Rows from index*pageSize onward, capped at pageSize. With 23 users, pageSize 10 and

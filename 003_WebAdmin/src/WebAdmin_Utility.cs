@@ -61,19 +61,19 @@ using System.IO;
      {
          // This compares enum names, while GetAccessLevel compares translated labels. Any other
          // text maps to Normal.
-         if (accessName == TorlaNorUser.AccessLevel.System.ToString())
-             return TorlaNorUser.AccessLevel.System;
-         else if (accessName == TorlaNorUser.AccessLevel.Domain.ToString())
-             return TorlaNorUser.AccessLevel.Domain;
-         return TorlaNorUser.AccessLevel.Normal;
+         if (accessName == TorlaNorUser.AccessLevel.SystemAdmin.ToString())
+             return TorlaNorUser.AccessLevel.SystemAdmin;
+         else if (accessName == TorlaNorUser.AccessLevel.DomainAdmin.ToString())
+             return TorlaNorUser.AccessLevel.DomainAdmin;
+         return TorlaNorUser.AccessLevel.NormalUser;
      }
      public static TorlaNorUser.AccessLevel GetAccessLevel(string accessName)
      {
          if (accessName == Resources.Translation.GeneralLblSvrSystemAdministrator)
-             return TorlaNorUser.AccessLevel.System;
+             return TorlaNorUser.AccessLevel.SystemAdmin;
          else if (accessName == Resources.Translation.GeneralLblSvrDomainAdministrator)
-             return TorlaNorUser.AccessLevel.Domain;
-         return TorlaNorUser.AccessLevel.Normal;
+             return TorlaNorUser.AccessLevel.DomainAdmin;
+         return TorlaNorUser.AccessLevel.NormalUser;
      }
 
      public static bool LoadAccessLevel(RadComboBox cb, string id)
@@ -97,24 +97,24 @@ using System.IO;
              cb.Items.Clear();
              return false;
          }
-         if (user.PermissionLevel == TorlaNorUser.AccessLevel.System)
+         if (user.PermissionLevel == TorlaNorUser.AccessLevel.SystemAdmin)
          {
              for (int i = 0; i < names.Length; ++i)
                  cb.Items.Add(new RadComboBoxItem(GetAccessName(names[i]), names[i]));
               cb.SelectedIndex = 0;
              return true;
          }
-         else if (user.PermissionLevel == TorlaNorUser.AccessLevel.Domain)
+         else if (user.PermissionLevel == TorlaNorUser.AccessLevel.DomainAdmin)
          {
              for (int i = 0; i < names.Length; ++i)
              {
-                 if (names[i] != TorlaNorUser.AccessLevel.System.ToString())
+                 if (names[i] != TorlaNorUser.AccessLevel.SystemAdmin.ToString())
                      cb.Items.Add(new RadComboBoxItem(GetAccessName(names[i]), names[i]));
              }
              cb.SelectedIndex = 0;
              return true;
          }
-         else if (user.PermissionLevel == TorlaNorUser.AccessLevel.Normal)
+         else if (user.PermissionLevel == TorlaNorUser.AccessLevel.NormalUser)
          {
 
              // Normal users get an empty picker and false. An unknown permission value also falls
@@ -141,33 +141,33 @@ using System.IO;
              cb.Items.Clear();
              return false;
          }
-         if (user.PermissionLevel == TorlaNorUser.AccessLevel.System)
+         if (user.PermissionLevel == TorlaNorUser.AccessLevel.SystemAdmin)
          {
              for (int i = 0; i < names.Length; ++i)
                  cb.Items.Add(new RadComboBoxItem(GetAccessName(names[i]), names[i]));
              SetPermissionIndex(cb, useredit);
              return true;
          }
-         else if (user.PermissionLevel == TorlaNorUser.AccessLevel.Domain)
+         else if (user.PermissionLevel == TorlaNorUser.AccessLevel.DomainAdmin)
          {
              // A domain administrator editing a system administrator sees only the System entry
              // and gets false, so the caller can keep the level from being changed.
-             if (useredit.PermissionLevel == TorlaNorUser.AccessLevel.System)
+             if (useredit.PermissionLevel == TorlaNorUser.AccessLevel.SystemAdmin)
              {
-                 cb.Items.Add(new RadComboBoxItem(GetAccessName(TorlaNorUser.AccessLevel.System.ToString()), TorlaNorUser.AccessLevel.System.ToString()));
+                 cb.Items.Add(new RadComboBoxItem(GetAccessName(TorlaNorUser.AccessLevel.SystemAdmin.ToString()), TorlaNorUser.AccessLevel.SystemAdmin.ToString()));
                  cb.SelectedIndex= 0;
                  return false;
              }
              // System is left out, so a domain administrator can never raise anyone to that level.
              for (int i = 0; i < names.Length; ++i)
              {
-                 if (names[i] != TorlaNorUser.AccessLevel.System.ToString())
+                 if (names[i] != TorlaNorUser.AccessLevel.SystemAdmin.ToString())
                      cb.Items.Add(new RadComboBoxItem(GetAccessName(names[i]), names[i]));
              }
              SetPermissionIndex(cb, useredit);
              return true;
          }
-         else if (user.PermissionLevel == TorlaNorUser.AccessLevel.Normal)
+         else if (user.PermissionLevel == TorlaNorUser.AccessLevel.NormalUser)
          {
              cb.Items.Clear();
          }
@@ -176,11 +176,11 @@ using System.IO;
 
      public static string GetAccessName(string s)
      {
-         if (s == TorlaNorUser.AccessLevel.System.ToString())
+         if (s == TorlaNorUser.AccessLevel.SystemAdmin.ToString())
              return Resources.Translation.GeneralLblSvrSystemAdministrator;
-         else if (s == TorlaNorUser.AccessLevel.Domain.ToString())
+         else if (s == TorlaNorUser.AccessLevel.DomainAdmin.ToString())
              return Resources.Translation.GeneralLblSvrDomainAdministrator;
-         else if (s == TorlaNorUser.AccessLevel.Normal.ToString())
+         else if (s == TorlaNorUser.AccessLevel.NormalUser.ToString())
              return Resources.Translation.GeneralLblSvrNormalUser;
          // Strings that are not AccessLevel names give null, which would show as an empty combo
          // item text.
@@ -199,19 +199,19 @@ using System.IO;
      public static TorlaNorUser.AccessLevel GetPermissionLevel(string id)
      {
          if (id == TorlaNorConfigManager.ADMIN)
-             return TorlaNorUser.AccessLevel.System;
+             return TorlaNorUser.AccessLevel.SystemAdmin;
          TorlaNorUser user = WebAdmin_Config.ConfigManager.GetUser(id);
          if (user != null)
              return user.PermissionLevel;
          // An unknown id is treated as Normal, the lowest level, rather than failing.
-         return TorlaNorUser.AccessLevel.Normal;
+         return TorlaNorUser.AccessLevel.NormalUser;
      }
      public static bool IsValidUser( string id, string dom2)
      {
          TorlaNorUser.AccessLevel perm = GetPermissionLevel(id);
-         if (perm == TorlaNorUser.AccessLevel.System)
+         if (perm == TorlaNorUser.AccessLevel.SystemAdmin)
              return true;
-         else if (perm == TorlaNorUser.AccessLevel.Domain)
+         else if (perm == TorlaNorUser.AccessLevel.DomainAdmin)
          {
              // A domain administrator is valid only for its own domain, matched without regard to
              // case. An id with no single "@" gives no domain and is refused.
@@ -229,12 +229,12 @@ using System.IO;
          // caller's domain does not match dom2 and the method returns false.
          isdomainadmin = true;
          TorlaNorUser.AccessLevel perm = GetPermissionLevel(id);
-         if (perm == TorlaNorUser.AccessLevel.System)
+         if (perm == TorlaNorUser.AccessLevel.SystemAdmin)
          {
              isdomainadmin = false;
              return true;
          }
-         else if (perm == TorlaNorUser.AccessLevel.Domain)
+         else if (perm == TorlaNorUser.AccessLevel.DomainAdmin)
          {
              isdomainadmin = true;
              string s = GetDomain(id);
@@ -260,11 +260,11 @@ using System.IO;
          TorlaNorUser user = WebAdmin_Config.ConfigManager.GetUser(id);
          if (user != null)
          {
-             if (user.PermissionLevel == TorlaNorUser.AccessLevel.System)
+             if (user.PermissionLevel == TorlaNorUser.AccessLevel.SystemAdmin)
                  return true;
-             else if (user.PermissionLevel == s.LockedAccessLevel && user.PermissionLevel != TorlaNorUser.AccessLevel.Normal && s.Locked)
+             else if (user.PermissionLevel == s.LockedAccessLevel && user.PermissionLevel != TorlaNorUser.AccessLevel.NormalUser && s.Locked)
                  return true;
-             else if (user.PermissionLevel != TorlaNorUser.AccessLevel.Normal && !s.Locked)
+             else if (user.PermissionLevel != TorlaNorUser.AccessLevel.NormalUser && !s.Locked)
                  return true;
          }
          return false;
@@ -367,9 +367,9 @@ using System.IO;
          TorlaNorUser user = WebAdmin_Config.ConfigManager.GetUser(id);
          if (user == null)
              return false;
-         if (user.PermissionLevel == TorlaNorUser.AccessLevel.System)
+         if (user.PermissionLevel == TorlaNorUser.AccessLevel.SystemAdmin)
              return true;
-         if (user.PermissionLevel == TorlaNorUser.AccessLevel.Domain)
+         if (user.PermissionLevel == TorlaNorUser.AccessLevel.DomainAdmin)
              return true;
          return false;
      }

@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Text;
 using System.Collections.Generic;
-using Thought.Net.vCards;
+using Thought.vCards;
 
 /// <summary>
 /// Writes a vCard object out as vCard 2.1 text. Every method is static. Escaping depends on the

@@ -476,7 +476,7 @@ public class WebMail_CommonFunctions
     /// </summary>
     public static void GetSummaryPage(TorlaNorUser objAccount, Label lbl)
     {
-        List<ITorlaNorFolder> objMail = objAccount.GetFolderNames(TorlaNorFoldersManager.FolderItemType.MailItem, TorlaNorFoldersManager.FolderPermanencyType.MainFolder);
+        List<ITorlaNorFolder> objMail = objAccount.GetFolderNames(TorlaNorFoldersManager.FolderItemType.Mail, TorlaNorFoldersManager.FolderPermanencyType.Permanent);
 
         System.Text.StringBuilder strtable = new System.Text.StringBuilder();
         strtable.Append(@"<table class=""SummaryTable"">");
@@ -502,11 +502,11 @@ public class WebMail_CommonFunctions
         strtable.Append("</tr>");
 
         strtable.Append("<tr>");
-        strtable.Append(@"<td></td><td colspan=4>" + Resources.Translation.SumaryPgTotalSpaceUse + " " + GetSizeText(objAccount.GetSizeInBytes(TorlaNorFoldersManager.FolderItemType.MailItem)) + "</td>");
+        strtable.Append(@"<td></td><td colspan=4>" + Resources.Translation.SumaryPgTotalSpaceUse + " " + GetSizeText(objAccount.GetSizeInBytes(TorlaNorFoldersManager.FolderItemType.Mail)) + "</td>");
         strtable.Append("</tr>");
 
         strtable.Append("<tr>");
-        strtable.Append(@"<td></td><td colspan=4>" + Resources.Translation.SumaryPgTotalOfMail + " " + objAccount.GetItemsCount(TorlaNorFoldersManager.FolderItemType.MailItem) + "</td>");
+        strtable.Append(@"<td></td><td colspan=4>" + Resources.Translation.SumaryPgTotalOfMail + " " + objAccount.GetItemsCount(TorlaNorFoldersManager.FolderItemType.Mail) + "</td>");
         strtable.Append("</tr>");
 
         strtable.Append("</table>");

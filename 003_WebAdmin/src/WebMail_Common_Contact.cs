@@ -1105,7 +1105,7 @@ public class WebMail_Common_Contact
         try
         {
             // Get users of domain
-            var users = objDomain.GetUser(TorlaNorDomainBase.GetUserBy.Name, TorlaNorDomainBase.MatchingCondition.Like, "");
+            var users = objDomain.GetUser(TorlaNorDomainBase.GetUserBy.AccountName, TorlaNorDomainBase.MatchingCondition.Anywhere, "");
             if (users != null && users.Count > 0)
             {
                 for (int i = 0; i < users.Count; i++)
@@ -1187,7 +1187,7 @@ public class WebMail_Common_Contact
         try
         {
             // Get all aliases in domain and alias [all internal in domain] is shown
-            var aliases = objDomain.GetAlias(TorlaNorDomainBase.GetAliasBy.AliasName, TorlaNorDomainBase.MatchingCondition.Like, "");
+            var aliases = objDomain.GetAlias(TorlaNorDomainBase.GetAliasBy.AliasName, TorlaNorDomainBase.MatchingCondition.Anywhere, "");
             if (aliases != null && aliases.Count > 0)
             {
                 for (int i = 0; i < aliases.Count; i++)
@@ -1434,7 +1434,7 @@ public class WebMail_Common_Contact
         try
         {
             var li = obj.GetFolderNames
-                (TorlaNorFoldersManager.FolderItemType.ContactItem,
+                (TorlaNorFoldersManager.FolderItemType.Contact,
                     TorlaNorFoldersManager.FolderPermanencyType.Permanent);
 
             for (int i = 0; i < li.Count; i++)
@@ -1756,7 +1756,7 @@ public class WebMail_Common_Contact
 
         try
         {
-            var folders = o.GetFolderNames(TorlaNorFoldersManager.FolderItemType.ContactItem,
+            var folders = o.GetFolderNames(TorlaNorFoldersManager.FolderItemType.Contact,
                                 TorlaNorFoldersManager.FolderPermanencyType.Permanent);
             GetEmailsFromFolders(folders, ls, name);
         }
@@ -1777,7 +1777,7 @@ public class WebMail_Common_Contact
 
         try
         {
-            var folders = o.GetFolderNames(TorlaNorFoldersManager.FolderItemType.ContactItem,
+            var folders = o.GetFolderNames(TorlaNorFoldersManager.FolderItemType.Contact,
                                 TorlaNorFoldersManager.FolderPermanencyType.Permanent);
             GetEmailsFromFolders(folders, ls, name);
         }
@@ -1957,7 +1957,7 @@ public class WebMail_Common_Contact
 
             // If the email isn't internal and in aliases, then check it in contact list
             // Start searching contacts in folders
-            var folders = objAccount.GetFolderNames(TorlaNorFoldersManager.FolderItemType.ContactItem,
+            var folders = objAccount.GetFolderNames(TorlaNorFoldersManager.FolderItemType.Contact,
                 TorlaNorFoldersManager.FolderPermanencyType.Permanent);
             for (int i = 0; i < folders.Count; i++)
             {
@@ -2039,7 +2039,7 @@ public class WebMail_Common_Contact
         {
             return false;
         }
-        var users = objAccount.Domain.GetUser(TorlaNorDomainBase.GetUserBy.Name, TorlaNorDomainBase.MatchingCondition.Like, "");
+        var users = objAccount.Domain.GetUser(TorlaNorDomainBase.GetUserBy.AccountName, TorlaNorDomainBase.MatchingCondition.Anywhere, "");
         if (users != null && users.Count > 0)
         {
             return users.Exists(delegate(TorlaNorUser u)
@@ -2073,7 +2073,7 @@ public class WebMail_Common_Contact
         {
             return false;
         }
-        var aliases = obj.GetAlias(TorlaNorDomainBase.GetAliasBy.AliasName, TorlaNorDomainBase.MatchingCondition.Like, "");
+        var aliases = obj.GetAlias(TorlaNorDomainBase.GetAliasBy.AliasName, TorlaNorDomainBase.MatchingCondition.Anywhere, "");
         if (aliases != null && aliases.Count > 0)
         {
             return aliases.Exists(delegate(TorlaNorAlias u)

@@ -5,9 +5,8 @@ using System.Data;
 using System.IO;
 using System.Text;
 using TaldaTec.TorlaNor.Config;
-using log = TaldaTec.TorlaNor.LogManager.TorlaNorLog;
 
-using Thought.Net.vCards;
+using Thought.vCards;
 using Resources;
 
 /// <summary>

@@ -1,15 +1,10 @@
 using System;
 using System.Collections.Generic;
 using Telerik.Web.UI;
-using TaldaTec.TorlaNor.Configuration;
-using TaldaTec.TorlaNor.LogManager;
-using TaldaTec.TorlaNor.LDAPMgmnt;
 using TaldaTec.TorlaNor.CertMgmnt;
 using System.Net.Security;
 using System.Net.Sockets;
 
-using TaldaTec.TorlaNor.Storage;
-using TaldaTec.TorlaNor.Storage.Config;
 
 using TaldaTec.TorlaNor.MessageRules;
 using System.Net.Mail;

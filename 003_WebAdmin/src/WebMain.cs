@@ -346,7 +346,7 @@ public class AdminService : System.Web.Services.WebService
 
         if (log == null) return ret;
 
-        last = log.GetLatestTickets(n, out tickets, 10);
+        last = log.GetLatestTickets(n, ref tickets, 10);
 
         foreach (TorlaNorLogTicket sln in tickets)
         {
@@ -597,7 +597,7 @@ public class AdminService : System.Web.Services.WebService
             Dictionary<string, object> info = new Dictionary<string, object>();
 
             // invoke the license key activation
-            ret = lman.ActivateKeyAndGetInfo(key, out newit, out data);
+            ret = lman.ActivateKeyAndGetInfo(key, ref newit, ref data);
 
             // key activation succeeded
             if (ret == 0)

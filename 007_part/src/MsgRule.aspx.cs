@@ -585,7 +585,7 @@ public partial class WebAdmin_Group_Setting_MsgRule : CommonPage
         // Every policy except the current one is saved, and itotal leaves the current one out. For
         // example, 5 policies including the current one give allcount 4, and success needs count
         // 4. Failed names are collected in fs.
-        List<TorlaNorGroupPolicy> gps = obj.GetGroupPolicy(TorlaNorDomainXML.GetGroupPolicyBy.All, TorlaNorDomainXML.MatchingCondition.Exact, string.Empty);
+        List<TorlaNorGroupPolicy> gps = obj.GetGroupPolicy(TorlaNorDomainXML.GetGroupPolicyBy.AllFields, TorlaNorDomainXML.MatchingCondition.Exact, string.Empty);
 
         int itotal = gps.Count;
 

@@ -668,8 +668,8 @@ public partial class WebAdmin_Group_Setting_QuotaLimits : CommonPage
         fs.Clear();
 
         List<TorlaNorGroupPolicy> gps = obj.GetGroupPolicy(
-            TorlaNorDomainBase.GetGroupPolicyBy.All,
-            TorlaNorDomainBase.MatchingCondition.Start, "");
+            TorlaNorDomainBase.GetGroupPolicyBy.AllFields,
+            TorlaNorDomainBase.MatchingCondition.Beginning, "");
 
         int total = gps.Count;
         for (int i = 0; i < gps.Count; i++)

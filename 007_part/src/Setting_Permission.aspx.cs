@@ -619,8 +619,8 @@ public partial class WebAdmin_Group_Setting_Permission : CommonPage, IRequiresSe
         fs.Clear();
 
         List<Config.TorlaNorGroupPolicy> list = obj.GetGroupPolicy(
-            Config.TorlaNorDomainXML.GetGroupPolicyBy.Priority,
-            Config.TorlaNorDomainXML.MatchingCondition.GreaterThan, "");
+            Config.TorlaNorDomainXML.GetGroupPolicyBy.AllFields,
+            Config.TorlaNorDomainXML.MatchingCondition.Anywhere, "");
 
         // temp starts at the full count and drops by one for the skipped current group. Example: 5
         // groups including the current one give allcount 4.

@@ -254,7 +254,7 @@ public partial class WebAdmin_Group_Setting_Tnef : CommonPage
         if (obj == null || fs == null)
             return false;
         fs.Clear();
-        List<TorlaNorGroupPolicy> allgroup = obj.GetGroupPolicy(TorlaNorDomainBase.GetGroupPolicyBy.Server, TorlaNorDomainBase.MatchingCondition.All, "");
+        List<TorlaNorGroupPolicy> allgroup = obj.GetGroupPolicy(TorlaNorDomainBase.GetGroupPolicyBy.AllFields, TorlaNorDomainBase.MatchingCondition.Anywhere, "");
         int all = allgroup.Count;
         for (int i = 0; i < allgroup.Count; i++)
         {

@@ -4,10 +4,9 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using Telerik.Web.UI;
-using TaldaTec.TorlaNor.BackupStore;
 using TaldaTec.TorlaNor.Logging;
 using TaldaTec.TorlaNor.Config;
-using WebAdmin_Config;
+using static WebAdmin_Config;
 
 public partial class WebMail_Setting_Autoreply : WebMail_Page
 {

@@ -5,13 +5,8 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using Telerik.Web.UI;
-using TaldaTec.Zimbra;
-using System.DirectoryServices;
-using TaldaTec.TorlaNor.Webadmin.UI;
 using TaldaTec.TorlaNor.Config;
 using System.Web.Profile;
-using TaldaTec.TorlaNor.Webmail;
-using SharedMailbox;
 
 public partial class WebMail_Setting_UserInfo : WebMail_Page
 {
@@ -77,7 +72,7 @@ public partial class WebMail_Setting_UserInfo : WebMail_Page
         // With no matching user, the fields stay empty and the session value is not set.
         if (user == null) return;
 
-        TaldaTec.TorlaNor.Webmail.WebMail_Session.SetSessionRefType<string>("SettingPage", "UserInfo", base.GetImpersonateParam());
+        WebMail_Session.SetSessionRefType<string>("SettingPage", "UserInfo", base.GetImpersonateParam());
 
         this.txtaccname.Text = user.AccountName;
         // Password-mode text boxes do not render their Text, so the mask is also set as the value

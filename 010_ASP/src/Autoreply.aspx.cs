@@ -15,7 +15,7 @@ public partial class WebAdmin_Setting_Autoreply : CommonPage
     {
         if (!IsPostBack)
         {
-            if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.Administrator)
+            if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
             {
                 Response.Redirect("~/Logout.aspx", true);
             }

@@ -9,7 +9,6 @@ using Telerik.Web.UI;
 using TaldaTec;
 using TaldaTec.TorlaNor;
 using TaldaTec.TorlaNor.Config;
-using TaldaTec.TorlaNor.Data;
 
 public partial class WebAdmin_Setting_BBDirectSync : CommonPage
 {
@@ -18,7 +17,7 @@ public partial class WebAdmin_Setting_BBDirectSync : CommonPage
         TorlaNorUser.AccessLevel wapu = WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name);
         // Anyone without full access is sent to logout. The true argument ends the request, so the
         // code below never runs for them.
-        if (wapu != TorlaNorUser.AccessLevel.AllowAccess) {
+        if (wapu != TorlaNorUser.AccessLevel.SystemAdmin) {
             Response.Redirect("~/Logout.aspx", true);
             return;
         }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Web.UI.WebControls;
 using TaldaTec.TorlaNor;
 using TaldaTec.TorlaNor.Config;
-using TaldaTec.TorlaNor.Web;
 using Resources;
 using System.Web.UI.HtmlControls;
 

@@ -6,9 +6,7 @@ using System.Web.UI.WebControls;
 using Telerik.Web.UI;
 
 using TaldaTec.TorlaNor.Config;
-using TaldaTec.TorlaNor.Server;
 using Resources;
-using LicenseManagement;
 using System.Data.OleDb;
 using System.Net.NetworkInformation;
 

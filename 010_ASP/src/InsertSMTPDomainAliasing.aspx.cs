@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Web.UI.WebControls;
 using TaldaTec.TorlaNor;
 using TaldaTec.TorlaNor.Config;
-using TaldaTec.TorlaNor.Web;
 using Telerik.Web.UI;
 using Resources;
 using System.Web.UI.HtmlControls;

@@ -9,7 +9,7 @@ public partial class WebAdmin_Setting_SMTPDelivery : CommonPage, System.Web.Sess
     {
         if (!IsPostBack)
         {
-            if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TaldaTec.TorlaNor.Config.TorlaNorUser.AccessLevel.SuperAdministrator)
+            if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TaldaTec.TorlaNor.Config.TorlaNorUser.AccessLevel.SystemAdmin)
             {
                 Response.Redirect("~/Logout.aspx", true);
             }

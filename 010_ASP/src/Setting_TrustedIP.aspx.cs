@@ -36,7 +36,7 @@ public class WebAdmin_Setting_TrustedIP : CommonPage, System.Web.SessionState.IR
     {
         if (!IsPostBack)
         {
-            if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TaldaTec.TorlaNor.Config.TorlaNorUser.AccessLevel.Admin)
+            if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TaldaTec.TorlaNor.Config.TorlaNorUser.AccessLevel.SystemAdmin)
             {
                 Response.Redirect("~/Logout.aspx", true);
             }

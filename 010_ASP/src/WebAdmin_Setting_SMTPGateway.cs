@@ -9,7 +9,7 @@ public partial class WebAdmin_Setting_SMTPGateway : CommonPage
     {
         if (!IsPostBack)
         {
-            if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.Administrator)
+            if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
             {
                 // This page can only be accessed by site administrator
                 Response.Redirect("~/Logout.aspx", true);

@@ -20,7 +20,7 @@ public partial class WebAdmin_Setting_Message_Rule_MsgRuleConditionBody : WebAdm
         string hashtron = this.GetType();
         string impersonate = this.GetImpersonateParam();
         // The same key must be built in SaveData, or the stored list is never shown again.
-        string nameBodyPart = hashtron + WebMail_Session.RuleConBodyPartAttName;
+        string nameBodyPart = hashtron + RuleConMsgBody;
 
         List<string> listBodyPartName = WebMail_Session.GetSessionRefType<List<string>>(nameBodyPart, impersonate);
 
@@ -46,7 +46,7 @@ public partial class WebAdmin_Setting_Message_Rule_MsgRuleConditionBody : WebAdm
         {
             string hashtron = this.GetType();
             string impersonate = this.GetImpersonateParam();
-            string nameBodyPart = hashtron + WebMail_Session.RuleConBodyPartAttName;
+            string nameBodyPart = hashtron + RuleConMsgBody;
 
             List<string> listBodyPartName = WebAdmin_Setting.GetStringListByNewLine(txt.Text);
 

@@ -20,7 +20,7 @@ public partial class WebAdmin_Setting_Message_Rule_MsgRuleConditionCc : WebAdmin
         string hashtron = this.GetType();
         string impersonate = this.GetImpersonateParam();
         // The same key must be built in SaveData, so that saved recipients are reloaded here.
-        string nameQuestion = hashtron + WebMail_Session.RuleConCcsQuestion;
+        string nameQuestion = hashtron + RuleConCCAddr;
 
         List<string> listQuestion = WebMail_Session.GetSessionRefType<List<string>>(nameQuestion, impersonate);
 
@@ -46,7 +46,7 @@ public partial class WebAdmin_Setting_Message_Rule_MsgRuleConditionCc : WebAdmin
         {
             string hashtron = this.GetType();
             string impersonate = this.GetImpersonateParam();
-            string nameQuestion = hashtron + WebMail_Session.RuleConCcsQuestion;
+            string nameQuestion = hashtron + RuleConCCAddr;
 
             List<string> listQuestion = WebAdmin_Setting.GetStringListByNewLine(txt.Text);
 

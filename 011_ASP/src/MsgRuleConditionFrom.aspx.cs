@@ -19,7 +19,7 @@ public partial class WebAdmin_Setting_Message_Rule_MsgRuleConditionFrom : WebAdm
     {
         string hashtron = this.GetType();
         string impersonate = this.GetImpersonateParam();
-        string nameQuestion = hashtron + WebMail_Session.RuleConFromsQuestion;
+        string nameQuestion = hashtron + RuleConFromAddr;
         // Both keys are also built in SaveData. The two lists must stay under separate keys so
         // that they do not overwrite each other.
         string nameSenderAD = hashtron + WebMail_Session.RuleConFromMember;
@@ -50,7 +50,7 @@ public partial class WebAdmin_Setting_Message_Rule_MsgRuleConditionFrom : WebAdm
         {
             string hashtron = this.GetType();
             string impersonate = this.GetImpersonateParam();
-            string nameQuestion = hashtron + WebMail_Session.RuleConFromsQuestion;
+            string nameQuestion = hashtron + RuleConFromAddr;
             string nameSenderAD = hashtron + WebMail_Session.RuleConFromMember;
 
             List<string> listQuestion = WebAdmin_Setting.GetStringListByNewLine(txt.Text);

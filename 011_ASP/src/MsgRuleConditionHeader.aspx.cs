@@ -21,23 +21,23 @@ public partial class WebAdmin_Setting_Message_Rule_MsgRuleConditionHeader : WebA
     /// </summary>
     private void SetData()
     {
-        Type pg_type = GetType();
+        string pg_type = GetType();
         string impersonate = GetImpersonateParam();
 
-        string headerlistname = pg_type + "HeaderList";
-        List<WebMail_MessageRule_TextValuePair> headerlist =
-            WebMail_Session.GetSessionValueType<List<WebMail_MessageRule_TextValuePair>>(
+        string headerlistname = pg_type + RuleConHeader;
+        List<string> headerlist =
+            WebMail_Session.GetSessionRefType<List<string>>(
                     headerlistname,
-                    impersonate);
+                    impersonate) ?? new List<string>();
 
         string sb = "";
         // Each header becomes one line; an empty list leaves the text box empty.
-        foreach (WebMail_MessageRule_TextValuePair l in headerlist)
+        foreach (string l in headerlist)
         {
-            sb += l.Text + "\n";
+            sb += l + "\n";
         }
 
-        string islistcasesensitive = pg_type + "IsHeaderListCaseSensitive";
+        string islistcasesensitive = pg_type + RuleConHeaderCaseStive;
 
         chk.Checked = WebMail_Session.GetSessionValueType<bool>(islistcasesensitive, impersonate);
         txt.Text = sb;
@@ -53,17 +53,17 @@ public partial class WebAdmin_Setting_Message_Rule_MsgRuleConditionHeader : WebA
     {
         try
         {
-            Type pg_type = GetType();
+            string pg_type = GetType();
             string impersonate = GetImpersonateParam();
 
-            string headerlistname = pg_type + "HeaderList";
-            List<WebMail_MessageRule_TextValuePair> headerlist =
-                WebMail_Session.GetSessionValueType<List<WebMail_MessageRule_TextValuePair>>(
+            string headerlistname = pg_type + RuleConHeader;
+            List<string> headerlist =
+                WebMail_Session.GetSessionRefType<List<string>>(
                         headerlistname,
-                        impersonate);
+                        impersonate) ?? new List<string>();
 
-            // The session list is cleared and refilled in place rather than replaced, so the
-            // change is seen by whoever holds the same list from the session.
+            // The session list is cleared, refilled and stored back under the key the rule
+            // editor reads.
             headerlist.Clear();
 
             // Splitting on '\n' alone leaves a trailing '\r' from browser CRLF line ends; it is
@@ -74,16 +74,13 @@ public partial class WebAdmin_Setting_Message_Rule_MsgRuleConditionHeader : WebA
                 // leading spaces stay part of the header text.
                 if (l.Trim() != string.Empty)
                 {
-                    headerlist.Add(
-                        new WebMail_MessageRule_TextValuePair(
-                        l.Replace("\r", "").Replace("\n", ""),
-                        l.Replace("\r", "").Replace("\n", ""))
-                        );
+                    headerlist.Add(l.Replace("\r", "").Replace("\n", ""));
                 }
             }
 
-            string islistcasesensitive = pg_type + "IsHeaderListCaseSensitive";
+            string islistcasesensitive = pg_type + RuleConHeaderCaseStive;
 
+            WebMail_Session.SetSessionRefType<List<string>>(headerlistname, headerlist, impersonate);
             WebMail_Session.SetSessionValueType<bool>(
                 islistcasesensitive,
                 chk.Checked,
@@ -91,7 +88,7 @@ public partial class WebAdmin_Setting_Message_Rule_MsgRuleConditionHeader : WebA
 
             // The window closes only when everything above succeeded; any exception keeps it open
             // and shows the message instead.
-            RadAjaxManager1.ResponseScripts.Add("CloseWindow(10);");
+            RadAjaxManager1.ResponseScripts.Add("CloseWindow(8);");
         }
         catch (Exception ex)
         {

@@ -34,7 +34,7 @@ public class WebAdmin_Setting_Message_Rule_MsgRuleConditionNumOfAtt : WebAdmin_M
 
     private void SetData()
     {
-        string fComeFromPage = this.GetType().Name;
+        string fComeFromPage = this.GetType();
         string fImpersonate = GetImpersonateParam();
         string fValueRuleConNoOfAttch = fComeFromPage + "RuleConNoOfAttch";
         int numofatt =  WebMail_Session.GetSessionValueType<int>(fValueRuleConNoOfAttch, fImpersonate);
@@ -55,7 +55,7 @@ public class WebAdmin_Setting_Message_Rule_MsgRuleConditionNumOfAtt : WebAdmin_M
             if (!IsValid)
                 return;
 
-            string fComeFromPage = this.GetType().Name;
+            string fComeFromPage = this.GetType();
             string fImpersonate = GetImpersonateParam();
             string fValueRuleConNoOfAttch = fComeFromPage + "RuleConNoOfAttch";
             // An empty box is stored as 0; a non-numeric value throws and goes to the error script

@@ -16,7 +16,7 @@ public partial class WebAdmin_Setting_Message_Rule_MsgRuleConditionSizeOfEmail :
 
     private void SetData()
     {
-        Type pg_type = GetType();
+        string pg_type = GetType();
         string impersonate = GetImpersonateParam();
 
         string minemailsizename = pg_type + "RuleConMinEmailSize";
@@ -47,7 +47,7 @@ public partial class WebAdmin_Setting_Message_Rule_MsgRuleConditionSizeOfEmail :
             Validate("gu");
             if (!IsValid) return;
 
-            Type pg_type = GetType();
+            string pg_type = GetType();
             string impersonate = GetImpersonateParam();
 
             string minemailsizename = pg_type + "RuleConMinEmailSize";

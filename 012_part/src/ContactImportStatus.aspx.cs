@@ -231,7 +231,7 @@ System.Threading.Thread.Sleep(10);
             TorlaNorBusinessInfo businessInfo = new TorlaNorBusinessInfo();
             TorlaNorPhysicalAddress businessAddr = new TorlaNorPhysicalAddress();
 
-            Thought.Net.vCards.vCard vcard = new Thought.Net.vCards.vCard(strFile);
+            Thought.vCards.vCard vcard = new Thought.vCards.vCard(strFile);
 
             WriteStatus((double)5);
             if ((vcard.Categories != null) && (vcard.Categories.Count > 0))

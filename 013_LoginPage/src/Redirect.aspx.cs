@@ -79,7 +79,7 @@ public class Redirect : System.Web.IHttpHandler, System.Web.SessionState.IRequir
 
                 // Users at the User access level skip the licence check. Other levels are sent to
                 // the licence page once it has expired.
-                if (!IsExpired() || webMailUser.PermissionLevel == TorlaNorUser.AccessLevel.User)
+                if (!IsExpired() || webMailUser.PermissionLevel == TorlaNorUser.AccessLevel.NormalUser)
                 {
                     if (String.IsNullOrEmpty(redirect) || !IsLocalUrl(GetRedirectString(redirectRawUrl)))
                     {

@@ -10,7 +10,7 @@ using System.Web.UI.WebControls;
 using Telerik.Web.UI;
 using Resources;
 using TaldaTec.TorlaNor.Config;
-using WebAdmin_Config;
+using static WebAdmin_Config;
 
 public partial class WebMail_Contact : WebMail_Page
 {
@@ -221,9 +221,9 @@ public partial class WebMail_Contact : WebMail_Page
     /// <returns></returns>
     private bool InitUserSession()
     {
-        objMailAll = objAccount.GetFolderNames(TorlaNorFoldersManager.FolderItemType.Mail, TorlaNorFoldersManager.FolderPermanencyType.Connected);
+        objMailAll = objAccount.GetFolderNames(TorlaNorFoldersManager.FolderItemType.Mail, TorlaNorFoldersManager.FolderPermanencyType.Both);
 
-        objContactAll = objAccount.GetFolderNames(TorlaNorFoldersManager.FolderItemType.Contact, TorlaNorFoldersManager.FolderPermanencyType.Connected);
+        objContactAll = objAccount.GetFolderNames(TorlaNorFoldersManager.FolderItemType.Contact, TorlaNorFoldersManager.FolderPermanencyType.Both);
 
         // Setup counts as done when at least one of the two folder lists loaded.
         return objMailAll != null || objContactAll != null ? true : false;
@@ -598,7 +598,7 @@ public partial class WebMail_Contact : WebMail_Page
 
             destFolder = null;
             // Update Cache
-            objContactAll = objAccount.GetFolderNames(TorlaNorFoldersManager.FolderItemType.Contact, TorlaNorFoldersManager.FolderPermanencyType.Connected);
+            objContactAll = objAccount.GetFolderNames(TorlaNorFoldersManager.FolderItemType.Contact, TorlaNorFoldersManager.FolderPermanencyType.Both);
             WebMail_CommonFunctions.GenerateTreeView(objAccount, RadTreeViewSideNav, MainContextMenu, MainContextMenu2,
                                            RadTreeViewContextMenuContact,
                                            RadTreeViewContextMenuContact1, RadTreeViewContextMenuContact2, objMailAll,
@@ -1589,7 +1589,7 @@ public partial class WebMail_Contact : WebMail_Page
     /// <param name="iFileCount"></param>
     private void ExportVCardProcess(TorlaNorContactBase objContact, int iFileCount, string strPath)
     {
-        Thought.Net.vCards.vCard vcard = WebMail_Contact_Export.GetVCard(objContact);
+        Thought.vCards.vCard vcard = WebMail_Contact_Export.GetVCard(objContact);
         // A contact for which GetVCard returns null is skipped, and no file is written for it.
         if (vcard != null)
         {
@@ -1601,7 +1601,7 @@ public partial class WebMail_Contact : WebMail_Page
     /// Writes VCard content to export_[iFileCount].vcf file.
     /// </summary>
     /// <param name="objCard"></param>
-    private void OpenSaveDialog(Thought.Net.vCards.vCard objCard, int iFileCount, string strPath)
+    private void OpenSaveDialog(Thought.vCards.vCard objCard, int iFileCount, string strPath)
     {
         string strFileName = string.Format("export_{0}.vcf", iFileCount);
         WebMail_Class_vCard.WriteVCardContent(objCard, strPath + strFileName);
@@ -1925,7 +1925,7 @@ public partial class WebMail_Contact : WebMail_Page
             return resultList;
         }
 
-        List<ITorlaNorFolder> allFolders = objAccount.GetFolderNames(TorlaNorFoldersManager.FolderItemType.Contact, TorlaNorFoldersManager.FolderPermanencyType.Connected);
+        List<ITorlaNorFolder> allFolders = objAccount.GetFolderNames(TorlaNorFoldersManager.FolderItemType.Contact, TorlaNorFoldersManager.FolderPermanencyType.Both);
 
         // Null entries in the folder list are skipped. Each folder's subfolders are searched too,
         // so a folder that also appears as a subfolder of another listed folder may be searched

@@ -11,8 +11,6 @@ using System.Text;
 
 using TaldaTec.TorlaNor.Config;
 
-using WebAdmin_Setting=TaldaTec.TorlaNor.Config.WebAdmin_Setting;
-using WebAdmin_Utility=TaldaTec.TorlaNor.Config.WebAdmin_Utility;
 
 using Telerik.Web.UI;
 
@@ -202,8 +200,8 @@ public partial class WebMail_Default : WebMail_Page
 
     private bool InitUserSession()
     {
-        objMailAll = objAccount.GetFolderNames(TorlaNorFoldersManager.FolderItemType.MailFolder, TorlaNorFoldersManager.FolderPermanencyType.Both);
-        objContactAll = objAccount.GetFolderNames(TorlaNorFoldersManager.FolderItemType.ContactFolder, TorlaNorFoldersManager.FolderPermanencyType.Both);
+        objMailAll = objAccount.GetFolderNames(TorlaNorFoldersManager.FolderItemType.Mail, TorlaNorFoldersManager.FolderPermanencyType.Both);
+        objContactAll = objAccount.GetFolderNames(TorlaNorFoldersManager.FolderItemType.Contact, TorlaNorFoldersManager.FolderPermanencyType.Both);
 
         // Loading continues when either list is present. Only when both are null does the caller
         // stop.
@@ -725,7 +723,7 @@ public partial class WebMail_Default : WebMail_Page
                 break;
 
             case GridSortOrder.Ascending:
-                WebMail_Session.SetSessionRefType<string>("SortDirection", SortingDirection.Asc.ToString(), impersonate);
+                WebMail_Session.SetSessionRefType<string>("SortDirection", SortingDirection.Ascending.ToString(), impersonate);
                 // This is the same column-to-sort-key mapping used in RestoreSortExpression.
                 if ("Icon".Equals(e.CommandArgument.ToString()))
                 {
@@ -750,7 +748,7 @@ public partial class WebMail_Default : WebMail_Page
                 break;
 
             case GridSortOrder.Descending:
-                WebMail_Session.SetSessionRefType<string>("SortDirection", SortingDirection.Desc.ToString(), impersonate);
+                WebMail_Session.SetSessionRefType<string>("SortDirection", SortingDirection.Descending.ToString(), impersonate);
                 if ("Icon".Equals(e.CommandArgument.ToString()))
                 {
                     WebMail_Session.SetSessionRefType<string>("SortBy", "Unread", impersonate);
@@ -1467,7 +1465,7 @@ public partial class WebMail_Default : WebMail_Page
 
                         case GridSortOrder.Ascending:
                             {
-                                WebMail_Session.SetSessionRefType<string>("SortDirection", SortingDirection.Asc.ToString(), impersonate);
+                                WebMail_Session.SetSessionRefType<string>("SortDirection", SortingDirection.Ascending.ToString(), impersonate);
                                 // Grid column names are translated to the sort keys the folder API
                                 // uses: Icon becomes Unread, HasAttachments becomes Attachment,
                                 // ReceiveDateTime becomes Received and SendDateTime becomes Sent.
@@ -1497,7 +1495,7 @@ public partial class WebMail_Default : WebMail_Page
                             }
                         case GridSortOrder.Descending:
                             {
-                                WebMail_Session.SetSessionRefType<string>("SortDirection", SortingDirection.Desc.ToString(), impersonate);
+                                WebMail_Session.SetSessionRefType<string>("SortDirection", SortingDirection.Descending.ToString(), impersonate);
                                 if ("Icon".Equals(this.RadGrid1.MasterTableView.SortExpressions[0].FieldName))
                                 {
                                     WebMail_Session.SetSessionRefType<string>("SortBy", "Unread", impersonate);
@@ -1941,18 +1939,18 @@ public partial class WebMail_Default : WebMail_Page
     {
         if (ViewState["sortDir"] == null)
         {
-            return SortingDirection.Desc.ToString();
+            return SortingDirection.Descending.ToString();
         }
         else
         {
             bool sortDir = (bool)ViewState["sortDir"];
             if (!sortDir)
             {
-                return SortingDirection.Desc.ToString();
+                return SortingDirection.Descending.ToString();
             }
             else
             {
-                return SortingDirection.Asc.ToString();
+                return SortingDirection.Ascending.ToString();
             }
         }
     }
@@ -2033,13 +2031,13 @@ public partial class WebMail_Default : WebMail_Page
 
         objFolder.SortBy = WebMail_Session.GetSessionRefType<string>("SortBy", param);
 
-        if (WebMail_Session.GetSessionRefType<string>("SortDirection", param) == SortingDirection.Asc.ToString())
+        if (WebMail_Session.GetSessionRefType<string>("SortDirection", param) == SortingDirection.Ascending.ToString())
         {
-            objFolder.SortDirection = SortingDirection.Asc;
+            objFolder.SortDirection = SortingDirection.Ascending;
         }
         else
         {
-            objFolder.SortDirection = SortingDirection.Desc;
+            objFolder.SortDirection = SortingDirection.Descending;
         }
 
         // The page index is clamped after the item count shrinks, for example after deletes. If a
@@ -2081,13 +2079,13 @@ public partial class WebMail_Default : WebMail_Page
         string sortby = WebMail_Session.GetSessionRefType<string>("SortBy", param);
         SortingDirection sortdir;
 
-        if (WebMail_Session.GetSessionRefType<string>("SortDirection", param) == SortingDirection.Asc.ToString())
+        if (WebMail_Session.GetSessionRefType<string>("SortDirection", param) == SortingDirection.Ascending.ToString())
         {
-            sortdir = SortingDirection.Asc;
+            sortdir = SortingDirection.Ascending;
         }
         else
         {
-            sortdir = SortingDirection.Desc;
+            sortdir = SortingDirection.Descending;
         }
 
         // A current-folder search returns bare item IDs. GetFilteredList turns them into fields
@@ -2379,7 +2377,7 @@ public partial class WebMail_Default : WebMail_Page
 
         // Every mail folder is searched, and each folder's subfolders are searched recursively as
         // well.
-        List<ITorlaNorFolder> folders = objAccount.GetFolderNames(TorlaNorFoldersManager.FolderItemType.MailFolder, TorlaNorFoldersManager.FolderPermanencyType.Both);
+        List<ITorlaNorFolder> folders = objAccount.GetFolderNames(TorlaNorFoldersManager.FolderItemType.Mail, TorlaNorFoldersManager.FolderPermanencyType.Both);
 
         for (int j = 0; j < folders.Count; j++)
         {
@@ -2693,7 +2691,7 @@ public partial class WebMail_Default : WebMail_Page
 
     private void SortPriority(List<WebMail_MailField> ls, SortingDirection sortDir)
     {
-        if (sortDir == SortingDirection.Asc)
+        if (sortDir == SortingDirection.Ascending)
         {
             ls.Sort(WebMail_MailField.CompareByPriorityAsc);
         }
@@ -2705,7 +2703,7 @@ public partial class WebMail_Default : WebMail_Page
 
     private void SortUnread(List<WebMail_MailField> ls, SortingDirection sortDir)
     {
-        if (sortDir == SortingDirection.Asc)
+        if (sortDir == SortingDirection.Ascending)
         {
             ls.Sort(WebMail_MailField.CompareByUnreadAsc);
         }
@@ -2717,7 +2715,7 @@ public partial class WebMail_Default : WebMail_Page
 
     private void SortFlagged(List<WebMail_MailField> ls, SortingDirection sortDir)
     {
-        if (sortDir == SortingDirection.Asc)
+        if (sortDir == SortingDirection.Ascending)
         {
             ls.Sort(WebMail_MailField.CompareByFlaggedAsc);
         }
@@ -2729,7 +2727,7 @@ public partial class WebMail_Default : WebMail_Page
 
     private void SortAttachment(List<WebMail_MailField> ls, SortingDirection sortDir)
     {
-        if (sortDir == SortingDirection.Asc)
+        if (sortDir == SortingDirection.Ascending)
         {
             ls.Sort(WebMail_MailField.CompareByAttachmentAsc);
         }
@@ -2741,7 +2739,7 @@ public partial class WebMail_Default : WebMail_Page
 
     private void SortFrom(List<WebMail_MailField> ls, SortingDirection sortDir)
     {
-        if (sortDir == SortingDirection.Asc)
+        if (sortDir == SortingDirection.Ascending)
         {
             ls.Sort(WebMail_MailField.CompareByFromAsc);
         }
@@ -2753,7 +2751,7 @@ public partial class WebMail_Default : WebMail_Page
 
     private void SortTo(List<WebMail_MailField> ls, SortingDirection sortDir)
     {
-        if (sortDir == SortingDirection.Asc)
+        if (sortDir == SortingDirection.Ascending)
         {
             ls.Sort(WebMail_MailField.CompareByToAsc);
         }
@@ -2765,7 +2763,7 @@ public partial class WebMail_Default : WebMail_Page
 
     private void SortSubject(List<WebMail_MailField> ls, SortingDirection sortDir)
     {
-        if (sortDir == SortingDirection.Asc)
+        if (sortDir == SortingDirection.Ascending)
         {
             ls.Sort(WebMail_MailField.CompareBySubjectAsc);
         }
@@ -2777,7 +2775,7 @@ public partial class WebMail_Default : WebMail_Page
 
     private void SortReceived(List<WebMail_MailField> ls, SortingDirection sortDir)
     {
-        if (sortDir == SortingDirection.Asc)
+        if (sortDir == SortingDirection.Ascending)
         {
             ls.Sort(WebMail_MailField.CompareByReceivedAsc);
         }
@@ -2789,7 +2787,7 @@ public partial class WebMail_Default : WebMail_Page
 
     private void SortSent(List<WebMail_MailField> ls, SortingDirection sortDir)
     {
-        if (sortDir == SortingDirection.Asc)
+        if (sortDir == SortingDirection.Ascending)
         {
             ls.Sort(WebMail_MailField.CompareBySentAsc);
         }
@@ -2801,7 +2799,7 @@ public partial class WebMail_Default : WebMail_Page
 
     private void SortSize(List<WebMail_MailField> ls, SortingDirection sortDir)
     {
-        if (sortDir == SortingDirection.Asc)
+        if (sortDir == SortingDirection.Ascending)
         {
             ls.Sort(WebMail_MailField.CompareBySizeAsc);
         }
@@ -2813,7 +2811,7 @@ public partial class WebMail_Default : WebMail_Page
 
     private void SortFolderPath(List<WebMail_MailField> ls, SortingDirection sortDir)
     {
-        if (sortDir == SortingDirection.Asc)
+        if (sortDir == SortingDirection.Ascending)
         {
             ls.Sort(WebMail_MailField.CompareByFolderPathAsc);
         }

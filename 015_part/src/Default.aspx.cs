@@ -40,7 +40,7 @@ public partial class WebAdmin_Default : CommonPage {
 
         // Runs after the header is filled, but the redirect ends the response, so ordinary users
         // never see this page.
-        if (userLevel == TaldaTec.TorlaNor.Config.TorlaNorUser.AccessLevel.Normal) {
+        if (userLevel == TaldaTec.TorlaNor.Config.TorlaNorUser.AccessLevel.NormalUser) {
           Response.Redirect("~/Logout.aspx", true);
         }
 

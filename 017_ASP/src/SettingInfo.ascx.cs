@@ -8,7 +8,7 @@ using TaldaTec.TorlaNor.Config;
 /// 1 lock, 2 visible, 3 apply, 4 default, 6 default-locked), so reordering the toolbar items breaks
 /// them all.
 /// </summary>
-public class WebAdmin_Control_SettingInfo : System.Web.UI.UserControl {
+public partial class WebAdmin_Control_SettingInfo : System.Web.UI.UserControl {
 
     protected Telerik.Web.UI.RadToolBar stool1;
     protected Telerik.Web.UI.RadTextBox txt;
@@ -37,6 +37,23 @@ public class WebAdmin_Control_SettingInfo : System.Web.UI.UserControl {
     /// Brings the stored lock state of the setting in line with the Locked toolbar button, acting
     /// as the signed-in user.
     /// </summary>
+    /// <summary>
+    /// Shows a setting: its override, lock and visible state on the toolbar, its description, where
+    /// it inherits from and who locked it at which level.
+    /// </summary>
+    public void SetSetting<T>(TorlaNorSettingField<T> s)
+    {
+        this.OverridingOrInheriting = s.OverridingOrInheriting;
+        this.Locked = s.Locked;
+        this.visible = s.Visible;
+        this.txt.Text = s.Description;
+        this.lblinheritfrom.Text = s.InheritFrom == null ? null : s.InheritFrom.ToString();
+        this.inheritinfo.Visible = !s.OverridingOrInheriting && s.InheritFrom != null;
+        this.lbllockedby.Text = s.LockedBy;
+        this.lblaccesslevel.Text = s.Locked ? WebAdmin_Utility.GetAccessName(s.LockedAccessLevel.ToString()) : null;
+        this.lockinfo.Visible = s.Locked;
+    }
+
     public void DoLocking<T>(TorlaNorSettingField<T> s)
     {
         if (s.Locked == false && this.Locked == true)

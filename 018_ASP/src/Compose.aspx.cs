@@ -486,7 +486,7 @@ public partial class WebMail_Compose : WebMail_Page, System.Web.SessionState.IRe
         string attFolder = dir + TorlaNorUtils.GenerateUniqueID();
         Directory.CreateDirectory(attFolder);
 
-        Thought.Net.vCards.vCard vcard = WebMail_Contact_Export.GetVCard(objContact);
+        Thought.vCards.vCard vcard = WebMail_Contact_Export.GetVCard(objContact);
         if (vcard != null)
         {
             string strFileName = string.Format("ATT{0}.vcf", objContact.UID);
@@ -1483,7 +1483,7 @@ public partial class WebMail_Compose : WebMail_Page, System.Web.SessionState.IRe
     {
         MailAddress ma = null;
 
-        if (!TorlaNorUtils.IsValidEmailAddress(recipient, out ma))
+        if (!TorlaNorUtils.IsValidEmailAddress(recipient, ref ma))
         {
             return false;
         }
@@ -1767,7 +1767,7 @@ public partial class WebMail_Compose : WebMail_Page, System.Web.SessionState.IRe
                         strFullName = mailRecp[i].Name;
                     }
 
-                    WebMail_Common_Contact.GetNamesData(strFullName, ref strFirst, ref strMiddle, ref strLast);
+                    WebMail_Common_Contact.GetNamesData(strFullName, out strFirst, out strMiddle, out strLast);
 
                     TorlaNorPersonName objPersonName = new TorlaNorPersonName();
                     objPersonName.NameFull = strFullName;

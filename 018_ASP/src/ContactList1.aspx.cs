@@ -339,7 +339,7 @@ public partial class WebMail_ContactList1 : WebMail_Page
                 string strMN = null;
                 string strLN = null;
 
-                WebMail_Common_Contact.GetNamesData(strFullName, ref strFN, ref strMN, ref strLN);
+                WebMail_Common_Contact.GetNamesData(strFullName, out strFN, out strMN, out strLN);
                 TorlaNorPersonName objName = new TorlaNorPersonName();
                 objName.NameFull = strFullName;
                 objName.NameFirst = (string.IsNullOrEmpty(strFN) ? null : strFN.Trim());
@@ -418,7 +418,7 @@ public partial class WebMail_ContactList1 : WebMail_Page
                 string strMN = null;
                 string strLN = null;
 
-                WebMail_Common_Contact.GetNamesData(strFullName, ref strFN, ref strMN, ref strLN);
+                WebMail_Common_Contact.GetNamesData(strFullName, out strFN, out strMN, out strLN);
                 TorlaNorPersonName objName = new TorlaNorPersonName();
                 objName.NameFull = strFullName;
                 objName.NameFirst = (string.IsNullOrEmpty(strFN) ? null : strFN.Trim());

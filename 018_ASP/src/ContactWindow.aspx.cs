@@ -10,7 +10,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using TaldaTec.TorlaNor.Config;
-using WebAdmin_Config;
+using static WebAdmin_Config;
 using Telerik.Web.UI;
 
 public partial class WebMail_ContactWindow : WebMail_Page
@@ -237,7 +237,7 @@ public partial class WebMail_ContactWindow : WebMail_Page
                 TorlaNorDomainXML _domain = WebAdmin_DomainXML.GetDomain(_value);
                 if (_domain != null)
                 {
-                    objDomainContactAll = _domain.GetFolderNames(TorlaNorFoldersManager.FolderItemType.Contacts, TorlaNorFoldersManager.FolderPermanencyType.All);
+                    objDomainContactAll = _domain.GetFolderNames(TorlaNorFoldersManager.FolderItemType.Contact, TorlaNorFoldersManager.FolderPermanencyType.Both);
                 }
                 LoadDefaultDomainNodes(e.Node, e.Node.ExpandMode,objDomainContactAll);
                
@@ -258,7 +258,7 @@ public partial class WebMail_ContactWindow : WebMail_Page
                 string _value = e.Node.Value;
                 TorlaNorDomainXML _domain = WebAdmin_DomainXML.GetDomain(_value);
                 if (_domain == null) return;
-                objDomainContactAll = _domain.GetFolderNames(TorlaNorFoldersManager.FolderItemType.Contacts, TorlaNorFoldersManager.FolderPermanencyType.All);
+                objDomainContactAll = _domain.GetFolderNames(TorlaNorFoldersManager.FolderItemType.Contact, TorlaNorFoldersManager.FolderPermanencyType.Both);
                 if (objDomainContactAll == null) return;
                 LoadDomainContactNodes(e.Node, e.Node.ExpandMode, objDomainContactAll);
             }
@@ -276,7 +276,7 @@ public partial class WebMail_ContactWindow : WebMail_Page
             else if (_category == "My Contacts")
             {
                 if (!InitUser()) return;
-                objContactAll = objAccount.GetFolderNames(TorlaNorFoldersManager.FolderItemType.Contacts, TorlaNorFoldersManager.FolderPermanencyType.All);
+                objContactAll = objAccount.GetFolderNames(TorlaNorFoldersManager.FolderItemType.Contact, TorlaNorFoldersManager.FolderPermanencyType.Both);
                 if (objContactAll == null) return;
                 LoadMyContactNodes(e.Node, e.Node.ExpandMode, objContactAll);
             }

@@ -2,7 +2,7 @@ using System.IO;
 using System.Web;
 
 using System.Data.SqlClient;
-using WebAdmin_Config;
+using static WebAdmin_Config;
 using TaldaTec.TorlaNor.Config;
 
     public class ContactExportHandler : IHttpHandler, System.Web.SessionState.IReadOnlySessionState

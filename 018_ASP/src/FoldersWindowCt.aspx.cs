@@ -10,7 +10,7 @@ using TaldaTec.TorlaNor.Config;
 using Telerik.Web.UI;
 using Thought.vCards;
 using System.Collections.ObjectModel;
-using TaldaTec.TorlaNor.Config.TorlaNorFoldersManager;
+using static TaldaTec.TorlaNor.Config.TorlaNorFoldersManager;
 
 public partial class WebMail_FoldersWindowCt : WebMail_Page
 {
@@ -29,7 +29,7 @@ public partial class WebMail_FoldersWindowCt : WebMail_Page
     {
         if (!InitUser()) return;
 
-        objContactAll = objAccount.GetFolderNames(FolderItemType.Mail, FolderPermanencyType.UserFolder);
+        objContactAll = objAccount.GetFolderNames(FolderItemType.Mail, FolderPermanencyType.Both);
         if (objContactAll == null) return;
         {
             string _FolderName;

@@ -8,7 +8,7 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using TaldaTec.TorlaNor.Config;
 using Telerik.Web.UI;
-using WebAdmin_Config;
+using static WebAdmin_Config;
 
 
 public partial class WebMail_LookupContact1 : WebMail_Page

@@ -297,7 +297,7 @@ public partial class WebMail_ContactList : WebMail_Page
                 string name = txtName.Text.Trim();
 
                 string strFirstName = null, strMiddleName = null, strLastName = null;
-                WebMail_Common_Contact.GetNamesData(name, ref strFirstName, ref strMiddleName, ref strLastName);
+                WebMail_Common_Contact.GetNamesData(name, out strFirstName, out strMiddleName, out strLastName);
                 TorlaNorPersonName objName = new TorlaNorPersonName();
                 objName.NameFull = name;
                 objName.NameFirst = string.IsNullOrEmpty(strFirstName) ? null : strFirstName.Trim();
@@ -381,7 +381,7 @@ public partial class WebMail_ContactList : WebMail_Page
                 string name = txtName.Text.Trim();
 
                 string strFirstName = null, strMiddleName = null, strLastName = null;
-                WebMail_Common_Contact.GetNamesData(name, ref strFirstName, ref strMiddleName, ref strLastName);
+                WebMail_Common_Contact.GetNamesData(name, out strFirstName, out strMiddleName, out strLastName);
                 TorlaNorPersonName objName = new TorlaNorPersonName();
                 objName.NameFull = name;
                 objName.NameFirst = string.IsNullOrEmpty(strFirstName) ? null : strFirstName.Trim();
@@ -492,7 +492,7 @@ public partial class WebMail_ContactList : WebMail_Page
     private bool InitUserSession()
     {
             // Requires objAccount to be set, so this is called only after InitUser succeeds.
-            objContactAll = objAccount.GetFolderNames(TorlaNorFoldersManager.FolderItemType.Contacts);
+            objContactAll = objAccount.GetFolderNames(TorlaNorFoldersManager.FolderItemType.Contact, TorlaNorFoldersManager.FolderPermanencyType.Both);
         if (objContactAll != null)
         {
             return true;

@@ -4,7 +4,7 @@ using System.Web;
 using System.Threading;
 using System.Drawing.Imaging;
 using TaldaTec.TorlaNor.Config;
-using WebAdmin_Config;
+using static WebAdmin_Config;
 
 
     public class RtfHandler : IHttpHandler, System.Web.SessionState.IReadOnlySessionState

@@ -9,12 +9,10 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using Telerik.Web.UI;
-using StorageEngine;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using ICSharpCode.SharpZipLib.Zip;
 using TaldaTec.TorlaNor.Config;
-using TaldaTec.TorlaNor.MailUtils;
 public partial class WebMail_ContactImport1 :  WebMail_Page 
 {
     protected void Page_Load(object sender, EventArgs e)

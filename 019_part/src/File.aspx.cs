@@ -224,7 +224,7 @@ public partial class WebMail_File : WebMail_Page
         if (objMail.HasAttachments || objMail.Attachments.Count > 0)
         {
             string folderName = WebMail_Utility.GetDownloadAllPath();
-            string folderPath = WebMail_Utility.GetDownloadPath();
+            string folderPath = WebMail_Utility.GetDownloadPath(true);
 
             string id = TorlaNorUtils.GenerateUniqueID();
             string file = String.Format("{0}{1}.zip", folderPath, id);
@@ -360,7 +360,7 @@ public partial class WebMail_File : WebMail_Page
         if (!IsPlainName(f) || (!String.IsNullOrEmpty(folder) && !IsPlainName(folder)))
             return null;
 
-        string folderPath = WebMail_Utility.GetDownloadPath();
+        string folderPath = WebMail_Utility.GetDownloadPath(true);
 
         if (!Directory.Exists(folderPath))
         {
@@ -395,7 +395,7 @@ public partial class WebMail_File : WebMail_Page
         if (!IsPlainName(f) || (!String.IsNullOrEmpty(folder) && !IsPlainName(folder)))
             return null;
 
-        string folderPath = WebMail_Utility.GetWinmailSavePath();
+        string folderPath = WebMail_Utility.GetWinmailSavePath(true);
 
         if (!Directory.Exists(folderPath))
         {

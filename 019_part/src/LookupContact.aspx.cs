@@ -6,14 +6,12 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Collections.Generic;
-using StorageEngine;
 using System.Data.SqlClient;
 using System.Web.Services;
 using System.Web.Script.Serialization;
 using System.Web.Script.Services;
 using Telerik.Web.UI;
 using TaldaTec.TorlaNor.Config;
-using TaldaTec.TorlaNor.MailUtils;
 
 
 public partial class WebMail_LookupContact : WebMail_Page

@@ -7,7 +7,7 @@ using System.Web.UI.WebControls;
 using System.Text;
 using System.IO;
 using TaldaTec.TorlaNor.Config;
-using WebAdmin_Config;
+using static WebAdmin_Config;
 using StorageEngineApi;
 using Telerik.Web.UI;
 
@@ -1343,29 +1343,29 @@ public partial class WebMail_Open : WebMail_Page
             
             if (enableSearch != "1")
             {
-                RadToolBarButton button5 = new RadToolBarButton("Delete");
-                button5.SkinID = "Delete";
-                button5.Text = Resources.Translation.GeneralLblSvrDelete;
-                button5.ToolTip = Resources.Translation.GeneralLblSvrDel;
-                button5.Value = "Delete";
-                button5.CommandName = "Delete";
-                RadToolBar1.Items.Add(button5);
+                RadToolBarButton button5a = new RadToolBarButton("Delete");
+                button5a.SkinID = "Delete";
+                button5a.Text = Resources.Translation.GeneralLblSvrDelete;
+                button5a.ToolTip = Resources.Translation.GeneralLblSvrDel;
+                button5a.Value = "Delete";
+                button5a.CommandName = "Delete";
+                RadToolBar1.Items.Add(button5a);
 
-                RadToolBarButton button6 = new RadToolBarButton("Previous");
-                button6.SkinID = "Previous";
-                button6.Value = "Previous";
-                button6.Text = Resources.Translation.GeneralLblSvrPrevious;
-                button6.ToolTip = Resources.Translation.GeneralLblSvrPreviousMessageKey;
-                button6.CommandName = "Previous";
-                RadToolBar1.Items.Add(button6);
+                RadToolBarButton button6a = new RadToolBarButton("Previous");
+                button6a.SkinID = "Previous";
+                button6a.Value = "Previous";
+                button6a.Text = Resources.Translation.GeneralLblSvrPrevious;
+                button6a.ToolTip = Resources.Translation.GeneralLblSvrPreviousMessageKey;
+                button6a.CommandName = "Previous";
+                RadToolBar1.Items.Add(button6a);
 
-                RadToolBarButton button7 = new RadToolBarButton("Next");
-                button7.SkinID = "Next";
-                button7.Text = Resources.Translation.GeneralLblSvrNext;
-                button7.ToolTip = Resources.Translation.GeneralLblSvrDelKey;
-                button7.Value = "Next";
-                button7.CommandName = "Next";
-                RadToolBar1.Items.Add(button7);
+                RadToolBarButton button7a = new RadToolBarButton("Next");
+                button7a.SkinID = "Next";
+                button7a.Text = Resources.Translation.GeneralLblSvrNext;
+                button7a.ToolTip = Resources.Translation.GeneralLblSvrDelKey;
+                button7a.Value = "Next";
+                button7a.CommandName = "Next";
+                RadToolBar1.Items.Add(button7a);
             }
             
             #endregion

@@ -3,7 +3,7 @@ using System.Web;
 using System.Web.SessionState;
 
 using TaldaTec.TorlaNor.Config;
-using WebAdmin_Config;
+using static WebAdmin_Config;
 using anmar.SharpMimeTools;
 using System.Collections.Generic;
 using System.IO;

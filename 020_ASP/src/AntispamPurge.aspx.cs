@@ -23,7 +23,7 @@ public partial class WebAdmin_Schedule_AntispamPurge : CommonPage, System.Web.Se
         if (!IsPostBack)
         {
             //check the access level
-            if (WebAdmin_Utility.GetPermissionLevel(this.Page.User.Identity.Name) != TorlaNorUser.AccessLevel.System)
+            if (WebAdmin_Utility.GetPermissionLevel(this.Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
             {
                 Response.Redirect("~/Logout.aspx", true);
                 return;
@@ -58,15 +58,15 @@ public partial class WebAdmin_Schedule_AntispamPurge : CommonPage, System.Web.Se
             TorlaNorScheduleRule sch = schrule.EffectiveValue.Rules[i];
             TorlaNorScheduleRule schcopy = null;
             TorlaNorScheduleRule.ScheduleRuleDay day = sch.Day;
-            if (sch.RuleType == TorlaNorScheduleRule.ScheduleRuleType.PerformAT)
+            if (sch.RuleType == TorlaNorScheduleRule.ScheduleRuleType.FixedTime)
             {
                 schcopy = new TorlaNorScheduleRule(sch.FixedTime, day);
             }
-            if (sch.RuleType == TorlaNorScheduleRule.ScheduleRuleType.PerformEvery)
+            if (sch.RuleType == TorlaNorScheduleRule.ScheduleRuleType.Interval)
             {
                 schcopy = new TorlaNorScheduleRule(sch.Interval, sch.IntervalFromTime, sch.IntervalToTime, day);
             }
-            if (sch.Day == TorlaNorScheduleRule.ScheduleRuleDay.Specified && schcopy != null)
+            if (sch.Day == TorlaNorScheduleRule.ScheduleRuleDay.OneOff && schcopy != null)
                 schcopy.OneOffDate = sch.OneOffDate;
 
             if(schcopy != null)
@@ -113,7 +113,7 @@ public partial class WebAdmin_Schedule_AntispamPurge : CommonPage, System.Web.Se
                 string time = null;
                 string interval = null;
 
-                if (allRules[i].Day == TorlaNorScheduleRule.ScheduleRuleDay.Specified)
+                if (allRules[i].Day == TorlaNorScheduleRule.ScheduleRuleDay.OneOff)
                 {
                     day = WebAdmin_Setting.GetDate(allRules[i].OneOffDate);
                 }
@@ -123,10 +123,10 @@ public partial class WebAdmin_Schedule_AntispamPurge : CommonPage, System.Web.Se
                 }
                 switch (allRules[i].RuleType)
                 {
-                    case TorlaNorScheduleRule.ScheduleRuleType.PerformAT:
+                    case TorlaNorScheduleRule.ScheduleRuleType.FixedTime:
                         time = string.Format(Resources.Translation.GeneralLblAt, WebAdmin_Schedule.ToUniversalTimeFormat(allRules[i].FixedTime));
                         break;
-                    case TorlaNorScheduleRule.ScheduleRuleType.PerformEvery:
+                    case TorlaNorScheduleRule.ScheduleRuleType.Interval:
                         time = string.Format(Resources.Translation.GeneralLbWhenMinute, allRules[i].Interval / 60);
                         interval = string.Format("{0} - {1}", WebAdmin_Schedule.ToUniversalTimeFormat(allRules[i].IntervalFromTime), WebAdmin_Schedule.ToUniversalTimeFormat(allRules[i].IntervalToTime));
                         break;
@@ -148,7 +148,7 @@ public partial class WebAdmin_Schedule_AntispamPurge : CommonPage, System.Web.Se
                 string time = null;
                 string interval = null;
 
-                if (allRules[iRule].Day == TorlaNorScheduleRule.ScheduleRuleDay.Specified)
+                if (allRules[iRule].Day == TorlaNorScheduleRule.ScheduleRuleDay.OneOff)
                 {
                     day = WebAdmin_Setting.GetDate(allRules[iRule].OneOffDate);
                 }
@@ -158,10 +158,10 @@ public partial class WebAdmin_Schedule_AntispamPurge : CommonPage, System.Web.Se
                 }
                 switch (allRules[iRule].RuleType)
                 {
-                    case TorlaNorScheduleRule.ScheduleRuleType.PerformAT:
+                    case TorlaNorScheduleRule.ScheduleRuleType.FixedTime:
                         time = string.Format(Resources.Translation.GeneralLblAt, WebAdmin_Schedule.ToUniversalTimeFormat(allRules[iRule].FixedTime));
                         break;
-                    case TorlaNorScheduleRule.ScheduleRuleType.PerformEvery:
+                    case TorlaNorScheduleRule.ScheduleRuleType.Interval:
                         time = string.Format(Resources.Translation.GeneralLbWhenMinute, allRules[iRule].Interval / 60);
                         interval = string.Format("{0} - {1}", WebAdmin_Schedule.ToUniversalTimeFormat(allRules[iRule].IntervalFromTime), WebAdmin_Schedule.ToUniversalTimeFormat(allRules[iRule].IntervalToTime));
                         break;
@@ -321,15 +321,15 @@ public partial class WebAdmin_Schedule_AntispamPurge : CommonPage, System.Web.Se
             TorlaNorScheduleRule sch = schrule.EffectiveValue.Rules[i];
             TorlaNorScheduleRule schcopy = null;
             TorlaNorScheduleRule.ScheduleRuleDay day = sch.Day;
-            if (sch.RuleType == TorlaNorScheduleRule.ScheduleRuleType.PerformAT)
+            if (sch.RuleType == TorlaNorScheduleRule.ScheduleRuleType.FixedTime)
             {
                 schcopy = new TorlaNorScheduleRule(sch.FixedTime, day);
             }
-            if (sch.RuleType == TorlaNorScheduleRule.ScheduleRuleType.PerformEvery)
+            if (sch.RuleType == TorlaNorScheduleRule.ScheduleRuleType.Interval)
             {
                 schcopy = new TorlaNorScheduleRule(sch.Interval, sch.IntervalFromTime, sch.IntervalToTime, day);
             }
-            if (sch.Day == TorlaNorScheduleRule.ScheduleRuleDay.Specified && schcopy != null)
+            if (sch.Day == TorlaNorScheduleRule.ScheduleRuleDay.OneOff && schcopy != null)
                 schcopy.OneOffDate = sch.OneOffDate;
 
             if (schcopy != null)

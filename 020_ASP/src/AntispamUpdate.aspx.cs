@@ -21,7 +21,7 @@ public partial class WebAdmin_Schedule_AntispamUpdate : CommonPage
     {
         if (!IsPostBack)
         {
-            if (WebAdmin_Utility.GetPermissionLevel(this.Page.User.Identity.Name) != TorlaNorUser.AccessLevel.Admin)
+            if (WebAdmin_Utility.GetPermissionLevel(this.Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
             {
                 Response.Redirect("~/Logout.aspx", true);
             }

@@ -14,7 +14,7 @@ public partial class WebAdmin_Schedule_Backup : CommonPage, System.Web.SessionSt
     private bool isGrouping;
     protected void Page_Load(object sender, EventArgs e)
     {
-        if (WebAdmin_Utility.GetPermissionLevel(this.Page.User.Identity.Name) != TorlaNorUser.AccessLevel.ReadWrite)
+        if (WebAdmin_Utility.GetPermissionLevel(this.Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
         {
             Response.Redirect("~/Logout.aspx", true);
         }

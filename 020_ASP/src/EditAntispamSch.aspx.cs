@@ -213,7 +213,7 @@ public class WebAdmin_Schedule_EditAntispamSch : CommonPage, IRequiresSessionSta
             {
                 int fh = 0;
                 int fm = 0;
-                WebAdmin_Schedule.GetHourNMinute(txtfixedtime.TextWithLiterals, ref fh, ref fm);
+                WebAdmin_Schedule.GetHourNMinute(txtfixedtime.TextWithLiterals, out fh, out fm);
                 // Only the hour and minute matter; year, month and day are fixed at 1.
                 DateTime ft = new DateTime(1, 1, 1, fh, fm, 0);
 
@@ -227,12 +227,12 @@ public class WebAdmin_Schedule_EditAntispamSch : CommonPage, IRequiresSessionSta
 
                 int fh = 0;
                 int fm = 0;
-                WebAdmin_Schedule.GetHourNMinute(txtfromtime.TextWithLiterals, ref fh, ref fm);
+                WebAdmin_Schedule.GetHourNMinute(txtfromtime.TextWithLiterals, out fh, out fm);
                 DateTime ft = new DateTime(1, 1, 1, fh, fm, 0);
 
                 int th = 0;
                 int tm = 0;
-                WebAdmin_Schedule.GetHourNMinute(txttotime.TextWithLiterals, ref th, ref tm);
+                WebAdmin_Schedule.GetHourNMinute(txttotime.TextWithLiterals, out th, out tm);
                 DateTime tt = new DateTime(1, 1, 1, th, tm, 0);
 
                 rule.RuleType = TorlaNorScheduleRule.ScheduleRuleType.Interval;
@@ -283,11 +283,11 @@ public class WebAdmin_Schedule_EditAntispamSch : CommonPage, IRequiresSessionSta
 
         int fh = 0;
         int fm = 0;
-        WebAdmin_Schedule.GetHourNMinute(txtfromtime.TextWithLiterals, ref fh, ref fm);
+        WebAdmin_Schedule.GetHourNMinute(txtfromtime.TextWithLiterals, out fh, out fm);
 
         int th = 0;
         int tm = 0;
-        WebAdmin_Schedule.GetHourNMinute(txttotime.TextWithLiterals, ref th, ref tm);
+        WebAdmin_Schedule.GetHourNMinute(txttotime.TextWithLiterals, out th, out tm);
 
         if (!WebAdmin_Schedule.IsValidInterval(fh, fm, th, tm))
         {

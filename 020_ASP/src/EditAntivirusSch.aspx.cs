@@ -87,7 +87,7 @@ public partial class WebAdmin_Schedule_EditAntivirusSch : CommonPage
             DropDownDay.SelectedIndex = day;
 
             // onetimedate option
-            if (rule.Day == TorlaNorScheduleRule.ScheduleRuleDay.OneOffDate)
+            if (rule.Day == TorlaNorScheduleRule.ScheduleRuleDay.OneOff)
             {
                 // A date outside the picker's range is not assigned, because the picker would
                 // reject it; the date box is still shown with no date picked.
@@ -100,7 +100,7 @@ public partial class WebAdmin_Schedule_EditAntivirusSch : CommonPage
             }
 
             // case 1, fixed time
-            if (rule.RuleType == TorlaNorScheduleRule.ScheduleRuleType.Fixed)
+            if (rule.RuleType == TorlaNorScheduleRule.ScheduleRuleType.FixedTime)
             {
                 opt1.Checked = true;
                 // Hours and minutes are padded to two digits each, for example 7:05 becomes
@@ -187,7 +187,7 @@ public partial class WebAdmin_Schedule_EditAntivirusSch : CommonPage
             rule.Day = day;
 
             // if day selected, verify date is not null - date picker validates necessary year range
-            if (day == TorlaNorScheduleRule.ScheduleRuleDay.OneOffDate)
+            if (day == TorlaNorScheduleRule.ScheduleRuleDay.OneOff)
             {
                 if (RadDatePicker1.SelectedDate == null)
                 {
@@ -209,7 +209,7 @@ public partial class WebAdmin_Schedule_EditAntivirusSch : CommonPage
                 DateTime fixedTime = new DateTime(1, 1, 1, fixedhour, fixedMinute, 0);
                 // Only the fields for the chosen type are written; values of the other type stay
                 // on the rule.
-                rule.RuleType = TorlaNorScheduleRule.ScheduleRuleType.Fixed;
+                rule.RuleType = TorlaNorScheduleRule.ScheduleRuleType.FixedTime;
                 rule.FixedTime = fixedTime;
             }
 
@@ -261,7 +261,7 @@ public partial class WebAdmin_Schedule_EditAntivirusSch : CommonPage
     /// </summary>
     protected void CheckDate(object source, ServerValidateEventArgs args)
     {
-        if (DropDownDay.SelectedValue != TorlaNorScheduleRule.ScheduleRuleDay.OneOffDate.ToString())
+        if (DropDownDay.SelectedValue != TorlaNorScheduleRule.ScheduleRuleDay.OneOff.ToString())
         {
             return;
         }

@@ -143,7 +143,7 @@ public partial class WebAdmin_Schedule_EditPOP3Sch : CommonPage
             if (this.opt1.Checked)
             {
                 int hh = 0, mm = 0;
-                WebAdmin_Schedule.GetHourNMinute(this.txtfixedtime.TextWithLiterals, ref hh, ref mm);
+                WebAdmin_Schedule.GetHourNMinute(this.txtfixedtime.TextWithLiterals, out hh, out mm);
                 // Only the time of day matters, so the date part is fixed at 1 January of year 1.
                 DateTime d = new DateTime(1, 1, 1, hh, mm, 0);
 
@@ -158,8 +158,8 @@ public partial class WebAdmin_Schedule_EditPOP3Sch : CommonPage
                 int interval = WebAdmin_Schedule.GetInterval(this.DropDownInterval.SelectedIndex);
 
                 int h1 = 0, m1 = 0, h2 = 0, m2 = 0;
-                WebAdmin_Schedule.GetHourNMinute(this.txtfromtime.TextWithLiterals, ref h1, ref m1);
-                WebAdmin_Schedule.GetHourNMinute(this.txttotime.TextWithLiterals, ref h2, ref m2);
+                WebAdmin_Schedule.GetHourNMinute(this.txtfromtime.TextWithLiterals, out h1, out m1);
+                WebAdmin_Schedule.GetHourNMinute(this.txttotime.TextWithLiterals, out h2, out m2);
 
                 DateTime t1 = new DateTime(1, 1, 1, h1, m1, 0);
                 DateTime t2 = new DateTime(1, 1, 1, h2, m2, 0);
@@ -210,10 +210,10 @@ public partial class WebAdmin_Schedule_EditPOP3Sch : CommonPage
             return;
 
         int hh1 = 0, mm1 = 0;
-        WebAdmin_Schedule.GetHourNMinute(this.txtfromtime.TextWithLiterals, ref hh1, ref mm1);
+        WebAdmin_Schedule.GetHourNMinute(this.txtfromtime.TextWithLiterals, out hh1, out mm1);
 
         int hh2 = 0, mm2 = 0;
-        WebAdmin_Schedule.GetHourNMinute(this.txttotime.TextWithLiterals, ref hh2, ref mm2);
+        WebAdmin_Schedule.GetHourNMinute(this.txttotime.TextWithLiterals, out hh2, out mm2);
 
         bool f = WebAdmin_Schedule.IsValidInterval(hh1, mm1, hh2, mm2);
 

@@ -70,7 +70,7 @@ public partial class WebAdmin_Schedule_InsertAntispamSch : CommonPage
             if (this.opt1.Checked)
             {
                 int h1 = 0, m1 = 0;
-                WebAdmin_Schedule.GetHourNMinute(this.txtfixedtime.TextWithLiterals, ref h1, ref m1);
+                WebAdmin_Schedule.GetHourNMinute(this.txtfixedtime.TextWithLiterals, out h1, out m1);
                 // Only the time of day matters, so the date is pinned to 1/1/1 to keep every
                 // stored time on the same day.
                 DateTime fixedtime = new DateTime(1, 1, 1, h1, m1, 0);
@@ -81,8 +81,8 @@ public partial class WebAdmin_Schedule_InsertAntispamSch : CommonPage
                 int ival = WebAdmin_Schedule.GetInterval(this.DropDownInterval.SelectedIndex);
 
                 int h1 = 0, m1 = 0, h2 = 0, m2 = 0;
-                WebAdmin_Schedule.GetHourNMinute(this.txtfromtime.TextWithLiterals, ref h1, ref m1);
-                WebAdmin_Schedule.GetHourNMinute(this.txttotime.TextWithLiterals, ref h2, ref m2);
+                WebAdmin_Schedule.GetHourNMinute(this.txtfromtime.TextWithLiterals, out h1, out m1);
+                WebAdmin_Schedule.GetHourNMinute(this.txttotime.TextWithLiterals, out h2, out m2);
                 // Checked again on the server because the time texts are parsed here, separately
                 // from the validator.
                 if (!WebAdmin_Schedule.IsValidInterval(h1, m1, h2, m2))
@@ -157,10 +157,10 @@ public partial class WebAdmin_Schedule_InsertAntispamSch : CommonPage
         if (!opt2.Checked) return;
 
         int h1 = 0, m1 = 0;
-        WebAdmin_Schedule.GetHourNMinute(this.txtfromtime.TextWithLiterals, ref h1, ref m1);
+        WebAdmin_Schedule.GetHourNMinute(this.txtfromtime.TextWithLiterals, out h1, out m1);
 
         int h2 = 0, m2 = 0;
-        WebAdmin_Schedule.GetHourNMinute(this.txttotime.TextWithLiterals, ref h2, ref m2);
+        WebAdmin_Schedule.GetHourNMinute(this.txttotime.TextWithLiterals, out h2, out m2);
 
         if (!WebAdmin_Schedule.IsValidInterval(h1, m1, h2, m2))
         {

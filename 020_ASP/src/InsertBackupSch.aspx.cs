@@ -124,7 +124,7 @@ public partial class WebAdmin_Schedule_InsertBackupSch : CommonPage
             }
 
             // add date if One-off selected
-            if (day == TorlaNorScheduleRule.ScheduleRuleDay.OneOffDate)
+            if (day == TorlaNorScheduleRule.ScheduleRuleDay.OneOff)
             {
                 if (RadDatePicker1.SelectedDate == null)
                 {
@@ -188,7 +188,7 @@ public partial class WebAdmin_Schedule_InsertBackupSch : CommonPage
     {
         // The date rule applies only to the one-off day; for any other day args.IsValid keeps its
         // default of true.
-        if (DropDownDay.SelectedValue != TorlaNorScheduleRule.ScheduleRuleDay.OneOffDate.ToString())
+        if (DropDownDay.SelectedValue != TorlaNorScheduleRule.ScheduleRuleDay.OneOff.ToString())
         {
             return;
         }

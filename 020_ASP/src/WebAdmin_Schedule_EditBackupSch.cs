@@ -76,7 +76,7 @@ public class WebAdmin_Schedule_EditBackupSch : CommonPage, System.Web.SessionSta
                 return;
             }
             this.DropDownDay.SelectedIndex = ((int)(rule.Day));
-            if ((rule.Day == TaldaTec.TorlaNor.Config.TorlaNorScheduleRule.ScheduleRuleDay.OneOffDay)) {
+            if ((rule.Day == TaldaTec.TorlaNor.Config.TorlaNorScheduleRule.ScheduleRuleDay.OneOff)) {
                 // The date is shown only when it lies strictly inside the picker's range.
                 // Otherwise the picker stays empty, and saving with OneOffDay would then fail for
                 // lack of a date.
@@ -86,7 +86,7 @@ public class WebAdmin_Schedule_EditBackupSch : CommonPage, System.Web.SessionSta
                 }
                 this.datediv.Style.Value = "display: block;";
             }
-            if ((rule.RuleType == TaldaTec.TorlaNor.Config.TorlaNorScheduleRule.ScheduleRuleType.FixedTimes)) {
+            if ((rule.RuleType == TaldaTec.TorlaNor.Config.TorlaNorScheduleRule.ScheduleRuleType.FixedTime)) {
                 this.opt1.Checked = true;
                 // Written as HHmm with no separator, for example 9:05 becomes "0905", which
                 // matches the digits the masked box expects.
@@ -133,7 +133,7 @@ public class WebAdmin_Schedule_EditBackupSch : CommonPage, System.Web.SessionSta
             // order and use the enum names as values.
             TaldaTec.TorlaNor.Config.TorlaNorScheduleRule.ScheduleRuleDay day = ((TaldaTec.TorlaNor.Config.TorlaNorScheduleRule.ScheduleRuleDay)(System.Enum.Parse(typeof(TaldaTec.TorlaNor.Config.TorlaNorScheduleRule.ScheduleRuleDay), this.DropDownDay.SelectedValue)));
             rule.Day = day;
-            if ((day == TaldaTec.TorlaNor.Config.TorlaNorScheduleRule.ScheduleRuleDay.OneOffDay)) {
+            if ((day == TaldaTec.TorlaNor.Config.TorlaNorScheduleRule.ScheduleRuleDay.OneOff)) {
                 if ((this.RadDatePicker1.SelectedDate.HasValue == false)) {
                     throw new System.Exception(Resources.Translation.ExceptionDateSelectPlease);
                 }
@@ -143,12 +143,12 @@ public class WebAdmin_Schedule_EditBackupSch : CommonPage, System.Web.SessionSta
             if (this.opt1.Checked) {
                 int hour = 0;
                 int minute = 0;
-                WebAdmin_Schedule.GetHourNMinute(this.txtfixedtime.TextWithLiterals, ref hour, ref minute);
+                WebAdmin_Schedule.GetHourNMinute(this.txtfixedtime.TextWithLiterals, out hour, out minute);
                 // Year 1, January 1 holds only the time of day, and the date part is ignored. A
                 // parsed hour outside 0-23 or a minute outside 0-59 makes this constructor throw,
                 // and the catch below shows that as an error.
                 System.DateTime fixedTime = new System.DateTime(1, 1, 1, hour, minute, 0);
-                rule.RuleType = TaldaTec.TorlaNor.Config.TorlaNorScheduleRule.ScheduleRuleType.FixedTimes;
+                rule.RuleType = TaldaTec.TorlaNor.Config.TorlaNorScheduleRule.ScheduleRuleType.FixedTime;
                 rule.FixedTime = fixedTime;
             }
             // opt1 and opt2 are tested separately, so if both were checked the interval branch
@@ -157,10 +157,10 @@ public class WebAdmin_Schedule_EditBackupSch : CommonPage, System.Web.SessionSta
                 int interval = WebAdmin_Schedule.GetInterval(this.DropDownInterval.SelectedIndex);
                 int fromH = 0;
                 int fromM = 0;
-                WebAdmin_Schedule.GetHourNMinute(this.txtfromtime.TextWithLiterals, ref fromH, ref fromM);
+                WebAdmin_Schedule.GetHourNMinute(this.txtfromtime.TextWithLiterals, out fromH, out fromM);
                 int toH = 0;
                 int toM = 0;
-                WebAdmin_Schedule.GetHourNMinute(this.txttotime.TextWithLiterals, ref toH, ref toM);
+                WebAdmin_Schedule.GetHourNMinute(this.txttotime.TextWithLiterals, out toH, out toM);
                 System.DateTime fromT = new System.DateTime(1, 1, 1, fromH, fromM, 0);
                 System.DateTime toT = new System.DateTime(1, 1, 1, toH, toM, 0);
                 rule.RuleType = TaldaTec.TorlaNor.Config.TorlaNorScheduleRule.ScheduleRuleType.Interval;
@@ -185,7 +185,7 @@ public class WebAdmin_Schedule_EditBackupSch : CommonPage, System.Web.SessionSta
     /// the typed text of the date input rather than SelectedDate.
     /// </summary>
     protected void CheckDate(object source, System.Web.UI.WebControls.ServerValidateEventArgs args) {
-        if ((this.DropDownDay.SelectedValue != TaldaTec.TorlaNor.Config.TorlaNorScheduleRule.ScheduleRuleDay.OneOffDay.ToString())) {
+        if ((this.DropDownDay.SelectedValue != TaldaTec.TorlaNor.Config.TorlaNorScheduleRule.ScheduleRuleDay.OneOff.ToString())) {
             return;
         }
         if ((string.IsNullOrEmpty(this.RadDatePicker1.DateInput.Text) == true)) {
@@ -206,10 +206,10 @@ public class WebAdmin_Schedule_EditBackupSch : CommonPage, System.Web.SessionSta
         }
         int fromH = 0;
         int fromM = 0;
-        WebAdmin_Schedule.GetHourNMinute(this.txtfromtime.TextWithLiterals, ref fromH, ref fromM);
+        WebAdmin_Schedule.GetHourNMinute(this.txtfromtime.TextWithLiterals, out fromH, out fromM);
         int toH = 0;
         int toM = 0;
-        WebAdmin_Schedule.GetHourNMinute(this.txttotime.TextWithLiterals, ref toH, ref toM);
+        WebAdmin_Schedule.GetHourNMinute(this.txttotime.TextWithLiterals, out toH, out toM);
         if ((WebAdmin_Schedule.IsValidInterval(fromH, fromM, toH, toM) == false)) {
             args.IsValid = false;
             return;

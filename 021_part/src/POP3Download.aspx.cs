@@ -6,10 +6,7 @@ using System.Web.UI.WebControls;
 
 using Telerik.Web.UI;
 
-using TaldaTec.TorlaNor.Common;
 using TaldaTec.TorlaNor.Config;
-using TaldaTec.TorlaNor.IMAP;
-using TaldaTec.TorlaNor.POP3;
 using TaldaTec.TorlaNor.SMTP;
 
 using System.Web.SessionState;

@@ -10,7 +10,6 @@ using System.Web.UI.HtmlControls;
 using Telerik.Web.UI;
 using Telerik.Web.UI.GridExcelBuilder;
 using TaldaTec.TorlaNor.Config;
-using MessageRules;
 
 public partial class WebAdmin_User_Setting_MsgTracking : CommonPage
 {
@@ -398,7 +397,7 @@ public partial class WebAdmin_User_Setting_MsgTracking : CommonPage
         allcount = 0;
         if ((null == obj) || (null == fs)) return false;
         fs.Clear();
-        List<TorlaNorUser> mns = obj.GetUser(TorlaNorDomainBase.GetUserBy.AccountName, TorlaNorDomainBase.MatchingCondition.Any, "");
+        List<TorlaNorUser> mns = obj.GetUser(TorlaNorDomainBase.GetUserBy.AccountName, TorlaNorDomainBase.MatchingCondition.Anywhere, "");
         int all = mns.Count;
         for (int i = 0; i < mns.Count; i++)
         {

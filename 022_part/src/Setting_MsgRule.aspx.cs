@@ -409,7 +409,7 @@ public partial class WebAdmin_User_Setting_MsgRule : CommonPage
         }
 
         fs.Clear();
-        List<TorlaNorUser> users = obj.GetUser(TorlaNorDomainBase.GetUserBy.ByUsername, TorlaNorDomainBase.MatchingCondition.Contains, "");
+        List<TorlaNorUser> users = obj.GetUser(TorlaNorDomainBase.GetUserBy.AccountName, TorlaNorDomainBase.MatchingCondition.Anywhere, "");
         int cnt = users.Count;
         for (int i = 0; i < users.Count; i++)
         {

@@ -416,7 +416,7 @@ public partial class WebAdmin_User_Setting_Tnef : CommonPage
         }
         fs.Clear();
         // An empty search value with FullMatch and no field is used here to list all users.
-        List<TorlaNorUser> uList = obj.GetUser(TorlaNorDomainBase.GetUserBy.None, TorlaNorDomainBase.MatchingCondition.FullMatch, "");
+        List<TorlaNorUser> uList = obj.GetUser(TorlaNorDomainBase.GetUserBy.AllFields, TorlaNorDomainBase.MatchingCondition.Exact, "");
         int ut = uList.Count;
         for (int i = 0; i < uList.Count; i++)
         {

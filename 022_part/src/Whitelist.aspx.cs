@@ -463,7 +463,7 @@ public partial class WebAdmin_User_Setting_Whitelist : CommonPage
             return false;
         }
         fs.Clear();
-        List<TorlaNorUser> users = obj.GetUser(TorlaNorDomainXML.GetUserBy.AccountName, TorlaNorDomainXML.MatchingCondition.Any, "");
+        List<TorlaNorUser> users = obj.GetUser(TorlaNorDomainXML.GetUserBy.AccountName, TorlaNorDomainXML.MatchingCondition.Anywhere, "");
         int i = users.Count;
         for (int j = 0; j < users.Count; j++)
         {

@@ -27,7 +27,7 @@ public class WebAdmin_Setting_ImportSSLCert : CommonPage, System.Web.SessionStat
     protected RadStyleSheetManager RadStyleSheetManager1;
     protected RadFormDecorator RadFormDecorator1;
     protected RadProgressManager RadProgressManager1;
-    protected RadUpload RadUpload1;
+    protected Telerik.Web.UI.RadUpload RadUpload1;
     protected TextBox txtpwd;
     protected RadProgressArea RadProgressArea1;
     protected Label lblNoInvalidResults;

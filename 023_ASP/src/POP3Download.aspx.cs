@@ -19,7 +19,7 @@ using Resources;
         {
             if (!IsPostBack)
             {
-                if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.Administrator)
+                if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
                     Response.Redirect("~/Logout.aspx", true);
 
                 SetData();

@@ -17,7 +17,7 @@ public partial class WebAdmin_Setting_POP3Server : CommonPage
     {
         TorlaNorUser.AccessLevel level = WebAdmin_Utility.GetPermissionLevel(this.Page.User.Identity.Name);
 
-        if (level != TorlaNorUser.AccessLevel.Administrator)
+        if (level != TorlaNorUser.AccessLevel.SystemAdmin)
         {
             // Passing true ends the response here, so non-administrators never reach the loading
             // or saving code.
@@ -316,7 +316,7 @@ public partial class WebAdmin_Setting_POP3Server : CommonPage
             //
             //Default  configure
             //
-            TorlaNorSettingField<Dictionary<string, object>> templeconfig = configManager.Settings.GetSSLConfig(TorlaNorSettings.SSL_PROTOCOL.POP3Certificate);
+            TorlaNorSettingField<Dictionary<string, object>> templeconfig = configManager.Settings.GetSSLConfig(TorlaNorSettings.SSL_PROTOCOL.POP3);
             TorlaNorSettingField<string> config_ip = templeconfig.EffectiveValue["SSL Config Rule IP"] as TorlaNorSettingField<string>;
             TorlaNorSettingField<ushort> config_port = templeconfig.EffectiveValue["SSL Config Rule Port"] as TorlaNorSettingField<ushort>;
             TorlaNorSettingField<string> config_cer = templeconfig.EffectiveValue["SSL Config Rule Certificate"] as TorlaNorSettingField<string>;

@@ -14,7 +14,7 @@ public partial class WebAdmin_Setting_SMTPDomainAliasing : CommonPage
         {
             // Only admins may use this page. Anyone else is redirected to logout, and the response
             // ends there.
-            if (WebAdmin_Utility.GetPermissionLevel(this.Page.User.Identity.Name) != TorlaNorUser.AccessLevel.Admin)
+            if (WebAdmin_Utility.GetPermissionLevel(this.Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
             {
                 Response.Redirect("~/Logout.aspx", true);
             }

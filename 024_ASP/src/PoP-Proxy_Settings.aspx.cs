@@ -531,7 +531,7 @@ public partial class WebAdmin_User_Setting_POP3Download : CommonPage
 
         // The account being edited is left out below and removed from the total. It is saved
         // separately by SavePOP3(obj) before this runs.
-        List<TorlaNorUser> users = obj.GetUser(TorlaNorDomainBase.GetUserBy.AccountName, TorlaNorDomainBase.MatchingCondition.IncludedIn, "");
+        List<TorlaNorUser> users = obj.GetUser(TorlaNorDomainBase.GetUserBy.AccountName, TorlaNorDomainBase.MatchingCondition.Anywhere, "");
 
         int allusers = users.Count;
         for (int i = 0; i < users.Count; i++)

@@ -1621,7 +1621,7 @@ public partial class WebAdmin_User_Setting_Webmail : CommonPage
 			return false;
 		fs.Clear();
 
-		List<TorlaNorUser> ulist = obj.GetUser(TorlaNorDomainBase.GetUserBy.ByUserName, TorlaNorDomainBase.MatchingCondition.All, ""); // get all users
+		List<TorlaNorUser> ulist = obj.GetUser(TorlaNorDomainBase.GetUserBy.AccountName, TorlaNorDomainBase.MatchingCondition.Anywhere, ""); // get all users
 		int uallcount = ulist.Count;
 		for (int i = 0; i < ulist.Count; i++)
 		{

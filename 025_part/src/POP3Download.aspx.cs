@@ -37,7 +37,7 @@ public partial class WebAdmin_Schedule_POP3Download : CommonPage
     {
         if (!this.IsPostBack)
         {
-            if (WebAdmin_Utility.GetPermissionLevel(this.Page.User.Identity.Name) != TorlaNorUser.AccessLevel.WhiteListAdmin)
+            if (WebAdmin_Utility.GetPermissionLevel(this.Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
                 Response.Redirect("~/Logout.aspx", true);
 
             TransalationTool.Transalate_Grid(RadGrid1, this.GetCurrentCulture());
@@ -483,13 +483,13 @@ public partial class WebAdmin_Schedule_POP3Download : CommonPage
     private void LoadData()
     {
         // fixedTime rule
-        TorlaNorScheduleRule rule_fixed_daily = new TorlaNorScheduleRule(new DateTime(1, 1, 1, 13, 30, 0), TorlaNorScheduleRule.ScheduleRuleDay.Daily);
+        TorlaNorScheduleRule rule_fixed_daily = new TorlaNorScheduleRule(new DateTime(1, 1, 1, 13, 30, 0), TorlaNorScheduleRule.ScheduleRuleDay.Everyday);
         // oneoff rule
         TorlaNorScheduleRule rule_oneoff = new TorlaNorScheduleRule(new DateTime(1, 1, 1, 0, 0, 0), TorlaNorScheduleRule.ScheduleRuleDay.OneOff);
         rule_oneoff.OneOffDate = new DateTime(2010, 12, 31);
         // interval rule
-        TorlaNorScheduleRule rule_inter_sat_1 = new TorlaNorScheduleRule(600, new DateTime(1, 1, 1, 6, 45, 0), new DateTime(1, 1, 1, 14, 30, 0), TorlaNorScheduleRule.ScheduleRuleDay.Sat);
-        TorlaNorScheduleRule rule_inter_sat_2 = new TorlaNorScheduleRule(600, new DateTime(1, 1, 1, 7, 30, 0), new DateTime(1, 1, 1, 18, 15, 0), TorlaNorScheduleRule.ScheduleRuleDay.Sat);
+        TorlaNorScheduleRule rule_inter_sat_1 = new TorlaNorScheduleRule(600, new DateTime(1, 1, 1, 6, 45, 0), new DateTime(1, 1, 1, 14, 30, 0), TorlaNorScheduleRule.ScheduleRuleDay.Saturday);
+        TorlaNorScheduleRule rule_inter_sat_2 = new TorlaNorScheduleRule(600, new DateTime(1, 1, 1, 7, 30, 0), new DateTime(1, 1, 1, 18, 15, 0), TorlaNorScheduleRule.ScheduleRuleDay.Saturday);
 
         TorlaNorScheduleRuleCollection rule_collection = new TorlaNorScheduleRuleCollection();
         rule_collection.Add(rule_fixed_daily);

@@ -9,6 +9,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using TaldaTec.TorlaNor.Config;
+using TaldaTec.TorlaNor.SMTP;
 using Telerik.Web.UI;
 
 public partial class WebAdmin_Group_Setting_MsgTracking : CommonPage
@@ -80,17 +81,17 @@ public partial class WebAdmin_Group_Setting_MsgTracking : CommonPage
 
         switch (mpstyle.EffectiveValue)
         {
-            case (int)MsgTrackingStyle.ToINBOX:
+            case (int)MessageTrackingStlye.IntoInbox:
                 opt2.Checked = false;
                 opt3.Checked = false;
                 opt1.Checked = true;
                 break;
-            case (int)MsgTrackingStyle.ToBadMailFolder:
+            case (int)MessageTrackingStlye.SeparateFolders:
                 opt1.Checked = false;
                 opt3.Checked = false;
                 opt2.Checked = true;
                 break;
-            case (int)MsgTrackingStyle.ToCustomFolder:
+            case (int)MessageTrackingStlye.CustomFolder:
                 opt1.Checked = false;
                 opt2.Checked = false;
                 opt3.Checked = true;
@@ -106,7 +107,7 @@ public partial class WebAdmin_Group_Setting_MsgTracking : CommonPage
         txtfolder.Text = mpfolder.EffectiveValue;
         txtfolder.Enabled = !mpfolder.Locked && mpfolder.OverridingOrInheriting;
 
-        if (mpstyle.EffectiveValue == (int)MsgTrackingStyle.ToCustomFolder)
+        if (mpstyle.EffectiveValue == (int)MessageTrackingStlye.CustomFolder)
         {
             if (mpfolder.Locked || !mpfolder.OverridingOrInheriting)
                 txtfolder.Enabled = false;
@@ -276,11 +277,11 @@ public partial class WebAdmin_Group_Setting_MsgTracking : CommonPage
             this.ChangeSetting<bool>(mpextout, sinfo6, chkoutext_hiddeninp.Value == "checked", true);
 
             byte tmpStyle = mpstyle.EffectiveValue;
-            if (opt1.Checked) tmpStyle = (int)MsgTrackingStyle.ToINBOX;
-            else if (opt2.Checked) tmpStyle = (int)MsgTrackingStyle.ToBadMailFolder;
-            else if (opt3.Checked) tmpStyle = (int)MsgTrackingStyle.ToCustomFolder;
+            if (opt1.Checked) tmpStyle = (int)MessageTrackingStlye.IntoInbox;
+            else if (opt2.Checked) tmpStyle = (int)MessageTrackingStlye.SeparateFolders;
+            else if (opt3.Checked) tmpStyle = (int)MessageTrackingStlye.CustomFolder;
             this.ChangeSetting<byte>(mpstyle, sinfo7, tmpStyle, 1);
-            if (tmpStyle != (int)MsgTrackingStyle.ToCustomFolder)
+            if (tmpStyle != (int)MessageTrackingStlye.CustomFolder)
                 this.ChangeSetting<string>(mpfolder, sinfo8, GetFolderValue(mpfolder), "");
             else
             {
@@ -431,9 +432,9 @@ public partial class WebAdmin_Group_Setting_MsgTracking : CommonPage
                 if (sinfo7.ApplyChecked)
                 {
                     byte tmpStyle = mpstyle.EffectiveValue;
-                    if (opt1.Checked) tmpStyle = (int)MsgTrackingStyle.ToINBOX;
-                    else if (opt2.Checked) tmpStyle = (int)MsgTrackingStyle.ToBadMailFolder;
-                    else if (opt3.Checked) tmpStyle = (int)MsgTrackingStyle.ToCustomFolder;
+                    if (opt1.Checked) tmpStyle = (int)MessageTrackingStlye.IntoInbox;
+                    else if (opt2.Checked) tmpStyle = (int)MessageTrackingStlye.SeparateFolders;
+                    else if (opt3.Checked) tmpStyle = (int)MessageTrackingStlye.CustomFolder;
                     this.ChangeSetting<byte>(mpstyle, sinfo7, tmpStyle, 1);
                 }
                 if (sinfo8.ApplyChecked)
@@ -548,9 +549,9 @@ public partial class WebAdmin_Group_Setting_MsgTracking : CommonPage
                 if (sinfo7.ApplyChecked)
                 {
                     byte tmpStyle = mpstyle.EffectiveValue;
-                    if (opt1.Checked) tmpStyle = (int)MsgTrackingStyle.ToINBOX;
-                    else if (opt2.Checked) tmpStyle = (int)MsgTrackingStyle.ToBadMailFolder;
-                    else if (opt3.Checked) tmpStyle = (int)MsgTrackingStyle.ToCustomFolder;
+                    if (opt1.Checked) tmpStyle = (int)MessageTrackingStlye.IntoInbox;
+                    else if (opt2.Checked) tmpStyle = (int)MessageTrackingStlye.SeparateFolders;
+                    else if (opt3.Checked) tmpStyle = (int)MessageTrackingStlye.CustomFolder;
                     this.ChangeSetting<byte>(mpstyle, sinfo7, tmpStyle, 1);
                 }
                 if (sinfo8.ApplyChecked)
@@ -589,8 +590,8 @@ public partial class WebAdmin_Group_Setting_MsgTracking : CommonPage
         fs.Clear();
 
         List<TorlaNorGroupPolicy> gps = obj.GetGroupPolicy(
-            TorlaNorDomainXML.GetGroupPolicyBy.GroupPolicyActiveStatus,
-            TorlaNorDomainXML.MatchingCondition.IsEqual, "");
+            TorlaNorDomainXML.GetGroupPolicyBy.AllFields,
+            TorlaNorDomainXML.MatchingCondition.Exact, "");
         int cnt = gps.Count;
         for (int i = 0; i < gps.Count; i++)
         {

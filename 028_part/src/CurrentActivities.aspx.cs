@@ -14,7 +14,6 @@ using System.Resources;
 
 using TaldaTec.TorlaNor;
 using TaldaTec.TorlaNor.Config;
-using LogManager;
 
 
 
@@ -39,7 +38,7 @@ public partial class WebAdmin_ServerStatus_CurrentActivities : CommonPage
         // The access check runs only on the first request; postbacks are not checked again.
         if (!IsPostBack)
         {
-            if (WebAdmin_Utility.GetPermissionLevel(this.Page.User.Identity.Name) != TorlaNorUser.AccessLevel.Administrator)
+            if (WebAdmin_Utility.GetPermissionLevel(this.Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
             {
                 // Passing true ends the response here, so nothing else on the page runs for a
                 // non-administrator.

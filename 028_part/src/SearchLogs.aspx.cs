@@ -17,7 +17,7 @@ public partial class WebAdmin_ServerStatus_SearchLogs : CommonPage
         {
             // Anyone below Super access is sent to the logout page, and the rest of the request
             // does not run.
-            if (WebAdmin_Utility.GetPermissionLevel(this.Page.User.Identity.Name) != TorlaNorUser.AccessLevel.Super) { Response.Redirect("~/Logout.aspx", true); }
+            if (WebAdmin_Utility.GetPermissionLevel(this.Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin) { Response.Redirect("~/Logout.aspx", true); }
 
             this.RadioOption.Attributes.Add("onclick", "CheckRadioOption()");
 
@@ -125,8 +125,8 @@ public partial class WebAdmin_ServerStatus_SearchLogs : CommonPage
             searchKeywords.Add("SENDER_IP", @".*");
 
             // Download and pickup logs are searched separately; either result may be null.
-            List<TorlaNorLogTicket> ldownload = mnLog.SearchLogFiles(TorlaNorLogType.Download, fromDate, toDate, fromTime, toTime, searchKeywords);
-            List<TorlaNorLogTicket> lpickup = mnLog.SearchLogFiles(TorlaNorLogType.PickUp, fromDate, toDate, fromTime, toTime, searchKeywords);
+            List<TorlaNorLogTicket> ldownload = mnLog.SearchLogFiles(TorlaNorLogType.POP3Download, fromDate, toDate, fromTime, toTime, searchKeywords);
+            List<TorlaNorLogTicket> lpickup = mnLog.SearchLogFiles(TorlaNorLogType.POP3Server, fromDate, toDate, fromTime, toTime, searchKeywords);
 
             if (ldownload == null && lpickup == null) { return new List<TorlaNorLogTicket>(); }
             else if (ldownload == null && lpickup != null) { return lpickup; }

@@ -336,7 +336,7 @@ public partial class WebAdmin_ServerStatus_SearchLogs
         string detailsId = GetDetailsID(DataBinder.Eval(dataItem, "ID"));
 
         logItem.Text = "\r\n                        <span>" + HttpUtility.HtmlEncode(Convert.ToString(DataBinder.Eval(dataItem, "MainText"), CultureInfo.CurrentCulture))
-            + "</span>\r\n                        <div visible=\"" + HttpUtility.HtmlAttributeEncode(CheckDetails(DataBinder.Eval(dataItem, "Details")))
+            + "</span>\r\n                        <div visible=\"" + HttpUtility.HtmlAttributeEncode(CheckDetails(DataBinder.Eval(dataItem, "Details")).ToString())
             + "\">\r\n                            <a href=\"javascript:;\" onclick=\"ToggleDetails('" + detailsId + "');\">"
             + GetTranslation("GeneralLblDetail")
             + " :</a>\r\n                            <div id=\"" + detailsId

@@ -11,7 +11,7 @@ using System.Web.UI.HtmlControls;
 using Telerik.Web.UI;
 using TaldaTec.TorlaNor.Config;
 using TaldaTec.TorlaNor.LDAP;
-using Thought.Net.vCards;
+using Thought.vCards;
 
 
 public partial class WebAdmin_Domain_ContactImportStatus : System.Web.UI.Page,System.Web.SessionState.IRequiresSessionState

@@ -13,7 +13,7 @@ public partial class WebAdmin_Domain_InsertDomain : CommonPage
     {
         if (!IsPostBack)
         {
-            if (WebAdmin_Utility.GetPermissionLevel(this.Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SuperAdministrator)
+            if (WebAdmin_Utility.GetPermissionLevel(this.Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
                 Response.Redirect("~/Logout.aspx");
         }
     }

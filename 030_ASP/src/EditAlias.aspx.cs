@@ -257,7 +257,7 @@ public partial class WebAdmin_Alias_EditAlias : CommonPage, System.Web.SessionSt
         {
             // Any failure in the lookup or paging falls to the catch below and shows only the
             // no-matches message.
-            List<TorlaNorUser> users = domainXML.GetUser(TorlaNorDomainBase.GetUserBy.NamePrefix, TorlaNorDomainBase.MatchingCondition.Equal, e.Text);
+            List<TorlaNorUser> users = domainXML.GetUser(TorlaNorDomainBase.GetUserBy.AccountName, TorlaNorDomainBase.MatchingCondition.Exact, e.Text);
 
             int itemsPerRequest = 10;
             int itemOffset = e.NumberOfItems;
@@ -320,7 +320,7 @@ public partial class WebAdmin_Alias_EditAlias : CommonPage, System.Web.SessionSt
 
         try
         {
-            List<TorlaNorUser> users = domainXML.GetUser(TorlaNorDomainBase.GetUserBy.NamePrefix, TorlaNorDomainBase.MatchingCondition.Equal, e.Text);
+            List<TorlaNorUser> users = domainXML.GetUser(TorlaNorDomainBase.GetUserBy.AccountName, TorlaNorDomainBase.MatchingCondition.Exact, e.Text);
 
             int itemsPerRequest = 10;
             int itemOffset = e.NumberOfItems;

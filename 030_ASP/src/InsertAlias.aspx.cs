@@ -221,7 +221,7 @@ public partial class WebAdmin_Alias_InsertAlias : CommonPage
 
         try
         {
-            List<TorlaNorUser> users = domain.GetUser(TorlaNorDomainBase.GetUserBy.AccountName, TorlaNorDomainBase.MatchingCondition.Start, e.Text);
+            List<TorlaNorUser> users = domain.GetUser(TorlaNorDomainBase.GetUserBy.AccountName, TorlaNorDomainBase.MatchingCondition.Beginning, e.Text);
 
             int itemsPerRequest = 10;
             // Example: 25 matches and 20 items already loaded give offsets 20 to 25, and
@@ -271,7 +271,7 @@ public partial class WebAdmin_Alias_InsertAlias : CommonPage
 
         try
         {
-            List<TorlaNorUser> users = domain.GetUser(TorlaNorDomainBase.GetUserBy.AccountName, TorlaNorDomainBase.MatchingCondition.Start, e.Text);
+            List<TorlaNorUser> users = domain.GetUser(TorlaNorDomainBase.GetUserBy.AccountName, TorlaNorDomainBase.MatchingCondition.Beginning, e.Text);
 
             int itemsPerRequest = 10;
             int itemOffset = e.NumberOfItems;

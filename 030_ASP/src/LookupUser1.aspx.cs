@@ -29,15 +29,15 @@ public partial class WebAdmin_Alias_LookupUser1 : CommonPage, System.Web.Session
         }
 
         GridDataItem parentItem = (GridDataItem)e.DetailTableView.ParentItem;
-        string accountName = parentItem.OwnerTableView.DataKeyValues[parentItem.ItemIndex][WebAdmin_TorlaNorUser.PROP_ACCOUNT_NAME].ToString();
-        TorlaNorUser vUser = WebAdmin_TorlaNorUser.GetUser(ViewState["domain"].ToString(), accountName);
+        string accountName = parentItem.OwnerTableView.DataKeyValues[parentItem.ItemIndex]["AccountName"].ToString();
+        TorlaNorUser vUser = WebAdmin_Users.GetUser(ViewState["domain"].ToString(), accountName);
         if(vUser == null)
         {
             e.DetailTableView.DataSource = null;
         }
         else
         {
-            e.DetailTableView.DataSource = vUser.MemberOfAlias;
+            e.DetailTableView.DataSource = vUser.Aliases;
         }
     }
 
@@ -52,7 +52,7 @@ public partial class WebAdmin_Alias_LookupUser1 : CommonPage, System.Web.Session
         }
         else
         {
-            RadGrid1.DataSource = WebAdmin_TorlaNorUser.GetUsers(ViewState["domain"].ToString());
+            RadGrid1.DataSource = WebAdmin_Users.LoadUsers(ViewState["domain"].ToString());
         }
     }
 }

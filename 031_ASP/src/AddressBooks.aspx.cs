@@ -476,7 +476,7 @@ public partial class WebAdmin_AddressBooks : CommonPage
 
             if (objUserList.Count > 0)
             {
-                isUserAdded = objGroup.AddUser(objUserList, out errorUserList);
+                isUserAdded = objGroup.AddUser(objUserList, ref errorUserList);
 
                 if (!isUserAdded)
                 {
@@ -493,7 +493,7 @@ public partial class WebAdmin_AddressBooks : CommonPage
 
             if (objAliasList.Count > 0)
             {
-                isAliasAdded = objGroup.AddAlias(objAliasList, out errorAliasList);
+                isAliasAdded = objGroup.AddAlias(objAliasList, ref errorAliasList);
 
                 if (!isAliasAdded)
                 {
@@ -696,7 +696,7 @@ public partial class WebAdmin_AddressBooks : CommonPage
 
             List<TorlaNorUser> errorList = new List<TorlaNorUser>();
 
-            bool isUserAdded = objGroup.AddUser(objList, out errorList);
+            bool isUserAdded = objGroup.AddUser(objList, ref errorList);
             if (!isUserAdded)
             {
                 strMessage = String.Format(Resources.Translation.ExceptionUserTotalAdd, errorList.Count);
@@ -867,7 +867,7 @@ public partial class WebAdmin_AddressBooks : CommonPage
 
             List<TorlaNorAlias> errorList = new List<TorlaNorAlias>();
 
-            bool isAliasAdded = objGroup.AddAlias(objList, out errorList);
+            bool isAliasAdded = objGroup.AddAlias(objList, ref errorList);
             if (!isAliasAdded)
             {
                 strMessage = String.Format(Resources.Translation.ExceptionAliasTotaAdd, errorList.Count);
@@ -1341,12 +1341,12 @@ public partial class WebAdmin_AddressBooks : CommonPage
 
         if (userList.Count > 0)
         {
-            objGroup.DeleteUser(userList, out errorUserList);
+            objGroup.DeleteUser(userList, ref errorUserList);
         }
 
         if (aliasList.Count > 0)
         {
-            objGroup.DeleteAlias(aliasList, out errorAliasList);
+            objGroup.DeleteAlias(aliasList, ref errorAliasList);
         }
 
         // Net count of memberships actually removed: requested names minus names the group
@@ -1403,7 +1403,7 @@ public partial class WebAdmin_AddressBooks : CommonPage
 
         List<string> errorUserList = new List<string>();
 
-        objGroup.DeleteUser(userList, out errorUserList);
+        objGroup.DeleteUser(userList, ref errorUserList);
 
         count = (userList.Count) - (errorUserList.Count);
         if (count == 0)
@@ -1435,7 +1435,7 @@ public partial class WebAdmin_AddressBooks : CommonPage
 
         List<string> errorAliasList = new List<string>();
 
-        objGroup.DeleteAlias(aliasList, out errorAliasList);
+        objGroup.DeleteAlias(aliasList, ref errorAliasList);
 
         count = (aliasList.Count) - (errorAliasList.Count);
         if (count == 0)
@@ -2149,7 +2149,7 @@ public partial class WebAdmin_AddressBooks : CommonPage
     {
         try
         {
-            List<ITorlaNorFolder> objGroupHierarchy = obj.GetFolderNames(TorlaNorFoldersManager.FolderItemType.Contact, TorlaNorFoldersManager.FolderPermanencyType.AllFolders);
+            List<ITorlaNorFolder> objGroupHierarchy = obj.GetFolderNames(TorlaNorFoldersManager.FolderItemType.Contact, TorlaNorFoldersManager.FolderPermanencyType.Both);
             if (objGroupHierarchy == null)
             {
                 return;
@@ -2415,7 +2415,7 @@ public partial class WebAdmin_AddressBooks : CommonPage
             TorlaNorUser.AccessLevel userAccessEnum = (TorlaNorUser.AccessLevel)System.Enum.Parse(typeof(TorlaNorUser.AccessLevel), dataItem.ToString());
             switch (userAccessEnum)
             {
-                case TorlaNorUser.AccessLevel.SuperAdmin:
+                case TorlaNorUser.AccessLevel.SystemAdmin:
                     return "../App_Themes/" + Page.Theme + "/Images/system-administrator.gif";
                 case TorlaNorUser.AccessLevel.DomainAdmin:
                     return "../App_Themes/" + Page.Theme + "/Images/domain-administrator.gif";
@@ -2442,7 +2442,7 @@ public partial class WebAdmin_AddressBooks : CommonPage
         {
             // If the name lookup throws, the regular user label is shown instead.
             return WebAdmin_Utility.GetAccessName(
-                TorlaNorUser.AccessLevel.RegularUser.ToString());
+                TorlaNorUser.AccessLevel.NormalUser.ToString());
         }
     }
 

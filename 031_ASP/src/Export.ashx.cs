@@ -2,7 +2,6 @@ using System.Security;
 using System.Security.Permissions;
 using System.Web;
 using System.Web.SessionState;
-using WMLib;
 
 public class ExportHandler : IHttpHandler, IReadOnlySessionState, IRequiresSessionState
 {

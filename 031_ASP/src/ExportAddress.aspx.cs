@@ -43,12 +43,12 @@ public partial class WebAdmin_ExportAddress : CommonPage, IRequiresSessionState
             if (Type == "cont")
             {
                 WebAdmin_Export objExport = new WebAdmin_Export();
-                MsgErr = objExport.ExportCSVCont(objFolder, ref FullFileName);
+                MsgErr = objExport.ExportCSVCont(objFolder, out FullFileName);
             }
             if (Type == "dist")
             {
                 WebAdmin_Export objExport = new WebAdmin_Export();
-                MsgErr = objExport.ExportCsvDist(objFolder, ref FullFileName);
+                MsgErr = objExport.ExportCsvDist(objFolder, out FullFileName);
             }
             // An empty message means success. A Type other than "cont" or "dist" leaves both
             // strings empty and also lands here.

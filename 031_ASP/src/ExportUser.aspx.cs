@@ -52,7 +52,7 @@ public partial class WebAdmin_ExportUser : System.Web.UI.Page
                     WriteStatus(1);
 
                     int numPages = 0;
-                    List<TorlaNorUser> torlanorUsers = WebAdmin_Users.LoadUsers(domain, i, s, ref numPages);
+                    List<TorlaNorUser> torlanorUsers = WebAdmin_Users.LoadUsers(domain, i, s, out numPages);
 
                     errorMessage = CreateCSVFile(torlanorUsers, out folder);
                 }

@@ -3,7 +3,6 @@ using System.IO;
 using System.Collections.Generic;
 using Telerik.Web.UI;
 using TaldaTec.TorlaNor.Config;
-using TaldaTec.TorlaNor.MailUtils;
 
 public partial class WebAdmin_ImportUser : CommonPage, System.Web.SessionState.IRequiresSessionState
 {

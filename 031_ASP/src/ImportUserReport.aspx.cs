@@ -7,6 +7,7 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using Telerik.Web.UI;
 using System.Collections.Generic;
+using TaldaTec.TorlaNor.LDAP;
 
 public partial class WebAdmin_ImportUserReport : CommonPage
 {

@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Web;
 using TaldaTec.TorlaNor.Config;
+using TaldaTec.TorlaNor.LDAP;
 using LumenWorks.Framework.IO.Csv;
 using System.IO;
 using System.Security.Principal;
 using System.Threading;
-using LicManager;
 
 public partial class WebAdmin_ImportUserStatus : System.Web.UI.Page
 {
@@ -180,13 +180,13 @@ public partial class WebAdmin_ImportUserStatus : System.Web.UI.Page
 				TorlaNorUser.AccessLevel newLevel;
 				if (lstMapIndex[(int)USER.AL.LEVEL] == -1)
 				{
-					newLevel = TorlaNorUser.AccessLevel.MailUser;
+					newLevel = TorlaNorUser.AccessLevel.NormalUser;
 				}
 				else
 				{
 					if (string.IsNullOrEmpty(level))
 					{
-						newLevel = TorlaNorUser.AccessLevel.MailUser;
+						newLevel = TorlaNorUser.AccessLevel.NormalUser;
 					}
 					else
 					{
@@ -194,13 +194,13 @@ public partial class WebAdmin_ImportUserStatus : System.Web.UI.Page
 						{
 							newLevel = TorlaNorUser.AccessLevel.DomainAdmin;
 						}
-						else if (level == TorlaNorUser.AccessLevel.MailAdmin.ToString())
+						else if (level == TorlaNorUser.AccessLevel.SystemAdmin.ToString())
 						{
-							newLevel = TorlaNorUser.AccessLevel.MailAdmin;
+							newLevel = TorlaNorUser.AccessLevel.SystemAdmin;
 						}
 						else
 						{
-							newLevel = TorlaNorUser.AccessLevel.MailUser;
+							newLevel = TorlaNorUser.AccessLevel.NormalUser;
 						}
 					}
 				}

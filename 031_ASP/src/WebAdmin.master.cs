@@ -9,7 +9,6 @@ using System.Web.UI.WebControls.WebParts;
 using Telerik.Web.UI;
 using Telerik.Web.UI.GridExcelBuilder;
 using System.Resources;
-using WMLib;
 
 public class WebAdmin_MasterPage : System.Web.UI.MasterPage
 {

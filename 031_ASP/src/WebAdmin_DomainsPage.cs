@@ -17,7 +17,7 @@ public partial class WebAdmin_DomainsPage : CommonPage, System.Web.SessionState.
     {
 		if (!IsPostBack)
 		{
-			if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.Admin)
+			if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
 			{
 				Response.Redirect("~/Logout.aspx", true);
 			}

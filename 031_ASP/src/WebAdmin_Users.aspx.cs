@@ -219,10 +219,10 @@ public partial class WebAdmin_UsersPage : CommonPage
             acctype = (TorlaNorUser.AccessLevel)Enum.Parse(typeof(TorlaNorUser.AccessLevel), dataItem.ToString());
             switch (acctype)
             {
-                case TorlaNorUser.AccessLevel.SystemAdministrator:
+                case TorlaNorUser.AccessLevel.SystemAdmin:
                     ret = "../App_Themes/" + this.Page.Theme + "/Images/system-administrator.gif";
                     break;
-                case TorlaNorUser.AccessLevel.DomainAdministrator:
+                case TorlaNorUser.AccessLevel.DomainAdmin:
                     ret = "../App_Themes/" + this.Page.Theme + "/Images/domain-administrator.gif";
                     break;
                 default:
@@ -253,7 +253,7 @@ public partial class WebAdmin_UsersPage : CommonPage
         }
         catch (Exception)
         {
-            return WebAdmin_Utility.GetAccessName(TorlaNorUser.AccessLevel.User.ToString());
+            return WebAdmin_Utility.GetAccessName(TorlaNorUser.AccessLevel.NormalUser.ToString());
         }
     }
 

@@ -313,7 +313,7 @@ public partial class WebAdmin_User_Setting_Forwarding : CommonPage
 
 		fs.Clear();
 
-		List<TorlaNorUser> users = obj.GetUser(TorlaNorDomainBase.GetUserBy.AccountName, TorlaNorDomainBase.MatchingCondition.None, String.Empty);
+		List<TorlaNorUser> users = obj.GetUser(TorlaNorDomainBase.GetUserBy.AccountName, TorlaNorDomainBase.MatchingCondition.Anywhere, String.Empty);
 		int c = users.Count;
 		for (int i = 0; i < users.Count; i++)
 		{

@@ -76,6 +76,15 @@ public class WebMail_Control_SettingInfo : System.Web.UI.UserControl
         }
     }
 
+    /// <summary>
+    /// Shows a setting to the mail user: whether it is overridden here and its description.
+    /// </summary>
+    public void SetSetting<T>(TaldaTec.TorlaNor.Config.TorlaNorSettingField<T> s)
+    {
+        this.OverridingOrInheriting = s.OverridingOrInheriting;
+        this.txt.Text = s.Description;
+    }
+
     public bool DefaultChecked
     {
         get

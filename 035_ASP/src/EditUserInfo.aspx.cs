@@ -107,7 +107,7 @@ public partial class WebAdmin_User_EditUserInfo : CommonPage, System.Web.Session
 
         // Names are trimmed but the password is sent as typed, so an unchanged placeholder reaches
         // EditUser.
-        bool result = WebAdmin_Users.EditUser(domain, account_name, canEditAccessLevel, User, access_level, ref errorMessage,
+        bool result = WebAdmin_Users.EditUser(domain, account_name, canEditAccessLevel, User, access_level, out errorMessage,
             txtpwd.Text, txtfnm.Text.Trim(), txtmnm.Text.Trim(), txtlnm.Text.Trim());
 
         if (!result && !string.IsNullOrEmpty(errorMessage))

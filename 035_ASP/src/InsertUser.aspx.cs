@@ -62,7 +62,7 @@ public partial class WebAdmin_User_InsertUser : CommonPage
         string message = null;
 
         // The array order is password, first, middle, last name. The password is passed untrimmed.
-        bool isSuccess = WebAdmin_Users.AddUser(domain, accountName, isChangeable, user, moduleId, ref message,
+        bool isSuccess = WebAdmin_Users.AddUser(domain, accountName, isChangeable, user, moduleId, out message,
                                            new string[] { txtpwd.Text, txtfnm.Text.Trim(), txtmnm.Text.Trim(), txtlnm.Text.Trim() });
 
         if (!isSuccess && !string.IsNullOrEmpty(message))

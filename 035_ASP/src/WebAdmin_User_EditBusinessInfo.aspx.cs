@@ -93,7 +93,7 @@ public partial class WebAdmin_User_EditBusinessInfo : CommonPage
         bool flag = WebAdmin_BusinessInfo.EditInfo(ViewState["domain"].ToString(),
                                                    ViewState["accountName"].ToString(),
                                                    info,
-                                                   ref result);
+                                                   out result);
 
         if (!flag && !string.IsNullOrEmpty(result))
         {

@@ -19,7 +19,7 @@ public partial class WebAdmin_Setting_Blacklist : CommonPage
     {
         if (!IsPostBack)
         {
-            if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.Read_Change) { Response.Redirect("~/Logout.aspx", true); }
+            if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin) { Response.Redirect("~/Logout.aspx", true); }
             TransalationTool.Transalate_Grid(RadGrid1, base.GetCurrentCulture());
 
             SetData();

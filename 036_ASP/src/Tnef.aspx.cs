@@ -14,7 +14,7 @@ public partial class WebAdmin_Setting_Tnef : CommonPage
 	protected void Page_Load(object sender, EventArgs e)
 	{
 		// Permission check
-		if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.System)
+		if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
 		{
 			// Redirect with true ends the response, so no settings are read or written for users
 			// below system level.
@@ -205,14 +205,14 @@ public partial class WebAdmin_Setting_Tnef : CommonPage
 		{
 			// The last argument is the value used when default is ticked: 1 for everything except
 			// the non-local outgoing enable switch, which defaults to 0.
-			ChangeSetting(fldIncTnefParsingEnabled, sinfo1, Convert.ToByte(Radio1.SelectedIndex), 1); //incoming---enabele
+			ChangeSetting(fldIncTnefParsingEnabled, sinfo1, Convert.ToByte(Radio1.SelectedIndex), (byte)1); //incoming---enabele
 			// The posted value comes from the hidden input, not the checkbox, so SetData must keep
 			// the hidden input in step with the checkbox.
-			ChangeSetting(fldIncTnefParsingExtactAttsOnly, sinfo2, chktnefinc1_hiddeninp.Value == "checked" ? (byte)1 : (byte)0, 1); //incoming---extract atts
-			ChangeSetting(fldOutLocalTnefParsingEnabled, sinfo3, Convert.ToByte(Radio2.SelectedIndex), 1); //outgoing-local -- enable
-			ChangeSetting(fldOutLocalTnefParsingExtactAttsOnly, sinfo4, chktnefout1_hiddeninp.Value == "checked" ? (byte)1 : (byte)0, 1); //outgoing-local -- extract atts
-			ChangeSetting(fldOutNonLocalTnefParsingEnabled, sinfo5, Convert.ToByte(Radio3.SelectedIndex), 0); //outgoing-non local -- enable
-			ChangeSetting(fldOutNonLocalTnefParsingExtactAttsOnly, sinfo6, chktnefout2_hiddeninp.Value == "checked" ? (byte)1 : (byte)0, 1); //outgoing-non local -- extract atts
+			ChangeSetting(fldIncTnefParsingExtactAttsOnly, sinfo2, chktnefinc1_hiddeninp.Value == "checked" ? (byte)1 : (byte)0, (byte)1); //incoming---extract atts
+			ChangeSetting(fldOutLocalTnefParsingEnabled, sinfo3, Convert.ToByte(Radio2.SelectedIndex), (byte)1); //outgoing-local -- enable
+			ChangeSetting(fldOutLocalTnefParsingExtactAttsOnly, sinfo4, chktnefout1_hiddeninp.Value == "checked" ? (byte)1 : (byte)0, (byte)1); //outgoing-local -- extract atts
+			ChangeSetting(fldOutNonLocalTnefParsingEnabled, sinfo5, Convert.ToByte(Radio3.SelectedIndex), (byte)0); //outgoing-non local -- enable
+			ChangeSetting(fldOutNonLocalTnefParsingExtactAttsOnly, sinfo6, chktnefout2_hiddeninp.Value == "checked" ? (byte)1 : (byte)0, (byte)1); //outgoing-non local -- extract atts
 
 			// A false return is turned into an exception so that failed saves and thrown errors go
 			// through the same rollback.

@@ -6,10 +6,8 @@ using System.Web.Profile;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using System.Web;
-using TaldaTec.TorlaNor.Log;
 using TaldaTec.TorlaNor.Config;
 using Telerik.Web.UI;
-using TaldaTec.TorlaNor.Net;
 using System.Web.Security;
 using System.Web.SessionState;
 using System.Web.Caching;
@@ -1012,7 +1010,7 @@ public class WebAdmin_Setting_Antispam : CommonPage, System.Web.SessionState.IRe
     {
         if (!IsPostBack)
         {
-            if (WebAdmin_Utility.GetPermissionLevel(this.Page.User.Identity.Name) != TorlaNorUser.AccessLevel.Administrator)
+            if (WebAdmin_Utility.GetPermissionLevel(this.Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
                 Response.Redirect("~/Logout.aspx", true);
 
             TransalationTool.Transalate_Grid(RadGrid1, RadGrid2, GetCurrentCulture()); //translate 2 grids
@@ -1214,7 +1212,7 @@ public class WebAdmin_Setting_Antispam : CommonPage, System.Web.SessionState.IRe
             TorlaNorScheduleRule temp = rc.Rules[i];
             TorlaNorScheduleRule tempClone = null;
             TorlaNorScheduleRule.ScheduleRuleDay day = temp.Day;
-            if (temp.RuleType == TorlaNorScheduleRule.ScheduleRuleType.Fixed)
+            if (temp.RuleType == TorlaNorScheduleRule.ScheduleRuleType.FixedTime)
             {
                 tempClone = new TorlaNorScheduleRule(temp.FixedTime, day);
             }
@@ -1222,7 +1220,7 @@ public class WebAdmin_Setting_Antispam : CommonPage, System.Web.SessionState.IRe
             {
                 tempClone = new TorlaNorScheduleRule(temp.Interval, temp.IntervalFromTime, temp.IntervalToTime, day);
             }
-            if (temp.Day == TorlaNorScheduleRule.ScheduleRuleDay.Once && tempClone != null)
+            if (temp.Day == TorlaNorScheduleRule.ScheduleRuleDay.OneOff && tempClone != null)
             {
                 tempClone.OneOffDate = temp.OneOffDate;
             }
@@ -1276,7 +1274,7 @@ public class WebAdmin_Setting_Antispam : CommonPage, System.Web.SessionState.IRe
                 volume = null;
                 when = null;
                 range = null;
-                if (rules[myIndex].Day == TorlaNorScheduleRule.ScheduleRuleDay.Once)
+                if (rules[myIndex].Day == TorlaNorScheduleRule.ScheduleRuleDay.OneOff)
                 {
                     volume = WebAdmin_Setting.GetDate(rules[myIndex].OneOffDate);
                 }
@@ -1286,7 +1284,7 @@ public class WebAdmin_Setting_Antispam : CommonPage, System.Web.SessionState.IRe
                 }
                 switch (rules[myIndex].RuleType)
                 {
-                    case TorlaNorScheduleRule.ScheduleRuleType.Fixed:
+                    case TorlaNorScheduleRule.ScheduleRuleType.FixedTime:
                         when = String.Format(Resources.Translation.GeneralLblAt, WebAdmin_Schedule.ToUniversalTimeFormat(rules[myIndex].FixedTime));
                         break;
                     case TorlaNorScheduleRule.ScheduleRuleType.Interval:
@@ -1311,7 +1309,7 @@ public class WebAdmin_Setting_Antispam : CommonPage, System.Web.SessionState.IRe
                 volume = null;
                 when = null;
                 range = null;
-                if (rules[poor].Day == TorlaNorScheduleRule.ScheduleRuleDay.Once)
+                if (rules[poor].Day == TorlaNorScheduleRule.ScheduleRuleDay.OneOff)
                 {
                     volume = WebAdmin_Setting.GetDate(rules[poor].OneOffDate);
                 }
@@ -1321,7 +1319,7 @@ public class WebAdmin_Setting_Antispam : CommonPage, System.Web.SessionState.IRe
                 }
                 switch (rules[poor].RuleType)
                 {
-                    case TorlaNorScheduleRule.ScheduleRuleType.Fixed:
+                    case TorlaNorScheduleRule.ScheduleRuleType.FixedTime:
                         when = String.Format(Resources.Translation.GeneralLblAt, WebAdmin_Schedule.ToUniversalTimeFormat(rules[poor].FixedTime));
                         break;
                     case TorlaNorScheduleRule.ScheduleRuleType.Interval:
@@ -1372,7 +1370,7 @@ public class WebAdmin_Setting_Antispam : CommonPage, System.Web.SessionState.IRe
                 volume = null;
                 when = null;
                 range = null;
-                if (rules[myIndex].Day == TorlaNorScheduleRule.ScheduleRuleDay.Once)
+                if (rules[myIndex].Day == TorlaNorScheduleRule.ScheduleRuleDay.OneOff)
                 {
                     volume = WebAdmin_Setting.GetDate(rules[myIndex].OneOffDate);
                 }
@@ -1382,7 +1380,7 @@ public class WebAdmin_Setting_Antispam : CommonPage, System.Web.SessionState.IRe
                 }
                 switch (rules[myIndex].RuleType)
                 {
-                    case TorlaNorScheduleRule.ScheduleRuleType.Fixed:
+                    case TorlaNorScheduleRule.ScheduleRuleType.FixedTime:
                         when = String.Format(Resources.Translation.GeneralLblAt, WebAdmin_Schedule.ToUniversalTimeFormat(rules[myIndex].FixedTime));
                         break;
                     case TorlaNorScheduleRule.ScheduleRuleType.Interval:
@@ -1407,7 +1405,7 @@ public class WebAdmin_Setting_Antispam : CommonPage, System.Web.SessionState.IRe
                 volume = null;
                 when = null;
                 range = null;
-                if (rules[poor].Day == TorlaNorScheduleRule.ScheduleRuleDay.Once)
+                if (rules[poor].Day == TorlaNorScheduleRule.ScheduleRuleDay.OneOff)
                 {
                     volume = WebAdmin_Setting.GetDate(rules[poor].OneOffDate);
                 }
@@ -1417,7 +1415,7 @@ public class WebAdmin_Setting_Antispam : CommonPage, System.Web.SessionState.IRe
                 }
                 switch (rules[poor].RuleType)
                 {
-                    case TorlaNorScheduleRule.ScheduleRuleType.Fixed:
+                    case TorlaNorScheduleRule.ScheduleRuleType.FixedTime:
                         when = String.Format(Resources.Translation.GeneralLblAt, WebAdmin_Schedule.ToUniversalTimeFormat(rules[poor].FixedTime));
                         break;
                     case TorlaNorScheduleRule.ScheduleRuleType.Interval:
@@ -1644,7 +1642,7 @@ public class WebAdmin_Setting_Antispam : CommonPage, System.Web.SessionState.IRe
             TorlaNorScheduleRule temp = sch.EffectiveValue.Rules[i];
             TorlaNorScheduleRule tempClone = null;
             TorlaNorScheduleRule.ScheduleRuleDay day = temp.Day;
-            if (temp.RuleType == TorlaNorScheduleRule.ScheduleRuleType.Fixed)
+            if (temp.RuleType == TorlaNorScheduleRule.ScheduleRuleType.FixedTime)
             {
                 tempClone = new TorlaNorScheduleRule(temp.FixedTime, day);
             }
@@ -1652,7 +1650,7 @@ public class WebAdmin_Setting_Antispam : CommonPage, System.Web.SessionState.IRe
             {
                 tempClone = new TorlaNorScheduleRule(temp.Interval, temp.IntervalFromTime, temp.IntervalToTime, day);
             }
-            if (temp.Day == TorlaNorScheduleRule.ScheduleRuleDay.Once && tempClone != null)
+            if (temp.Day == TorlaNorScheduleRule.ScheduleRuleDay.OneOff && tempClone != null)
             {
                 tempClone.OneOffDate = temp.OneOffDate;
             }

@@ -18,7 +18,7 @@ public partial class WebAdmin_Setting_Antivirus : CommonPage
     {
         if (!IsPostBack)
         {
-            if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.GlobalAdmin)
+            if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
                 Response.Redirect("~/Logout.aspx", true);
 
             TransalationTool.Transalate_Grid(RadGrid1, GetCurrentCulture());
@@ -85,10 +85,10 @@ public partial class WebAdmin_Setting_Antivirus : CommonPage
             if (rule.RuleType == TorlaNorScheduleRule.ScheduleRuleType.FixedTime)
                 newrule = new TorlaNorScheduleRule(rule.FixedTime, rday);
 
-            if (rule.RuleType == TorlaNorScheduleRule.ScheduleRuleType.IntervalTime)
+            if (rule.RuleType == TorlaNorScheduleRule.ScheduleRuleType.Interval)
                 newrule = new TorlaNorScheduleRule(rule.Interval, rule.IntervalFromTime, rule.IntervalToTime, rday);
 
-            if (rule.Day == TorlaNorScheduleRule.ScheduleRuleDay.OneOffDay && newrule != null)
+            if (rule.Day == TorlaNorScheduleRule.ScheduleRuleDay.OneOff && newrule != null)
                 newrule.OneOffDate = rule.OneOffDate;
 
             if (newrule != null)
@@ -134,7 +134,7 @@ public partial class WebAdmin_Setting_Antivirus : CommonPage
                 string s1 = null;
                 string s2 = null;
 
-                if (rules[i].Day == TorlaNorScheduleRule.ScheduleRuleDay.OneOffDay)
+                if (rules[i].Day == TorlaNorScheduleRule.ScheduleRuleDay.OneOff)
                     s0 = WebAdmin_Setting.GetDate(rules[i].OneOffDate);
                 else
                     s0 = rules[i].Day.ToString();
@@ -144,7 +144,7 @@ public partial class WebAdmin_Setting_Antivirus : CommonPage
                     case TorlaNorScheduleRule.ScheduleRuleType.FixedTime:
                         s1 = String.Format(Resources.Translation.GeneralLblAt, WebAdmin_Schedule.ToUniversalTimeFormat(rules[i].FixedTime));
                         break;
-                    case TorlaNorScheduleRule.ScheduleRuleType.IntervalTime:
+                    case TorlaNorScheduleRule.ScheduleRuleType.Interval:
                         s1 = String.Format(Resources.Translation.GeneralLbWhenMinute, rules[i].Interval / 60);
                         s2 = String.Format("{0} - {1}", WebAdmin_Schedule.ToUniversalTimeFormat(rules[i].IntervalFromTime), WebAdmin_Schedule.ToUniversalTimeFormat(rules[i].IntervalToTime));
                         break;
@@ -168,7 +168,7 @@ public partial class WebAdmin_Setting_Antivirus : CommonPage
             string s1 = null;
             string s2 = null;
 
-            if (rules[index].Day == TorlaNorScheduleRule.ScheduleRuleDay.OneOffDay)
+            if (rules[index].Day == TorlaNorScheduleRule.ScheduleRuleDay.OneOff)
                 s0 = WebAdmin_Setting.GetDate(rules[index].OneOffDate);
             else
                 s0 = rules[index].Day.ToString();
@@ -179,7 +179,7 @@ public partial class WebAdmin_Setting_Antivirus : CommonPage
                 case TorlaNorScheduleRule.ScheduleRuleType.FixedTime:
                     s1 = String.Format(Resources.Translation.GeneralLblAt, WebAdmin_Schedule.ToUniversalTimeFormat(rules[index].FixedTime));
                     break;
-                case TorlaNorScheduleRule.ScheduleRuleType.IntervalTime:
+                case TorlaNorScheduleRule.ScheduleRuleType.Interval:
                     s1 = String.Format(Resources.Translation.GeneralLbWhenMinute, rules[index].Interval / 60);
                     s2 = String.Format("{0} - {1}", WebAdmin_Schedule.ToUniversalTimeFormat(rules[index].IntervalFromTime), WebAdmin_Schedule.ToUniversalTimeFormat(rules[index].IntervalToTime));
                     break;
@@ -346,10 +346,10 @@ public partial class WebAdmin_Setting_Antivirus : CommonPage
             if (rule.RuleType == TorlaNorScheduleRule.ScheduleRuleType.FixedTime)
                 newrule = new TorlaNorScheduleRule(rule.FixedTime, rday);
 
-            if (rule.RuleType == TorlaNorScheduleRule.ScheduleRuleType.IntervalTime)
+            if (rule.RuleType == TorlaNorScheduleRule.ScheduleRuleType.Interval)
                 newrule = new TorlaNorScheduleRule(rule.Interval, rule.IntervalFromTime, rule.IntervalToTime, rday);
 
-            if (rule.Day == TorlaNorScheduleRule.ScheduleRuleDay.OneOffDay && newrule != null)
+            if (rule.Day == TorlaNorScheduleRule.ScheduleRuleDay.OneOff && newrule != null)
                 newrule.OneOffDate = rule.OneOffDate;
 
             if (newrule != null)

@@ -9,7 +9,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using Telerik.Web.UI;
-using TaldaTec.TorlaNor.Utility;
 using TaldaTec.TorlaNor.Config;
 
 public partial class WebAdmin_Setting_General : CommonPage
@@ -18,7 +17,7 @@ public partial class WebAdmin_Setting_General : CommonPage
     {
         if (!IsPostBack)
         {
-            if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.Admin)
+            if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
             {
                 Response.Redirect("~/Logout.aspx", true);
             }

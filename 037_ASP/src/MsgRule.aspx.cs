@@ -22,7 +22,7 @@ public partial class WebAdmin_Setting_MsgRule : CommonPage
             TorlaNorUser.AccessLevel level = WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name);
             // Only full-control administrators may manage system-wide rules; everyone else is
             // logged out.
-            if (level != TorlaNorUser.AccessLevel.FullControl)
+            if (level != TorlaNorUser.AccessLevel.SystemAdmin)
             {
                 Response.Redirect("~/Logout.aspx", true);
             }

@@ -10,7 +10,7 @@ public partial class WebAdmin_Setting_Permission : CommonPage
     {
         if (!IsPostBack) 
         {
-            if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.Admin) 
+            if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin) 
             {
                 Response.Redirect("~/Logout.aspx", true);
             }

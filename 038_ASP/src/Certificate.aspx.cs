@@ -14,7 +14,6 @@ using System.Text;
 
 using TaldaTec.TorlaNor.Config;
 using TaldaTec.TorlaNor.CertMgmnt;
-using TaldaTec.TorlaNor.Exceptions;
 
 public partial class WebAdmin_Setting_Certificate : CommonPage, System.Web.SessionState.IRequiresSessionState
 {
@@ -24,7 +23,7 @@ public partial class WebAdmin_Setting_Certificate : CommonPage, System.Web.Sessi
     {
         if (!IsPostBack)
         {
-            if (WebAdmin_Utility.GetPermissionLevel(this.Page.User.Identity.Name) != TorlaNorUser.AccessLevel.Administrator)
+            if (WebAdmin_Utility.GetPermissionLevel(this.Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
             {
                 Response.Redirect("~/Logout.aspx", true);
             }

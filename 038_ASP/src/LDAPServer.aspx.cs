@@ -8,7 +8,6 @@ using System.Web.Security;
 using Telerik.Web.UI;
 using System.Web.Configuration;
 using System.Net.Sockets;
-using TaldaTec.TorlaNor.CertManager;
 using TaldaTec.TorlaNor.Config;
 using TaldaTec.TorlaNor.LDAP;
 using Resources;
@@ -19,7 +18,7 @@ public partial class WebAdmin_Setting_LDAPServer : CommonPage
     {
 
         // Only master-configuration administrators may open this page. Anyone else is logged out.
-        if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.MasterConfiguration)
+        if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
         {
             Response.Redirect("~/Logout.aspx");
             return;

@@ -27,7 +27,7 @@ public partial class WebAdmin_Setting_Backup : CommonPage
     {
         if (Page.IsPostBack == false)
         {
-            if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SuperAdmin)
+            if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
             {
                 Response.Redirect("~/Logout.aspx", true);
             }
@@ -195,7 +195,7 @@ public partial class WebAdmin_Setting_Backup : CommonPage
     {
         try
         {
-            List<TorlaNorUser> users = domain.GetUser(TorlaNorDomainBase.GetUserBy.AccountName, TorlaNorDomainBase.MatchingCondition.StartsWith, "");
+            List<TorlaNorUser> users = domain.GetUser(TorlaNorDomainBase.GetUserBy.AccountName, TorlaNorDomainBase.MatchingCondition.Beginning, "");
             for (int i = 0; i < users.Count; i++)
             {
                 RadTreeNode objNodeU1 = new RadTreeNode(users[i].AccountName);
@@ -219,7 +219,7 @@ public partial class WebAdmin_Setting_Backup : CommonPage
     {
         try
         {
-            List<ITorlaNorFolder> folders = user.GetFolderNames(TorlaNorFoldersManager.FolderItemType.MainfolderOnly, TorlaNorFoldersManager.FolderPermanencyType.All);
+            List<ITorlaNorFolder> folders = user.GetFolderNames(TorlaNorFoldersManager.FolderItemType.All, TorlaNorFoldersManager.FolderPermanencyType.Both);
             for (int i = 0; i < folders.Count; i++)
             {
                 RadTreeNode objNode = new RadTreeNode(folders[i].Name);
@@ -352,7 +352,7 @@ public partial class WebAdmin_Setting_Backup : CommonPage
             {
                 ruleIfctive = new TorlaNorScheduleRule(rule.FixedTime, ruleDay);
             }
-            if (rule.RuleType == TorlaNorScheduleRule.ScheduleRuleType.IntervalTime)
+            if (rule.RuleType == TorlaNorScheduleRule.ScheduleRuleType.Interval)
             {
                 ruleIfctive = new TorlaNorScheduleRule(rule.Interval, rule.IntervalFromTime, rule.IntervalToTime, ruleDay);
             }
@@ -423,7 +423,7 @@ public partial class WebAdmin_Setting_Backup : CommonPage
                     case TorlaNorScheduleRule.ScheduleRuleType.FixedTime:
                         timeTemp = String.Format(Resources.Translation.GeneralLblAt, WebAdmin_Schedule.ToUniversalTimeFormat(rules[i].FixedTime));
                         break;
-                    case TorlaNorScheduleRule.ScheduleRuleType.IntervalTime:
+                    case TorlaNorScheduleRule.ScheduleRuleType.Interval:
                         timeTemp = String.Format(Resources.Translation.GeneralLbWhenMinute, (rules[i].Interval / 60));
                         timeIntv = String.Format("{0} - {1}", WebAdmin_Schedule.ToUniversalTimeFormat(rules[i].IntervalFromTime), WebAdmin_Schedule.ToUniversalTimeFormat(rules[i].IntervalToTime));
                         break;
@@ -455,7 +455,7 @@ public partial class WebAdmin_Setting_Backup : CommonPage
                     case TorlaNorScheduleRule.ScheduleRuleType.FixedTime:
                         timeTemp = String.Format(Resources.Translation.GeneralLblAt, WebAdmin_Schedule.ToUniversalTimeFormat(rules[j].FixedTime));
                         break;
-                    case TorlaNorScheduleRule.ScheduleRuleType.IntervalTime:
+                    case TorlaNorScheduleRule.ScheduleRuleType.Interval:
                         timeTemp = String.Format(Resources.Translation.GeneralLbWhenMinute, (rules[j].Interval / 60));
                         timeIntv = String.Format("{0} - {1}", WebAdmin_Schedule.ToUniversalTimeFormat(rules[j].IntervalFromTime), WebAdmin_Schedule.ToUniversalTimeFormat(rules[j].IntervalToTime));
                         break;
@@ -673,7 +673,7 @@ public partial class WebAdmin_Setting_Backup : CommonPage
             {
                 ruleIfctive = new TorlaNorScheduleRule(rule.FixedTime, ruleDay);
             }
-            if (rule.RuleType == TorlaNorScheduleRule.ScheduleRuleType.IntervalTime)
+            if (rule.RuleType == TorlaNorScheduleRule.ScheduleRuleType.Interval)
             {
                 ruleIfctive = new TorlaNorScheduleRule(rule.Interval, rule.IntervalFromTime, rule.IntervalToTime, ruleDay);
             }

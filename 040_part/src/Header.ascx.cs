@@ -112,10 +112,10 @@ public partial class Control_Header : System.Web.UI.UserControl
 
         switch (user.PermissionLevel)
         {
-            case TorlaNorUser.AccessLevel.System:
+            case TorlaNorUser.AccessLevel.SystemAdmin:
                 LoginNameCssClass = @"header-user-system";
                 break;
-            case TorlaNorUser.AccessLevel.Domain:
+            case TorlaNorUser.AccessLevel.DomainAdmin:
                 LoginNameCssClass = @"header-user-domain";
                 break;
             default:
@@ -143,13 +143,13 @@ public partial class Control_Header : System.Web.UI.UserControl
                 case TorlaNorUser.AccessLevel.NormalUser:
                     WebAdminLinkVisible = false;
                     break;
-                case TorlaNorUser.AccessLevel.Domain:
-                case TorlaNorUser.AccessLevel.System:
+                case TorlaNorUser.AccessLevel.DomainAdmin:
+                case TorlaNorUser.AccessLevel.SystemAdmin:
                     WebAdminLinkVisible = true;
                     break;
             }
 
-            if (user.PermissionLevel == TorlaNorUser.AccessLevel.Domain)
+            if (user.PermissionLevel == TorlaNorUser.AccessLevel.DomainAdmin)
             {
                 String userDomain = WebAdmin_Utility.GetDomain(currentUserName);
 
@@ -173,10 +173,10 @@ public partial class Control_Header : System.Web.UI.UserControl
 
         switch (accessLevel)
         {
-            case TorlaNorUser.AccessLevel.System:
+            case TorlaNorUser.AccessLevel.SystemAdmin:
                 LoginNameCssClass = @"header-user-system";
                 break;
-            case TorlaNorUser.AccessLevel.Domain:
+            case TorlaNorUser.AccessLevel.DomainAdmin:
                 LoginNameCssClass = @"header-user-domain";
                 break;
             default:
@@ -194,13 +194,13 @@ public partial class Control_Header : System.Web.UI.UserControl
             case TorlaNorUser.AccessLevel.NormalUser:
                 WebAdminLinkVisible = false;
                 break;
-            case TorlaNorUser.AccessLevel.Domain:
-            case TorlaNorUser.AccessLevel.System:
+            case TorlaNorUser.AccessLevel.DomainAdmin:
+            case TorlaNorUser.AccessLevel.SystemAdmin:
                 WebAdminLinkVisible = true;
                 break;
         }
 
-        if (accessLevel == TorlaNorUser.AccessLevel.Domain)
+        if (accessLevel == TorlaNorUser.AccessLevel.DomainAdmin)
         {
             String userDomain = WebAdmin_Utility.GetDomain(currentUserName);
 
@@ -222,10 +222,10 @@ public partial class Control_Header : System.Web.UI.UserControl
 
         switch (user.PermissionLevel)
         {
-            case TorlaNorUser.AccessLevel.System:
+            case TorlaNorUser.AccessLevel.SystemAdmin:
                 ImpersonateName.CssClass = @"header-user-system";
                 break;
-            case TorlaNorUser.AccessLevel.Domain:
+            case TorlaNorUser.AccessLevel.DomainAdmin:
                 ImpersonateName.CssClass = @"header-user-domain";
                 break;
             default:
@@ -243,13 +243,13 @@ public partial class Control_Header : System.Web.UI.UserControl
             case TorlaNorUser.AccessLevel.NormalUser:
                 WebAdminLinkVisible = false;
                 break;
-            case TorlaNorUser.AccessLevel.Domain:
-            case TorlaNorUser.AccessLevel.System:
+            case TorlaNorUser.AccessLevel.DomainAdmin:
+            case TorlaNorUser.AccessLevel.SystemAdmin:
                 WebAdminLinkVisible = true;
                 break;
         }
 
-        if (user.PermissionLevel == TorlaNorUser.AccessLevel.Domain)
+        if (user.PermissionLevel == TorlaNorUser.AccessLevel.DomainAdmin)
         {
             // The domain comes from the impersonated name, not from the logged-in one.
             String userDomain = WebAdmin_Utility.GetDomain(impersonateUserName);
@@ -293,7 +293,7 @@ public partial class Control_Header : System.Web.UI.UserControl
                 conversionError = true;
             }
 
-            String quotaSize = WebMail_CommonFunctions.GetSizeText(user.GetSizeInBytes(TorlaNorFoldersManager.FolderItemType.TorlaNor));
+            String quotaSize = WebMail_CommonFunctions.GetSizeText(user.GetSizeInBytes(TorlaNorFoldersManager.FolderItemType.All));
             String maxQuota = conversionError == true ? "Conversion Error!" : WebMail_CommonFunctions.GetSizeText(size);
 
             quotalbl.Text = String.Format(Resources.Translation.GeneralUserOutOfAvailable, quotaSize, maxQuota);

@@ -33,8 +33,8 @@ public partial class WebAdmin_Domain_Setting_LookupDomain : CommonPage
         {
             if (this.RadGrid1.MasterTableView.SortExpressions.Count > 0)
             {
-                WebAdmin_DomainXML.SortBy SortField;
-                WebAdmin_DomainXML.SortingDirection SortDirec;
+                TorlaNorDomainBase.SortBy SortField;
+                SortingDirection SortDirec;
                 WebAdmin_DomainXML.GetSortData(this.RadGrid1.MasterTableView.SortExpressions[0], out SortField, out SortDirec);
                 // A sort loads only the requested page, already ordered by the first sort
                 // expression; any further sort expressions are ignored.

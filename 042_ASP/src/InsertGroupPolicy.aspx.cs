@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using System.Web.Security;
-using Genie.Utility;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
@@ -257,7 +256,7 @@ public partial class WebAdmin_Group_InsertGroupPolicy : CommonPage
 
         try
         {
-            List<TorlaNorUser> ItemList = domain.GetUser(TorlaNorDomainBase.GetUserBy.AccountName, TorlaNorDomainBase.MatchingCondition.StartWith, e.Text);
+            List<TorlaNorUser> ItemList = domain.GetUser(TorlaNorDomainBase.GetUserBy.AccountName, TorlaNorDomainBase.MatchingCondition.Beginning, e.Text);
 
             int itemsPerRequest = 10;
 
@@ -323,7 +322,7 @@ public partial class WebAdmin_Group_InsertGroupPolicy : CommonPage
 
         try
         {
-            List<TorlaNorUser> ItemList = domain.GetUser(TorlaNorDomainBase.GetUserBy.AccountName, TorlaNorDomainBase.MatchingCondition.StartWith, e.Text);
+            List<TorlaNorUser> ItemList = domain.GetUser(TorlaNorDomainBase.GetUserBy.AccountName, TorlaNorDomainBase.MatchingCondition.Beginning, e.Text);
 
             int itemsPerRequest = 10;
 
@@ -392,7 +391,7 @@ public partial class WebAdmin_Group_InsertGroupPolicy : CommonPage
 
         try
         {
-            List<TorlaNorGroupPolicy> ItemList = domain.GetGroupPolicy(TorlaNorDomainBase.GetGroupPolicyBy.GroupPolicyName, TorlaNorDomainBase.MatchingCondition.StartWith, e.Text);
+            List<TorlaNorGroupPolicy> ItemList = domain.GetGroupPolicy(TorlaNorDomainBase.GetGroupPolicyBy.GroupPolicyName, TorlaNorDomainBase.MatchingCondition.Beginning, e.Text);
 
             int itemsPerRequest = 10;
 

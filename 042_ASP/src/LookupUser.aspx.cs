@@ -53,7 +53,7 @@ public class WebAdmin_Group_LookupUser : CommonPage, IRequiresSessionState
                 SortingDirection sortingDirection = default(SortingDirection);
                 // Only the first sort expression reaches the server query, even though
                 // multi-column sorting may be enabled on the grid.
-                WebAdmin_Users.GetSortData(RadGrid1.MasterTableView.SortExpressions[0], ref sortBy, ref sortingDirection);
+                WebAdmin_Users.GetSortData(RadGrid1.MasterTableView.SortExpressions[0], out sortBy, out sortingDirection);
 
                 users = WebAdmin_Users.LoadUsersSortBy(this.ViewState["domain"].ToString(),
                              currentIndex, pageSize, out count, sortBy, sortingDirection);

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Web;
 using System.Web.Security;
-using Genie.Utility;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
@@ -50,7 +49,7 @@ public partial class WebAdmin_Group_LookupUser1 : CommonPage
             {
                 Config.TorlaNorUser.SortBy sortBy = default(Config.TorlaNorUser.SortBy);
                 Config.SortingDirection sortingdir = default(Config.SortingDirection);
-                WebAdmin_Users.GetSortData(RadGrid1.MasterTableView.SortExpressions[0], ref sortBy, ref sortingdir);
+                WebAdmin_Users.GetSortData(RadGrid1.MasterTableView.SortExpressions[0], out sortBy, out sortingdir);
                 users = WebAdmin_Users.LoadUsersSortBy(ViewState["domain"].ToString(), pageIndex, pageSize, out aliasCount, sortBy, sortingdir);
 
                 RadGrid1.VirtualItemCount = aliasCount;

@@ -271,7 +271,7 @@ public partial class WebAdmin_Group_EditGroupPolicy : CommonPage
 
         try
         {
-            List<TorlaNorUser> vec = dom.GetUser(TorlaNorDomainXML.GetUserBy.AccountName, TorlaNorDomainXML.MatchingCondition.StartsWith, e.Text);
+            List<TorlaNorUser> vec = dom.GetUser(TorlaNorDomainXML.GetUserBy.AccountName, TorlaNorDomainXML.MatchingCondition.Beginning, e.Text);
             int itemOffset = 10;
             int endOffset = e.NumberOfItems;
             // Despite the names, endOffset is the first new index and startOffset is the exclusive
@@ -340,7 +340,7 @@ public partial class WebAdmin_Group_EditGroupPolicy : CommonPage
 
         try
         {
-            List<TorlaNorUser> vec = dom.GetUser(TorlaNorDomainXML.GetUserBy.AccountName, TorlaNorDomainXML.MatchingCondition.StartsWith, e.Text);
+            List<TorlaNorUser> vec = dom.GetUser(TorlaNorDomainXML.GetUserBy.AccountName, TorlaNorDomainXML.MatchingCondition.Beginning, e.Text);
             int itemOffset = 10;
             int endOffset = e.NumberOfItems;
             int startOffset = endOffset + itemOffset;

@@ -59,7 +59,7 @@ public partial class WebAdmin_Group_LookupGroup : CommonPage
             // reduced to its primary column.
             if (RadGrid1.MasterTableView.SortExpressions.Count > 0)
             {
-                WebAdmin_Group.GetSortData(RadGrid1.MasterTableView.SortExpressions[0], ref SortName, ref Direction);
+                WebAdmin_Group.GetSortData(RadGrid1.MasterTableView.SortExpressions[0], out SortName, out Direction);
                 groups = WebAdmin_Group.LoadGroupsSortBy(ViewState["domain"].ToString(), pageindex, pagesize, out totalrow, SortName, Direction);
                 RadGrid1.VirtualItemCount = totalrow;
                 // Custom paging makes the grid treat the data source as the current page already,

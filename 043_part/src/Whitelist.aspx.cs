@@ -10,16 +10,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.Security;
 using System.Web.SessionState;
 
-using TaldaTec.TorlaNor.Database;
-using TaldaTec.TorlaNor.Generic;
 using TaldaTec.TorlaNor.Config;
-using TaldaTec.TorlaNor.Queue;
-using TaldaTec.TorlaNor.Proxy;
-using TaldaTec.TorlaNor.Statistics;
-using TaldaTec.TorlaNor.Processing;
-using TaldaTec.TorlaNor.Delivery;
-using TaldaTec.TorlaNor.Applications;
-using TaldaTec.TorlaNor.Security;
 using TaldaTec.TorlaNor.Logging;
 
 using Telerik.Web.UI;
@@ -34,7 +25,7 @@ public partial class WebAdmin_Setting_Whitelist : CommonPage
     {
         if (!IsPostBack)
         {
-            if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.Admin)
+            if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
                 Response.Redirect("~/Logout.aspx", true);
 
             TransalationTool.Transalate_Grid(RadGrid1, GetCurrentCulture());

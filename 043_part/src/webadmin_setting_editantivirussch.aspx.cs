@@ -7,7 +7,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using Telerik.Web.UI;
 using TaldaTec.TorlaNor.Config;
-using TaldaTec.TorlaNor.Resources;
 
 public partial class WebAdmin_Setting_EditAntivirusSch : CommonPage
 {
@@ -52,7 +51,7 @@ public partial class WebAdmin_Setting_EditAntivirusSch : CommonPage
             // The dropdown index is taken straight from the enum value, so the order of
             // LoadScheduleDays must match the ScheduleRuleDay enum.
             DropDownDay.SelectedIndex = (int)r.Day;
-            if (r.Day == TorlaNorScheduleRule.ScheduleRuleDay.OneOffTime)
+            if (r.Day == TorlaNorScheduleRule.ScheduleRuleDay.OneOff)
             {
                 // A stored date outside the picker's range is not shown, because setting it there
                 // would fail; the date panel is still revealed.
@@ -126,7 +125,7 @@ public partial class WebAdmin_Setting_EditAntivirusSch : CommonPage
             // on anything else.
             TorlaNorScheduleRule.ScheduleRuleDay day = (TorlaNorScheduleRule.ScheduleRuleDay)Enum.Parse(typeof(TorlaNorScheduleRule.ScheduleRuleDay), DropDownDay.SelectedValue);
             r.Day = day;
-            if (day == TorlaNorScheduleRule.ScheduleRuleDay.OneOffTime)
+            if (day == TorlaNorScheduleRule.ScheduleRuleDay.OneOff)
             {
                 if (!RadDatePicker1.SelectedDate.HasValue)
                 {
@@ -185,7 +184,7 @@ public partial class WebAdmin_Setting_EditAntivirusSch : CommonPage
     protected void CheckDate(object source, ServerValidateEventArgs args)
     {
         // Runs only for one-off rules; for other days args keeps its default of valid.
-        if (DropDownDay.SelectedValue != TorlaNorScheduleRule.ScheduleRuleDay.OneOffTime.ToString())
+        if (DropDownDay.SelectedValue != TorlaNorScheduleRule.ScheduleRuleDay.OneOff.ToString())
         {
             return;
         }

@@ -9,7 +9,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using Telerik.Web.UI;
 using TaldaTec.TorlaNor.Config;
-using TaldaTec.TorlaNor.Resources;
 
 public partial class WebAdmin_Setting_InsertSSLConfig : CommonPage
 {

@@ -187,7 +187,7 @@ public partial class WebAdmin_Domain_ContactImport : CommonPage
             TorlaNorBusinessInfo _MyWork = new TorlaNorBusinessInfo();
             TorlaNorPhysicalAddress _MyWorkAddress = new TorlaNorPhysicalAddress();
 
-            Thought.Net.vCards.vCard cards = new Thought.Net.vCards.vCard(strFile);
+            Thought.vCards.vCard cards = new Thought.vCards.vCard(strFile);
 
             if (cards.Categories != null && cards.Categories.Count > 0)
             {

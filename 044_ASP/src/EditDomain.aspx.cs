@@ -23,7 +23,7 @@ public partial class WebAdmin_Domain_EditDomain : CommonPage
             // rename after the text box changes.
             ViewState["domain"] = domain;
 
-            if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.Administrator)
+            if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
             {
                 // Passing true ends the response here, so SetData never runs for a
                 // non-administrator.

@@ -6,8 +6,6 @@ using System.Collections.Generic;
 using Telerik.Web.UI;
 using System.Web.Profile;
 using TaldaTec.TorlaNor.LDAP;
-using TaldaTec.TorlaNor.Management;
-using TaldaTec.Data;
 using System.Linq;
 public partial class WebAdmin_Domain_LookupContact : CommonPage
 {

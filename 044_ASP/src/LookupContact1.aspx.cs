@@ -6,8 +6,6 @@ using Telerik.Web.UI;
 using Thought.vCards;
 
 using TaldaTec.TorlaNor.Config;
-using TaldaTec.TorlaNor.Debug;
-using TaldaTecDiagUtil.Trace;
 
 public partial class WebAdmin_Domain_LookupContact1 : CommonPage
 {

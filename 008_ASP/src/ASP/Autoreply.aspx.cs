@@ -866,9 +866,9 @@ namespace ASP {
             return @__ctrl;
         }
         
-        private global::webmail_control_settinginfo_ascx @__BuildControlsinfo1() {
-            global::webmail_control_settinginfo_ascx @__ctrl;
-            @__ctrl = new global::webmail_control_settinginfo_ascx();
+        private global::ASP.webmail_control_settinginfo_ascx @__BuildControlsinfo1() {
+            global::ASP.webmail_control_settinginfo_ascx @__ctrl;
+            @__ctrl = new global::ASP.webmail_control_settinginfo_ascx();
             this.sinfo1 = @__ctrl;
             // The user control is initialized against this page before it is added, so it joins
             // the page lifecycle as a child.
@@ -898,16 +898,16 @@ namespace ASP {
             @__ctrl.HideEvent = global::Telerik.Web.UI.ToolTipHideEvent.LeaveToolTip;
             global::System.Web.UI.IParserAccessor @__parser = ((global::System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n\t\t\t"));
-            global::webmail_control_settinginfo_ascx @__ctrl1;
+            global::ASP.webmail_control_settinginfo_ascx @__ctrl1;
             @__ctrl1 = this.@__BuildControlsinfo1();
             @__parser.AddParsedSubObject(@__ctrl1);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n\t\t"));
             return @__ctrl;
         }
         
-        private global::webmail_control_settinginfo_ascx @__BuildControlsinfo2() {
-            global::webmail_control_settinginfo_ascx @__ctrl;
-            @__ctrl = new global::webmail_control_settinginfo_ascx();
+        private global::ASP.webmail_control_settinginfo_ascx @__BuildControlsinfo2() {
+            global::ASP.webmail_control_settinginfo_ascx @__ctrl;
+            @__ctrl = new global::ASP.webmail_control_settinginfo_ascx();
             this.sinfo2 = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "sinfo2";
@@ -930,16 +930,16 @@ namespace ASP {
             @__ctrl.HideEvent = global::Telerik.Web.UI.ToolTipHideEvent.LeaveToolTip;
             global::System.Web.UI.IParserAccessor @__parser = ((global::System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n\t\t\t"));
-            global::webmail_control_settinginfo_ascx @__ctrl1;
+            global::ASP.webmail_control_settinginfo_ascx @__ctrl1;
             @__ctrl1 = this.@__BuildControlsinfo2();
             @__parser.AddParsedSubObject(@__ctrl1);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n\t\t"));
             return @__ctrl;
         }
         
-        private global::webmail_control_settinginfo_ascx @__BuildControlsinfo3() {
-            global::webmail_control_settinginfo_ascx @__ctrl;
-            @__ctrl = new global::webmail_control_settinginfo_ascx();
+        private global::ASP.webmail_control_settinginfo_ascx @__BuildControlsinfo3() {
+            global::ASP.webmail_control_settinginfo_ascx @__ctrl;
+            @__ctrl = new global::ASP.webmail_control_settinginfo_ascx();
             this.sinfo3 = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "sinfo3";
@@ -962,16 +962,16 @@ namespace ASP {
             @__ctrl.HideEvent = global::Telerik.Web.UI.ToolTipHideEvent.LeaveToolTip;
             global::System.Web.UI.IParserAccessor @__parser = ((global::System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n\t\t\t"));
-            global::webmail_control_settinginfo_ascx @__ctrl1;
+            global::ASP.webmail_control_settinginfo_ascx @__ctrl1;
             @__ctrl1 = this.@__BuildControlsinfo3();
             @__parser.AddParsedSubObject(@__ctrl1);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n\t\t"));
             return @__ctrl;
         }
         
-        private global::webmail_control_settinginfo_ascx @__BuildControlsinfo4() {
-            global::webmail_control_settinginfo_ascx @__ctrl;
-            @__ctrl = new global::webmail_control_settinginfo_ascx();
+        private global::ASP.webmail_control_settinginfo_ascx @__BuildControlsinfo4() {
+            global::ASP.webmail_control_settinginfo_ascx @__ctrl;
+            @__ctrl = new global::ASP.webmail_control_settinginfo_ascx();
             this.sinfo4 = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "sinfo4";
@@ -994,16 +994,16 @@ namespace ASP {
             @__ctrl.HideEvent = global::Telerik.Web.UI.ToolTipHideEvent.LeaveToolTip;
             global::System.Web.UI.IParserAccessor @__parser = ((global::System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n\t\t\t"));
-            global::webmail_control_settinginfo_ascx @__ctrl1;
+            global::ASP.webmail_control_settinginfo_ascx @__ctrl1;
             @__ctrl1 = this.@__BuildControlsinfo4();
             @__parser.AddParsedSubObject(@__ctrl1);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n\t\t"));
             return @__ctrl;
         }
         
-        private global::webmail_control_settinginfo_ascx @__BuildControlsinfo5() {
-            global::webmail_control_settinginfo_ascx @__ctrl;
-            @__ctrl = new global::webmail_control_settinginfo_ascx();
+        private global::ASP.webmail_control_settinginfo_ascx @__BuildControlsinfo5() {
+            global::ASP.webmail_control_settinginfo_ascx @__ctrl;
+            @__ctrl = new global::ASP.webmail_control_settinginfo_ascx();
             this.sinfo5 = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "sinfo5";
@@ -1026,16 +1026,16 @@ namespace ASP {
             @__ctrl.HideEvent = global::Telerik.Web.UI.ToolTipHideEvent.LeaveToolTip;
             global::System.Web.UI.IParserAccessor @__parser = ((global::System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n\t\t\t"));
-            global::webmail_control_settinginfo_ascx @__ctrl1;
+            global::ASP.webmail_control_settinginfo_ascx @__ctrl1;
             @__ctrl1 = this.@__BuildControlsinfo5();
             @__parser.AddParsedSubObject(@__ctrl1);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n\t\t"));
             return @__ctrl;
         }
         
-        private global::webmail_control_settinginfo_ascx @__BuildControlsinfo6() {
-            global::webmail_control_settinginfo_ascx @__ctrl;
-            @__ctrl = new global::webmail_control_settinginfo_ascx();
+        private global::ASP.webmail_control_settinginfo_ascx @__BuildControlsinfo6() {
+            global::ASP.webmail_control_settinginfo_ascx @__ctrl;
+            @__ctrl = new global::ASP.webmail_control_settinginfo_ascx();
             this.sinfo6 = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "sinfo6";
@@ -1058,16 +1058,16 @@ namespace ASP {
             @__ctrl.HideEvent = global::Telerik.Web.UI.ToolTipHideEvent.LeaveToolTip;
             global::System.Web.UI.IParserAccessor @__parser = ((global::System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n\t\t\t"));
-            global::webmail_control_settinginfo_ascx @__ctrl1;
+            global::ASP.webmail_control_settinginfo_ascx @__ctrl1;
             @__ctrl1 = this.@__BuildControlsinfo6();
             @__parser.AddParsedSubObject(@__ctrl1);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n\t\t"));
             return @__ctrl;
         }
         
-        private global::webmail_control_settinginfo_ascx @__BuildControlsinfo7() {
-            global::webmail_control_settinginfo_ascx @__ctrl;
-            @__ctrl = new global::webmail_control_settinginfo_ascx();
+        private global::ASP.webmail_control_settinginfo_ascx @__BuildControlsinfo7() {
+            global::ASP.webmail_control_settinginfo_ascx @__ctrl;
+            @__ctrl = new global::ASP.webmail_control_settinginfo_ascx();
             this.sinfo7 = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "sinfo7";
@@ -1090,7 +1090,7 @@ namespace ASP {
             @__ctrl.HideEvent = global::Telerik.Web.UI.ToolTipHideEvent.LeaveToolTip;
             global::System.Web.UI.IParserAccessor @__parser = ((global::System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n\t\t\t"));
-            global::webmail_control_settinginfo_ascx @__ctrl1;
+            global::ASP.webmail_control_settinginfo_ascx @__ctrl1;
             @__ctrl1 = this.@__BuildControlsinfo7();
             @__parser.AddParsedSubObject(@__ctrl1);
             @__parser.AddParsedSubObject(new global::System.Web.UI.LiteralControl("\r\n\t\t"));

@@ -41,7 +41,7 @@ namespace ASP {
     #line hidden
     
     #line 27 "C:\Program Files (x86)\InternetNow\TorlaNor\webmail\Setting\Blacklist.aspx.cs"
-    using MessageRules;
+
     
     #line default
     #line hidden
@@ -53,13 +53,13 @@ namespace ASP {
     #line hidden
     
     #line 28 "C:\Program Files (x86)\InternetNow\TorlaNor\webmail\Setting\Blacklist.aspx.cs"
-    using WebAdmin_Config;
+    using static WebAdmin_Config;
     
     #line default
     #line hidden
     
     #line 29 "C:\Program Files (x86)\InternetNow\TorlaNor\webmail\Setting\Blacklist.aspx.cs"
-    using WebMail_Config;
+
     
     #line default
     #line hidden

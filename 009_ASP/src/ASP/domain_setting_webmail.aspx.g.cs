@@ -3,7 +3,7 @@
 namespace ASP {
     
     
-    public class webadmin_domain_setting_webmail_aspx : global::WebAdmin_Domain_Setting_Webmail, System.Web.IHttpHandler {
+    public partial class webadmin_domain_setting_webmail_aspx : global::WebAdmin_Domain_Setting_Webmail, System.Web.IHttpHandler {
         
         #line hidden
         private void __RenderRadScriptBlock1(System.Web.UI.HtmlTextWriter __w, System.Web.UI.Control parameterContainer) {

@@ -45,7 +45,7 @@ private Telerik.Web.UI.RadToolTip __BuildControlttmisc1() {
     System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
     @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t"));
     
-        global::webadmin_control_settinginfo_ascx ctrl = this.__BuildControlsinfomisc1();
+        global::ASP.webadmin_control_settinginfo_ascx ctrl = this.__BuildControlsinfomisc1();
         @__parser.AddParsedSubObject(ctrl);
         
     @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t"));

@@ -198,9 +198,9 @@ namespace ASP {
         /// Help content shown inside the tooltip for "imcomp2". Each tooltip gets its own
         /// settinginfo instance with its own ID.
         /// </summary>
-        private global::webadmin_control_settinginfo_ascx __BuildControlsinfocomp2() {
-            global::webadmin_control_settinginfo_ascx @__ctrl;
-            @__ctrl = new global::webadmin_control_settinginfo_ascx();
+        private global::ASP.webadmin_control_settinginfo_ascx __BuildControlsinfocomp2() {
+            global::ASP.webadmin_control_settinginfo_ascx @__ctrl;
+            @__ctrl = new global::ASP.webadmin_control_settinginfo_ascx();
             
             #line 121 "\webadmin/domain/setting/webmail.aspx"
             this.sinfocomp2 = @__ctrl;
@@ -267,15 +267,15 @@ namespace ASP {
             // The whitespace literals around the settinginfo control become part of the tooltip
             // content, so the control renders as the tooltip body.
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t"));
-            global::webadmin_control_settinginfo_ascx __ctrl1 = this.__BuildControlsinfocomp2();
+            global::ASP.webadmin_control_settinginfo_ascx __ctrl1 = this.__BuildControlsinfocomp2();
             __parser.AddParsedSubObject(__ctrl1);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t"));
             return @__ctrl;
         }
         
-        private global::webadmin_control_settinginfo_ascx __BuildControlsinfocomp3() {
-            global::webadmin_control_settinginfo_ascx @__ctrl;
-            @__ctrl = new global::webadmin_control_settinginfo_ascx();
+        private global::ASP.webadmin_control_settinginfo_ascx __BuildControlsinfocomp3() {
+            global::ASP.webadmin_control_settinginfo_ascx @__ctrl;
+            @__ctrl = new global::ASP.webadmin_control_settinginfo_ascx();
             
             #line 134 "\webadmin/domain/setting/webmail.aspx"
             this.sinfocomp3 = @__ctrl;
@@ -328,15 +328,15 @@ namespace ASP {
             @__ctrl.HideEvent = Telerik.Web.UI.ToolTipHideEvent.LeaveToolTip;
             System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t"));
-            global::webadmin_control_settinginfo_ascx __ctrl1 = this.__BuildControlsinfocomp3();
+            global::ASP.webadmin_control_settinginfo_ascx __ctrl1 = this.__BuildControlsinfocomp3();
             __parser.AddParsedSubObject(__ctrl1);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t"));
             return @__ctrl;
         }
         
-        private global::webadmin_control_settinginfo_ascx __BuildControlsinfocomp4() {
-            global::webadmin_control_settinginfo_ascx @__ctrl;
-            @__ctrl = new global::webadmin_control_settinginfo_ascx();
+        private global::ASP.webadmin_control_settinginfo_ascx __BuildControlsinfocomp4() {
+            global::ASP.webadmin_control_settinginfo_ascx @__ctrl;
+            @__ctrl = new global::ASP.webadmin_control_settinginfo_ascx();
             
             #line 147 "\webadmin/domain/setting/webmail.aspx"
             this.sinfocomp4 = @__ctrl;
@@ -389,15 +389,15 @@ namespace ASP {
             @__ctrl.HideEvent = Telerik.Web.UI.ToolTipHideEvent.LeaveToolTip;
             System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t"));
-            global::webadmin_control_settinginfo_ascx __ctrl1 = this.__BuildControlsinfocomp4();
+            global::ASP.webadmin_control_settinginfo_ascx __ctrl1 = this.__BuildControlsinfocomp4();
             __parser.AddParsedSubObject(__ctrl1);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t"));
             return @__ctrl;
         }
         
-        private global::webadmin_control_settinginfo_ascx __BuildControlsinfocomp5() {
-            global::webadmin_control_settinginfo_ascx @__ctrl;
-            @__ctrl = new global::webadmin_control_settinginfo_ascx();
+        private global::ASP.webadmin_control_settinginfo_ascx __BuildControlsinfocomp5() {
+            global::ASP.webadmin_control_settinginfo_ascx @__ctrl;
+            @__ctrl = new global::ASP.webadmin_control_settinginfo_ascx();
             
             #line 160 "\webadmin/domain/setting/webmail.aspx"
             this.sinfocomp5 = @__ctrl;
@@ -450,7 +450,7 @@ namespace ASP {
             @__ctrl.HideEvent = Telerik.Web.UI.ToolTipHideEvent.LeaveToolTip;
             System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t"));
-            global::webadmin_control_settinginfo_ascx __ctrl1 = this.__BuildControlsinfocomp5();
+            global::ASP.webadmin_control_settinginfo_ascx __ctrl1 = this.__BuildControlsinfocomp5();
             __parser.AddParsedSubObject(__ctrl1);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t"));
             return @__ctrl;
@@ -891,9 +891,9 @@ namespace ASP {
         /// <summary>
         /// Help content for the read-receipt icon "imrr1".
         /// </summary>
-        private global::webadmin_control_settinginfo_ascx __BuildControlsinforr1() {
-            global::webadmin_control_settinginfo_ascx @__ctrl;
-            @__ctrl = new global::webadmin_control_settinginfo_ascx();
+        private global::ASP.webadmin_control_settinginfo_ascx __BuildControlsinforr1() {
+            global::ASP.webadmin_control_settinginfo_ascx @__ctrl;
+            @__ctrl = new global::ASP.webadmin_control_settinginfo_ascx();
             
             #line 253 "\webadmin/domain/setting/webmail.aspx"
             this.sinforr1 = @__ctrl;
@@ -947,15 +947,15 @@ namespace ASP {
             @__ctrl.HideEvent = Telerik.Web.UI.ToolTipHideEvent.LeaveToolTip;
             System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t"));
-            global::webadmin_control_settinginfo_ascx __ctrl1 = this.__BuildControlsinforr1();
+            global::ASP.webadmin_control_settinginfo_ascx __ctrl1 = this.__BuildControlsinforr1();
             __parser.AddParsedSubObject(__ctrl1);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t"));
             return @__ctrl;
         }
         
-        private global::webadmin_control_settinginfo_ascx __BuildControlsinforr2() {
-            global::webadmin_control_settinginfo_ascx @__ctrl;
-            @__ctrl = new global::webadmin_control_settinginfo_ascx();
+        private global::ASP.webadmin_control_settinginfo_ascx __BuildControlsinforr2() {
+            global::ASP.webadmin_control_settinginfo_ascx @__ctrl;
+            @__ctrl = new global::ASP.webadmin_control_settinginfo_ascx();
             
             #line 266 "\webadmin/domain/setting/webmail.aspx"
             this.sinforr2 = @__ctrl;
@@ -1007,7 +1007,7 @@ namespace ASP {
             @__ctrl.HideEvent = Telerik.Web.UI.ToolTipHideEvent.LeaveToolTip;
             System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t"));
-            global::webadmin_control_settinginfo_ascx __ctrl1 = this.__BuildControlsinforr2();
+            global::ASP.webadmin_control_settinginfo_ascx __ctrl1 = this.__BuildControlsinforr2();
             __parser.AddParsedSubObject(__ctrl1);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t"));
             return @__ctrl;
@@ -1017,9 +1017,9 @@ namespace ASP {
         /// Help content for the miscellaneous icon "immisc1". ToolBarTooltip is not set here, so
         /// this instance keeps the control's own default for it.
         /// </summary>
-        private global::webadmin_control_settinginfo_ascx __BuildControlsinfomisc1() {
-            global::webadmin_control_settinginfo_ascx @__ctrl;
-            @__ctrl = new global::webadmin_control_settinginfo_ascx();
+        private global::ASP.webadmin_control_settinginfo_ascx __BuildControlsinfomisc1() {
+            global::ASP.webadmin_control_settinginfo_ascx @__ctrl;
+            @__ctrl = new global::ASP.webadmin_control_settinginfo_ascx();
             
             #line 280 "\webadmin/domain/setting/webmail.aspx"
             this.sinfomisc1 = @__ctrl;

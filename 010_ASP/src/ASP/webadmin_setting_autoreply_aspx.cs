@@ -15,7 +15,7 @@ namespace ASP {
     [global::System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Compilation.PageBuildProvider", "4.0.0.0")]
     [global::System.ComponentModel.DesignerCategoryAttribute("ASPXCodeBehind")]
-    [global::System.Web.UI.FileLevelControlBuilderAttribute(typeof(global::System.Web.Compilation.RootBuilder))]
+    [global::System.Web.UI.FileLevelControlBuilderAttribute(typeof(global::System.Web.UI.RootBuilder))]
     public class webadmin_setting_autoreply_aspx : global::WebAdmin_Setting_Autoreply, System.Web.IHttpHandler {
         
         private static bool __initialized;

@@ -1,7 +1,6 @@
 namespace ASP
 {
     using Microsoft.VisualBasic;
-    using Microsoft.VisualBasic.CompilerServices;
     using System;
     using System.CodeDom.Compiler;
     using System.Data;

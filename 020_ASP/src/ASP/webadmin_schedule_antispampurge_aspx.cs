@@ -3,18 +3,11 @@ namespace ASP {
     using System.Web;
     using System.Web.Caching;
     using System.Web.DynamicData;
-    using System.Web.HtmlControls;
-    using System.Web.Preview;
-    using System.Web.Preview.UI;
-    using System.Web.Preview.UI.Controls;
-    using System.Web.Preview.UI.WebControls;
-    using System.Web.Preview.UI.WebControls.Webparts;
     using System.Web.Profile;
     using System.Web.Security;
     using System.Web.SessionState;
     using System.Web.UI;
     using System.Web.UI.HtmlControls;
-    using System.Web.UI.MobileControls;
     using System.Web.UI.WebControls;
     using System.Web.UI.WebControls.WebParts;
     using Telerik.Web.UI;

@@ -13,7 +13,7 @@ namespace ASP {
     /// grid, AJAX and toolbar events to handlers in the base class, and emits the client script
     /// that drives the toolbar, context menu, lock state and edit dialog.
     /// </summary>
-    public class webadmin_schedule_antispamupdate_aspx : global::WebAdmin_Schedule_AntispamUpdate, System.Web.IHttpHandler {
+    public partial class webadmin_schedule_antispamupdate_aspx : global::WebAdmin_Schedule_AntispamUpdate, System.Web.IHttpHandler {
         
         /// <summary>
         /// Set once the shared resource and dependency data below are loaded. Later instances reuse

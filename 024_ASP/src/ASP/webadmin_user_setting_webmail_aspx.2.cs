@@ -378,9 +378,9 @@ namespace ASP {
             return @__ctrl;
         }
         
-        private global::webadmin_control_settinginfo_ascx __BuildControlsinfogen1() {
-            global::webadmin_control_settinginfo_ascx @__ctrl;
-            @__ctrl = new global::webadmin_control_settinginfo_ascx();
+        private global::ASP.webadmin_control_settinginfo_ascx __BuildControlsinfogen1() {
+            global::ASP.webadmin_control_settinginfo_ascx @__ctrl;
+            @__ctrl = new global::ASP.webadmin_control_settinginfo_ascx();
             // The field is set first so the code-behind sees this instance. The user control is
             // created with new, so it is tied to the page before its ID and tooltip text are set.
             this.sinfogen1 = @__ctrl;
@@ -416,16 +416,16 @@ namespace ASP {
             // These whitespace literals keep the markup's spacing around the info control. They
             // render as text inside the tooltip content.
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t"));
-            global::webadmin_control_settinginfo_ascx __ctrl1;
+            global::ASP.webadmin_control_settinginfo_ascx __ctrl1;
             __ctrl1 = this.__BuildControlsinfogen1();
             __parser.AddParsedSubObject(__ctrl1);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t "));
             return @__ctrl;
         }
         
-        private global::webadmin_control_settinginfo_ascx __BuildControlsinfogen2() {
-            global::webadmin_control_settinginfo_ascx @__ctrl;
-            @__ctrl = new global::webadmin_control_settinginfo_ascx();
+        private global::ASP.webadmin_control_settinginfo_ascx __BuildControlsinfogen2() {
+            global::ASP.webadmin_control_settinginfo_ascx @__ctrl;
+            @__ctrl = new global::ASP.webadmin_control_settinginfo_ascx();
             this.sinfogen2 = @__ctrl;
             ((System.Web.UI.UserControl)(@__ctrl)).InitializeAsUserControl(this.Page);
             @__ctrl.ID = "sinfogen2";
@@ -449,16 +449,16 @@ namespace ASP {
             @__ctrl.HideEvent = Telerik.Web.UI.ToolTipHideEvent.LeaveToolTip;
             System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t"));
-            global::webadmin_control_settinginfo_ascx __ctrl1;
+            global::ASP.webadmin_control_settinginfo_ascx __ctrl1;
             __ctrl1 = this.__BuildControlsinfogen2();
             __parser.AddParsedSubObject(__ctrl1);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t"));
             return @__ctrl;
         }
         
-        private global::webadmin_control_settinginfo_ascx __BuildControlsinfogen3() {
-            global::webadmin_control_settinginfo_ascx @__ctrl;
-            @__ctrl = new global::webadmin_control_settinginfo_ascx();
+        private global::ASP.webadmin_control_settinginfo_ascx __BuildControlsinfogen3() {
+            global::ASP.webadmin_control_settinginfo_ascx @__ctrl;
+            @__ctrl = new global::ASP.webadmin_control_settinginfo_ascx();
             this.sinfogen3 = @__ctrl;
             ((System.Web.UI.UserControl)(@__ctrl)).InitializeAsUserControl(this.Page);
             @__ctrl.ID = "sinfogen3";
@@ -482,16 +482,16 @@ namespace ASP {
             @__ctrl.HideEvent = Telerik.Web.UI.ToolTipHideEvent.LeaveToolTip;
             System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t"));
-            global::webadmin_control_settinginfo_ascx __ctrl1;
+            global::ASP.webadmin_control_settinginfo_ascx __ctrl1;
             __ctrl1 = this.__BuildControlsinfogen3();
             __parser.AddParsedSubObject(__ctrl1);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t"));
             return @__ctrl;
         }
         
-        private global::webadmin_control_settinginfo_ascx __BuildControlsinfogen4() {
-            global::webadmin_control_settinginfo_ascx @__ctrl;
-            @__ctrl = new global::webadmin_control_settinginfo_ascx();
+        private global::ASP.webadmin_control_settinginfo_ascx __BuildControlsinfogen4() {
+            global::ASP.webadmin_control_settinginfo_ascx @__ctrl;
+            @__ctrl = new global::ASP.webadmin_control_settinginfo_ascx();
             this.sinfogen4 = @__ctrl;
             ((System.Web.UI.UserControl)(@__ctrl)).InitializeAsUserControl(this.Page);
             @__ctrl.ID = "sinfogen4";
@@ -515,7 +515,7 @@ namespace ASP {
             @__ctrl.HideEvent = Telerik.Web.UI.ToolTipHideEvent.LeaveToolTip;
             System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t\t"));
-            global::webadmin_control_settinginfo_ascx __ctrl1;
+            global::ASP.webadmin_control_settinginfo_ascx __ctrl1;
             __ctrl1 = this.__BuildControlsinfogen4();
             __parser.AddParsedSubObject(__ctrl1);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\t\t\t"));

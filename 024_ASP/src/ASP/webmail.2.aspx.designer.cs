@@ -19,7 +19,7 @@ namespace ASP {
             @__ctrl.HideEvent = Telerik.Web.UI.ToolTipHideEvent.LeaveToolTip;
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                "));
-            global::webadmin_control_settinginfo_ascx __ctrl1 = this.__BuildControlsinfosign1();
+            global::ASP.webadmin_control_settinginfo_ascx __ctrl1 = this.__BuildControlsinfosign1();
             @__parser.AddParsedSubObject(__ctrl1);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n			"));
             return @__ctrl;
@@ -218,9 +218,9 @@ namespace ASP {
             return @__ctrl;
         }
         
-        private global::webadmin_control_settinginfo_ascx __BuildControlsinforr1() {
-            global::webadmin_control_settinginfo_ascx @__ctrl;
-            @__ctrl = new global::webadmin_control_settinginfo_ascx();
+        private global::ASP.webadmin_control_settinginfo_ascx __BuildControlsinforr1() {
+            global::ASP.webadmin_control_settinginfo_ascx @__ctrl;
+            @__ctrl = new global::ASP.webadmin_control_settinginfo_ascx();
             this.sinforr1 = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "sinforr1";
@@ -244,15 +244,15 @@ namespace ASP {
             @__ctrl.HideEvent = Telerik.Web.UI.ToolTipHideEvent.LeaveToolTip;
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n				"));
-            global::webadmin_control_settinginfo_ascx __ctrl1 = this.__BuildControlsinforr1();
+            global::ASP.webadmin_control_settinginfo_ascx __ctrl1 = this.__BuildControlsinforr1();
             @__parser.AddParsedSubObject(__ctrl1);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n			"));
             return @__ctrl;
         }
         
-        private global::webadmin_control_settinginfo_ascx __BuildControlsinforr2() {
-            global::webadmin_control_settinginfo_ascx @__ctrl;
-            @__ctrl = new global::webadmin_control_settinginfo_ascx();
+        private global::ASP.webadmin_control_settinginfo_ascx __BuildControlsinforr2() {
+            global::ASP.webadmin_control_settinginfo_ascx @__ctrl;
+            @__ctrl = new global::ASP.webadmin_control_settinginfo_ascx();
             this.sinforr2 = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "sinforr2";
@@ -276,15 +276,15 @@ namespace ASP {
             @__ctrl.HideEvent = Telerik.Web.UI.ToolTipHideEvent.LeaveToolTip;
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n				"));
-            global::webadmin_control_settinginfo_ascx __ctrl1 = this.__BuildControlsinforr2();
+            global::ASP.webadmin_control_settinginfo_ascx __ctrl1 = this.__BuildControlsinforr2();
             @__parser.AddParsedSubObject(__ctrl1);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n			"));
             return @__ctrl;
         }
         
-        private global::webadmin_control_settinginfo_ascx __BuildControlsinfomisc1() {
-            global::webadmin_control_settinginfo_ascx @__ctrl;
-            @__ctrl = new global::webadmin_control_settinginfo_ascx();
+        private global::ASP.webadmin_control_settinginfo_ascx __BuildControlsinfomisc1() {
+            global::ASP.webadmin_control_settinginfo_ascx @__ctrl;
+            @__ctrl = new global::ASP.webadmin_control_settinginfo_ascx();
             this.sinfomisc1 = @__ctrl;
             @__ctrl.InitializeAsUserControl(this.Page);
             @__ctrl.ID = "sinfomisc1";
@@ -307,7 +307,7 @@ namespace ASP {
             @__ctrl.HideEvent = Telerik.Web.UI.ToolTipHideEvent.LeaveToolTip;
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n				"));
-            global::webadmin_control_settinginfo_ascx __ctrl1 = this.__BuildControlsinfomisc1();
+            global::ASP.webadmin_control_settinginfo_ascx __ctrl1 = this.__BuildControlsinfomisc1();
             @__parser.AddParsedSubObject(__ctrl1);
             @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n			"));
             return @__ctrl;

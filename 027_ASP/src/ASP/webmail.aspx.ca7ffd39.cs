@@ -13,7 +13,6 @@ namespace ASP
     using System.Web.UI.HtmlControls;
     using System.Data.OleDb;
     using System.Data.SqlClient;
-    using System.Web.UI.MobileControls;
     
     
     public partial class webmail_setting_webmail_aspx : WebMail_Setting_Webmail, System.Web.IHttpHandler {

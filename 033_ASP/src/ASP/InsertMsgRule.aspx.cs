@@ -7,7 +7,6 @@ namespace ASP {
     using System.Web.SessionState;
     using System.Xml.Serialization;
     using Telerik.Web.UI;
-    using TaldaTec.TorlaNor.Client;
     using TaldaTec.TorlaNor.Config;
     using TaldaTec.TorlaNor.MessageRules;
     

@@ -11,7 +11,6 @@ namespace ASP {
     using System.Web.UI.WebControls.WebParts;
     using System.Web.SessionState;
     using Telerik.Web.UI;
-    using TaldaTec.TorlaNor.Client;
     using TaldaTec.TorlaNor.Config;
     using TaldaTec.TorlaNor.MessageRules;
     

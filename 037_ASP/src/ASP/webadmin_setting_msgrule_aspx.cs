@@ -635,9 +635,9 @@ __ctrl.OnClientItemClicked = "RadContextMenu1_ClientItemClicked";
             return __ctrl;
         }
         
-        private global::webadmin_control_settinginfo_ascx __BuildControlsinfo1() {
-            global::webadmin_control_settinginfo_ascx __ctrl;
-            __ctrl = new global::webadmin_control_settinginfo_ascx();
+        private global::ASP.webadmin_control_settinginfo_ascx __BuildControlsinfo1() {
+            global::ASP.webadmin_control_settinginfo_ascx __ctrl;
+            __ctrl = new global::ASP.webadmin_control_settinginfo_ascx();
             this.sinfo1 = __ctrl;
  // The user control is attached to this page before its ID is set, so it shares the page's
  // lifecycle and naming.
@@ -666,7 +666,7 @@ __ctrl.ShowCallout = false;
 __ctrl.HideEvent = Telerik.Web.UI.ToolTipHideEvent.LeaveToolTip;
             System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n        "));
-			global::webadmin_control_settinginfo_ascx __ctrl2 = this.__BuildControlsinfo1();
+			global::ASP.webadmin_control_settinginfo_ascx __ctrl2 = this.__BuildControlsinfo1();
             __parser.AddParsedSubObject(__ctrl2);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n    "));
             return __ctrl;

@@ -19,7 +19,7 @@ namespace ASP {
     /// rich-text and plain-text signature fields, and three lockable SettingInfo panels. Its client
     /// script routes save and lock actions to RadAjaxManager1.
     /// </summary>
-    public class webadmin_setting_signature_aspx : global::WebAdmin_Setting_Signature, System.Web.IHttpHandler {
+    public partial class webadmin_setting_signature_aspx : global::WebAdmin_Setting_Signature, System.Web.IHttpHandler {
         
         private static bool @__initialized;
         
@@ -729,9 +729,9 @@ namespace ASP {
             base.FrameworkInitialize();
             // The string-resource pointer must be set before the tree is built, since the render
             // methods write stretches of that resource with WriteUTF8ResourceString.
-            this.@__SetStringResourcePointer(webadmin_setting_signature_aspx.@__stringResource, 0);
+            this.SetStringResourcePointer(webadmin_setting_signature_aspx.@__stringResource, 0);
             this.@__BuildControlTree(this);
-            this.@__AddWrappedFileDependencies(webadmin_setting_signature_aspx.@__fileDependencies);
+            this.AddWrappedFileDependencies(webadmin_setting_signature_aspx.@__fileDependencies);
             // Called after the tree exists. Request collections are then validated when they are
             // first read, not here.
             this.Request.ValidateInput();

@@ -10,10 +10,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Data.SqlClient;
 using Telerik.Web.UI;
-using Quaterio;
 using System.Net.Mail;
-using CertMgmnt;
-using LDAPMgmnt;
 
 namespace ASP {
     public partial class webadmin_setting_webmail_aspx {

@@ -175,6 +175,7 @@ namespace Telerik.Web.UI
             foreach (T i in this) if (string.Equals(i.Value, value, ignoreCase ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal)) return i;
             return null;
         }
+        public int FindItemIndexByValue(string value, bool ignoreCase) { return IndexOf(FindItemByValue(value, ignoreCase)); }
         public T FindItemByText(string text) { return FindItemByText(text, false); }
         public T FindItemByText(string text, bool ignoreCase)
         {

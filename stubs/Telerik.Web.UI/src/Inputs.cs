@@ -98,7 +98,7 @@ namespace Telerik.Web.UI
     public class RadTextBox : RadInputControl { }
 
     /// <summary>Number input: Value is the text read as a number (empty: null).</summary>
-    public class RadNumericTextBox : RadInputControl
+    public class RadNumericTextBox : RadTextBox
     {
         public NumericType Type { get; set; }
         public NumberFormat NumberFormat { get; } = new NumberFormat();

@@ -192,9 +192,9 @@ namespace WebAdmin.Custom {
 
             List<TorlaNorUser> users = WebAdmin_Users.LoadUsersSortBy(
                     domain, TorlaNorDomainBase.GetUserBy.AccountName, 
-                    TorlaNorDomainBase.MatchingCondition.StartsWith,
+                    TorlaNorDomainBase.MatchingCondition.Beginning,
                     userRef,
-                    TorlaNorUser.SortBy.AccountName, SortingDirection.ASC);
+                    TorlaNorUser.SortBy.AccountName, SortingDirection.Ascending);
             if (users.Count < 1) {
                 e.Message = WebAdmin_Utility.GetStatusMessage(0,0);
                 return;
@@ -225,9 +225,9 @@ namespace WebAdmin.Custom {
 
             List<TorlaNorUser> users = WebAdmin_Users.LoadUsersSortBy(
                     domain, TorlaNorDomainBase.GetUserBy.FirstName,
-                    TorlaNorDomainBase.MatchingCondition.StartsWith,
+                    TorlaNorDomainBase.MatchingCondition.Beginning,
                     firstName,
-                    TorlaNorUser.SortBy.FirstName, SortingDirection.ASC);
+                    TorlaNorUser.SortBy.FirstName, SortingDirection.Ascending);
             if (users.Count < 1) {
                 e.Message = WebAdmin_Utility.GetStatusMessage(0, 0);
                 return;
@@ -255,9 +255,9 @@ namespace WebAdmin.Custom {
 
             List<TorlaNorUser> users = WebAdmin_Users.LoadUsersSortBy(
                     domain, TorlaNorDomainBase.GetUserBy.MiddleName,
-                    TorlaNorDomainBase.MatchingCondition.StartsWith,
+                    TorlaNorDomainBase.MatchingCondition.Beginning,
                     middleName,
-                    TorlaNorUser.SortBy.MiddleName, SortingDirection.ASC);
+                    TorlaNorUser.SortBy.MiddleName, SortingDirection.Ascending);
             if (users.Count < 1) {
                 e.Message = WebAdmin_Utility.GetStatusMessage(0, 0);
                 return;
@@ -285,9 +285,9 @@ namespace WebAdmin.Custom {
 
             List<TorlaNorUser> users = WebAdmin_Users.LoadUsersSortBy(
                     domain, TorlaNorDomainBase.GetUserBy.LastName,
-                    TorlaNorDomainBase.MatchingCondition.StartsWith,
+                    TorlaNorDomainBase.MatchingCondition.Beginning,
                     lastName,
-                    TorlaNorUser.SortBy.LastName, SortingDirection.ASC);
+                    TorlaNorUser.SortBy.LastName, SortingDirection.Ascending);
             if (users.Count < 1) {
                 e.Message = WebAdmin_Utility.GetStatusMessage(0, 0);
                 return;
@@ -360,9 +360,9 @@ namespace WebAdmin.Custom {
 
             List<TorlaNorGroupPolicy> groups = WebAdmin_Group.LoadGroupsSortBy(
                     domain, TorlaNorDomainBase.GetGroupPolicyBy.GroupPolicyName,
-                    TorlaNorDomainBase.MatchingCondition.StartsWith,
+                    TorlaNorDomainBase.MatchingCondition.Beginning,
                     groupPolicyName,
-                    TorlaNorGroupPolicy.SortBy.GroupPolicyName, SortingDirection.ASC);
+                    TorlaNorGroupPolicy.SortBy.GroupPolicyName, SortingDirection.Ascending);
             if (groups.Count < 1) {
                 e.Message = WebAdmin_Utility.GetStatusMessage(0, 0);
                 return;
@@ -391,9 +391,9 @@ namespace WebAdmin.Custom {
 
             List<TorlaNorGroupPolicy> groups = WebAdmin_Group.LoadGroupsSortBy(
                     domain, TorlaNorDomainBase.GetGroupPolicyBy.Description,
-                    TorlaNorDomainBase.MatchingCondition.StartsWith,
+                    TorlaNorDomainBase.MatchingCondition.Beginning,
                     description,
-                    TorlaNorGroupPolicy.SortBy.Description, SortingDirection.ASC);
+                    TorlaNorGroupPolicy.SortBy.Description, SortingDirection.Ascending);
             if (groups.Count < 1) {
                 e.Message = WebAdmin_Utility.GetStatusMessage(0, 0);
                 return;
@@ -466,9 +466,9 @@ namespace WebAdmin.Custom {
 
             List<TorlaNorAlias> aliases = WebAdmin_Alias.LoadAliasesSortBy(
                     domain, TorlaNorDomainBase.GetAliasBy.AliasName,
-                    TorlaNorDomainBase.MatchingCondition.StartsWith,
+                    TorlaNorDomainBase.MatchingCondition.Beginning,
                     aliasName,
-                    TorlaNorAlias.SortBy.AliasName, SortingDirection.ASC);
+                    TorlaNorAlias.SortBy.AliasName, SortingDirection.Ascending);
             if (aliases.Count < 1) {
                 e.Message = WebAdmin_Utility.GetStatusMessage(0, 0);
                 return;
@@ -497,9 +497,9 @@ namespace WebAdmin.Custom {
 
             List<TorlaNorAlias> aliases = WebAdmin_Alias.LoadAliasesSortBy(
                     domain, TorlaNorDomainBase.GetAliasBy.Description,
-                    TorlaNorDomainBase.MatchingCondition.StartsWith,
+                    TorlaNorDomainBase.MatchingCondition.Beginning,
                     description,
-                    TorlaNorAlias.SortBy.Description, SortingDirection.ASC);
+                    TorlaNorAlias.SortBy.Description, SortingDirection.Ascending);
             if (aliases.Count < 1) {
                 e.Message = WebAdmin_Utility.GetStatusMessage(0, 0);
                 return;

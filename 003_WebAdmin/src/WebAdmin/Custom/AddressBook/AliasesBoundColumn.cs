@@ -70,7 +70,7 @@ namespace WebAdmin.Custom.AddressBook
             if (string.IsNullOrEmpty(nodecat) || nodecat == WebMail_Common_Contact.GlobalAddressBook)
             {
                 //Get aliases from global address book
-                aliasList = WebAdmin_Alias.LoadAliasesSortBy(domainName, TorlaNorDomainBase.GetAliasBy.ByAliasName, TorlaNorDomainBase.MatchingCondition.WildCardMatch, filterByText, TorlaNorAlias.SortBy.AliasName, SortingDirection.Ascending);
+                aliasList = WebAdmin_Alias.LoadAliasesSortBy(domainName, TorlaNorDomainBase.GetAliasBy.AliasName, TorlaNorDomainBase.MatchingCondition.Anywhere, filterByText, TorlaNorAlias.SortBy.AliasName, SortingDirection.Ascending);
             }
             else
             {
@@ -127,7 +127,7 @@ namespace WebAdmin.Custom.AddressBook
             if (string.IsNullOrEmpty(nodecat) || nodecat == WebMail_Common_Contact.GlobalAddressBook)
             {
                 //Get aliases from global address book
-                aliasList = WebAdmin_Alias.LoadAliasesSortBy(domainName, TorlaNorDomainBase.GetAliasBy.ByDescription, TorlaNorDomainBase.MatchingCondition.WildCardMatch, filterByText, TorlaNorAlias.SortBy.Description, SortingDirection.Ascending);
+                aliasList = WebAdmin_Alias.LoadAliasesSortBy(domainName, TorlaNorDomainBase.GetAliasBy.Description, TorlaNorDomainBase.MatchingCondition.Anywhere, filterByText, TorlaNorAlias.SortBy.Description, SortingDirection.Ascending);
             }
             else
             {

@@ -79,9 +79,9 @@ namespace WebAdmin.Custom.AddressBook {
                 users = WebAdmin_Users.LoadUsersSortBy(
                     domain,
                     TorlaNorDomainBase.GetUserBy.AccountName,
-                    TorlaNorDomainBase.MatchingCondition.StartsWith,
+                    TorlaNorDomainBase.MatchingCondition.Beginning,
                     userRef,
-                    TorlaNorUser.SortBy.AccountName, SortingDirection.ASC);
+                    TorlaNorUser.SortBy.AccountName, SortingDirection.Ascending);
             }
             else {
                 // Group users are loaded without the typed text, so the substring check below is
@@ -137,12 +137,12 @@ namespace WebAdmin.Custom.AddressBook {
                 users = WebAdmin_Users.LoadUsersSortBy(
                     domain,
                     TorlaNorDomainBase.GetUserBy.FirstName,
-                    TorlaNorDomainBase.MatchingCondition.StartsWith,
+                    TorlaNorDomainBase.MatchingCondition.Beginning,
                     firstName,
-                    TorlaNorUser.SortBy.FirstName, SortingDirection.ASC);
+                    TorlaNorUser.SortBy.FirstName, SortingDirection.Ascending);
             }
             else {
-                users = WebAdmin_GroupHierarchy.LoadUsersSortBy(domain, searchValue, TorlaNorUser.SortBy.FirstName, SortingDirection.ASC); 
+                users = WebAdmin_GroupHierarchy.LoadUsersSortBy(domain, searchValue, TorlaNorUser.SortBy.FirstName, SortingDirection.Ascending); 
             }
 
             if (users.Count < 1) {
@@ -190,12 +190,12 @@ namespace WebAdmin.Custom.AddressBook {
                 users = WebAdmin_Users.LoadUsersSortBy(
                     domain,
                     TorlaNorDomainBase.GetUserBy.MiddleName,
-                    TorlaNorDomainBase.MatchingCondition.StartsWith,
+                    TorlaNorDomainBase.MatchingCondition.Beginning,
                     middleName,
-                    TorlaNorUser.SortBy.MiddleName, SortingDirection.ASC);
+                    TorlaNorUser.SortBy.MiddleName, SortingDirection.Ascending);
             }
             else {
-                users = WebAdmin_GroupHierarchy.LoadUsersSortBy(domain, searchValue, TorlaNorUser.SortBy.MiddleName, SortingDirection.ASC);
+                users = WebAdmin_GroupHierarchy.LoadUsersSortBy(domain, searchValue, TorlaNorUser.SortBy.MiddleName, SortingDirection.Ascending);
             }
 
             if (users.Count < 1) {
@@ -241,12 +241,12 @@ namespace WebAdmin.Custom.AddressBook {
                 users = WebAdmin_Users.LoadUsersSortBy(
                     domain,
                     TorlaNorDomainBase.GetUserBy.LastName,
-                    TorlaNorDomainBase.MatchingCondition.StartsWith,
+                    TorlaNorDomainBase.MatchingCondition.Beginning,
                     lastName,
-                    TorlaNorUser.SortBy.LastName, SortingDirection.ASC);
+                    TorlaNorUser.SortBy.LastName, SortingDirection.Ascending);
             }
             else {
-                users = WebAdmin_GroupHierarchy.LoadUsersSortBy(domain, searchValue, TorlaNorUser.SortBy.LastName, SortingDirection.ASC);
+                users = WebAdmin_GroupHierarchy.LoadUsersSortBy(domain, searchValue, TorlaNorUser.SortBy.LastName, SortingDirection.Ascending);
             }
 
             if (users.Count < 1) {

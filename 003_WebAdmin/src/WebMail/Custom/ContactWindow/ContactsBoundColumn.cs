@@ -6,7 +6,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 
 using Telerik.Web.UI;
-using WebAdmin_Config;
+using static WebAdmin_Config;
 using TaldaTec.TorlaNor.Config;
 
 

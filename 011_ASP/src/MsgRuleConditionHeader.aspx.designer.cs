@@ -1,0 +1,7 @@
+// Controls of the page that its markup or generated class creates and the code uses.
+public partial class WebAdmin_Setting_Message_Rule_MsgRuleConditionHeader
+{
+    protected global::Telerik.Web.UI.RadAjaxManager RadAjaxManager1;
+    protected global::System.Web.UI.WebControls.CheckBox chk;
+    protected global::Telerik.Web.UI.RadTextBox txt;
+}

@@ -1,0 +1,5 @@
+// Controls of the page that its markup or generated class creates and the code uses.
+public partial class WebAdmin_Alias_LookupUser
+{
+    protected global::Telerik.Web.UI.RadGrid RadGrid1;
+}

@@ -1,0 +1,11 @@
+// Controls of the page that its markup or generated class creates and the code uses.
+public partial class WebAdmin_Setting_LDAPServer
+{
+    protected global::Telerik.Web.UI.RadAjaxManager RadAjaxManager1;
+    protected global::System.Web.UI.HtmlControls.HtmlInputCheckBox chk1;
+    protected global::System.Web.UI.HtmlControls.HtmlInputHidden chk1_hiddeninp;
+    protected global::System.Web.UI.HtmlControls.HtmlGenericControl lblchk1;
+    protected global::WebAdmin_Control_SettingInfo sinfo1;
+    protected global::WebAdmin_Control_SettingInfo sinfo2;
+    protected global::Telerik.Web.UI.RadNumericTextBox txtport;
+}
