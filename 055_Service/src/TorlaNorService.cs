@@ -160,8 +160,7 @@ namespace Service
 			// deserialize.  Since we require the full asssembly information
 			// to be passed through the formatter to create our temporary object
 			// we must set TypeFilterLevel to Full.
-			BinaryServerFormatterSinkProvider serverSinkProvider = new BinaryServerFormatterSinkProvider();
-			serverSinkProvider.TypeFilterLevel = TypeFilterLevel.Full;
+			TorlaNorServerFormatterSinkProvider serverSinkProvider = new TorlaNorServerFormatterSinkProvider();
 
 			// Create a new instance of the provider responsible for creating a
 			// formatter to be used for serializing objects to and from the implicit

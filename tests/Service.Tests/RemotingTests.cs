@@ -31,6 +31,8 @@ namespace Service.Tests
             Assert.True(domain.Save());
             Assert.Equal("alice", m_configMgr.GetUser("alice@remoting.example").AccountName);
             Assert.True(m_configMgr.Authenticate("alice@remoting.example", "secret"));
+            // A contact folder is reached over the channel too.
+            Assert.Equal(0, m_configMgr.GetUser("alice@remoting.example").GetFolder<TorlaNorContactBase>("Personal Address Book").ItemsCount);
 
             Assert.True(domain.DeleteUser("alice"));
             Assert.Null(m_configMgr.GetUser("alice@remoting.example"));
@@ -40,6 +42,7 @@ namespace Service.Tests
             // The settings pages read fields over the channel in both forms.
             Assert.NotNull(m_configMgr.Settings.GetSettingField<string>("Misc Host Name"));
             Assert.NotNull(m_configMgr.Settings.GetSettingField<string, TorlaNorSettingField<string>>("Misc Host Name"));
+            Assert.NotEmpty(m_configMgr.Settings.GetSettingField<System.Collections.Generic.List<ushort>>("IMAP Server Port").EffectiveValue);
         }
 
         [Fact]
