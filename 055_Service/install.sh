@@ -9,7 +9,7 @@ dir=$(realpath -m "${1:-install}")
 dotnet build 055_Service/mnowsvr.csproj -v q -nologo
 mkdir -p "$dir"/{users,Logs,temp,smtpqueue,SE,Certs}
 cp -r 055_Service/bin/Debug/. "$dir"/
-cp stubs/StorageEngine/webserverii.py "$dir"/SE/
+cp stubs/StorageEngine/webserverii.py stubs/StorageEngine/mn5rebuildall.py "$dir"/SE/
 python3 stubs/LicenseServer/license_server.py 8586 >"$dir"/Logs/license_server.log 2>&1 &
 echo $! >"$dir"/license_server.pid
 cd "$dir" && mono-service -d:"$dir" -l:"$dir"/mnowsvr.lock mnowsvr.exe

@@ -1,5 +1,5 @@
 using System;
-using System.Data.OleDb;
+using System.Data.Odbc;
 using System.Diagnostics;
 using System.Data;
 using System.Windows.Forms;
@@ -8,18 +8,19 @@ using System.Windows.Forms;
 namespace TaldaTec.TorlaNor.Migration
 {
 	/// <summary>
-	/// MS Access Database reader.
+	/// MS Access Database reader. Jet is not on this machine: the stand-in reads the same tables
+	/// from the file as an SQLite database through unixODBC's SQLite3 driver (libsqliteodbc).
 	/// </summary>
 	class AccessReader : DbReader 
 	{
 		/// <summary>
-		/// Jet 4.0 OLE DB provider. The file path is appended straight after this prefix to form
-		/// the connection string.
+		/// SQLite3 ODBC driver standing in for Jet 4.0. The file path is appended straight after
+		/// this prefix to form the connection string.
 		/// </summary>
-		private const string provider = "Provider=Microsoft.Jet.OleDb.4.0;data source=";
+		private const string provider = "Driver=SQLite3;Database=";
 		private string m_Filename;
-		OleDbConnection conn;
-		OleDbCommand cmd;
+		OdbcConnection conn;
+		OdbcCommand cmd;
 
 
 		/// <summary>
@@ -31,7 +32,7 @@ namespace TaldaTec.TorlaNor.Migration
 			// Filename must be set before the connection is built because ConnectionString reads
 			// it. A missing file throws here, so no connection is created.
 			Filename = file;
-			conn = new OleDbConnection(ConnectionString);
+			conn = new OdbcConnection(ConnectionString);
 		}
 
 		#region Fields and Implementations
@@ -77,15 +78,15 @@ namespace TaldaTec.TorlaNor.Migration
 		{
 			// The connection is not opened here. The adapter opens a closed connection for Fill
 			// and closes it again.
-			cmd = new OleDbCommand(s, conn);
+			cmd = new OdbcCommand(s, conn);
 			DataSet dataSet = new DataSet();
 			try
 			{
-				OleDbDataAdapter dataAdapter = new OleDbDataAdapter(cmd);
+				OdbcDataAdapter dataAdapter = new OdbcDataAdapter(cmd);
 				dataAdapter.Fill(dataSet);
 				return dataSet;
 			}
-			catch (OleDbException ex)
+			catch (OdbcException ex)
 			{
 				Trace.WriteLine(ex.Message);
 				Trace.WriteLine(ex.StackTrace);
@@ -106,17 +107,17 @@ namespace TaldaTec.TorlaNor.Migration
         /// <returns><see cref="DataTable">DataTable</see> from the specific query</returns>
 		public override DataTable GetDataTable(string command, string tableName)
 		{
-			cmd = new OleDbCommand(command, conn);
+			cmd = new OdbcCommand(command, conn);
 			DataSet dataSet = new DataSet();
 			try
 			{
-				OleDbDataAdapter dataAdapter = new OleDbDataAdapter(cmd);
+				OdbcDataAdapter dataAdapter = new OdbcDataAdapter(cmd);
 				dataAdapter.Fill(dataSet, tableName);
 				// The table is looked up by the same name it was filled under. The name only
 				// labels the result.
 				return dataSet.Tables[tableName];
 			}
-			catch (OleDbException ex)
+			catch (OdbcException ex)
 			{
                 MessageBox.Show(ex.Message + " " + ex.StackTrace);
 			}
@@ -146,7 +147,7 @@ namespace TaldaTec.TorlaNor.Migration
             catch (Exception ex)
             {
                 // Any other exception also ends the process, so null reaches the caller only after
-                // an OleDbException.
+                // an OdbcException.
                 MessageBox.Show(ex.Message + " " + ex.StackTrace);
                 Environment.Exit(0);
             }
@@ -162,16 +163,11 @@ namespace TaldaTec.TorlaNor.Migration
 			DataTable dt = null;
 			try
 			{
-				// Restrictions run catalog, schema, table name, table type. Only the type is set,
-				// so only objects of type "Table" are listed.
-				string[] restrictions = new string[4];
-				restrictions[3] = "Table";
-				// GetSchema needs an open connection. On failure the result stays null.
-				conn.Open();
-				dt = conn.GetSchema("Tables", restrictions);
-				conn.Close();
+				// The tables are listed from SQLite's catalog with the schema's column names, since
+				// GetSchema is not implemented for ODBC on Mono.
+				dt = GetDataTable("SELECT name AS TABLE_NAME, 'TABLE' AS TABLE_TYPE FROM sqlite_master WHERE type = 'table'", "Tables");
 			}
-			catch (OleDbException ex)
+			catch (OdbcException ex)
 			{
 				Trace.WriteLine(ex.Message);
 				Trace.WriteLine(ex.StackTrace);

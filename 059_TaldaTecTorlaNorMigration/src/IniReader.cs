@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using Config.Net;
 
 /// <summary>
 /// Ini file reader. Read values from .ini file and parse it as a

@@ -1237,21 +1237,21 @@ namespace TaldaTec.TorlaNor.Migration
 
                     // The result looks like "<storage>\example.org\jo\projects.mail". The name
                     // case is kept for domain and account but not for the folder.
-                    string folderlocation = string.Format("{0}\\{1}\\{2}\\{3}", this.StorageEnginePath, domainName, accountName, folder);
+                    string folderlocation = Path.Combine(this.StorageEnginePath, domainName, accountName, folder);
 
                     // Each folder gets new, tmp, cur and index subdirectories. CreateDirectory
                     // does nothing for directories that already exist, so repeated runs are
                     // harmless.
-                    System.IO.Directory.CreateDirectory(string.Format("{0}\\new", folderlocation));
-                    System.IO.Directory.CreateDirectory(string.Format("{0}\\tmp", folderlocation));
-                    System.IO.Directory.CreateDirectory(string.Format("{0}\\cur", folderlocation));
-                    System.IO.Directory.CreateDirectory(string.Format("{0}\\index", folderlocation));
+                    System.IO.Directory.CreateDirectory(Path.Combine(folderlocation, "new"));
+                    System.IO.Directory.CreateDirectory(Path.Combine(folderlocation, "tmp"));
+                    System.IO.Directory.CreateDirectory(Path.Combine(folderlocation, "cur"));
+                    System.IO.Directory.CreateDirectory(Path.Combine(folderlocation, "index"));
                 }
 
                 // The address book gets only an index directory. This line keeps that directory
                 // present even though the book was also passed through the loop when it was in the
                 // list.
-                System.IO.Directory.CreateDirectory(string.Format("{0}\\{1}\\{2}\\personal address book\\index", this.StorageEnginePath, domainName, accountName));
+                System.IO.Directory.CreateDirectory(Path.Combine(this.StorageEnginePath, domainName, accountName, "personal address book", "index"));
             }
             catch (Exception ex)
             {
@@ -2074,9 +2074,11 @@ namespace TaldaTec.TorlaNor.Migration
 
             byte currentIndex = 0;
 
-            for (byte i = 0; i < xTimeZoneList.Count; i++)
+            // The index is kept as a byte, so only the first 256 zones can be chosen (Linux lists
+            // several hundred; a byte counter would never reach the end of the list).
+            for (int i = 0; i < xTimeZoneList.Count && i <= byte.MaxValue; i++)
             {
-                currentIndex = i;
+                currentIndex = (byte)i;
                 if (xTimeZoneList[i].DisplayName == TorlaNorTimeZoneInfo.CurrentTimeZone.DisplayName)
                     break;
             }
@@ -2148,7 +2150,7 @@ namespace TaldaTec.TorlaNor.Migration
         }
         /// <summary>
         /// Reads the default value of the Python App Paths registry key. A missing key, a missing
-        /// or empty value, or a read error falls back to plain "python.exe", which then has to be
+        /// or empty value, or a read error falls back to plain "python.exe" ("python3" on Unix), which then has to be
         /// found on PATH.
         /// </summary>
         public string PythonPath
@@ -2157,27 +2159,28 @@ namespace TaldaTec.TorlaNor.Migration
             {
                 string exe;
                 RegistryKey pythonRegistry;
+                string defaultPath = Environment.OSVersion.Platform == PlatformID.Unix ? "python3" : "python.exe";
 
                 try
                 {
                     pythonRegistry = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\Python.exe");
                     if (pythonRegistry == null)
-                        return "python.exe";
+                        return defaultPath;
 
                     if (pythonRegistry.GetValue("") == null)
-                        return "python.exe";
+                        return defaultPath;
 
                     exe = pythonRegistry.GetValue("").ToString();
                 }
                 catch
                 {
-                    return "python.exe";
+                    return defaultPath;
                 }
 
                 if (!string.IsNullOrEmpty(exe))
                     return exe;
 
-                return "python.exe";
+                return defaultPath;
 
             }
         }

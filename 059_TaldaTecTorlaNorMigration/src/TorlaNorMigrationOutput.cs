@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using MessageRules;
 using System.Security.Cryptography.X509Certificates;
 using System.Security;
 

@@ -5,7 +5,6 @@ using System.Data;
 using System.Collections.Specialized;
 using System.IO;
 using System.Net.Mail;
-using TaldaTec.TorlaNor.EnterpriseServices;
 
 namespace TaldaTec.TorlaNor.Migration {
 
@@ -18,7 +17,7 @@ namespace TaldaTec.TorlaNor.Migration {
     public sealed class TorlaNor4 {
         /// <summary>
         /// Parent folder of the InstalledPath registry value. It is null when the key is missing,
-        /// and then every path built from it starts with a bare backslash.
+        /// and then config.mdb is looked for in the current folder.
         /// </summary>
         private static string m_torlanor4Path = null;
         private static string m_configMdbPath = null;
@@ -63,7 +62,7 @@ namespace TaldaTec.TorlaNor.Migration {
             // The registry lookup runs once, when the singleton is first built. Callers can
             // override the result afterwards through TorlaNor4InstallationPath.
             m_torlanor4Path = GetTorlaNor4InstallationFolder();
-            m_configMdbPath = string.Format(@"{0}\{1}", m_torlanor4Path, "config.mdb");
+            m_configMdbPath = Path.Combine(m_torlanor4Path ?? "", "config.mdb");
             // ODBC data source name used by GetDbReader when expmail.ini selects SQL Server.
             m_datasourceName = "MNDB";
             m_expmailini = GetTorlaNor4INIPath();
@@ -88,7 +87,7 @@ namespace TaldaTec.TorlaNor.Migration {
             // installation. The expmail.ini path is separate and is not changed here.
             set {
                 m_torlanor4Path = value;
-                m_configMdbPath = string.Format(@"{0}\{1}", m_torlanor4Path, "config.mdb");
+                m_configMdbPath = Path.Combine(m_torlanor4Path ?? "", "config.mdb");
             }
         }
 
@@ -659,8 +658,8 @@ namespace TaldaTec.TorlaNor.Migration {
             webmailCompFormat = 2; //Html
             webmailSignText = null;
             IniReader reader = null;
-            string path = @"{0}\{1}\{2}\{3}\{4}";
-            path = string.Format(path, m_torlanor4Path, "Users", domain, accountName, "STATE.INI");
+            string path = Path.Combine("{0}", "{1}", "{2}", "{3}", "{4}");
+            path = string.Format(path, m_torlanor4Path, "users", domain, accountName, "STATE.INI");
             if (File.Exists(path)) {
                 reader = new IniReader(path);
                 // A zero or missing DisplayRows keeps 50. A negative value turns into a large
@@ -669,8 +668,8 @@ namespace TaldaTec.TorlaNor.Migration {
                 if (value > 0) webmailReadMsgPerPage = value;
             }
 
-            path = @"{0}\{1}\{2}\{3}\{4}";
-            path = string.Format(path, m_torlanor4Path, "Users", domain, accountName, "IMAP.INI");
+            path = Path.Combine("{0}", "{1}", "{2}", "{3}", "{4}");
+            path = string.Format(path, m_torlanor4Path, "users", domain, accountName, "IMAP.INI");
             if (File.Exists(path)) {
                 reader = new IniReader(path);
                 // The charset is read but the result is thrown away.
@@ -681,8 +680,8 @@ namespace TaldaTec.TorlaNor.Migration {
                 webmailCompFormat = (value == 1) ? (byte)1 : (byte)2;
             }
 
-            path = @"{0}\{1}\{2}\{3}\{4}";
-            path = string.Format(path, m_torlanor4Path, "Users", domain, accountName, "SIGNATURE");
+            path = Path.Combine("{0}", "{1}", "{2}", "{3}", "{4}");
+            path = string.Format(path, m_torlanor4Path, "users", domain, accountName, "SIGNATURE");
             if (File.Exists(path)) {
                 webmailSignText = NormalizeToHTML(File.ReadAllText(path));
             }
@@ -849,9 +848,7 @@ namespace TaldaTec.TorlaNor.Migration {
         }
 
         private void SetBlackListWhiteList(string accountName, string domain, out List<string> black, out List<string> white) {
-            string path = @"{0}\{1}\{2}\{3}\{4}";
-            // This path uses a lowercase "users" folder, while SetWebMailSettings uses "Users".
-            // Windows paths do not care about case, so both reach the same folder.
+            string path = Path.Combine("{0}", "{1}", "{2}", "{3}", "{4}");
             path = string.Format(path, m_torlanor4Path, "users", domain, accountName, "Spam.mdb");
             black = new List<string>();
             white = new List<string>();
@@ -895,9 +892,9 @@ namespace TaldaTec.TorlaNor.Migration {
             autoReplyMsg = null;
             autoReplySubject = null;
             autoReplyDirect = false;
-            string path = @"{0}\{1}\{2}\{3}\{4}";
+            string path = Path.Combine("{0}", "{1}", "{2}", "{3}", "{4}");
             path = string.Format(path, m_torlanor4Path, "users", domain, accountName, "Autoreply.ini");
-            string msg = @"{0}\{1}\{2}\{3}\{4}";
+            string msg = Path.Combine("{0}", "{1}", "{2}", "{3}", "{4}");
             msg = string.Format(msg, m_torlanor4Path, "users", domain, accountName, "AUTOREPLY");
             if (File.Exists(path)) {
                 IniReader reader = new IniReader(path);
@@ -1041,7 +1038,7 @@ namespace TaldaTec.TorlaNor.Migration {
                 // holds only Inbox.
                 folderList.Add("Inbox");
                 try {
-                    string path = string.Format(@"{0}\users\{1}\{2}", TorlaNor4InstallationPath, user.DomainName, user.AccountName);
+                    string path = string.Format(Path.Combine("{0}", "users", "{1}", "{2}"), TorlaNor4InstallationPath, user.DomainName, user.AccountName);
                     var userDir = new DirectoryInfo(path);
                     foreach (var dir in userDir.GetDirectories()) {
                         folderList.Add(dir.Name);
@@ -1093,6 +1090,8 @@ namespace TaldaTec.TorlaNor.Migration {
                             }
                             // A non-int Flag throws into the catch below. That stops the folder
                             // and returns the mails read so far.
+                            // The stored paths are Windows paths.
+                            file = file.Replace('\\', Path.DirectorySeparatorChar);
                             TorlaNor4Mail m = new TorlaNor4Mail(file, (int)dr["Flag"]);
                             emailList.Add(m);
                         }
@@ -1105,6 +1104,8 @@ namespace TaldaTec.TorlaNor.Migration {
                                 int position = file.IndexOf(@"\users\" + user.DomainName + "\\" + user.AccountName);
                                 if (position != -1) file = m_torlanor4Path + file.Substring(position);
                             }
+                            // The stored paths are Windows paths.
+                            file = file.Replace('\\', Path.DirectorySeparatorChar);
                             TorlaNor4Mail m = new TorlaNor4Mail(file, (int)dr["Flag"]);
                             emailList.Add(m);
                         }
@@ -1119,8 +1120,8 @@ namespace TaldaTec.TorlaNor.Migration {
                 try {
                     string path =
                         (folderName != "Inbox") ?
-                        string.Format(@"{0}\users\{1}\{2}\{3}", TorlaNor4InstallationPath, user.DomainName, user.AccountName, folderName) :
-                        string.Format(@"{0}\users\{1}\{2}", TorlaNor4InstallationPath, user.DomainName, user.AccountName);
+                        string.Format(Path.Combine("{0}", "users", "{1}", "{2}", "{3}"), TorlaNor4InstallationPath, user.DomainName, user.AccountName, folderName) :
+                        string.Format(Path.Combine("{0}", "users", "{1}", "{2}"), TorlaNor4InstallationPath, user.DomainName, user.AccountName);
                     var userDir = new DirectoryInfo(path);
                     foreach (var file in userDir.GetFiles("*.tmp")) {
                         TorlaNor4Mail currEmail = new TorlaNor4Mail(file.FullName);
@@ -1188,7 +1189,7 @@ namespace TaldaTec.TorlaNor.Migration {
         /// </summary>
         public List<ITorlaNor5Contact> GetContactFiles(TorlaNor4User user, string folderName) {
             List<ITorlaNor5Contact> contactList = new List<ITorlaNor5Contact>();
-            string file = string.Format(@"{0}\users\{1}\{2}\addrbook.ini", m_torlanor4Path, user.DomainName, user.AccountName);
+            string file = string.Format(Path.Combine("{0}", "users", "{1}", "{2}", "addrbook.ini"), m_torlanor4Path, user.DomainName, user.AccountName);
             IniReader reader = new IniReader(file);
 
             List<string> usersSectionData = new List<string>();
@@ -1309,7 +1310,7 @@ namespace TaldaTec.TorlaNor.Migration {
         /// </summary>
         public List<TorlaNor4DistributionList> GetContactGroups(TorlaNor4User user, string folderName) {
             List<TorlaNor4DistributionList> contactGroupList = new List<TorlaNor4DistributionList>();
-            string file = string.Format(@"{0}\users\{1}\{2}\addrbook.ini", m_torlanor4Path, user.DomainName, user.AccountName);
+            string file = string.Format(Path.Combine("{0}", "users", "{1}", "{2}", "addrbook.ini"), m_torlanor4Path, user.DomainName, user.AccountName);
             IniReader reader = new IniReader(file);
             List<string> groupsSectionData = new List<string>();
             reader.GetSectionData("Groups", ref groupsSectionData);
@@ -1363,7 +1364,7 @@ namespace TaldaTec.TorlaNor.Migration {
             else {
                 //MSAccess
                 // Get the mdb file name
-                connString = string.Format(@"{0}\users\{1}\{2}\Mail.mdb", m_torlanor4Path, user.DomainName, user.AccountName);
+                connString = string.Format(Path.Combine("{0}", "users", "{1}", "{2}", "Mail.mdb"), m_torlanor4Path, user.DomainName, user.AccountName);
                 db = new AccessReader(connString);
             }
 
@@ -1425,9 +1426,9 @@ namespace TaldaTec.TorlaNor.Migration {
         /// </summary>
         /// <returns></returns>
         public string GetTorlaNor4INIPath() {
-            // expmail.ini is always taken from the Windows folder. A missing windir variable
-            // throws.
-            return Environment.GetEnvironmentVariable("windir").ToString() + @"\expmail.ini";
+            // expmail.ini is always taken from the Windows folder, named by the windir variable
+            // (unset: the current folder).
+            return Path.Combine(Environment.GetEnvironmentVariable("windir") ?? "", "expmail.ini");
         }
 
         /// <summary>
@@ -1851,8 +1852,8 @@ namespace TaldaTec.TorlaNor.Migration {
             System.Collections.Generic.List<string> tempSMTPGateUserList = new System.Collections.Generic.List<string>();
             // Each non-blank line of aliases.txt is one allowed recipient for gateway
             // verification.
-            if (System.IO.File.Exists(m_torlanor4Path + "\\aliases.txt")) {
-                using (System.IO.StreamReader r = new System.IO.StreamReader(m_torlanor4Path + "\\aliases.txt")) {
+            if (System.IO.File.Exists(Path.Combine(m_torlanor4Path, "aliases.txt"))) {
+                using (System.IO.StreamReader r = new System.IO.StreamReader(Path.Combine(m_torlanor4Path, "aliases.txt"))) {
                     string currMember;
                     while ((currMember = r.ReadLine()) != null) {
                         currMember = currMember.Trim();

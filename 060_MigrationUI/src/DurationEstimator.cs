@@ -220,7 +220,9 @@ namespace MigrationUI
 
         public void InitialiseMailIndexer()
         {
-            string pythonPath = TaldaTec.TorlaNor.Migration.TorlaNor5.Instance.InstallationPath + "\\SE\\mn5rebuildall.pyc";
+            string pythonPath = Path.Combine(TaldaTec.TorlaNor.Migration.TorlaNor5.Instance.InstallationPath, "SE", "mn5rebuildall.py");
+            if (!File.Exists(pythonPath))
+                pythonPath += "c";
             mailIndexer = new Process();
             mailIndexer.StartInfo.Arguments = "\"" + pythonPath + "\" \"" + TaldaTec.TorlaNor.Migration.TorlaNor5.Instance.StorageEnginePath + "\"";
             mailIndexer.StartInfo.FileName = TaldaTec.TorlaNor.Migration.TorlaNor5.Instance.PythonPath;
@@ -351,11 +353,11 @@ namespace MigrationUI
                         if (email.Deleted) xflags += "!";
 
                         string foldername = "_testing_" + folderName + ".mail";
-                        string filename = email.FileName.Substring(email.FileName.LastIndexOf('\\') + 1);
+                        string filename = Path.GetFileName(email.FileName);
                         foldername = foldername.ToLower();
-                        string mail_path = string.Format("{0}\\{1}\\{2}\\{3}\\new\\{4}{5}", storage_engine_path, domainName, accountName, foldername, filename, xflags);
+                        string mail_path = Path.Combine(storage_engine_path, domainName, accountName, foldername, "new", filename + xflags);
 
-                        System.IO.Directory.CreateDirectory(string.Format("{0}\\{1}\\{2}\\{3}\\new", storage_engine_path, domainName, accountName, foldername));
+                        System.IO.Directory.CreateDirectory(Path.GetDirectoryName(mail_path));
                         // An existing target file is not overwritten, but its size still counts
                         // toward the limit.
                         if (!System.IO.File.Exists(mail_path))

@@ -26,7 +26,6 @@ namespace MigrationUI
 
         private void InitializeComponent()
         {
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(Form1));
             SuspendLayout();
             wizardTop.Size = new Size(490, 64);
             cancel.Location = new Point(14, 8);
@@ -39,7 +38,7 @@ namespace MigrationUI
             AutoScaleBaseSize = new Size(5, 13);
             ClientSize = new Size(490, 357);
             FirstStepName = "Step1";
-            Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            Icon = SystemIcons.Application;
             MaximizeBox = false;
             Name = "Form1";
             Text = "Migration";

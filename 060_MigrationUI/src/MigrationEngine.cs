@@ -224,13 +224,10 @@ namespace MigrationUI
         //Initialises the mailindexer
         public void InitialiseMailIndexer()
         {
-            string indexerPath;
-            // Keeps exactly one separator between the install path and the script, with or without
-            // a trailing backslash.
-            if (TorlaNor5.Instance.InstallationPath.EndsWith("\\"))          
-                indexerPath = TorlaNor5.Instance.InstallationPath + @"SE\mn5rebuildall.pyc";
-            else
-                indexerPath = TorlaNor5.Instance.InstallationPath + @"\SE\mn5rebuildall.pyc";
+            // The indexer's source beside the service is taken before the compiled script.
+            string indexerPath = Path.Combine(TorlaNor5.Instance.InstallationPath, "SE", "mn5rebuildall.py");
+            if (!File.Exists(indexerPath))
+                indexerPath += "c";
             mailIndexer = new Process();
             // Both paths are quoted so folders with spaces reach the script as single arguments.
             mailIndexer.StartInfo.Arguments = "\"" + indexerPath + "\" \"" + TorlaNor5.Instance.StorageEnginePath + "\"";
@@ -574,7 +571,7 @@ namespace MigrationUI
                     if (email.Deleted)
                         flag += "!";
 
-                    string fileName = email.FileName.Substring(email.FileName.LastIndexOf('\\') + 1);
+                    string fileName = Path.GetFileName(email.FileName);
                     string newFolderName = folderName.ToLower();
 
                     // The four standard folders keep their lower-cased name; any other folder gets
@@ -587,11 +584,9 @@ namespace MigrationUI
 
                     // New messages go under store\domain\account\folder\new, named after the
                     // source file plus the state suffix.
-                    string newPath = String.Format(@"{0}\{1}\{2}\{3}\new\{4}{5}",
-                        storage_engine_path, domainName, accountName, newFolderName, fileName, flag);
+                    string newPath = Path.Combine(storage_engine_path, domainName, accountName, newFolderName, "new", fileName + flag);
 
-                    Directory.CreateDirectory(String.Format(@"{0}\{1}\{2}\{3}\new",
-                        storage_engine_path, domainName, accountName, newFolderName));
+                    Directory.CreateDirectory(Path.GetDirectoryName(newPath));
 
                     // An existing target is left as is, so a rerun does not overwrite or duplicate
                     // messages.

@@ -165,7 +165,7 @@ namespace MigrationUI
             this.StepDescription = "The location of TorlaNor!4.508";
             this.StepTitle = "Location";
             this.ResetStep += new System.EventHandler(this.Step3_ResetStep);
-            this.ShowStep += new TaldaTec.TorlaNor.Migration.Upgrade.ShowStepEventHandler(this.Step3_ShowStep);
+            this.ShowStep += new MigrationUI.ShowStepEventHandler(this.Step3_ShowStep);
             this.ValidateStep += new System.ComponentModel.CancelEventHandler(this.Step3_ValidateStep);
             this.Controls.SetChildIndex(this.txtINIpath, 0);
             this.Controls.SetChildIndex(this.txtInstallPath, 0);
@@ -198,7 +198,7 @@ namespace MigrationUI
 
         }
 
-        private void Step3_ShowStep(object sender, TaldaTec.TorlaNor.Migration.Upgrade.ShowStepEventArgs e)
+        private void Step3_ShowStep(object sender, MigrationUI.ShowStepEventArgs e)
         {
 
         }
@@ -237,12 +237,12 @@ namespace MigrationUI
                 e.Cancel = true;
             }
 
-            else if (!File.Exists(txtInstallPath.Text + "\\Config.mdb"))
+            else if (!File.Exists(Path.Combine(txtInstallPath.Text, "config.mdb")))
             {
-                MessageBox.Show(txtInstallPath.Text + "\\Config.mdb not found. The folder is not a valid TorlaNor! folder", "Installation Path", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(Path.Combine(txtInstallPath.Text, "config.mdb") + " not found. The folder is not a valid TorlaNor! folder", "Installation Path", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 e.Cancel = true;
             }
-            else if (!Directory.Exists(txtInstallPath.Text + "\\users"))
+            else if (!Directory.Exists(Path.Combine(txtInstallPath.Text, "users")))
             {
                 MessageBox.Show("User folder not found. The installation folder is not a valid TorlaNor! folder", "Installation Path", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 e.Cancel = true;
@@ -292,9 +292,8 @@ namespace MigrationUI
             openFileDialog1.Title = "Select INI file";
             openFileDialog1.Filter = "INI file|*.ini|All files|*.*";
             openFileDialog1.FileName = txtINIpath.Text;
-            // Always opens in the Windows directory; this throws if the windir variable is not
-            // set.
-            openFileDialog1.InitialDirectory = System.Environment.GetEnvironmentVariable("windir").ToString();
+            // Always opens in the Windows directory, named by the windir variable.
+            openFileDialog1.InitialDirectory = System.Environment.GetEnvironmentVariable("windir") ?? "";
             if (openFileDialog1.ShowDialog() != DialogResult.Cancel)
             {
                 txtINIpath.Text = openFileDialog1.FileName;

@@ -62,7 +62,6 @@ namespace MigrationUI
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Step4));
             this.itemsPrepared = new MigrationUI.Controls.BulletList();
             this.treeView1 = new System.Windows.Forms.TreeView();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
@@ -145,22 +144,20 @@ namespace MigrationUI
             // 
             // imageList1
             // 
-            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
-            this.imageList1.Images.SetKeyName(0, "domain.gif");
-            this.imageList1.Images.SetKeyName(1, "User.gif");
-            this.imageList1.Images.SetKeyName(2, "personal address.gif");
-            this.imageList1.Images.SetKeyName(3, "folder(1).gif");
-            this.imageList1.Images.SetKeyName(4, "domain+.gif");
-            this.imageList1.Images.SetKeyName(5, "User+.gif");
+            this.imageList1.Images.Add("domain.gif", Glyph(Color.SteelBlue, false, false));
+            this.imageList1.Images.Add("User.gif", Glyph(Color.SeaGreen, false, false));
+            this.imageList1.Images.Add("personal address.gif", Glyph(Color.Orange, false, false));
+            this.imageList1.Images.Add("folder(1).gif", Glyph(Color.Khaki, false, false));
+            this.imageList1.Images.Add("domain+.gif", Glyph(Color.SteelBlue, false, true));
+            this.imageList1.Images.Add("User+.gif", Glyph(Color.SeaGreen, false, true));
             // 
             // imageList2
             // 
-            this.imageList2.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList2.ImageStream")));
             this.imageList2.TransparentColor = System.Drawing.Color.Transparent;
-            this.imageList2.Images.SetKeyName(0, "box.gif");
-            this.imageList2.Images.SetKeyName(1, "box_x.gif");
-            this.imageList2.Images.SetKeyName(2, "box_x+.gif");
+            this.imageList2.Images.Add("box.gif", Glyph(Color.White, false, false));
+            this.imageList2.Images.Add("box_x.gif", Glyph(Color.White, true, false));
+            this.imageList2.Images.Add("box_x+.gif", Glyph(Color.White, true, true));
             // 
             // button1
             // 
@@ -495,7 +492,7 @@ namespace MigrationUI
             String sz;
             String userspath;
 
-            userspath = String.Format("{0}\\users\\{1}\\{2}", installation_path, domain, user);
+            userspath = Path.Combine(installation_path, "users", domain, user);
             long size = folderSize(userspath, true);
             raw = (size).ToString();
             sz = FormatBytes(size);
@@ -508,7 +505,7 @@ namespace MigrationUI
             // path with an empty folder part.
             if (folder == "Inbox")
                 folder = "";
-            string dir = String.Format("{0}\\users\\{1}\\{2}\\{3}", installation_path, domain, user, folder);
+            string dir = Path.Combine(installation_path, "users", domain, user, folder);
             long size = folderSize(dir);
             raw = (size).ToString();
             sz = FormatBytes(size);
@@ -517,7 +514,7 @@ namespace MigrationUI
         String getAddressbookSize(string user,string domain,out string raw)
         {
             String sz;
-            string ab_filepath = String.Format("{0}\\users\\{1}\\{2}\\addrbook.ini", installation_path, domain, user);
+            string ab_filepath = Path.Combine(installation_path, "users", domain, user, "addrbook.ini");
             try
             {
                 FileInfo fi = new FileInfo(ab_filepath);
@@ -1021,6 +1018,28 @@ namespace MigrationUI
             build_exclusion_list();
             this.NextStep = "Step4A";
             Wizard.MoveNext();
+        }
+        /// <summary>
+        /// A 16x16 tree icon: a filled box, crossed for a ticked state, with a red corner for
+        /// "partly ticked".
+        /// </summary>
+        private static Bitmap Glyph(Color fill, bool cross, bool partly)
+        {
+            Bitmap bitmap = new Bitmap(16, 16);
+            using (Graphics g = Graphics.FromImage(bitmap))
+            using (SolidBrush brush = new SolidBrush(fill))
+            {
+                g.FillRectangle(brush, 2, 2, 12, 12);
+                g.DrawRectangle(Pens.Black, 2, 2, 11, 11);
+                if (cross)
+                {
+                    g.DrawLine(Pens.Black, 4, 4, 11, 11);
+                    g.DrawLine(Pens.Black, 11, 4, 4, 11);
+                }
+                if (partly)
+                    g.FillRectangle(Brushes.Red, 10, 10, 5, 5);
+            }
+            return bitmap;
         }
         private delegate void NodeUpdateInvoker(string raw, string path,string formattedsize);
         private delegate void NodeDeleteInvoker(string path);
