@@ -1,4 +1,0 @@
-<%@ Control Language="C#" AutoEventWireup="true" CodeFile="Footer.ascx.cs" Inherits="Control_Footer" %>
-<div class="footer-text">
-	Copyright &copy; 2009 Example Software Ltd. All rights reserved.
-</div>
