@@ -56,7 +56,7 @@ namespace TaldaTec.TorlaNor.Config
 		/// CreateTempFolder checks and creates this same directory. Every file name passed to or
 		/// returned from the storage engine is relative to it.
 		/// </summary>
-		private static string m_tempdir = Path.GetTempPath();
+		private static string m_tempdir { get { return TorlaNorFoldersManager.m_tempdir; } }
 
 		/// <summary>
 		/// Writes one "label, value" line per key to a uniquely named file and returns only the

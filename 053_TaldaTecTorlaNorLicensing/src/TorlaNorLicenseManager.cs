@@ -28,8 +28,16 @@ namespace TaldaTec.TorlaNor.Licensing
         private TorlaNorLicenseManager()
         {
             // The licence server's base address (ending with a slash) comes from the host's
-            // appSettings key "LicenseServerURL" when it is set.
-            m_baseURL = System.Configuration.ConfigurationSettings.AppSettings["LicenseServerURL"] ?? m_baseURL;
+            // appSettings key "LicenseServerURL" when it is set. The host's config file is read
+            // itself: on Mono, once System.Web is in use, AppSettings come back empty.
+            string config = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
+            if (System.IO.File.Exists(config))
+            {
+                System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+                doc.Load(config);
+                System.Xml.XmlElement url = doc.SelectSingleNode("/configuration/appSettings/add[@key='LicenseServerURL']") as System.Xml.XmlElement;
+                m_baseURL = url == null ? m_baseURL : url.GetAttribute("value");
+            }
 
             //Register the certificate validation callback.
             RemoteCertificateValidationCallback oldCallback = ServicePointManager.ServerCertificateValidationCallback;

@@ -2143,7 +2143,8 @@ namespace TaldaTec.TorlaNor.Migration
                         path = path.Remove(path.Length - 1);
                     }
 
-                    return path;
+                    // The service's setting holds Windows separators (".\Mailbox"), which the storage engine reads as folders.
+                    return path.Replace('\\', Path.DirectorySeparatorChar);
                 }
             }
 

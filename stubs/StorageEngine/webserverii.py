@@ -426,7 +426,8 @@ def cmd_inituser(acct):
     acct_dir = account_dir(acct, must_exist=False)
     for name in NEW_USER_FOLDERS:
         path = os.path.join(acct_dir, name.lower())
-        if not os.path.isdir(path):
+        # A folder made by hand (e.g. by the migration) before the account is set up completely.
+        if not os.path.isfile(os.path.join(path, "index", "name")):
             make_folder(path, name)
     return "Success"
 

@@ -1,139 +1,44 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Runtime.CompilerServices;
-using System.Runtime.Remoting;
-using System.Runtime.Remoting.Channels;
-using System.Runtime.Remoting.Channels.Ipc;
-using System.Runtime.Serialization.Formatters;
-using System.Threading;
+using System.Reflection;
+using Service.Tests;
 using TaldaTec.TorlaNor.Config;
 using TaldaTec.TorlaNor.Migration;
-using TaldaTec.TorlaNor.Remoting;
 using Xunit;
 
 namespace Migration.Tests
 {
-    /// <summary>
-    /// The TorlaNor 5 side in a second AppDomain of the test process: the storage engine stand-in,
-    /// the configuration manager and the remoting endpoint "torlanor_server" as the service
-    /// publishes them. The migration classes reach it as they reach the service.
-    /// </summary>
-    public class ServerHost : MarshalByRefObject
+    public class MigrationTests : IClassFixture<ServiceFixture>
     {
-        private Process m_engine;
-        private IpcChannel m_channel;
+        private readonly ServiceFixture m_service;
 
-        public void Start(string root)
+        public MigrationTests(ServiceFixture service)
         {
-            // The configuration kept by an earlier run (users/ beside the assembly) is dropped.
-            string users = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "users");
-            if (Directory.Exists(users))
-                Directory.Delete(users, true);
-            string mailbox = Path.Combine(root, "Mailbox");
-            string temp = Path.Combine(root, "temp") + Path.DirectorySeparatorChar;
-            Directory.CreateDirectory(temp);
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SE", "webserverii.py");
-            m_engine = Process.Start(new ProcessStartInfo("python3", string.Format("\"{0}\" {1}", script, port)) { UseShellExecute = false });
-            for (int i = 0; i < 100 && !IsListening(port); i++)
-                Thread.Sleep(100);
-            TorlaNorConfigManager.Instance.Settings.GetSettingField<ushort>("Storage Engine Port").SettingValue = (ushort)port;
-            TorlaNorConfigManager.Instance.Settings.GetSettingField<string>("Storage Engine Path").SettingValue = mailbox;
-            InitStorageEngine(temp);
-
-            Dictionary<string, string> properties = new Dictionary<string, string>();
-            properties.Add("portName", "torlanor_server");
-            BinaryServerFormatterSinkProvider serverSink = new BinaryServerFormatterSinkProvider();
-            serverSink.TypeFilterLevel = TypeFilterLevel.Full;
-            m_channel = new IpcChannel(properties, new BinaryClientFormatterSinkProvider(), serverSink);
-            ChannelServices.RegisterChannel(m_channel, false);
-            RemotingConfiguration.ApplicationName = "TorlaNorServer";
-            RemotingConfiguration.RegisterWellKnownServiceType(typeof(TorlaNorConfigManagerWrapper), "TorlaNorConfigManagerWrapper", WellKnownObjectMode.Singleton);
-            foreach (Type type in new Type[] { typeof(TorlaNorDomainXML), typeof(TorlaNorUser), typeof(TorlaNorGroupPolicy), typeof(TorlaNorAlias),
-                typeof(TorlaNorSettings), typeof(TorlaNorSettingsDomainLevel), typeof(TorlaNorSettingsGroupPolicyLevel), typeof(TorlaNorSettingsSystemLevel),
-                typeof(TorlaNorSettingsUserLevel), typeof(TorlaNorFolderMailDir), typeof(TorlaNorFolderContactXML), typeof(TorlaNorContact),
-                typeof(TorlaNorDistList), typeof(TorlaNorScheduleRule), typeof(TorlaNorScheduleRuleCollection), typeof(TorlaNorMailMessageLight),
-                typeof(TorlaNorGroupHierarchy), typeof(TorlaNorMailMessage), typeof(TorlaNorAttachment), typeof(TorlaNorScheduledTaskBase),
-                typeof(TorlaNorScheduleManager), typeof(TorlaNorIPRange) })
-                RemotingConfiguration.RegisterActivatedServiceType(type);
+            m_service = service;
         }
 
         /// <summary>
-        /// Apart from Start: the folders manager reads the port setting in its type initializer.
-        /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        private static void InitStorageEngine(string temp)
-        {
-            TorlaNorFoldersManager.m_tempdir = temp;
-            TorlaNorConfigManager.Instance.InitStorageEngine();
-        }
-
-        private static bool IsListening(int port)
-        {
-            try
-            {
-                using (TcpClient client = new TcpClient())
-                {
-                    client.Connect("127.0.0.1", port);
-                    return true;
-                }
-            }
-            catch (SocketException)
-            {
-                return false;
-            }
-        }
-
-        public void Stop()
-        {
-            ChannelServices.UnregisterChannel(m_channel);
-            try { TorlaNorConfigManager.Instance.StopStorageEngine(); } catch (Exception) { }
-            if (!m_engine.WaitForExit(5000)) m_engine.Kill();
-        }
-    }
-
-    public class MigrationTests : IDisposable
-    {
-        private readonly string m_root = Path.Combine(Path.GetTempPath(), "migration-tests-" + Guid.NewGuid().ToString("N"));
-        private readonly AppDomain m_serverDomain;
-        private readonly ServerHost m_server;
-
-        public MigrationTests()
-        {
-            m_serverDomain = AppDomain.CreateDomain("TorlaNor 5", null, AppDomain.CurrentDomain.SetupInformation);
-            m_server = (ServerHost)m_serverDomain.CreateInstanceAndUnwrap(typeof(ServerHost).Assembly.FullName, typeof(ServerHost).FullName);
-            m_server.Start(m_root);
-        }
-
-        public void Dispose()
-        {
-            m_server.Stop();
-            AppDomain.Unload(m_serverDomain);
-            try { Directory.Delete(m_root, true); } catch (Exception) { }
-        }
-
-        /// <summary>
-        /// The wizard's run (MigrationEngine) without its mail copy: the domain, its users, groups
-        /// as aliases, group policies and mail folders, and the mails and address book read.
+        /// The wizard's run (MigrationEngine.Start without its form) into the running service:
+        /// the domain, users, groups as aliases, group policies, then per user the mail folders,
+        /// the mails (copied by the engine's CopyMails and re-indexed by SE/mn5rebuildall.py) and
+        /// the address book with its distribution list.
         /// </summary>
         [Fact]
         public void MigratesTorlaNor4DataSetIntoTheService()
         {
-            string install = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "torlanor4");
-            string ini = Torlanor4DataSet.Create(install, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "windows"));
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            File.Copy(Path.Combine(bin, "SE", "mn5rebuildall.py"), Path.Combine(m_service.Root, "SE", "mn5rebuildall.py"));
             TorlaNor4 source = TorlaNor4.Instance;
-            source.TorlaNor4InstallationPath = install;
-            source.TorlaNor4INIPath = ini;
+            source.TorlaNor4InstallationPath = Path.Combine(bin, "torlanor4");
+            source.TorlaNor4INIPath = Torlanor4DataSet.Create(source.TorlaNor4InstallationPath, Path.Combine(bin, "windows"));
             TorlaNor5 target = TorlaNor5.Instance;
             Assert.True(target.Authenticate("admin", ""));
+            // The engine (internal to the wizard) copies the mails and prepares the indexer.
+            Type engineType = typeof(MigrationUI.Step7).Assembly.GetType("MigrationUI.MigrationEngine");
+            object engine = Activator.CreateInstance(engineType);
+            engineType.GetField("storage_engine_path", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(engine, target.StorageEnginePath);
 
             string domain = Assert.Single(source.GetDomains());
             target.CreateDomain(domain);
@@ -143,30 +48,35 @@ namespace Migration.Tests
                 target.CreateAlias(group, domain);
             foreach (TorlaNor4GroupPolicy policy in source.GetGroupPolicies(domain))
                 target.CreateGroupPolicy(policy, domain);
-            TorlaNor4User alice = source.GetUsers(domain).Single(u => u.AccountName == "alice");
-            List<string> folders = source.GetUserFolders(alice);
-            target.CreateFolders("alice", domain, folders);
-            Assert.Equal(new[] { "carol@other.org", "dave@other.org" }, source.GetContactFiles(alice, "alice").Select(c => c.Email));
-            Assert.Equal(2, Assert.Single(source.GetContactGroups(alice, "alice")).members.Count);
+            foreach (TorlaNor4User user in source.GetUsers(domain))
+            {
+                target.CreateFolders(user.AccountName, domain, source.GetUserFolders(user));
+                foreach (string folder in source.GetUserFolders(user))
+                    engineType.GetMethod("CopyMails").Invoke(engine, new object[] { user.AccountName, domain, folder, source.GetMailFiles(user, folder) });
+                target.CreateContacts(user.AccountName, domain, source.GetContactFiles(user, user.AccountName));
+                target.CreateDistributionLists(user.AccountName, domain, source.GetContactGroups(user, user.AccountName));
+            }
+            engineType.GetMethod("InitialiseMailIndexer").Invoke(engine, null);
+            Process indexer = (Process)engineType.GetField("mailIndexer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(engine);
+            indexer.Start();
+            Assert.Equal("alice@" + domain + "\nbob@" + domain + "\n", indexer.StandardOutput.ReadToEnd());
+            indexer.WaitForExit();
 
-            List<ITorlaNor5Mail> inbox = source.GetMailFiles(alice, "Inbox");
-            Assert.Equal(2, inbox.Count);
-            Assert.True(inbox.All(m => File.Exists(m.FileName)));
-            Assert.True(inbox[0].Unread);
-            Assert.True(inbox[1].Flagged && !inbox[1].Unread);
-            Assert.True(File.Exists(Assert.Single(source.GetMailFiles(alice, "Sent Items")).FileName));
-
-            TorlaNorConfigManager config;
-            TorlaNorRemotingHelper.SetUpClientRemoting(out config);
+            TorlaNorConfigManager config = m_service.ConfigMgr;
             TorlaNorDomainBase migrated = config.GetDomain(domain);
-            Assert.NotNull(migrated);
-            TorlaNorUser aliceUser = config.GetUser("alice@" + domain);
-            Assert.Equal("Alice", aliceUser.FirstName);
-            Assert.Equal("Smith", aliceUser.LastName);
+            TorlaNorUser alice = config.GetUser("alice@" + domain);
+            Assert.Equal("Alice", alice.FirstName);
+            Assert.Equal("Smith", alice.LastName);
             Assert.True(config.Authenticate("bob@" + domain, "secret2"));
             Assert.Equal(new[] { "alice@" + domain, "bob@" + domain }, migrated.GetAlias("sales").GetMembers().OrderBy(m => m));
             Assert.NotNull(migrated.GetGroupPolicy("staff"));
-            Assert.NotNull(aliceUser.GetFolder<TorlaNorMailBase>("Sent Items"));
+            ITorlaNorFolder inbox = alice.GetFolder<TorlaNorMailBase>("Inbox");
+            Assert.Equal(2, inbox.ItemsCount);
+            Assert.Equal(1, inbox.ItemsUnread);
+            Assert.Equal(1, alice.GetFolder<TorlaNorMailBase>("Sent Items").ItemsCount);
+            Assert.Equal(1, config.GetUser("bob@" + domain).GetFolder<TorlaNorMailBase>("Inbox").ItemsCount);
+            // Carol and Dave, and the list "Friends" with its two members added again as contacts.
+            Assert.Equal(5, alice.GetFolder<TorlaNorContactBase>("Personal Address Book").ItemsCount);
         }
     }
 }

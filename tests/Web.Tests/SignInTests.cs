@@ -32,8 +32,7 @@ namespace Web.Tests
         {
             CookieContainer cookies = new CookieContainer();
             Assert.EndsWith("/WebMail/Default.aspx", m_site.SignIn(SiteFixture.MailUser, SiteFixture.MailPassword, cookies));
-            using (HttpWebResponse page = m_site.Get("WebMail/Default.aspx", cookies))
-                Assert.Equal(HttpStatusCode.OK, page.StatusCode);
+            Assert.Contains("RadTreeViewSideNav", SiteFixture.Text(m_site.Get("WebMail/Default.aspx", cookies)));
         }
 
         [Fact]

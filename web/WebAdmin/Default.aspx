@@ -15,7 +15,6 @@
         RadPane1 = "<%=RadPane1.ClientID %>";
         RadTreeView1 = "<%=RadTreeView1.ClientID %>";
         contentPane = "<%=contentPane.ClientID %>";
-    }
     </script>
     </telerik:RadScriptBlock>
     <telerik:RadSplitter ID="RadSplitter1" runat="server" CssClass="content-pane" Width="100%"

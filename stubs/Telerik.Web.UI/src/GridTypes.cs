@@ -26,6 +26,7 @@ namespace Telerik.Web.UI
     {
         public bool AllowColumnResize { get; set; }
         public bool ResizeGridOnColumnResize { get; set; }
+        public bool EnableRealTimeResize { get; set; }
     }
 
     public class GridSelecting { public bool AllowRowSelect { get; set; } }
@@ -64,6 +65,7 @@ namespace Telerik.Web.UI
         public bool AllowRowsDragDrop { get; set; }
         public bool AllowAutoScrollOnDragDrop { get; set; }
         public bool EnableRowHoverStyle { get; set; }
+        public bool EnablePostBackOnRowClick { get; set; }
     }
 
     /// <summary>The menu of filter functions (the filter cells here offer Contains through their button).</summary>

@@ -125,14 +125,33 @@ namespace Telerik.Web.UI
         public string DateFormat { get; set; } = "d";
     }
 
+    /// <summary>
+    /// Lets Mono's page compiler write a date given in markup (MinDate="2008-01-01") as code,
+    /// new DateTime(ticks); its own DateTimeConverter gives no InstanceDescriptor.
+    /// </summary>
+    internal class MarkupDateConverter : DateTimeConverter
+    {
+        public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+        {
+            return destinationType == typeof(System.ComponentModel.Design.Serialization.InstanceDescriptor) || base.CanConvertTo(context, destinationType);
+        }
+
+        public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
+        {
+            if (destinationType == typeof(System.ComponentModel.Design.Serialization.InstanceDescriptor) && value is DateTime)
+                return new System.ComponentModel.Design.Serialization.InstanceDescriptor(typeof(DateTime).GetConstructor(new[] { typeof(long) }), new object[] { ((DateTime)value).Ticks });
+            return base.ConvertTo(context, culture, value, destinationType);
+        }
+    }
+
     /// <summary>Date picker: a date field (yyyy-MM-dd) whose value is SelectedDate.</summary>
     public class RadDatePicker : RadWebControl, IPostBackDataHandler
     {
         public RadDatePicker() : base(HtmlTextWriterTag.Span) { }
         public RadDateInput DateInput { get; } = new RadDateInput();
         public Calendar.DatePickerClientEvents ClientEvents { get; } = new Calendar.DatePickerClientEvents();
-        public DateTime MinDate { get; set; } = new DateTime(1980, 1, 1);
-        public DateTime MaxDate { get; set; } = new DateTime(2099, 12, 31);
+        [TypeConverter(typeof(MarkupDateConverter))] public DateTime MinDate { get; set; } = new DateTime(1980, 1, 1);
+        [TypeConverter(typeof(MarkupDateConverter))] public DateTime MaxDate { get; set; } = new DateTime(2099, 12, 31);
         public int ZIndex { get; set; }
 
         public DateTime? SelectedDate

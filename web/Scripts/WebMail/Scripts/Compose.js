@@ -1,0 +1,1 @@
+// Scripts.WebMail.Scripts.Compose.js: the script of the same name that the pages reference (the original is not in the repository).
