@@ -225,7 +225,7 @@ namespace TaldaTec.TorlaNor.Config
 			// The spool path is resolved against the process's current directory when this method
 			// runs. For example, if the current directory is C:\Srv, the path is C:\Srv\SMTPQueue.
 			// A change of working directory therefore changes the default.
-			server_smtpSpoolPath.SetDefault(Path.GetFullPath(String.Format(@".\{0}", "SMTPQueue")));
+			server_smtpSpoolPath.SetDefault(Path.GetFullPath("SMTPQueue"));
 			server_supportVRFY.SetDefault(0);
 			server_smtpMaxMailSize.SetDefault(20480);
 		}
@@ -510,7 +510,7 @@ namespace TaldaTec.TorlaNor.Config
 			mailStoreport.SetDefault(12080);
 			// The Mailbox folder is resolved against the current directory at call time, as the
 			// SMTP spool path is.
-			mailStorePath.SetDefault(Path.GetFullPath(String.Format(@".\{0}", "Mailbox")));
+			mailStorePath.SetDefault(Path.GetFullPath("Mailbox"));
 		}
 
 		#endregion

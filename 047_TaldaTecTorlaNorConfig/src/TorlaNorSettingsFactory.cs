@@ -1770,9 +1770,9 @@ namespace TaldaTec.TorlaNor.Config
             if (container == null)
                 return null;
 
-            // Path.GetFullPath resolves ".\SMTPQueue" against the process's current directory at
+            // Path.GetFullPath resolves "SMTPQueue" against the process's current directory at
             // the time of the call, so the default depends on where the process was started.
-            TorlaNorSettingField<string> temp = new TorlaNorSettingField<string>(Path.GetFullPath(string.Format(@".\{0}", "SMTPQueue")), container, "SMTP Server Spool Path"); //default TorlaNor Spool Folder
+            TorlaNorSettingField<string> temp = new TorlaNorSettingField<string>(Path.GetFullPath("SMTPQueue"), container, "SMTP Server Spool Path"); //default TorlaNor Spool Folder
             return temp;
         }
 
@@ -2268,7 +2268,7 @@ namespace TaldaTec.TorlaNor.Config
 
             // Resolved against the current directory when the call is made, like the SMTP spool
             // path.
-            TorlaNorSettingField<string> temp = new TorlaNorSettingField<string>(Path.GetFullPath(string.Format(@".\{0}", "Mailbox")), container, "Storage Engine Path");
+            TorlaNorSettingField<string> temp = new TorlaNorSettingField<string>(Path.GetFullPath("Mailbox"), container, "Storage Engine Path");
             return temp;
         }
 

@@ -478,7 +478,7 @@ namespace TaldaTec.TorlaNor.Config
             if (String.IsNullOrEmpty(pathSetting.EffectiveValue))
             {
                 // default: application directory
-                pathSetting.SettingValue = Path.GetFullPath(@".\Mailbox");
+                pathSetting.SettingValue = Path.GetFullPath("Mailbox");
                 Instance.Settings.Save();
             }
             TorlaNorFoldersManager.Instance.InitStorageEngine(pathSetting.EffectiveValue);

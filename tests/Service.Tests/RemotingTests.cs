@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using TaldaTec.TorlaNor.Config;
 using Xunit;
 
@@ -11,10 +12,12 @@ namespace Service.Tests
     public class RemotingTests : IClassFixture<ServiceFixture>
     {
         private readonly TorlaNorConfigManager m_configMgr;
+        private readonly ServiceFixture m_fixture;
 
         public RemotingTests(ServiceFixture fixture)
         {
             m_configMgr = fixture.ConfigMgr;
+            m_fixture = fixture;
         }
 
         [Fact]
@@ -61,6 +64,30 @@ namespace Service.Tests
 
             foreach (string name in names)
                 m_configMgr.DeleteDomain(name);
+        }
+
+        [Fact]
+        public void LicenceCheckTaskAgainstTheRefusingServerKeepsTheLimits()
+        {
+            // The service's own task (as its schedule runs it) with a made-up key and token in the
+            // settings asks the stand-in, which refuses, and the unlicensed limits stay.
+            m_configMgr.Settings.GetSettingField<string>("License Key").SettingValue = "MADE-UP-KEY";
+            m_configMgr.Settings.GetSettingField<string>("License ID Token").SettingValue = "made-up-token";
+            string script = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LicenseServer", "license_server.py");
+            Process server = Process.Start(new ProcessStartInfo("python3", script + " " + m_fixture.LicensePort) { UseShellExecute = false, RedirectStandardError = true });
+            try
+            {
+                Assert.True(ServiceFixture.WaitFor(() => ServiceFixture.IsListening(m_fixture.LicensePort), 20));
+                m_configMgr.ScheduleManager.GetTask("LICENSE_CHECK_SCHEDULED_TASK").RunTask();
+            }
+            finally
+            {
+                server.Kill();
+            }
+            string requests = server.StandardError.ReadToEnd();
+            Assert.Contains("/read_license_field.aspx key=MADE-UP-KEY -> Invalid_token", requests);
+            Assert.Equal(3, m_configMgr.Settings.GetSettingField<int>("License No Of Domains").EffectiveValue);
+            Assert.Equal(10, m_configMgr.Settings.GetSettingField<int>("License No Of Users").EffectiveValue);
         }
     }
 }

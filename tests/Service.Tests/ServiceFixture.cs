@@ -12,15 +12,17 @@ namespace Service.Tests
 {
     /// <summary>
     /// Sets up an install folder from the build output (the service and its assemblies, SE/ with
-    /// the storage engine stand-in, users/Setting.xml with free ports for the storage engine, SMTP,
-    /// POP3 and IMAP), starts mnowsvr.exe under mono-service, waits for "service started successfully"
-    /// in Logs/ and connects through TorlaNorRemotingHelper as WebAdmin does. Dispose stops it
-    /// and throws unless the service logged its clean stop and the storage engine is gone.
+    /// the storage engine stand-in, the config's licence server on a free port, users/Setting.xml
+    /// with free ports for the storage engine, SMTP, POP3 and IMAP), starts mnowsvr.exe under
+    /// mono-service, waits for "service started successfully" in Logs/ and connects through
+    /// TorlaNorRemotingHelper as WebAdmin does. Dispose stops it and throws unless the service
+    /// logged its clean stop and the storage engine is gone.
     /// </summary>
     public sealed class ServiceFixture : IDisposable
     {
         public readonly string Root = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
         public readonly int StoragePort = FreePort();
+        public readonly int LicensePort = FreePort();
         public readonly TorlaNorConfigManager ConfigMgr;
 
         public ServiceFixture()
@@ -31,6 +33,8 @@ namespace Service.Tests
             foreach (string f in Directory.GetFiles(bin))
                 File.Copy(f, Path.Combine(Root, Path.GetFileName(f)));
             File.Copy(Path.Combine(bin, "SE", "webserverii.py"), Path.Combine(Root, "SE", "webserverii.py"));
+            string config = Path.Combine(Root, "mnowsvr.exe.config");
+            File.WriteAllText(config, File.ReadAllText(config).Replace("127.0.0.1:8586", "127.0.0.1:" + LicensePort));
             File.WriteAllText(Path.Combine(Root, "users", "Setting.xml"), string.Format(
                 "<TorlaNorSettings><SMTPServer>{0}</SMTPServer><POP3Server>{1}</POP3Server><IMAPServer>{2}</IMAPServer><StorageEngine>{3}</StorageEngine></TorlaNorSettings>",
                 Setting("SMTP Server Port", "<Port>" + FreePort() + "</Port>"), Setting("POP3 Server Port", "<Port>" + FreePort() + "</Port>"),
@@ -80,7 +84,7 @@ namespace Service.Tests
                 p.WaitForExit();
         }
 
-        private static bool WaitFor(Func<bool> condition, int seconds)
+        internal static bool WaitFor(Func<bool> condition, int seconds)
         {
             for (int i = 0; i < seconds * 2; i++, Thread.Sleep(500))
                 if (condition()) return true;
@@ -96,7 +100,7 @@ namespace Service.Tests
             return port;
         }
 
-        private static bool IsListening(int port)
+        internal static bool IsListening(int port)
         {
             try { using (TcpClient c = new TcpClient()) { c.Connect(IPAddress.Loopback, port); return true; } }
             catch (SocketException) { return false; }

@@ -3,7 +3,10 @@ using Xunit;
 
 namespace Web.Tests
 {
-    /// <summary>The sign-in jobs through the site as served: WebAdmin, WebMail, refusal, sign-out, 404.</summary>
+    /// <summary>
+    /// The jobs through the site as served: first run (SiteFixture sets the admin password in the
+    /// wizard), WebAdmin, WebMail, refusal, sign-out, 404.
+    /// </summary>
     public class SignInTests : IClassFixture<SiteFixture>
     {
         private readonly SiteFixture m_site;
@@ -25,6 +28,13 @@ namespace Web.Tests
                 Assert.EndsWith("/Login.aspx", logout.Headers["Location"]);
             using (HttpWebResponse again = m_site.Get("WebAdmin/Default.aspx", cookies))
                 Assert.Contains("/Login.aspx?ReturnUrl=", again.Headers["Location"]);
+        }
+
+        [Fact]
+        public void WizardHandsOverToSignInOnceThePasswordIsSet()
+        {
+            using (HttpWebResponse page = m_site.Get("InstallWizard/Default.aspx", new CookieContainer()))
+                Assert.EndsWith("/Login.aspx", page.Headers["Location"]);
         }
 
         [Fact]

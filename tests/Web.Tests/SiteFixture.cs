@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Service.Tests;
 using TaldaTec.TorlaNor.Config;
@@ -10,9 +11,10 @@ using TaldaTec.TorlaNor.Config;
 namespace Web.Tests
 {
     /// <summary>
-    /// The service (from a copy of its build, ServiceFixture) with the admin password set and one
-    /// mail user, and the site served from web/ by web/serve.sh (nginx + fastcgi-mono-server4) on
-    /// 127.0.0.1. Dispose stops the site, then the service.
+    /// The service (from a copy of its build, ServiceFixture) and the site served from web/ by
+    /// web/serve.sh (nginx + fastcgi-mono-server4) on 127.0.0.1; the first-run wizard sets the admin
+    /// password and the default domain, where one mail user is added. Dispose stops the site, then
+    /// the service.
     /// </summary>
     public sealed class SiteFixture : IDisposable
     {
@@ -29,16 +31,6 @@ namespace Web.Tests
         {
             try
             {
-                TorlaNorConfigManager cm = Service.ConfigMgr;
-                cm.SetAdminPassword(AdminPassword);
-                cm.Settings.Save();
-                TorlaNorDomainXML domain = new TorlaNorDomainXML("web.example");
-                cm.AddDomain(domain);
-                TorlaNorUser user = new TorlaNorUser("alice");
-                user.Password = MailPassword;
-                cm.GetDomain("web.example").AddUser(user);
-                domain.Save();
-
                 m_site = AppDomain.CurrentDomain.BaseDirectory;
                 while (!File.Exists(Path.Combine(m_site, "web", "serve.sh")))
                     m_site = Path.GetDirectoryName(m_site.TrimEnd('/'));
@@ -46,6 +38,15 @@ namespace Web.Tests
                 int port = FreePort();
                 BaseUrl = "http://127.0.0.1:" + port + "/";
                 Run("bash", string.Format("\"{0}/serve.sh\" {1} \"{2}\"", m_site, port, m_run));
+
+                string result = RunWizard(AdminPassword, "web.example", "127.0.0.1");
+                if (!result.Contains("id=\"tableSuccess\"") || result.Contains("id=\"lblerror\""))
+                    throw new Exception("The first-run wizard did not save:\n" + result);
+                TorlaNorDomainXML domain = (TorlaNorDomainXML)Service.ConfigMgr.GetDomain("web.example");
+                TorlaNorUser user = new TorlaNorUser("alice");
+                user.Password = MailPassword;
+                domain.AddUser(user);
+                domain.Save();
             }
             catch (Exception)
             {
@@ -58,17 +59,17 @@ namespace Web.Tests
         /// A request as the browser sends it (the session and sign-in cookies in cookies), without
         /// following redirects; the first requests wait for the site to compile.
         /// </summary>
-        public HttpWebResponse Get(string path, CookieContainer cookies, string json = null)
+        public HttpWebResponse Get(string path, CookieContainer cookies, string content = null, string type = "application/json; charset=utf-8")
         {
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(BaseUrl + path);
             request.CookieContainer = cookies;
             request.AllowAutoRedirect = false;
             request.Timeout = 120000;
-            if (json != null)
+            if (content != null)
             {
                 request.Method = "POST";
-                request.ContentType = "application/json; charset=utf-8";
-                byte[] body = Encoding.UTF8.GetBytes(json);
+                request.ContentType = type;
+                byte[] body = Encoding.UTF8.GetBytes(content);
                 using (Stream s = request.GetRequestStream())
                     s.Write(body, 0, body.Length);
             }
@@ -92,6 +93,21 @@ namespace Web.Tests
                 return result;
             using (HttpWebResponse redirect = Get("Redirect.ashx", cookies))
                 return redirect.Headers["Location"];
+        }
+
+        /// <summary>
+        /// Fills in the first-run wizard and presses its last Next, as a first-run user does: the page's
+        /// SaveSettings posts the form back with the AJAX manager's "Save" (the paths are the page's own).
+        /// </summary>
+        private string RunWizard(string password, string domain, string dns)
+        {
+            CookieContainer cookies = new CookieContainer();
+            StringBuilder form = new StringBuilder("__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=Save");
+            foreach (Match m in Regex.Matches(Text(Get("InstallWizard/Default.aspx", cookies)), "<input type=\"hidden\" name=\"([^\"]*)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
+                if (m.Groups[1].Value != "__EVENTTARGET" && m.Groups[1].Value != "__EVENTARGUMENT")
+                    form.AppendFormat("&{0}={1}", m.Groups[1].Value, Uri.EscapeDataString(WebUtility.HtmlDecode(m.Groups[2].Value)));
+            form.AppendFormat("&txtpwd={0}&txtcpwd={0}&txtdmname={1}&txtdns={2}&txtiplist=127.0.0.1", Uri.EscapeDataString(password), domain, dns);
+            return Text(Get("InstallWizard/Default.aspx", cookies, form.ToString(), "application/x-www-form-urlencoded"));
         }
 
         public void Dispose()
