@@ -6,9 +6,10 @@ using System.Web;
 /// <summary>
 /// Base of the WebAdmin pages, the sign-in and error pages: runs each request in the language
 /// the sign-in stored in the "Language" cookie (Redirect.ashx writes it from the user's
-/// "Webmail Gen Language" setting).
+/// "Webmail Gen Language" setting). The pages reach the service through the session
+/// (WebAdmin_Config), also those served from their generated classes, which don't ask for it.
 /// </summary>
-public class CommonPage : System.Web.UI.Page
+public class CommonPage : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
 {
     protected override void InitializeCulture()
     {

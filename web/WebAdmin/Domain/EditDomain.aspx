@@ -1,0 +1,20 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="WebAdmin_Domain_EditDomain" %>
+<%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
+<!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
+<html xmlns="http://www.w3.org/1999/xhtml">
+<head runat="server">
+    <title><%= GetGlobalResourceObject("Translation", "DomainPgTlpSvrEditDomain") %></title>
+</head>
+<body>
+    <form id="form1" runat="server">
+    <telerik:RadScriptManager ID="scm" runat="server" />
+    <%= GetGlobalResourceObject("Translation", "DomainPgLblSvrDomaiName") %>
+    <asp:TextBox ID="txtdmname" runat="server" CssClass="textbox" />
+    <asp:RequiredFieldValidator ID="dmnameRequired" runat="server" ControlToValidate="txtdmname" ValidationGroup="gu"
+        Display="Dynamic" ErrorMessage="<%$ Resources:Translation, ExceptionDomainRequiredName %>" />
+    <input id="cmdsave" type="button" value="<%= GetGlobalResourceObject("Translation", "GeneralLblSvrSave") %>"
+        onclick="<%= ClientScript.GetPostBackEventReference(RadAjaxManager1, "Save") %>" />
+    <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
+    </form>
+</body>
+</html>
