@@ -26,26 +26,9 @@ namespace Web.Tests
             m_site.SignIn("admin", SiteFixture.AdminPassword, m_cookies);
         }
 
-        /// <summary>GETs the page, then posts its form back with these fields filled in.</summary>
-        private string Post(string path, string fields)
-        {
-            string page = SiteFixture.Text(m_site.Get(path, m_cookies));
-            StringBuilder form = new StringBuilder(fields);
-            foreach (Match m in Regex.Matches(page, "<input type=\"hidden\" name=\"([^\"]*)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
-                if (!Regex.IsMatch(fields, "(^|&)" + Regex.Escape(Uri.EscapeDataString(m.Groups[1].Value)) + "="))
-                    form.AppendFormat("&{0}={1}", Uri.EscapeDataString(m.Groups[1].Value), Uri.EscapeDataString(WebUtility.HtmlDecode(m.Groups[2].Value)));
-            return SiteFixture.Text(m_site.Get(path, m_cookies, form.ToString(), "application/x-www-form-urlencoded"));
-        }
+        private string Post(string path, string fields) { return m_site.Post(path, fields, m_cookies); }
 
-        /// <summary>Posts the grid page's "Delete" with the row of this key selected.</summary>
-        private string DeleteRow(string path, string key)
-        {
-            string page = SiteFixture.Text(m_site.Get(path, m_cookies));
-            MatchCollection keys = Regex.Matches(page, "keys:\\{\"[A-Za-z]+\":\"([^\"]*)\"\\}");
-            int row = 0;
-            while (keys[row].Groups[1].Value != key) row++;
-            return Post(path, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=Delete&RadGrid1%24selected=" + row);
-        }
+        private string DeleteRow(string path, string key) { return m_site.DeleteRow(path, key, m_cookies); }
 
         [Fact]
         public void AdminAddsEditsAndDeletesDomainsUpToTheLicenceLimit()

@@ -84,6 +84,30 @@ namespace Web.Tests
                 return r.ReadToEnd();
         }
 
+        /// <summary>
+        /// GETs the page (or takes the page a previous post returned), then posts its form back with
+        /// these fields filled in.
+        /// </summary>
+        public string Post(string path, string fields, CookieContainer cookies, string page = null)
+        {
+            page = page ?? Text(Get(path, cookies));
+            StringBuilder form = new StringBuilder(fields);
+            foreach (Match m in Regex.Matches(page, "<input type=\"hidden\" name=\"([^\"]*)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
+                if (!Regex.IsMatch(fields, "(^|&)" + Regex.Escape(Uri.EscapeDataString(m.Groups[1].Value)) + "="))
+                    form.AppendFormat("&{0}={1}", Uri.EscapeDataString(m.Groups[1].Value), Uri.EscapeDataString(WebUtility.HtmlDecode(m.Groups[2].Value)));
+            return Text(Get(path, cookies, form.ToString(), "application/x-www-form-urlencoded"));
+        }
+
+        /// <summary>Posts the grid page's "Delete" with the row of this key selected.</summary>
+        public string DeleteRow(string path, string key, CookieContainer cookies)
+        {
+            string page = Text(Get(path, cookies));
+            MatchCollection keys = Regex.Matches(page, "keys:\\{\"[A-Za-z]+\":\"([^\"]*)\"\\}");
+            int row = 0;
+            while (keys[row].Groups[1].Value != key) row++;
+            return Post(path, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=Delete&RadGrid1%24selected=" + row, cookies);
+        }
+
         /// <summary>Signs in as the sign-in page's script does: AuthService.Login, then Redirect.ashx.</summary>
         public string SignIn(string user, string password, CookieContainer cookies)
         {

@@ -1,0 +1,31 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="WebAdmin_Group_InsertGroupPolicy" %>
+<%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
+<!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
+<html xmlns="http://www.w3.org/1999/xhtml">
+<head runat="server">
+    <title><%= GetGlobalResourceObject("Translation", "GeneralLblSvrGroup_Policy") %></title>
+</head>
+<body class="admin">
+    <form id="form1" runat="server">
+    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadTextBox ID="txtgpname" runat="server" />
+    <asp:RequiredFieldValidator ID="gpnameRequired" runat="server" ControlToValidate="txtgpname" ValidationGroup="gu"
+        Display="Dynamic" ErrorMessage="<%$ Resources:Translation, ExceptionGroupPolicyRequiredName %>" />
+    <asp:TextBox ID="txtdesc" runat="server" />
+    <telerik:RadComboBox ID="cbgp" runat="server" AllowCustomText="true" EnableLoadOnDemand="true" OnItemsRequested="cbgp_ItemsRequested" />
+    <telerik:RadComboBox ID="cbm" runat="server" AllowCustomText="true" EnableLoadOnDemand="true" OnItemsRequested="cbm_ItemsRequested" />
+    <telerik:RadGrid ID="RadGrid1" runat="server" AllowPaging="True" AllowSorting="True" AllowCustomPaging="True"
+        AllowMultiRowSelection="True" AutoGenerateColumns="False" OnNeedDataSource="RadGrid1_NeedDataSource"
+        OnGroupsChanging="RadGrid1_GroupsChanging" OnUpdateCommand="RadGrid1_UpdateCommand">
+        <ClientSettings><Selecting AllowRowSelect="True" /></ClientSettings>
+        <MasterTableView DataKeyNames="AccountName" ClientDataKeyNames="AccountName">
+            <Columns>
+                <telerik:GridBoundColumn DataField="AccountName" UniqueName="AccountName" HeaderText="<%$ Resources:Translation, UserPageLblSvrAccountName %>" />
+            </Columns>
+        </MasterTableView>
+    </telerik:RadGrid>
+    <asp:Button ID="cmdsave" runat="server" ValidationGroup="gu" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" OnClick="cmdsave_Click" />
+    <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
+    </form>
+</body>
+</html>

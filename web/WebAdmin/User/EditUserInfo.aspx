@@ -1,0 +1,32 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="WebAdmin_User_EditUserInfo" %>
+<%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
+<!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
+<html xmlns="http://www.w3.org/1999/xhtml">
+<head runat="server">
+    <title><%= GetGlobalResourceObject("Translation", "UserPageLblSvrEditUser") %></title>
+</head>
+<body>
+    <form id="form1" runat="server">
+    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadToolBar ID="stoolmain" runat="server">
+        <Items>
+            <telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" />
+        </Items>
+    </telerik:RadToolBar>
+    <asp:TextBox ID="txtaccname" runat="server" Enabled="false" />
+    <asp:TextBox ID="txtpwd" runat="server" TextMode="Password" />
+    <asp:RequiredFieldValidator ID="pwdRequired" runat="server" ControlToValidate="txtpwd" ValidationGroup="gu"
+        Display="Dynamic" ErrorMessage="<%$ Resources:Translation, ExceptionPasswordRequired %>" />
+    <asp:TextBox ID="txtcpwd" runat="server" TextMode="Password" />
+    <asp:CompareValidator ID="validatePwd" runat="server" ControlToCompare="txtpwd" ControlToValidate="txtcpwd" ValidationGroup="gu"
+        Display="Dynamic" ErrorMessage="<%$ Resources:Translation, ExceptionPasswordAndCofirmMustMatch %>" />
+    <asp:TextBox ID="txtfnm" runat="server" />
+    <asp:RequiredFieldValidator ID="firstNameRequired" runat="server" ControlToValidate="txtfnm" ValidationGroup="gu"
+        Display="Dynamic" ErrorMessage="<%$ Resources:Translation, ExceptionUserFirstNameRequire %>" />
+    <asp:TextBox ID="txtmnm" runat="server" />
+    <asp:TextBox ID="txtlnm" runat="server" />
+    <telerik:RadComboBox ID="cbpm" runat="server" />
+    <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
+    </form>
+</body>
+</html>
