@@ -1,4 +1,4 @@
-<%@ Control Language="C#" AutoEventWireup="true" Inherits="ASP.webmail_control_settinginfo_ascx" ClassName="WebMailSettingInfo" %>
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="WebMail_Control_SettingInfo" ClassName="WebMailSettingInfo" %>
 <%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
 <table width="80px">
     <tr>

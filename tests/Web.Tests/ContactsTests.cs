@@ -1,0 +1,110 @@
+using System;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
+using TaldaTec.TorlaNor.Config;
+using Xunit;
+
+namespace Web.Tests
+{
+    /// <summary>
+    /// WebMail's contact and own-settings jobs as the mail user through the served pages: each form is
+    /// posted back from the page the previous step returned, with its hidden fields, as the browser does.
+    /// </summary>
+    public class ContactsTests : IClassFixture<SiteFixture>
+    {
+        private const string Contacts = "WebMail/Contact.aspx";
+        private const string ContactsCommand = "__EVENTTARGET=ctl00%24cphContent%24RadAjaxManager1&__EVENTARGUMENT=";
+        private readonly SiteFixture m_site;
+        private readonly CookieContainer m_cookies = new CookieContainer();
+
+        public ContactsTests(SiteFixture site)
+        {
+            m_site = site;
+            m_site.SignIn(SiteFixture.MailUser, SiteFixture.MailPassword, m_cookies);
+        }
+
+        private string Get(string path)
+        {
+            return SiteFixture.Text(m_site.Get(path, m_cookies));
+        }
+
+        /// <summary>Posts the form of this page (as last returned) back with these fields filled in.</summary>
+        private string Post(string page, string path, string fields)
+        {
+            StringBuilder form = new StringBuilder(fields);
+            foreach (Match m in Regex.Matches(page, "<input type=\"hidden\" name=\"([^\"]*)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
+                if (!Regex.IsMatch(fields, "(^|&)" + Regex.Escape(Uri.EscapeDataString(m.Groups[1].Value)) + "="))
+                    form.AppendFormat("&{0}={1}", Uri.EscapeDataString(m.Groups[1].Value), Uri.EscapeDataString(WebUtility.HtmlDecode(m.Groups[2].Value)));
+            return SiteFixture.Text(m_site.Get(path, m_cookies, form.ToString(), "application/x-www-form-urlencoded"));
+        }
+
+        private static string[] ContactIds(string list)
+        {
+            MatchCollection keys = Regex.Matches(list, "keys:\\{\"ID\":\"([^\"]*)\"");
+            string[] ids = new string[keys.Count];
+            for (int i = 0; i < ids.Length; i++) ids[i] = keys[i].Groups[1].Value;
+            return ids;
+        }
+
+        private TorlaNorContact StoredContact(string id)
+        {
+            TorlaNorUser alice = m_site.Service.ConfigMgr.GetDomain("web.example").GetUser("alice");
+            return alice.GetFolder<TorlaNorContactBase>("Personal Address Book").GetItem(id) as TorlaNorContact;
+        }
+
+        [Fact]
+        public void MailUserAddsEditsFindsAndDeletesAContact()
+        {
+            // The contacts page picks the address book the contact window saves into.
+            Get(Contacts);
+            string item = Get("WebMail/ContactItem.aspx");
+            Assert.Contains("DisplayError(\"Name is not set\")",
+                Post(item, "WebMail/ContactItem.aspx", "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=Save&txtfullname="));
+
+            item = Post(Get("WebMail/ContactItem.aspx"), "WebMail/ContactItem.aspx", "__EVENTTARGET=RadGrid1%24cmd%24insertlink");
+            item = Post(item, "WebMail/ContactItem.aspx", "RadGrid1%24ins%24txtemail=carol%40friends.org&RadGrid1%24ins%24cmdsavem=Ok");
+            Assert.Contains("carol@friends.org", item);
+            Assert.Contains("CloseAndRebind()", Post(item, "WebMail/ContactItem.aspx",
+                "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=Save&txtfullname=Carol+Contact&txtphonehome=555-0101"));
+            string id = Assert.Single(ContactIds(Get(Contacts)));
+            Assert.Equal("555-0101", StoredContact(id).HomeInfo.Phone);
+            Assert.Equal("carol@friends.org", Assert.Single(StoredContact(id).PersonalInfo.Emails));
+
+            string edit = "WebMail/ContactItem.aspx?id=" + id;
+            Assert.Contains("CloseAndRebind()", Post(Get(edit), edit,
+                "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=Save&txtfullname=Carol+Changed&txtphonehome=555-0202"));
+            Assert.Equal("Carol Changed", StoredContact(id).PersonalInfo.Name.NameFull);
+            Assert.Equal("555-0202", StoredContact(id).HomeInfo.Phone);
+
+            string list = Get(Contacts);
+            Assert.Equal(new[] { id }, ContactIds(Post(list, Contacts, ContactsCommand + "SearchContact&ctl00%24cphContent%24txtsearch=Changed")));
+            Assert.Empty(ContactIds(Post(list, Contacts, ContactsCommand + "SearchContact&ctl00%24cphContent%24txtsearch=nobody")));
+
+            Assert.Empty(ContactIds(Post(Get(Contacts), Contacts, ContactsCommand + "DeleteContact&ctl00%24cphContent%24RadGrid1%24selected=0")));
+            Assert.Null(StoredContact(id));
+        }
+
+        [Fact]
+        public void MailUserChangesPersonalInfo()
+        {
+            const string page = "WebMail/Setting/PersonalInfo.aspx";
+            Assert.Contains("ShowError(\"Updated\")", Post(Get(page), page,
+                "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=Save&txtimaddr=alice%40im.org&txtmobile=0123&txtphone=456&txtnotes=hello"));
+            TorlaNorUser alice = m_site.Service.ConfigMgr.GetDomain("web.example").GetUser("alice");
+            Assert.Equal("0123", alice.PersonalInfo.Mobile);
+            Assert.Equal("hello", alice.PersonalInfo.Notes);
+        }
+
+        [Fact]
+        public void MailUserSetsAnAutoreply()
+        {
+            // The status field is taken over from the domain (override toggle) and set to "on".
+            const string page = "WebMail/Setting/Autoreply.aspx";
+            Assert.Contains("ShowError(\"Updated\")", Post(Get(page), page,
+                "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent&RadioAutoReply=1&sinfo1%24ctl00%24stool1%24checked=1%2C0%2C0"));
+            TorlaNorUser alice = m_site.Service.ConfigMgr.GetDomain("web.example").GetUser("alice");
+            Assert.Equal((byte)1, alice.Settings.GetSettingField<byte>("Autoreply Enabled").EffectiveValue);
+        }
+    }
+}
