@@ -23,6 +23,12 @@ public partial class WebMail_Compose : WebMail_Page, System.Web.SessionState.IRe
     private const string q_folderID = "folderID";
     #endregion
 
+    /// <summary>The site's folder (its application path), as the page's script reads it (Config.FolderWebsite).</summary>
+    protected static class Config
+    {
+        public static string FolderWebsite { get { return HttpRuntime.AppDomainAppVirtualPath; } }
+    }
+
     #region Fields
     private TorlaNorUser objAccount;
     private ITorlaNorFolder objFolder;
@@ -1397,7 +1403,7 @@ public partial class WebMail_Compose : WebMail_Page, System.Web.SessionState.IRe
         byte nPriority = (byte)2;
         string strFileName = TorlaNorUtils.GenerateUniqueID();
         string strMailsPath = WebAdmin_Config.TorlaNorSMTPQueueDirectory;
-        newMail.SaveToMIMEFile(String.Format("{0}\\{1}{2}.{3}", strMailsPath, "LIN", strFileName, "DAT"));
+        newMail.SaveToMIMEFile(Path.Combine(strMailsPath, String.Format("{0}{1}.{2}", "LIN", strFileName, "DAT")));
 
         switch (newMail.Priority)
         {
@@ -1432,7 +1438,7 @@ public partial class WebMail_Compose : WebMail_Page, System.Web.SessionState.IRe
         byte nPriority = (byte)2;
         string strFileName = TorlaNorUtils.GenerateUniqueID();
         string strMailsPath = WebAdmin_Config.TorlaNorSMTPQueueDirectory;
-        newMail.SaveToMIMEFile(String.Format("{0}\\{1}{2}.{3}", strMailsPath, "EOU", strFileName, "DAT"));
+        newMail.SaveToMIMEFile(Path.Combine(strMailsPath, String.Format("{0}{1}.{2}", "EOU", strFileName, "DAT")));
 
         switch (newMail.Priority)
         {

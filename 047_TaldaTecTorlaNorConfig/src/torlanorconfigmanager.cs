@@ -468,7 +468,7 @@ namespace TaldaTec.TorlaNor.Config
                 {
                     return null;
                 }
-                return Path.Combine(TorlaNorServiceDirectory, @"smtpqueue\new");
+                return Path.Combine(TorlaNorServiceDirectory, "smtpqueue", "new");
             }
         }
 

@@ -23,6 +23,7 @@ namespace Service.Tests
         public readonly string Root = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
         public readonly int StoragePort = FreePort();
         public readonly int LicensePort = FreePort();
+        public readonly int SmtpPort = FreePort();
         public readonly TorlaNorConfigManager ConfigMgr;
 
         public ServiceFixture()
@@ -37,7 +38,7 @@ namespace Service.Tests
             File.WriteAllText(config, File.ReadAllText(config).Replace("127.0.0.1:8586", "127.0.0.1:" + LicensePort));
             File.WriteAllText(Path.Combine(Root, "users", "Setting.xml"), string.Format(
                 "<TorlaNorSettings><SMTPServer>{0}</SMTPServer><POP3Server>{1}</POP3Server><IMAPServer>{2}</IMAPServer><StorageEngine>{3}</StorageEngine></TorlaNorSettings>",
-                Setting("SMTP Server Port", "<Port>" + FreePort() + "</Port>"), Setting("POP3 Server Port", "<Port>" + FreePort() + "</Port>"),
+                Setting("SMTP Server Port", "<Port>" + SmtpPort + "</Port>"), Setting("POP3 Server Port", "<Port>" + FreePort() + "</Port>"),
                 Setting("IMAP Server Port", "<Port>" + FreePort() + "</Port>"), Setting("Storage Engine Port", StoragePort.ToString())));
 
             Run("mono-service", string.Format("-d:{0} -l:{0}/mnowsvr.lock mnowsvr.exe", Root));
