@@ -31,19 +31,19 @@ namespace Imap.Tests
         {
             Root = Path.Combine(Path.GetTempPath(), "imap-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(Root, "temp"));
-            int enginePort = FreePort();
+            int enginePort = Loopback.FreePort();
             m_engine = Process.Start(new ProcessStartInfo("python3", string.Format("\"{0}\" {1}",
                 Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SE", "webserverii.py"), enginePort)) { UseShellExecute = false });
-            for (int i = 0; i < 100 && !Listening(enginePort); i++)
+            for (int i = 0; i < 100 && !Loopback.IsListening(enginePort); i++)
                 Thread.Sleep(100);
 
             TorlaNorConfigManager config = TorlaNorConfigManager.Instance;
             config.Settings.GetSettingField<ushort>("Storage Engine Port").SettingValue = (ushort)enginePort;
             config.Settings.GetSettingField<string>("Storage Engine Path").SettingValue = Path.Combine(Root, "Mailbox");
-            Port = FreePort();
+            Port = Loopback.FreePort();
             config.Settings.GetSettingField<List<ushort>>("IMAP Server Port").SettingValue = new List<ushort> { (ushort)Port };
             StartEngine(config);
-            SslPort = FreePort();
+            SslPort = Loopback.FreePort();
             AddSslRule(config, Path.Combine(Root, "imap.pfx"));
 
             m_server = new TorlaNorImapServer();
@@ -101,28 +101,6 @@ namespace Imap.Tests
                 inbox.AddItem(new TorlaNorMailMessageLight(file));
             }
             return account + "@" + Domain;
-        }
-
-        private static int FreePort()
-        {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return port;
-        }
-
-        private static bool Listening(int port)
-        {
-            try
-            {
-                using (TcpClient client = new TcpClient("127.0.0.1", port))
-                    return true;
-            }
-            catch (SocketException)
-            {
-                return false;
-            }
         }
 
         public void Dispose()

@@ -17,7 +17,7 @@ public class LicensingTests
         {
             try
             {
-                for (int i = 0; i < 50 && !Listening(8587); i++)
+                for (int i = 0; i < 50 && !Loopback.IsListening(8587); i++)
                     Thread.Sleep(100);
                 string token = null;
                 Assert.Equal(2, TorlaNorLicenseManager.Instance.ActivateKey("MADE-UP-KEY", ref token));
@@ -29,11 +29,5 @@ public class LicensingTests
                 server.Kill();
             }
         }
-    }
-
-    private static bool Listening(int port)
-    {
-        try { new TcpClient("127.0.0.1", port).Close(); return true; }
-        catch (SocketException) { return false; }
     }
 }

@@ -21,8 +21,8 @@ using Xunit;
 public sealed class MailServerFixture : IDisposable
 {
     public const string Domain = "pop3.test";
-    public readonly int Pop3Port = FreePort();
-    public readonly int SslPort = FreePort();
+    public readonly int Pop3Port = Loopback.FreePort();
+    public readonly int SslPort = Loopback.FreePort();
     public readonly string WorkDir = Path.Combine(Path.GetTempPath(), "pop3tests-" + Guid.NewGuid().ToString("N"));
     public readonly TorlaNorConfigManager Config;
     private readonly Process m_engine;
@@ -33,7 +33,7 @@ public sealed class MailServerFixture : IDisposable
         Directory.CreateDirectory(Path.Combine(WorkDir, "smtpqueue", "new"));
         // The downloader writes its queue files relative to the working directory, as in the service.
         Directory.SetCurrentDirectory(WorkDir);
-        int enginePort = FreePort();
+        int enginePort = Loopback.FreePort();
         string script = FindUp(Path.Combine("stubs", "StorageEngine", "webserverii.py"));
         m_engine = Process.Start(new ProcessStartInfo("python3", "\"" + script + "\" " + enginePort) { WorkingDirectory = WorkDir, UseShellExecute = false });
         WaitForPort(enginePort);
@@ -91,15 +91,6 @@ public sealed class MailServerFixture : IDisposable
         m_server.Stop();
         if (!m_engine.HasExited)
             m_engine.Kill();
-    }
-
-    private static int FreePort()
-    {
-        TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-        l.Start();
-        int port = ((IPEndPoint)l.LocalEndpoint).Port;
-        l.Stop();
-        return port;
     }
 
     private static void WaitForPort(int port)

@@ -77,7 +77,7 @@ namespace Service.Tests
             Process server = Process.Start(new ProcessStartInfo("python3", script + " " + m_fixture.LicensePort) { UseShellExecute = false, RedirectStandardError = true });
             try
             {
-                Assert.True(ServiceFixture.WaitFor(() => ServiceFixture.IsListening(m_fixture.LicensePort), 20));
+                Assert.True(ServiceFixture.WaitFor(() => Loopback.IsListening(m_fixture.LicensePort), 20));
                 m_configMgr.ScheduleManager.GetTask("LICENSE_CHECK_SCHEDULED_TASK").RunTask();
             }
             finally

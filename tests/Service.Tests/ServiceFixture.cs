@@ -21,9 +21,9 @@ namespace Service.Tests
     public sealed class ServiceFixture : IDisposable
     {
         public readonly string Root = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-        public readonly int StoragePort = FreePort();
-        public readonly int LicensePort = FreePort();
-        public readonly int SmtpPort = FreePort();
+        public readonly int StoragePort = Loopback.FreePort();
+        public readonly int LicensePort = Loopback.FreePort();
+        public readonly int SmtpPort = Loopback.FreePort();
         public readonly TorlaNorConfigManager ConfigMgr;
 
         public ServiceFixture()
@@ -38,13 +38,13 @@ namespace Service.Tests
             File.WriteAllText(config, File.ReadAllText(config).Replace("127.0.0.1:8586", "127.0.0.1:" + LicensePort));
             File.WriteAllText(Path.Combine(Root, "users", "Setting.xml"), string.Format(
                 "<TorlaNorSettings><SMTPServer>{0}</SMTPServer><POP3Server>{1}</POP3Server><IMAPServer>{2}</IMAPServer><StorageEngine>{3}</StorageEngine></TorlaNorSettings>",
-                Setting("SMTP Server Port", "<Port>" + SmtpPort + "</Port>"), Setting("POP3 Server Port", "<Port>" + FreePort() + "</Port>"),
-                Setting("IMAP Server Port", "<Port>" + FreePort() + "</Port>"), Setting("Storage Engine Port", StoragePort.ToString())));
+                Setting("SMTP Server Port", "<Port>" + SmtpPort + "</Port>"), Setting("POP3 Server Port", "<Port>" + Loopback.FreePort() + "</Port>"),
+                Setting("IMAP Server Port", "<Port>" + Loopback.FreePort() + "</Port>"), Setting("Storage Engine Port", StoragePort.ToString())));
 
             Run("mono-service", string.Format("-d:{0} -l:{0}/mnowsvr.lock mnowsvr.exe", Root));
             try
             {
-                if (!WaitFor(() => LogText().Contains("service started successfully"), 60) || !IsListening(StoragePort))
+                if (!WaitFor(() => LogText().Contains("service started successfully"), 60) || !Loopback.IsListening(StoragePort))
                     throw new Exception("The service did not start with its storage engine:\n" + LogText());
                 TorlaNorRemotingHelper.SetUpClientRemoting(out ConfigMgr);
                 if (!RemotingServices.IsTransparentProxy(ConfigMgr))
@@ -69,7 +69,7 @@ namespace Service.Tests
             string pid = File.Exists(lockFile) ? File.ReadAllText(lockFile).Trim() : null;
             if (pid != null)
                 Run("kill", pid);
-            if (!WaitFor(() => (pid == null || !Directory.Exists("/proc/" + pid)) && LogText().Contains("Successfully stopped TorlaNor! service") && !IsListening(StoragePort), 90))
+            if (!WaitFor(() => (pid == null || !Directory.Exists("/proc/" + pid)) && LogText().Contains("Successfully stopped TorlaNor! service") && !Loopback.IsListening(StoragePort), 90))
                 throw new Exception("The service did not stop cleanly:\n" + LogText());
             Directory.Delete(Root, true);
         }
@@ -92,19 +92,5 @@ namespace Service.Tests
             return false;
         }
 
-        private static int FreePort()
-        {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return port;
-        }
-
-        internal static bool IsListening(int port)
-        {
-            try { using (TcpClient c = new TcpClient()) { c.Connect(IPAddress.Loopback, port); return true; } }
-            catch (SocketException) { return false; }
-        }
     }
 }

@@ -30,9 +30,9 @@ namespace Smtp.Tests
         public static readonly string[] Users = { "alice", "carol", "dave", "erin", "frank", "grace", "henry", "irene" };
         public const string Eicar = @"X5O!P%@AP[4\PZX54(P^)7CC)7}$EICAR-STANDARD-ANTIVIRUS-TEST-FILE!$H+H*";
 
-        public readonly int SmtpPort = FreePort();
-        public readonly int SinkPort = FreePort();
-        public readonly int EnginePort = FreePort();
+        public readonly int SmtpPort = Loopback.FreePort();
+        public readonly int SinkPort = Loopback.FreePort();
+        public readonly int EnginePort = Loopback.FreePort();
         public readonly string Root = Path.Combine(Path.GetTempPath(), "smtp-tests-" + Guid.NewGuid().ToString("N"));
         public readonly ConcurrentQueue<string> SinkMessages = new ConcurrentQueue<string>();
         public TorlaNorSMTPServer Server;
@@ -50,7 +50,7 @@ namespace Smtp.Tests
                 m_logStart[file] = new FileInfo(file).Length;
             string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SE", "webserverii.py");
             m_engine = Process.Start(new ProcessStartInfo("python3", string.Format("\"{0}\" {1}", script, EnginePort)) { UseShellExecute = false, WorkingDirectory = Root });
-            for (int i = 0; i < 100 && !IsListening(EnginePort); i++)
+            for (int i = 0; i < 100 && !Loopback.IsListening(EnginePort); i++)
                 Thread.Sleep(100);
 
             m_sink.Port = SinkPort;
@@ -152,31 +152,6 @@ namespace Smtp.Tests
                 Thread.Sleep(200);
             }
             return null;
-        }
-
-        private static int FreePort()
-        {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return port;
-        }
-
-        private static bool IsListening(int port)
-        {
-            try
-            {
-                using (TcpClient client = new TcpClient())
-                {
-                    client.Connect("127.0.0.1", port);
-                    return true;
-                }
-            }
-            catch (SocketException)
-            {
-                return false;
-            }
         }
 
         public void Dispose()

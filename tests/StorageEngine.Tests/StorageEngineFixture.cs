@@ -40,7 +40,7 @@ namespace StorageEngine.Tests
 
             string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SE", "webserverii.py");
             m_process = Process.Start(new ProcessStartInfo("python3", string.Format("\"{0}\" {1}", script, Port)) { UseShellExecute = false });
-            for (int i = 0; i < 100 && !IsListening(Port); i++)
+            for (int i = 0; i < 100 && !Loopback.IsListening(Port); i++)
                 Thread.Sleep(100);
             try
             {
@@ -71,22 +71,6 @@ namespace StorageEngine.Tests
             Config.InitStorageEngine();
             if (Config.GetDomain(Domain) == null)
                 Config.AddDomain(new TorlaNorDomainXML(Domain));
-        }
-
-        private static bool IsListening(int port)
-        {
-            try
-            {
-                using (TcpClient client = new TcpClient())
-                {
-                    client.Connect("127.0.0.1", port);
-                    return true;
-                }
-            }
-            catch (SocketException)
-            {
-                return false;
-            }
         }
 
         public void Dispose()

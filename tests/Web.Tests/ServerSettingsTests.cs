@@ -100,7 +100,7 @@ namespace Web.Tests
             Process server = Process.Start(new ProcessStartInfo("python3", script + " " + m_site.Service.LicensePort) { UseShellExecute = false, RedirectStandardError = true });
             try
             {
-                Assert.True(ServiceFixture.WaitFor(() => ServiceFixture.IsListening(m_site.Service.LicensePort), 20));
+                Assert.True(ServiceFixture.WaitFor(() => Loopback.IsListening(m_site.Service.LicensePort), 20));
                 Assert.Contains("The key not recognised by licensing server", PostBack("WebAdmin/License.aspx", page, "cmdactivate=Activate&txt=MADE-UP-KEY"));
             }
             finally

@@ -35,7 +35,7 @@ namespace Web.Tests
                 while (!File.Exists(Path.Combine(m_site, "web", "serve.sh")))
                     m_site = Path.GetDirectoryName(m_site.TrimEnd('/'));
                 m_site = Path.Combine(m_site, "web");
-                int port = FreePort();
+                int port = Loopback.FreePort();
                 BaseUrl = "http://127.0.0.1:" + port + "/";
                 Run("bash", string.Format("\"{0}/serve.sh\" {1} \"{2}\"", m_site, port, m_run));
 
@@ -155,13 +155,5 @@ namespace Web.Tests
             }
         }
 
-        private static int FreePort()
-        {
-            System.Net.Sockets.TcpListener probe = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return port;
-        }
     }
 }
