@@ -344,7 +344,7 @@ public static class WebAdmin_Config
             if( string.IsNullOrEmpty( TorlaNorServiceDirectory ) )
                 return null;
 
-            string path = "Users\\" + domain + "\\" + account;
+            string path = System.IO.Path.Combine( "Users", domain, account );
             return System.IO.Path.Combine( TorlaNorServiceDirectory, path );
         }
         else
@@ -356,7 +356,7 @@ public static class WebAdmin_Config
             if( !TorlaNorConfigManager.ADMIN.Equals( account, StringComparison.OrdinalIgnoreCase ) )
                 return null;
 
-            string path = "Users\\" + account;
+            string path = System.IO.Path.Combine( "Users", account );
             string userDir = System.IO.Path.Combine( TorlaNorServiceDirectory, path );
             if( !Directory.Exists( userDir ) )
                 Directory.CreateDirectory( userDir );
@@ -382,7 +382,7 @@ public static class WebAdmin_Config
             if( string.IsNullOrEmpty( dir ) )
                 return null;
 
-            string path = "Users\\" + domain + "\\" + account;
+            string path = System.IO.Path.Combine( "Users", domain, account );
             return System.IO.Path.Combine( dir, path );
         }
         else
@@ -394,7 +394,7 @@ public static class WebAdmin_Config
             if( !TorlaNorConfigManager.ADMIN.Equals( account, StringComparison.OrdinalIgnoreCase ) )
                 return null;
 
-            string path = "Users\\" + account;
+            string path = System.IO.Path.Combine( "Users", account );
             string userDir = System.IO.Path.Combine( dir, path );
             if( !Directory.Exists( userDir ) )
                 Directory.CreateDirectory( userDir );

@@ -178,7 +178,7 @@ public static class WebMail_Utility
                 Directory.CreateDirectory(userDirectory);
             }
         }
-        string path = userDirectory + @"\download\";
+        string path = Path.Combine(userDirectory, "download") + Path.DirectorySeparatorChar;
         if (!Directory.Exists(path))
         {
             if (createDir)
@@ -191,7 +191,7 @@ public static class WebMail_Utility
     public static string GetDownloadPath(string currentUser, string dir)
     {
         string userDirectory = WebAdmin_Config.GetUserDirectory(currentUser, dir);
-        string path = userDirectory + @"\download\";
+        string path = Path.Combine(userDirectory, "download") + Path.DirectorySeparatorChar;
 
         return path;
     }
@@ -242,7 +242,7 @@ public static class WebMail_Utility
                 Directory.CreateDirectory(userDirectory);
             }
         }
-        string path = userDirectory + @"\contactExport\";
+        string path = Path.Combine(userDirectory, "contactExport") + Path.DirectorySeparatorChar;
         if (!Directory.Exists(path))
         {
             if (createDir)
@@ -255,7 +255,7 @@ public static class WebMail_Utility
     public static string GetContactExportPath(string currentUser, string dir)
     {
         string userDirectory = WebAdmin_Config.GetUserDirectory(currentUser, dir);
-        string path = userDirectory + @"\contactExport\";
+        string path = Path.Combine(userDirectory, "contactExport") + Path.DirectorySeparatorChar;
         
         return path;
     }
@@ -269,7 +269,7 @@ public static class WebMail_Utility
                 Directory.CreateDirectory(userDirectory);
             }
         }
-        string path = userDirectory + @"\contactImport\";
+        string path = Path.Combine(userDirectory, "contactImport") + Path.DirectorySeparatorChar;
         if (!Directory.Exists(path))
         {
             if (createDir)
@@ -282,7 +282,7 @@ public static class WebMail_Utility
     public static string GetContactImportPath(string currentUser, string dir)
     {
         string userDirectory = WebAdmin_Config.GetUserDirectory(currentUser, dir);
-        string path = userDirectory + @"\contactImport\";
+        string path = Path.Combine(userDirectory, "contactImport") + Path.DirectorySeparatorChar;
 
         return path;
     }
@@ -555,7 +555,7 @@ public static class WebMail_Utility
         {
             return null;
         }
-        string fullFilePath = path + @"\" + file;
+        string fullFilePath = Path.Combine(path, file);
         if (!IsPathUnderFolder(fullFilePath, path))
         {
             return null;

@@ -105,7 +105,7 @@ public partial class WebAdmin_ExportUser : System.Web.UI.Page
         {
             string tempPath = WebMail_Utility.GetContactExportPath(true);
 
-            string folderPath = tempPath + folder + "\\";
+            string folderPath = Path.Combine(tempPath, folder) + Path.DirectorySeparatorChar;
             if (!Directory.Exists(folderPath)) Directory.CreateDirectory(folderPath);
 
             filePath = folderPath + "export.csv";

@@ -2,7 +2,7 @@
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 <html xmlns="http://www.w3.org/1999/xhtml" dir='<%=GetGlobalResourceObject("Translation", "TextDirection") %>'>
-<head>
+<head runat="server">
     <title>
         <%=GetGlobalResourceObject("Translation", "ImportUserPgSvrTitleImportUser")%>
     </title>
@@ -59,10 +59,10 @@
                                 <HeaderStyle Width="20px" />
                             </ExpandCollapseColumn>
                             <Columns>
-                                <telerik:GridBoundColumn DataField="torlanorField" UniqueName="torlanorField" HeaderText='<%#Convert.ToString(GetGlobalResourceObject("Translation", "ImportPgTorlaNorField"))%>'>
+                                <telerik:GridBoundColumn DataField="torlanorField" UniqueName="torlanorField" HeaderText="<%$ Resources:Translation, ImportPgTorlaNorField %>">
                                 </telerik:GridBoundColumn>
                                 <telerik:GridTemplateColumn DataField="csvField" UniqueName="csvField" SortExpression="csvField"
-                                    GroupByExpression="csvField [csvField] Group By csvField" DataType="System.String" FilterListOptions="VaryByDataTypeAllowCustom" HeaderText='<%#Convert.ToString(GetGlobalResourceObject("Translation", "ImportPgSvrImportField"))%>'>
+                                    GroupByExpression="csvField [csvField] Group By csvField" DataType="System.String" FilterListOptions="VaryByDataTypeAllowCustom" HeaderText="<%$ Resources:Translation, ImportPgSvrImportField %>">
                                     <ItemTemplate>
                                         <telerik:RadComboBox ID="cbcsv" runat="server" OnClientDropDownOpening="cbcsv_ClientDropDownOpening" >
                                         </telerik:RadComboBox>

@@ -162,7 +162,7 @@ namespace Telerik.Web.UI
         public bool AllowFiltering { get; set; } = true;
         public bool AllowSorting { get; set; } = true;
         public bool ShowSortIcon { get; set; } = true;
-        public Type DataType { get; set; }
+        [TypeConverter(typeof(TypeNameConverter))] public Type DataType { get; set; }
         public GridFilterListOptions FilterListOptions { get; set; }
         public string CurrentFilterValue { get; set; } = "";
         public string CurrentFilterFunctionName { get; set; } = "NoFilter";
@@ -485,5 +485,15 @@ namespace Telerik.Web.UI
         public EventDescriptorCollection GetEvents() { return EventDescriptorCollection.Empty; }
         public EventDescriptorCollection GetEvents(Attribute[] attributes) { return EventDescriptorCollection.Empty; }
         public object GetPropertyOwner(PropertyDescriptor pd) { return this; }
+    }
+
+    /// <summary>A type named in markup (DataType="System.String").</summary>
+    public class TypeNameConverter : TypeConverter
+    {
+        public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType) { return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType); }
+        public override object ConvertFrom(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value)
+        {
+            return value is string name ? Type.GetType(name, true) : base.ConvertFrom(context, culture, value);
+        }
     }
 }

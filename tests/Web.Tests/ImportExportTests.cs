@@ -1,0 +1,106 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
+using TaldaTec.TorlaNor.Config;
+using Xunit;
+
+namespace Web.Tests
+{
+    /// <summary>
+    /// The CSV and vCard imports and exports of WebAdmin and WebMail through the served pages: the
+    /// file is uploaded as the browser posts a file input (multipart form with the page's hidden
+    /// fields), each step follows the page the previous one leads to, and the export's download link
+    /// is fetched and read back.
+    /// </summary>
+    public class ImportExportTests : IClassFixture<SiteFixture>
+    {
+        private readonly SiteFixture m_site;
+
+        public ImportExportTests(SiteFixture site)
+        {
+            m_site = site;
+        }
+
+        private string Get(string path, CookieContainer cookies)
+        {
+            return SiteFixture.Text(m_site.Get(path, cookies));
+        }
+
+        /// <summary>Posts the page's form as multipart, with the file in the input named fileField.</summary>
+        private HttpWebResponse Upload(string path, string fields, string fileField, string fileName, string content, CookieContainer cookies)
+        {
+            string page = Get(path, cookies);
+            string boundary = "----b" + Guid.NewGuid().ToString("N");
+            StringBuilder body = new StringBuilder();
+            foreach (Match m in Regex.Matches(page, "<input type=\"hidden\" name=\"([^\"]*)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
+                fields += "&" + Uri.EscapeDataString(m.Groups[1].Value) + "=" + Uri.EscapeDataString(WebUtility.HtmlDecode(m.Groups[2].Value));
+            foreach (string pair in fields.Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string[] kv = pair.Split('=');
+                body.AppendFormat("--{0}\r\nContent-Disposition: form-data; name=\"{1}\"\r\n\r\n{2}\r\n", boundary, Uri.UnescapeDataString(kv[0]), Uri.UnescapeDataString(kv[1]));
+            }
+            body.AppendFormat("--{0}\r\nContent-Disposition: form-data; name=\"{1}\"; filename=\"{2}\"\r\nContent-Type: application/octet-stream\r\n\r\n{3}\r\n--{0}--\r\n", boundary, fileField, fileName, content);
+            return m_site.Get(path, cookies, body.ToString(), "multipart/form-data; boundary=" + boundary);
+        }
+
+        /// <summary>The Location of a redirect, relative to the folder of path.</summary>
+        private static string Next(string path, HttpWebResponse response)
+        {
+            using (response)
+            {
+                if (response.StatusCode != HttpStatusCode.Found)
+                    Assert.Fail(path + " answered " + response.StatusCode + ":\n" + SiteFixture.Text(response));
+                return new Uri(new Uri("http://h/" + path), response.Headers["Location"]).PathAndQuery.Substring(1);
+            }
+        }
+
+        /// <summary>The file behind the page's download link (a link relative to the page's folder).</summary>
+        private string Download(string path, string page, CookieContainer cookies)
+        {
+            string link = WebUtility.HtmlDecode(Regex.Match(page, "<a href=\"([^\"]*)\"").Groups[1].Value);
+            return Get(new Uri(new Uri("http://h/" + path), link).PathAndQuery.Substring(1), cookies);
+        }
+
+        [Fact]
+        public void AdminImportsUsersFromCsvWithABadRowReportedAndExportsThem()
+        {
+            CookieContainer cookies = new CookieContainer();
+            m_site.SignIn("admin", SiteFixture.AdminPassword, cookies);
+            string csv = "Account,Password,First Name,Last Name,Mobile Phone\r\n" +
+                         "carol,pw1,Carol,Jones,555-0101\r\n" +
+                         "dave,pw2,,Smith,\r\n" +
+                         "erin,pw3,Erin,Brown,\r\n";
+            string step1 = Next("WebAdmin/ImportUser.aspx?domain=web.example",
+                Upload("WebAdmin/ImportUser.aspx?domain=web.example", "cmdimport=OK", "RadUpload1", "users.csv", csv, cookies));
+            Assert.Equal("WebAdmin/ImportUser1.aspx?domain=web.example", step1);
+            string mapping = Get(step1, cookies);
+            string step2 = Next(step1, PostForm(step1, mapping, "cmdfinish=Finish", cookies));
+            Assert.Equal("WebAdmin/ImportUserStatus.aspx?domain=web.example", step2);
+            string status = Get(step2, cookies);
+            string query = WebUtility.HtmlDecode(Regex.Match(status, "id=\"qry\"[^>]*value=\"([^\"]*)\"").Groups[1].Value);
+            Assert.Equal("?it=3&ital=2&ithaf=0&iter=1", query);
+            string report = Get("WebAdmin/ImportUserReport.aspx" + query, cookies);
+            Assert.Contains("Imp user empty first name.", report);
+
+            TorlaNorDomainXML domain = (TorlaNorDomainXML)m_site.Service.ConfigMgr.GetDomain("web.example");
+            Assert.Equal("555-0101", domain.GetUser("carol").PersonalInfo.Mobile);
+            Assert.Null(domain.GetUser("dave"));
+
+            string export = Get("WebAdmin/ExportUser.aspx?domain=web.example", cookies);
+            string[] lines = Download("WebAdmin/ExportUser.aspx", export, cookies).Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
+            Assert.StartsWith("Account,Password,First Name", lines[0]);
+            Assert.Contains(lines, l => l.StartsWith("\"carol\",,\"Carol\",,\"Jones\""));
+            Assert.Contains(lines, l => l.StartsWith("\"erin\","));
+        }
+
+        private HttpWebResponse PostForm(string path, string page, string fields, CookieContainer cookies)
+        {
+            StringBuilder form = new StringBuilder(fields);
+            foreach (Match m in Regex.Matches(page, "<input type=\"hidden\" name=\"([^\"]*)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
+                form.AppendFormat("&{0}={1}", Uri.EscapeDataString(m.Groups[1].Value), Uri.EscapeDataString(WebUtility.HtmlDecode(m.Groups[2].Value)));
+            return m_site.Get(path, cookies, form.ToString(), "application/x-www-form-urlencoded");
+        }
+    }
+}
