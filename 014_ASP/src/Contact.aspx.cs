@@ -1553,7 +1553,7 @@ public partial class WebMail_Contact : WebMail_Page
             // Each export writes into its own folder, named by a unique ID, under the export path.
             // Files inside are numbered export_0.vcf, export_1.vcf and so on, by their place in
             // the selection.
-            string strPath = strDefaultExportPath + strFileName + @"\";
+            string strPath = Path.Combine(strDefaultExportPath, strFileName) + Path.DirectorySeparatorChar;
 
             if (!Directory.Exists(strPath))
                 Directory.CreateDirectory(strPath);

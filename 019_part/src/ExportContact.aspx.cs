@@ -191,7 +191,7 @@ public partial class WebMail_ExportContact : WebMail_Page, System.Web.SessionSta
             string csvPath = WebMail_Utility.GetContactExportPath(true);
             // The path is built by plain concatenation, so GetContactExportPath is expected to end
             // with a separator.
-            string csvPathDir = csvPath + folder + "\\";
+            string csvPathDir = System.IO.Path.Combine(csvPath, folder) + System.IO.Path.DirectorySeparatorChar;
             if (!System.IO.Directory.Exists(csvPathDir))
             {
                 System.IO.Directory.CreateDirectory(csvPathDir);
@@ -229,7 +229,7 @@ public partial class WebMail_ExportContact : WebMail_Page, System.Web.SessionSta
         try
         {
             string csvPath = WebMail_Utility.GetContactExportPath(true);
-            string csvPathDir = csvPath + folder + "\\";
+            string csvPathDir = System.IO.Path.Combine(csvPath, folder) + System.IO.Path.DirectorySeparatorChar;
             if (!System.IO.Directory.Exists(csvPathDir))
             {
                 System.IO.Directory.CreateDirectory(csvPathDir);
@@ -266,7 +266,7 @@ public partial class WebMail_ExportContact : WebMail_Page, System.Web.SessionSta
         try
         {
             string csvPath = WebMail_Utility.GetContactExportPath(true);
-            string csvPathDir = csvPath + folder + "\\";
+            string csvPathDir = System.IO.Path.Combine(csvPath, folder) + System.IO.Path.DirectorySeparatorChar;
             if (!System.IO.Directory.Exists(csvPathDir))
             {
                 System.IO.Directory.CreateDirectory(csvPathDir);

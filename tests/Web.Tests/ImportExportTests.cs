@@ -95,6 +95,29 @@ namespace Web.Tests
             Assert.Contains(lines, l => l.StartsWith("\"erin\","));
         }
 
+        [Fact]
+        public void MailUserImportsContactsFromCsvAndVCardAndExportsThemAsCsv()
+        {
+            CookieContainer cookies = new CookieContainer();
+            m_site.SignIn(SiteFixture.MailUser, SiteFixture.MailPassword, cookies);
+            Get("WebMail/Contact.aspx", cookies);
+            string step1 = Next("WebMail/ContactImport.aspx", Upload("WebMail/ContactImport.aspx", "cmdnext=OK", "RadUpload1", "c.csv",
+                "Name,E-mail Address,Mobile Phone\r\nFrank Csv,frank@csv.example,555-0303\r\n", cookies));
+            Assert.Equal("WebMail/ContactImport1.aspx", step1);
+            string step2 = Next(step1, PostForm(step1, Get(step1, cookies), "cmdfinish=Finish", cookies));
+            Assert.Contains("id=\"qry\" type=\"hidden\" value=\"1\"", Get(step2, cookies));
+            string vcf = Next("WebMail/ContactImport.aspx", Upload("WebMail/ContactImport.aspx", "cmdnext=OK", "RadUpload1", "g.vcf",
+                "BEGIN:VCARD\r\nVERSION:3.0\r\nN:Vee;Grace;;;\r\nFN:Grace Vee\r\nEMAIL;TYPE=INTERNET:grace@vcf.example\r\nTEL;TYPE=HOME,VOICE:555-0404\r\nEND:VCARD\r\n", cookies));
+            Assert.Equal("WebMail/ContactImportStatus.aspx?t=vcf", vcf);
+            Assert.Contains("id=\"qry\" type=\"hidden\" value=\"1\"", Get(vcf, cookies));
+
+            string csv = Download("WebMail/ExportContact.aspx", Get("WebMail/ExportContact.aspx?t=0", cookies), cookies);
+            Assert.Contains("\"Frank\",,\"Csv\"", csv);
+            Assert.Contains("\"frank@csv.example\"", csv);
+            Assert.Contains("\"grace@vcf.example\"", csv);
+            Assert.Contains("\"555-0404\"", csv);
+        }
+
         private HttpWebResponse PostForm(string path, string page, string fields, CookieContainer cookies)
         {
             StringBuilder form = new StringBuilder(fields);
