@@ -1,0 +1,71 @@
+using System;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
+using TaldaTec.TorlaNor.Config;
+using Xunit;
+
+namespace Web.Tests
+{
+    /// <summary>
+    /// WebAdmin's settings pages at system, domain, group policy and user level, with the lock and
+    /// apply of their SettingInfo toolbars: a page is fetched and its form posted back as the
+    /// browser does (the toolbar's checked buttons in its "checked" field), and the result read from
+    /// the service over remoting, from a page or from mail delivered by SMTP.
+    /// </summary>
+    public class LevelSettingsTests : IClassFixture<SiteFixture>
+    {
+        private readonly SiteFixture m_site;
+        private readonly CookieContainer m_cookies = new CookieContainer();
+
+        public LevelSettingsTests(SiteFixture site)
+        {
+            m_site = site;
+            m_site.SignIn("admin", SiteFixture.AdminPassword, m_cookies);
+        }
+
+        private string Get(string path)
+        {
+            return SiteFixture.Text(m_site.Get(path, m_cookies));
+        }
+
+        private string Post(string path, string fields)
+        {
+            return m_site.Post(path, fields, m_cookies);
+        }
+
+        /// <summary>The toolbar field of SettingInfo sinfoN: override (inherit off), lock, visible.</summary>
+        private static string Toolbar(int n, bool overriding, bool locked)
+        {
+            return string.Format("&sinfo{0}%24stool1%24checked={1}%2C{2}%2C1%2C0%2C0%2C0%2C0", n, overriding ? 1 : 0, locked ? 1 : 0);
+        }
+
+        [Fact]
+        public void DomainQuotaLockedIsInheritedByItsUserWhoCannotChangeIt()
+        {
+            string page = "WebAdmin/Domain/Setting/QuotaLimits.aspx?domain=web.example";
+            const string save = "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent1";
+            // The quota box opens once the domain overrides the system's value.
+            Assert.Contains("ShowError(\"Updated.\")", Post(page, save + Toolbar(1, true, false)));
+            Assert.Contains("ShowError(\"Updated.\")", Post(page, save + "&txtmboxsize=51200" + Toolbar(1, true, true)));
+
+            TorlaNorSettingFieldMaximumLimitInt quota = m_site.Service.ConfigMgr.GetUser(SiteFixture.MailUser).Settings.GetSettingField<int, TorlaNorSettingFieldMaximumLimitInt>("MailBox Quota");
+            Assert.Equal(51200, quota.EffectiveValue);
+            Assert.True(quota.Locked);
+            Assert.Throws<InvalidOperationException>(() => quota.OverridingOrInheriting = true);
+
+            CookieContainer alice = new CookieContainer();
+            m_site.SignIn(SiteFixture.MailUser, SiteFixture.MailPassword, alice);
+            Assert.Contains("<nobr>50 MB</nobr>", SiteFixture.Text(m_site.Get("WebMail/Default.aspx", alice)));
+        }
+
+        [Fact]
+        public void SystemWhitelistEntryIsAddedThroughItsDialogAndSaved()
+        {
+            string page = Get("WebAdmin/Setting/Whitelist.aspx");
+            Assert.Contains("CloseAndRebind('navigateToInserted')", Post("WebAdmin/Setting/InsertWhitelist.aspx", "cmdsave=Save&txt=friend%40good.test"));
+            Assert.Contains("ShowError(\"Updated\")", m_site.Post("WebAdmin/Setting/Whitelist.aspx", "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent1", m_cookies, page));
+            Assert.Contains("friend@good.test", m_site.Service.ConfigMgr.Settings.GetSettingField<System.Collections.Generic.List<string>, TorlaNorSettingFieldStringList>("Whitelist System").EffectiveValue);
+        }
+    }
+}

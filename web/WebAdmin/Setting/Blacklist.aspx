@@ -1,0 +1,27 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="WebAdmin_Setting_Blacklist" %>
+<%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
+<%@ Register TagPrefix="web" TagName="SettingInfo" Src="../Control/SettingInfo.ascx" %>
+<!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
+<html xmlns="http://www.w3.org/1999/xhtml">
+<head runat="server">
+    <title><%= GetGlobalResourceObject("Translation", "BlackListPgLblSvrTitleBlacklistSetting") %></title>
+</head>
+<body class="admin">
+    <form id="form1" runat="server">
+    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadGrid ID="RadGrid1" runat="server" AllowPaging="True" AllowSorting="True" AllowCustomPaging="True"
+        AllowMultiRowSelection="True" AutoGenerateColumns="False" OnNeedDataSource="RadGrid1_NeedDataSource"
+        OnDataBound="RadGrid1_DataBound" OnGroupsChanging="RadGrid1_GroupsChanging">
+        <ClientSettings><Selecting AllowRowSelect="True" /></ClientSettings>
+        <MasterTableView ClientDataKeyNames="StringValue">
+            <Columns>
+                <telerik:GridBoundColumn DataField="StringValue" UniqueName="StringValue" HeaderText="<%$ Resources:Translation, BlackListPgLblSvrTitleBlacklistSetting %>" />
+            </Columns>
+        </MasterTableView>
+    </telerik:RadGrid>
+    <web:SettingInfo ID="sinfo1" runat="server" />
+    <input type="hidden" id="chklocked" runat="server" />
+    <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
+    </form>
+</body>
+</html>
