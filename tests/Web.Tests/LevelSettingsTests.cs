@@ -59,6 +59,37 @@ namespace Web.Tests
             Assert.Contains("<nobr>50 MB</nobr>", SiteFixture.Text(m_site.Get("WebMail/Default.aspx", alice)));
         }
 
+        /// <summary>A mail user of a domain of its own (the pages take top-level domains of 2 to 4 letters).</summary>
+        private void AddUser(string domainName, string account, string password)
+        {
+            if (m_site.Service.ConfigMgr.GetDomain(domainName) == null)
+                m_site.Service.ConfigMgr.AddDomain(new TorlaNorDomainXML(domainName));
+            TorlaNorDomainXML domain = (TorlaNorDomainXML)m_site.Service.ConfigMgr.GetDomain(domainName);
+            TorlaNorUser user = new TorlaNorUser(account);
+            user.Password = password;
+            domain.AddUser(user);
+            domain.Save();
+        }
+
+        private const string Forwarding = "WebAdmin/User/Setting/Forwarding.aspx?domain=web.example&accName=alice";
+
+        [Fact]
+        public void UserForwardingAndDomainAutoreplyAnswerAMailSentBySmtp()
+        {
+            AddUser("mail.test", "bob", "bobs");
+            const string save = "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent1";
+            Assert.Contains("ShowError(\"Updated\")", Post(Forwarding, save + "&chkforward=on&chkforward_hiddeninp=checked&txtforward=bob%40mail.test&chkleavecopy=on&chkleavecopy_hiddeninp=checked"));
+            Assert.Contains("ShowError(\"Updated\")", Post("WebAdmin/Domain/Setting/Autoreply.aspx?domain=web.example", save + Toolbar(1, true, false) + Toolbar(3, true, false)
+                + Toolbar(4, true, false) + Toolbar(7, true, false) + "&RadioAutoReply=1&RadioAutoReplyFreq=0&txtsubject=Alice+is+away&RadEditor1=back+soon"));
+
+            using (System.Net.Mail.SmtpClient client = new System.Net.Mail.SmtpClient("127.0.0.1", m_site.Service.SmtpPort))
+                client.Send("bob@mail.test", SiteFixture.MailUser, "Are you there", "hello alice");
+            CookieContainer bob = new CookieContainer();
+            m_site.SignIn("bob@mail.test", "bobs", bob);
+            string grid = null;
+            Assert.True(Service.Tests.ServiceFixture.WaitFor(() => (grid = SiteFixture.Text(m_site.Get("WebMail/Default.aspx", bob))).Contains("Alice is away") && grid.Contains("Are you there"), 30), grid);
+        }
+
         [Fact]
         public void SystemWhitelistEntryIsAddedThroughItsDialogAndSaved()
         {

@@ -50,8 +50,10 @@ namespace Telerik.Web.UI
 
         bool IPostBackDataHandler.LoadPostData(string postDataKey, NameValueCollection postCollection)
         {
+            // A browser posts only enabled fields: a field rendered disabled that comes back was
+            // enabled by client script (enable()), as the client state tells the real control.
             string v = postCollection[UniqueID];
-            if (v == null || !Enabled || ReadOnly || v == Text) return false;
+            if (v == null || ReadOnly || v == Text) return false;
             Text = v;
             return true;
         }

@@ -1,6 +1,6 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="WebAdmin_Setting_Blacklist" %>
 <%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
-<%@ Register TagPrefix="web" TagName="SettingInfo" Src="../Control/SettingInfo.ascx" %>
+<%@ Register TagPrefix="web" Namespace="ASP" Assembly="TorlaNorWeb" %>
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
@@ -19,7 +19,7 @@
             </Columns>
         </MasterTableView>
     </telerik:RadGrid>
-    <web:SettingInfo ID="sinfo1" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo1" runat="server" />
     <input type="hidden" id="chklocked" runat="server" />
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
     </form>
