@@ -91,6 +91,36 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void MessageRuleBuiltThroughTheDialogsFilesADeliveredMail()
+        {
+            AddUser("mail.test", "carl", "carls");
+            m_site.Service.ConfigMgr.GetUser("carl@mail.test").AddFolder<TorlaNorMailBase>("Invoices");
+            string rules = "WebAdmin/User/Setting/MsgRule.aspx?domain=mail.test&accName=carl";
+            string insert = "WebAdmin/User/Setting/InsertMsgRule.aspx?domain=mail.test&accName=carl";
+            string list = Get(rules), dialog = Get(insert);
+            // The rule dialog's condition 4 (subject) and action 3 (move to folder), each set in its own dialog (type 3: user).
+            Assert.Contains("CloseWindow(4)", Post("WebAdmin/Control/Message%20Rule/MsgRuleConditionSubject.aspx?type=3", "cmdsave=OK&txt=Invoice"));
+            Assert.Contains("CloseWindow(3)", Post("WebAdmin/Control/Message%20Rule/MsgRuleActionMoveToFolder.aspx?type=3", "cmdsave=OK&txtuser=carl%40mail.test&txtfolder=Invoices"));
+            Assert.Contains("CloseAndRebind()", m_site.Post(insert, "cmdsave=OK&txtname=Invoices&chkenabled=on&cbpred=OR&cbpred%24value=OR&selectedcon=4&selectedact=3", m_cookies, dialog));
+            list = m_site.Post(rules, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=ReloadList", m_cookies, list);
+            Assert.Contains("ShowError(\"Updated\")", m_site.Post(rules, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent1&lst1%24i0%24chkenabled=on", m_cookies, list));
+
+            using (System.Net.Mail.SmtpClient client = new System.Net.Mail.SmtpClient("127.0.0.1", m_site.Service.SmtpPort))
+                client.Send("someone@remote.test", "carl@mail.test", "Invoice 42", "please pay");
+            TorlaNorUser carl = m_site.Service.ConfigMgr.GetUser("carl@mail.test");
+            Assert.True(Service.Tests.ServiceFixture.WaitFor(() => carl.GetFolder<TorlaNorMailBase>("Invoices").ItemsCount == 1, 30));
+            Assert.Equal(0, carl.GetFolder<TorlaNorMailBase>("Inbox").ItemsCount);
+        }
+
+        [Fact]
+        public void ForwardingToAnInvalidAddressShowsThePageMessage()
+        {
+            string page = Post(Forwarding, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent1&chkforward=on&chkforward_hiddeninp=checked&txtforward=not+an+address");
+            Assert.Contains("Email address invalid.", page);
+            Assert.DoesNotContain("ShowError(\"Updated\")", page);
+        }
+
+        [Fact]
         public void SystemWhitelistEntryIsAddedThroughItsDialogAndSaved()
         {
             string page = Get("WebAdmin/Setting/Whitelist.aspx");
