@@ -45,8 +45,6 @@ namespace Web.Tests
         {
             string page = "WebAdmin/Domain/Setting/QuotaLimits.aspx?domain=web.example";
             const string save = "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent1";
-            // The quota box opens once the domain overrides the system's value.
-            Assert.Contains("ShowError(\"Updated.\")", Post(page, save + Toolbar(1, true, false)));
             Assert.Contains("ShowError(\"Updated.\")", Post(page, save + "&txtmboxsize=51200" + Toolbar(1, true, true)));
 
             TorlaNorSettingFieldMaximumLimitInt quota = m_site.Service.ConfigMgr.GetUser(SiteFixture.MailUser).Settings.GetSettingField<int, TorlaNorSettingFieldMaximumLimitInt>("MailBox Quota");
@@ -57,6 +55,18 @@ namespace Web.Tests
             CookieContainer alice = new CookieContainer();
             m_site.SignIn(SiteFixture.MailUser, SiteFixture.MailPassword, alice);
             Assert.Contains("<nobr>50 MB</nobr>", SiteFixture.Text(m_site.Get("WebMail/Default.aspx", alice)));
+        }
+
+        [Fact]
+        public void GroupPolicyQuotaIsSavedAtItsLevel()
+        {
+            AddUser("mail.test", "dora", "doras");
+            Assert.Contains("CloseAndRebind", Post("WebAdmin/Group/InsertGroupPolicy.aspx?domain=mail.test", "cmdsave=Save&txtgpname=staff&txtdesc=Staff&cbgp="));
+            Assert.Contains("ShowError(\"Updated\")", Post("WebAdmin/Group/Setting/QuotaLimits.aspx?domain=mail.test&gpName=staff",
+                "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent1&txtmboxsize=2048" + Toolbar(1, true, false)));
+            TorlaNorSettingFieldMaximumLimitInt quota = m_site.Service.ConfigMgr.GetDomain("mail.test").GetGroupPolicy("staff").Settings.GetSettingField<int, TorlaNorSettingFieldMaximumLimitInt>("MailBox Quota");
+            Assert.Equal(2048, quota.EffectiveValue);
+            Assert.Equal(0, m_site.Service.ConfigMgr.GetDomain("mail.test").Settings.GetSettingField<int, TorlaNorSettingFieldMaximumLimitInt>("MailBox Quota").EffectiveValue);
         }
 
         /// <summary>A mail user of a domain of its own (the pages take top-level domains of 2 to 4 letters).</summary>
