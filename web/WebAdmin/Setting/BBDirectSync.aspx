@@ -4,8 +4,8 @@
 <%@ Import Namespace="System.Reflection" %>
 <%@ Import Namespace="System.Diagnostics" %>
 
-<%@ Register Src="../Control/SettingDescInfo.ascx" TagName="SettingDescInfo" TagPrefix="uc2" %>
-<%@ Register Src="../Control/SettingInfo.ascx" TagName="SettingInfo" TagPrefix="uc1" %>
+<%@ Register Assembly="TorlaNorWeb" Namespace="ASP" TagPrefix="uc2" %>
+<%@ Register Assembly="TorlaNorWeb" Namespace="ASP" TagPrefix="uc1" %>
 
 <%@ Register assembly="Telerik.Web.UI, Version=2009.1.402.35, Culture=neutral, PublicKeyToken=121fae78165ba3d4" namespace="Telerik.Web.UI" tagprefix="telerik" %>
 
@@ -162,22 +162,22 @@
         <telerik:RadToolTip ID="ttconfig" runat="server" 
             TargetControlID="imconfig" ShowEvent="OnMouseOver" Position="TopCenter" RelativeTo="Element" 
             Animation="None" IsClientID="False" ShowCallout="False" HideEvent="LeaveToolTip">
-			<uc1:settinginfo ID="sinfo1" runat="server" />
+			<uc1:webadmin_control_settinginfo_ascx ID="sinfo1" runat="server" />
 		 </telerik:RadToolTip>
 		 <telerik:RadToolTip ID="ttconfig1" runat="server" 
             TargetControlID="imconfig1" ShowEvent="OnMouseOver" Position="TopCenter" RelativeTo="Element" 
             Animation="None" IsClientID="False" ShowCallout="False" HideEvent="LeaveToolTip">
-		    <uc2:SettingDescInfo ID="sdesc1" runat="server" />
+		    <uc2:webadmin_control_settingdescinfo_ascx ID="sdesc1" runat="server" />
 	    </telerik:RadToolTip>
 	    <telerik:RadToolTip ID="ttconfig2" runat="server" 
             TargetControlID="imconfig2" ShowEvent="OnMouseOver" Position="TopCenter" RelativeTo="Element" 
             Animation="None" IsClientID="False" ShowCallout="False" HideEvent="LeaveToolTip">
-		    <uc2:SettingDescInfo ID="sdesc2" runat="server" visible="false" />
+		    <uc2:webadmin_control_settingdescinfo_ascx ID="sdesc2" runat="server" visible="false" />
 	    </telerik:RadToolTip>
 	    <telerik:RadToolTip ID="ttconfig3" runat="server" 
             TargetControlID="imconfig3" ShowEvent="OnMouseOver" Position="TopCenter" RelativeTo="Element" 
             Animation="None" IsClientID="False" ShowCallout="False" HideEvent="LeaveToolTip">
-		    <uc2:SettingDescInfo ID="sdesc3" runat="server" visible="false" />
+		    <uc2:webadmin_control_settingdescinfo_ascx ID="sdesc3" runat="server" visible="false" />
 	    </telerik:RadToolTip>
 	    <br />
 		<div class="formlabel" runat="server">
@@ -190,7 +190,7 @@
 		<telerik:RadToolTip ID="ttauthlist" runat="server" 
             TargetControlID="imauthlist" ShowEvent="OnMouseOver" Position="TopCenter" RelativeTo="Element" 
             Animation="None" IsClientID="False" ShowCallout="False" HideEvent="LeaveToolTip">
-			<uc1:settinginfo ID="sinfo2" runat="server" />
+			<uc1:webadmin_control_settinginfo_ascx ID="sinfo2" runat="server" />
 		</telerik:RadToolTip>
     </div>
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server"

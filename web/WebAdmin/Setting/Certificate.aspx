@@ -1,6 +1,6 @@
 <%@ Page MaintainScrollPositionOnPostBack="true" Language="C#" AutoEventWireup="true" Inherits="WebAdmin_Setting_Certificate" %>
 <%@ Import Namespace="Telerik.Web.UI"%>
-<%@ Register TagPrefix="uc" TagName="Info" Src="~/WebAdmin/Control/SettingInfo.ascx" %>
+<%@ Register Assembly="TorlaNorWeb" Namespace="ASP" TagPrefix="uc" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 
@@ -311,7 +311,7 @@
             RelativeTo="Element" Animation="None" IsClientID="False" 
             ShowCallout="False"  
             HideEvent="LeaveToolTip">
-        <uc:Info ID="sinfo1" runat="server" />
+        <uc:webadmin_control_settinginfo_ascx ID="sinfo1" runat="server" />
     </telerik:RadToolTip>
     <input type="hidden" id="chklocked" name="chklocked" runat="server" />
     <input type="hidden" id="ScriptScriptMisc_JavaGeneralSettingIfYouContinue" name="ScriptScriptMisc_JavaGeneralSettingIfYouContinue" value="<%$ Resources:Translation, JavaGeneralSettingIfYouContinue %>" runat="server" />

@@ -2,8 +2,7 @@
     Inherits="WebAdmin_Setting_InsertSMTPDomainAliasing" EnableViewState="true"
     MaintainScrollPositionOnPostBack="true" %>
 
-<%@ Register Src="~/WebAdmin/Control/SettingDescInfo.ascx" TagName="SettingDescInfo"
-    TagPrefix="sdesc" %>
+<%@ Register Assembly="TorlaNorWeb" Namespace="ASP" TagPrefix="sdesc" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 
@@ -320,13 +319,13 @@
         ShowEvent="OnClick" Position="TopCenter" RelativeTo="Element" 
         Animation="None" IsClientID="False" 
         ShowCallout="False" HideEvent="LeaveToolTip">
-        <sdesc:SettingDescInfo ID="sdesc1" runat="server" />
+        <sdesc:webadmin_control_settingdescinfo_ascx ID="sdesc1" runat="server" />
     </telerik:RadToolTip>
     <telerik:RadToolTip ID="tt2" runat="server" TargetControlID="im2" 
         ShowEvent="OnClick" Position="TopCenter" RelativeTo="Element" 
         Animation="None" IsClientID="False" 
         ShowCallout="False" HideEvent="LeaveToolTip">
-        <sdesc:SettingDescInfo ID="sdesc2" runat="server" />
+        <sdesc:webadmin_control_settingdescinfo_ascx ID="sdesc2" runat="server" />
     </telerik:RadToolTip>
     <input type="hidden" id="radGridClickedRowIndex" name="radGridClickedRowIndex" />
     </form>

@@ -1,6 +1,6 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="WebAdmin_Setting_POP3Server" MaintainScrollPositionOnPostBack="true" %>
 <%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
-<%@ Register Src="../Control/SettingInfo.ascx" TagName="SettingInfo" TagPrefix="uc1" %>
+<%@ Register Assembly="TorlaNorWeb" Namespace="ASP" TagPrefix="uc1" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 
@@ -351,21 +351,21 @@
 		<telerik:RadToolTip ID="tt1" runat="server" TargetControlID="im1" 
             ShowEvent="OnClick" Position="TopCenter" RelativeTo="Element" 
             Animation="None" IsClientID="false" ShowCallout="false" HideEvent="LeaveToolTip">
-			<uc1:SettingInfo ID="sinfo1" runat="server" />
+			<uc1:webadmin_control_settinginfo_ascx ID="sinfo1" runat="server" />
 		</telerik:RadToolTip>
 		<telerik:RadToolTip ID="tt2" runat="server" TargetControlID="im2" 
             ShowEvent="OnClick" Position="TopCenter" RelativeTo="Element" 
             Animation="None" IsClientID="false" ShowCallout="false" HideEvent="LeaveToolTip">
-			<uc1:SettingInfo ID="sinfo2" runat="server" />
+			<uc1:webadmin_control_settinginfo_ascx ID="sinfo2" runat="server" />
 		</telerik:RadToolTip>
 		<telerik:RadToolTip ID="tt3" runat="server" TargetControlID="im3" 
             ShowEvent="OnClick" Position="TopCenter" RelativeTo="Element" 
             Animation="None" IsClientID="false" ShowCallout="false" HideEvent="LeaveToolTip">
-			<uc1:SettingInfo ID="sinfo3" runat="server" />
+			<uc1:webadmin_control_settinginfo_ascx ID="sinfo3" runat="server" />
 		</telerik:RadToolTip>
 		<telerik:RadToolTip ID="tt4" runat="server" TargetControlID="im4" ShowEvent="OnClick" 
             Position="TopCenter" RelativeTo="Element" Animation="None" IsClientID="false" ShowCallout="false" HideEvent="LeaveToolTip">
-			<uc1:SettingInfo ID="sinfo4" runat="server" />
+			<uc1:webadmin_control_settinginfo_ascx ID="sinfo4" runat="server" />
 		</telerik:RadToolTip>
 		<input type="hidden" id="radGridClickedRowIndex" name="radGridClickedRowIndex" />
 		<input type="hidden" id="chklocked" name="chklocked" runat="server" />

@@ -1,5 +1,5 @@
 <%@ Page language="c#" AutoEventWireup="True" Inherits="WebAdmin_Setting_TrustedIP" MaintainScrollPositionOnPostBack="true" %>
-<%@ Register TagPrefix="web" TagName="SettingInfo" src="../Control/SettingInfo.ascx" %>
+<%@ Register Assembly="TorlaNorWeb" Namespace="ASP" TagPrefix="web" %>
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 
 <html xmlns="http://www.w3.org/1999/xhtml" runat="server" dir="<%$ Resources:Translation, TextDirection %>">
@@ -354,7 +354,7 @@
         IsClientID="False" 
         ShowCallout="False" HideEvent="LeaveToolTip">
 
-        <web:SettingInfo id="sinfo1" runat="server" />
+        <web:webadmin_control_settinginfo_ascx id="sinfo1" runat="server" />
     </telerik:RadToolTip>
     
     <input type="hidden" id="chklocked" name="chklocked" runat="server" />

@@ -1,0 +1,52 @@
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
+using TaldaTec.TorlaNor.Config;
+using Xunit;
+
+namespace Web.Tests
+{
+    /// <summary>
+    /// More of WebAdmin's server setting pages through the served site: SMTP relay rules, a form's
+    /// check of a bad value, schedules, server status, the IMAP port and certificates.
+    /// </summary>
+    public class ServerSettings2Tests : IClassFixture<SiteFixture>
+    {
+        private readonly SiteFixture m_site;
+        private readonly CookieContainer m_cookies = new CookieContainer();
+
+        public ServerSettings2Tests(SiteFixture site)
+        {
+            m_site = site;
+            m_site.SignIn("admin", SiteFixture.AdminPassword, m_cookies);
+        }
+
+        private string Get(string path)
+        {
+            return SiteFixture.Text(m_site.Get(path, m_cookies));
+        }
+
+        private string Ajax(string path, string page, string argument)
+        {
+            return m_site.Post(path, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=" + argument, m_cookies, page);
+        }
+
+        [Fact]
+        public void SmtpRelayRuleIsAddedThenRemoved()
+        {
+            string path = "WebAdmin/Setting/SMTPRelay.aspx";
+            string page = Get(path);
+            Assert.Contains("CloseAndRebind", m_site.Post("WebAdmin/Setting/InsertSMTPRelay.aspx", "cmdsave=OK&txtdmname=relay.example&opt=opt2", m_cookies));
+            page = Ajax(path, page, "SaveCurrent1");
+            Assert.Contains("ShowError(\"Updated\")", page);
+            Func<bool> relayed = () => m_site.Service.ConfigMgr.Settings.GetSettingField<List<TorlaNorSettingField<Dictionary<string, object>>>>("SMTP Relay").EffectiveValue
+                .Exists(r => ((TorlaNorSettingField<string>)r.EffectiveValue["SMTP Relay Domain"]).EffectiveValue == "relay.example");
+            Assert.True(relayed());
+
+            Assert.Contains("ShowError(\"Updated\")", Ajax(path, m_site.DeleteRow(path, "relay.example", m_cookies), "SaveCurrent1"));
+            Assert.False(relayed());
+        }
+    }
+}

@@ -1,0 +1,47 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="WebAdmin_Setting_InsertSMTPRelay" %>
+<%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
+<%@ Register Assembly="TorlaNorWeb" Namespace="ASP" TagPrefix="sdesc" %>
+<!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
+<html xmlns="http://www.w3.org/1999/xhtml">
+<head runat="server">
+    <title><%= GetGlobalResourceObject("Translation", "GeneralLblSvrDomain") %></title>
+</head>
+<body class="admin">
+    <form id="form1" runat="server">
+    <telerik:RadScriptManager ID="scm" runat="server" />
+    <%= GetGlobalResourceObject("Translation", "GeneralLblSvrDomain") %>
+    <asp:TextBox ID="txtdmname" runat="server" />
+    <asp:RequiredFieldValidator ID="dmnameRequired" runat="server" ValidationGroup="gu" ControlToValidate="txtdmname" ErrorMessage="<%$ Resources:Translation, ExceptionDomainRequiredName %>">*</asp:RequiredFieldValidator>
+    <asp:RadioButton ID="opt1" runat="server" GroupName="opt" />
+    <telerik:RadGrid ID="RadGrid1" runat="server" AllowPaging="True" AllowCustomPaging="True" AutoGenerateColumns="False"
+        OnNeedDataSource="RadGrid1_NeedDataSource" OnItemDataBound="RadGrid1_ItemDataBound" OnItemCommand="RadGrid1_ItemCommand"
+        OnInsertCommand="RadGrid1_InsertCommand" OnUpdateCommand="RadGrid1_UpdateCommand">
+        <MasterTableView DataKeyNames="Host" ClientDataKeyNames="Host">
+            <Columns>
+                <telerik:GridBoundColumn DataField="Host" UniqueName="Host" />
+                <telerik:GridBoundColumn DataField="Port1" UniqueName="Port1" />
+            </Columns>
+        </MasterTableView>
+    </telerik:RadGrid>
+    <asp:RadioButton ID="opt2" runat="server" GroupName="opt" />
+    <telerik:RadGrid ID="RadGrid2" runat="server" AllowPaging="True" AllowCustomPaging="True" AutoGenerateColumns="False"
+        OnNeedDataSource="RadGrid2_NeedDataSource" OnInsertCommand="RadGrid2_InsertCommand" OnUpdateCommand="RadGrid2_UpdateCommand">
+        <MasterTableView DataKeyNames="StringValue" ClientDataKeyNames="StringValue">
+            <Columns>
+                <telerik:GridBoundColumn DataField="StringValue" UniqueName="StringValue" />
+            </Columns>
+        </MasterTableView>
+    </telerik:RadGrid>
+    <asp:Button ID="cmdsave" runat="server" ValidationGroup="gu" Text="<%$ Resources:Translation, GeneralLblSvrOk %>" OnClick="cmdsave_Click" />
+    <asp:ValidationSummary ID="vs" runat="server" ValidationGroup="gu" />
+    <input type="hidden" id="authtypeedit" runat="server" />
+    <input type="hidden" id="ignorecerterror1edit" runat="server" />
+    <input type="hidden" id="ignorecerterror2edit" runat="server" />
+    <sdesc:webadmin_control_settingdescinfo_ascx ID="sdesc1" runat="server" />
+    <sdesc:webadmin_control_settingdescinfo_ascx ID="sdesc2" runat="server" />
+    <sdesc:webadmin_control_settingdescinfo_ascx ID="sdesc3" runat="server" />
+    <sdesc:webadmin_control_settingdescinfo_ascx ID="sdesc4" runat="server" />
+    <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
+    </form>
+</body>
+</html>
