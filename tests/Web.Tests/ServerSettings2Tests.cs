@@ -48,5 +48,28 @@ namespace Web.Tests
             Assert.Contains("ShowError(\"Updated\")", Ajax(path, m_site.DeleteRow(path, "relay.example", m_cookies), "SaveCurrent1"));
             Assert.False(relayed());
         }
+
+        [Fact]
+        public void TrustedIPGivenTwiceShowsThePageMessage()
+        {
+            Get("WebAdmin/Setting/TrustedIP.aspx");
+            string path = "WebAdmin/Setting/InsertTrustedIP.aspx";
+            Assert.Contains("CloseAndRebind", m_site.Post(path, "cmdsave=Save&txtip=10.7.7.7", m_cookies));
+            Assert.Contains("ShowError(\"Trusted IP already exists.\")", m_site.Post(path, "cmdsave=Save&txtip=10.7.7.7", m_cookies));
+        }
+
+        [Fact]
+        public void BackupScheduleRuleIsAddedToTheBackUpTask()
+        {
+            string path = "WebAdmin/Schedule/Backup.aspx";
+            string page = Get(path);
+            Func<int> rules = () => m_site.Service.ConfigMgr.ScheduleManager.GetTask("Back Up").ScheduleRules.Rules.Count;
+            int before = rules();
+            Assert.Contains("CloseAndRebind", m_site.Post("WebAdmin/Schedule/InsertBackupSch.aspx", "cmdsave=OK&opt=opt1&txtfixedtime=03%3A30", m_cookies));
+            page = Ajax(path, page, "RebindAndNavigate");
+            Assert.Contains("ShowError(\"Updated\")", Ajax(path, page, "SaveCurrent1"));
+            Assert.Equal(before + 1, rules());
+            Assert.Equal(before + 1, m_site.Service.ConfigMgr.Settings.GetSettingField<TorlaNorScheduleRuleCollection>("Backup Schedule").EffectiveValue.Rules.Count);
+        }
     }
 }
