@@ -71,5 +71,16 @@ namespace Web.Tests
             Assert.Equal(before + 1, rules());
             Assert.Equal(before + 1, m_site.Service.ConfigMgr.Settings.GetSettingField<TorlaNorScheduleRuleCollection>("Backup Schedule").EffectiveValue.Rules.Count);
         }
+
+        [Fact]
+        public void CurrentActivitiesAndSearchLogsShow()
+        {
+            Assert.Matches("<title>\\s*Current activities\\s*</title>", Get("WebAdmin/ServerStatus/CurrentActivities.aspx"));
+            string path = "WebAdmin/ServerStatus/SearchLogs.aspx";
+            string page = Get(path);
+            string recipient = Regex.Match(page, "name=\"([^\"]*txtrecp)\"").Groups[1].Value;
+            Assert.NotEqual("", recipient);
+            Assert.Contains("id=\"RadGrid1\"", Ajax(path, page, "Search1&" + Uri.EscapeDataString(recipient) + "=" + Uri.EscapeDataString(SiteFixture.MailUser)));
+        }
     }
 }
