@@ -82,5 +82,13 @@ namespace Web.Tests
             Assert.NotEqual("", recipient);
             Assert.Contains("id=\"RadGrid1\"", Ajax(path, page, "Search1&" + Uri.EscapeDataString(recipient) + "=" + Uri.EscapeDataString(SiteFixture.MailUser)));
         }
+
+        [Fact]
+        public void ImapPortChangeIsSaved()
+        {
+            string path = "WebAdmin/Setting/IMAPServer.aspx";
+            Assert.Contains("ShowError(\"Updated\")", m_site.Post(path, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent1&txtport=1143", m_cookies));
+            Assert.Equal(new ushort[] { 1143 }, m_site.Service.ConfigMgr.Settings.GetSettingField<List<ushort>>("IMAP Server Port").EffectiveValue);
+        }
     }
 }
