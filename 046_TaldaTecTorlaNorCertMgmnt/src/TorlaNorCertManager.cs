@@ -36,7 +36,7 @@ namespace TaldaTec.TorlaNor.CertMgmnt
 
         public TorlaNorCertInfo GetCertInfo(string certFileName, string password)
         {
-            string certPath = string.Format(@"{0}\{1}\{2}",
+            string certPath = Path.Combine(
                 TorlaNorConfigManager.Instance.TorlaNorServiceDirectory,
                 CERTIFICATE_DIRECTORY,
                 certFileName);
@@ -111,7 +111,7 @@ namespace TaldaTec.TorlaNor.CertMgmnt
                 }
             }
             
-            string destPath = string.Format(@"{0}\{1}\{2}",
+            string destPath = Path.Combine(
                 TorlaNorConfigManager.Instance.TorlaNorServiceDirectory,
                 CERTIFICATE_DIRECTORY,
                 Path.GetFileName(pathToCert));
@@ -139,7 +139,7 @@ namespace TaldaTec.TorlaNor.CertMgmnt
 
         public void Remove(string certificateName)
         {
-            string certPath = string.Format(@"{0}\{1}\{2}",
+            string certPath = Path.Combine(
                 TorlaNorConfigManager.Instance.TorlaNorServiceDirectory,
                 CERTIFICATE_DIRECTORY,
                 certificateName);
@@ -171,7 +171,7 @@ namespace TaldaTec.TorlaNor.CertMgmnt
 
         private static void EnsureInCertificateDirectory(string certPath)
         {
-            string certDirectory = string.Format(@"{0}\{1}",
+            string certDirectory = Path.Combine(
                 TorlaNorConfigManager.Instance.TorlaNorServiceDirectory,
                 CERTIFICATE_DIRECTORY);
 

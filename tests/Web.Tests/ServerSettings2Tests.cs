@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -89,6 +90,44 @@ namespace Web.Tests
             string path = "WebAdmin/Setting/IMAPServer.aspx";
             Assert.Contains("ShowError(\"Updated\")", m_site.Post(path, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent1&txtport=1143", m_cookies));
             Assert.Equal(new ushort[] { 1143 }, m_site.Service.ConfigMgr.Settings.GetSettingField<List<ushort>>("IMAP Server Port").EffectiveValue);
+        }
+
+        /// <summary>Posts the page's form as multipart/form-data with these fields and one file, as the browser uploads.</summary>
+        private string Upload(string path, string page, Dictionary<string, string> fields, string fileField, string fileName, byte[] file)
+        {
+            foreach (Match m in Regex.Matches(page, "<input type=\"hidden\" name=\"([^\"]*)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
+                if (!fields.ContainsKey(m.Groups[1].Value))
+                    fields[m.Groups[1].Value] = WebUtility.HtmlDecode(m.Groups[2].Value);
+            string boundary = "----x" + Guid.NewGuid().ToString("N");
+            MemoryStream body = new MemoryStream();
+            Action<string> write = text => { byte[] b = Encoding.UTF8.GetBytes(text); body.Write(b, 0, b.Length); };
+            foreach (KeyValuePair<string, string> field in fields)
+                write(string.Format("--{0}\r\nContent-Disposition: form-data; name=\"{1}\"\r\n\r\n{2}\r\n", boundary, field.Key, field.Value));
+            write(string.Format("--{0}\r\nContent-Disposition: form-data; name=\"{1}\"; filename=\"{2}\"\r\nContent-Type: application/x-pkcs12\r\n\r\n", boundary, fileField, fileName));
+            body.Write(file, 0, file.Length);
+            write("\r\n--" + boundary + "--\r\n");
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(m_site.BaseUrl + path);
+            request.CookieContainer = m_cookies;
+            request.Method = "POST";
+            request.ContentType = "multipart/form-data; boundary=" + boundary;
+            using (Stream s = request.GetRequestStream())
+                body.WriteTo(s);
+            return SiteFixture.Text((HttpWebResponse)request.GetResponse());
+        }
+
+        [Fact]
+        public void GeneratedAndImportedCertificatesAreListed()
+        {
+            Assert.Contains("CloseAndRebind", m_site.Post("WebAdmin/Setting/GenerateSSLCert.aspx",
+                "cmdgen=Generate&txtfname=mail1&txtcommonname=mail.web.example&txtissuedto=Web+Example&txtpwd=certpw", m_cookies));
+            Assert.Contains("mail1.pfx", Get("WebAdmin/Setting/Certificate.aspx"));
+
+            byte[] pfx = File.ReadAllBytes(Path.Combine(m_site.Service.Root, "Certs", "mail1.pfx"));
+            string path = "WebAdmin/Setting/ImportSSLCert.aspx";
+            Assert.Contains("CloseAndRebind", Upload(path, Get(path), new Dictionary<string, string> { { "txtpwd", "certpw" }, { "btnUpload", "OK" } }, "RadUpload1", "imported.pfx", pfx));
+            string list = Get("WebAdmin/Setting/Certificate.aspx");
+            Assert.Contains("imported.pfx", list);
+            Assert.Contains("mail.web.example", list);
         }
     }
 }
