@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
+using TaldaTec.TorlaNor.Config;
+using Xunit;
+
+namespace Web.Tests
+{
+    /// <summary>
+    /// More of WebAdmin's server setting pages through the served site: SMTP relay rules, a form's
+    /// check of a bad value, schedules, server status, the IMAP port and certificates.
+    /// </summary>
+    public class ServerSettings2Tests : IClassFixture<SiteFixture>
+    {
+        private readonly SiteFixture m_site;
+        private readonly CookieContainer m_cookies = new CookieContainer();
+
+        public ServerSettings2Tests(SiteFixture site)
+        {
+            m_site = site;
+            m_site.SignIn("admin", SiteFixture.AdminPassword, m_cookies);
+        }
+
+        private string Get(string path)
+        {
+            return SiteFixture.Text(m_site.Get(path, m_cookies));
+        }
+
+        private string Ajax(string path, string page, string argument)
+        {
+            return m_site.Post(path, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=" + argument, m_cookies, page);
+        }
+
+        [Fact]
+        public void SmtpRelayRuleIsAddedThenRemoved()
+        {
+            string path = "WebAdmin/Setting/SMTPRelay.aspx";
+            string page = Get(path);
+            Assert.Contains("CloseAndRebind", m_site.Post("WebAdmin/Setting/InsertSMTPRelay.aspx", "cmdsave=OK&txtdmname=relay.example&opt=opt2", m_cookies));
+            page = Ajax(path, page, "SaveCurrent1");
+            Assert.Contains("ShowError(\"Updated\")", page);
+            Func<bool> relayed = () => m_site.Service.ConfigMgr.Settings.GetSettingField<List<TorlaNorSettingField<Dictionary<string, object>>>>("SMTP Relay").EffectiveValue
+                .Exists(r => ((TorlaNorSettingField<string>)r.EffectiveValue["SMTP Relay Domain"]).EffectiveValue == "relay.example");
+            Assert.True(relayed());
+
+            Assert.Contains("ShowError(\"Updated\")", Ajax(path, m_site.DeleteRow(path, "relay.example", m_cookies), "SaveCurrent1"));
+            Assert.False(relayed());
+        }
+
+        [Fact]
+        public void TrustedIPGivenTwiceShowsThePageMessage()
+        {
+            Get("WebAdmin/Setting/TrustedIP.aspx");
+            string path = "WebAdmin/Setting/InsertTrustedIP.aspx";
+            Assert.Contains("CloseAndRebind", m_site.Post(path, "cmdsave=Save&txtip=10.7.7.7", m_cookies));
+            Assert.Contains("ShowError(\"Trusted IP already exists.\")", m_site.Post(path, "cmdsave=Save&txtip=10.7.7.7", m_cookies));
+        }
+
+        [Fact]
+        public void BackupScheduleRuleIsAddedToTheBackUpTask()
+        {
+            string path = "WebAdmin/Schedule/Backup.aspx";
+            string page = Get(path);
+            Func<int> rules = () => m_site.Service.ConfigMgr.ScheduleManager.GetTask("Back Up").ScheduleRules.Rules.Count;
+            int before = rules();
+            Assert.Contains("CloseAndRebind", m_site.Post("WebAdmin/Schedule/InsertBackupSch.aspx", "cmdsave=OK&opt=opt1&txtfixedtime=03%3A30", m_cookies));
+            page = Ajax(path, page, "RebindAndNavigate");
+            Assert.Contains("ShowError(\"Updated\")", Ajax(path, page, "SaveCurrent1"));
+            Assert.Equal(before + 1, rules());
+            Assert.Equal(before + 1, m_site.Service.ConfigMgr.Settings.GetSettingField<TorlaNorScheduleRuleCollection>("Backup Schedule").EffectiveValue.Rules.Count);
+        }
+
+        [Fact]
+        public void CurrentActivitiesAndSearchLogsShow()
+        {
+            Assert.Matches("<title>\\s*Current activities\\s*</title>", Get("WebAdmin/ServerStatus/CurrentActivities.aspx"));
+            string path = "WebAdmin/ServerStatus/SearchLogs.aspx";
+            string page = Get(path);
+            string recipient = Regex.Match(page, "name=\"([^\"]*txtrecp)\"").Groups[1].Value;
+            Assert.NotEqual("", recipient);
+            Assert.Contains("id=\"RadGrid1\"", Ajax(path, page, "Search1&" + Uri.EscapeDataString(recipient) + "=" + Uri.EscapeDataString(SiteFixture.MailUser)));
+        }
+
+        [Fact]
+        public void ImapPortChangeIsSaved()
+        {
+            string path = "WebAdmin/Setting/IMAPServer.aspx";
+            Assert.Contains("ShowError(\"Updated\")", m_site.Post(path, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent1&txtport=1143", m_cookies));
+            Assert.Equal(new ushort[] { 1143 }, m_site.Service.ConfigMgr.Settings.GetSettingField<List<ushort>>("IMAP Server Port").EffectiveValue);
+        }
+
+        /// <summary>Posts the page's form as multipart/form-data with these fields and one file, as the browser uploads.</summary>
+        private string Upload(string path, string page, Dictionary<string, string> fields, string fileField, string fileName, byte[] file)
+        {
+            foreach (Match m in Regex.Matches(page, "<input type=\"hidden\" name=\"([^\"]*)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
+                if (!fields.ContainsKey(m.Groups[1].Value))
+                    fields[m.Groups[1].Value] = WebUtility.HtmlDecode(m.Groups[2].Value);
+            string boundary = "----x" + Guid.NewGuid().ToString("N");
+            MemoryStream body = new MemoryStream();
+            Action<string> write = text => { byte[] b = Encoding.UTF8.GetBytes(text); body.Write(b, 0, b.Length); };
+            foreach (KeyValuePair<string, string> field in fields)
+                write(string.Format("--{0}\r\nContent-Disposition: form-data; name=\"{1}\"\r\n\r\n{2}\r\n", boundary, field.Key, field.Value));
+            write(string.Format("--{0}\r\nContent-Disposition: form-data; name=\"{1}\"; filename=\"{2}\"\r\nContent-Type: application/x-pkcs12\r\n\r\n", boundary, fileField, fileName));
+            body.Write(file, 0, file.Length);
+            write("\r\n--" + boundary + "--\r\n");
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(m_site.BaseUrl + path);
+            request.CookieContainer = m_cookies;
+            request.Method = "POST";
+            request.ContentType = "multipart/form-data; boundary=" + boundary;
+            using (Stream s = request.GetRequestStream())
+                body.WriteTo(s);
+            return SiteFixture.Text((HttpWebResponse)request.GetResponse());
+        }
+
+        [Fact]
+        public void GeneratedAndImportedCertificatesAreListed()
+        {
+            Assert.Contains("CloseAndRebind", m_site.Post("WebAdmin/Setting/GenerateSSLCert.aspx",
+                "cmdgen=Generate&txtfname=mail1&txtcommonname=mail.web.example&txtissuedto=Web+Example&txtpwd=certpw", m_cookies));
+            Assert.Contains("mail1.pfx", Get("WebAdmin/Setting/Certificate.aspx"));
+
+            byte[] pfx = File.ReadAllBytes(Path.Combine(m_site.Service.Root, "Certs", "mail1.pfx"));
+            string path = "WebAdmin/Setting/ImportSSLCert.aspx";
+            Assert.Contains("CloseAndRebind", Upload(path, Get(path), new Dictionary<string, string> { { "txtpwd", "certpw" }, { "btnUpload", "OK" } }, "RadUpload1", "imported.pfx", pfx));
+            string list = Get("WebAdmin/Setting/Certificate.aspx");
+            Assert.Contains("imported.pfx", list);
+            Assert.Contains("mail.web.example", list);
+        }
+    }
+}
