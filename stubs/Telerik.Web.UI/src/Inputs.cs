@@ -50,8 +50,9 @@ namespace Telerik.Web.UI
 
         bool IPostBackDataHandler.LoadPostData(string postDataKey, NameValueCollection postCollection)
         {
+            // A browser posts no disabled field: a posted value was enabled by the client (enable()).
             string v = postCollection[UniqueID];
-            if (v == null || !Enabled || ReadOnly || v == Text) return false;
+            if (v == null || ReadOnly || v == Text) return false;
             Text = v;
             return true;
         }
@@ -695,7 +696,7 @@ namespace Telerik.Web.UI
     }
 
     /// <summary>HTML editor: an editable area (Design), its source (Html) or a read-only view (Preview);
-    /// Content comes back in a hidden field.</summary>
+    /// Content comes back URI-encoded in a hidden field (so that request validation passes it).</summary>
     public class RadEditor : RadWebControl, IPostBackDataHandler
     {
         public string Content { get { return (string)ViewState["Content"] ?? ""; } set { ViewState["Content"] = value; } }
@@ -717,7 +718,7 @@ namespace Telerik.Web.UI
         {
             string v = postCollection[UniqueID];
             if (v == null || (EditModes & (EditModes.Design | EditModes.Html)) == 0) return false;
-            Content = v;
+            Content = Uri.UnescapeDataString(v);
             return false;
         }
 
@@ -747,7 +748,7 @@ namespace Telerik.Web.UI
             w.AddAttribute(HtmlTextWriterAttribute.Type, "hidden");
             w.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);
             w.AddAttribute(HtmlTextWriterAttribute.Id, ClientID);
-            w.AddAttribute(HtmlTextWriterAttribute.Value, Content);
+            w.AddAttribute(HtmlTextWriterAttribute.Value, Uri.EscapeDataString(Content));
             w.RenderBeginTag(HtmlTextWriterTag.Input);
             w.RenderEndTag();
             w.RenderEndTag();

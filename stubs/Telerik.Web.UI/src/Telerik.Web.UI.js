@@ -844,8 +844,9 @@ var Telerik = window.Telerik || {};
         var o = this, mode = 1;
         var area = function () { return document.getElementById(id + "_contentDiv"); };
         var field = function () { return document.getElementById(id); };
-        function sync() { field().value = mode === 2 ? area().textContent : area().innerHTML; }
-        o.get_html = function () { sync(); return field().value; };
+        function html() { return mode === 2 ? area().textContent : area().innerHTML; }
+        function sync() { field().value = encodeURIComponent(html()); }
+        o.get_html = function () { sync(); return html(); };
         o.set_html = function (h) { if (mode === 2) area().textContent = h; else area().innerHTML = h; sync(); };
         o.get_text = function () { return area().textContent; };
         o.pasteHtml = function (h) { area().focus(); document.execCommand("insertHTML", false, h); sync(); };
@@ -854,7 +855,7 @@ var Telerik = window.Telerik || {};
             var h = o.get_html();
             mode = m;
             if (m === 2) area().textContent = h; else area().innerHTML = h;
-            area().contentEditable = m === 4 || !p.editable ? "false" : "true";
+            area().contentEditable = m === 4 ? "false" : "true";
             sync();
         };
         o.enableEditing = function (b) { area().contentEditable = b ? "true" : "false"; };

@@ -1,0 +1,89 @@
+using System;
+using System.Net;
+using System.Net.Mail;
+using System.Text;
+using System.Text.RegularExpressions;
+using Service.Tests;
+using TaldaTec.TorlaNor.Config;
+using Xunit;
+
+namespace Web.Tests
+{
+    /// <summary>
+    /// The mail user's own settings through the served WebMail pages, each seen taking effect on
+    /// mail delivered by SMTP to the service: bob, a second local user, receives what alice's
+    /// settings send.
+    /// </summary>
+    public class WebMailSettingsTests : IClassFixture<SiteFixture>
+    {
+        // The pages take addresses whose top-level domain has 2 to 4 letters: bob is in a domain of his own.
+        private const string Bob = "bob@mail.test";
+        private readonly SiteFixture m_site;
+        private readonly CookieContainer m_cookies = new CookieContainer();
+
+        public WebMailSettingsTests(SiteFixture site)
+        {
+            m_site = site;
+            if (m_site.Service.ConfigMgr.GetDomain("mail.test") == null)
+            {
+                m_site.Service.ConfigMgr.AddDomain(new TorlaNorDomainXML("mail.test"));
+                TorlaNorDomainXML domain = (TorlaNorDomainXML)m_site.Service.ConfigMgr.GetDomain("mail.test");
+                TorlaNorUser bob = new TorlaNorUser("bob");
+                bob.Password = "bobs";
+                domain.AddUser(bob);
+                domain.Save();
+            }
+            m_site.SignIn(SiteFixture.MailUser, SiteFixture.MailPassword, m_cookies);
+        }
+
+        /// <summary>GETs the page, then posts its form back with its hidden fields and these fields, as the browser does.</summary>
+        private string Post(string path, string fields)
+        {
+            string page = SiteFixture.Text(m_site.Get(path, m_cookies));
+            StringBuilder form = new StringBuilder(fields);
+            foreach (Match m in Regex.Matches(page, "<input type=\"hidden\" name=\"([^\"]*)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
+                if (!Regex.IsMatch(fields, "(^|&)" + Regex.Escape(Uri.EscapeDataString(m.Groups[1].Value)) + "="))
+                    form.AppendFormat("&{0}={1}", Uri.EscapeDataString(m.Groups[1].Value), Uri.EscapeDataString(WebUtility.HtmlDecode(m.Groups[2].Value)));
+            return SiteFixture.Text(m_site.Get(path, m_cookies, form.ToString(), "application/x-www-form-urlencoded"));
+        }
+
+        private void SendToAlice(string from, string subject)
+        {
+            using (SmtpClient client = new SmtpClient("127.0.0.1", m_site.Service.SmtpPort))
+                client.Send(from, SiteFixture.MailUser, subject, "hello alice");
+        }
+
+        /// <summary>Bob's mail grid once it lists this subject (delivery is queued).</summary>
+        private string WaitForBob(string subject)
+        {
+            CookieContainer bobs = new CookieContainer();
+            m_site.SignIn(Bob, "bobs", bobs);
+            string grid = null;
+            Assert.True(ServiceFixture.WaitFor(() => (grid = SiteFixture.Text(m_site.Get("WebMail/Default.aspx", bobs))).Contains(subject), 30), grid);
+            return grid;
+        }
+
+        [Fact]
+        public void AutoreplyAnswersTheSender()
+        {
+            // Status, subject and message are taken over from the domain (each one's override toggle,
+            // which the page's script answers by enabling the subject box and the editor; the editor
+            // posts its content URI-encoded).
+            const string ooi = "%24ctl00%24stool1%24checked=1%2C0%2C0";
+            Assert.Contains("ShowError(\"Updated\")", Post("WebMail/Setting/Autoreply.aspx",
+                "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent&RadioAutoReply=1&sinfo1" + ooi + "&sinfo4" + ooi + "&sinfo7" + ooi
+                + "&txtsubject=Away+this+week&RadEditor1=" + Uri.EscapeDataString(Uri.EscapeDataString("<p>Back on Monday</p>"))));
+            SendToAlice(Bob, "Are you there");
+            WaitForBob("Away this week");
+        }
+
+        [Fact]
+        public void ForwardingSendsACopyToAnotherUser()
+        {
+            Assert.Contains("ShowError(\"Updated\")", Post("WebMail/Setting/Forwarding.aspx",
+                "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent&chkforward=on&chkforward_hiddeninp=checked&txtforward=" + Uri.EscapeDataString(Bob)));
+            SendToAlice("carol@remote.test", "Pass this on");
+            WaitForBob("Pass this on");
+        }
+    }
+}

@@ -1,0 +1,34 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="WebMail_Setting_Forwarding" %>
+<%@ Register Src="~/WebMail/Control/SettingInfo.ascx" TagName="SettingInfo" TagPrefix="uc1" %>
+<%@ Register Assembly="TorlaNorWeb" Namespace="ASP" TagPrefix="asp2" %>
+<%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
+<!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
+<html xmlns="http://www.w3.org/1999/xhtml">
+<head runat="server">
+    <title><%= GetGlobalResourceObject("Translation", "GeneralLblSvrForwarding") %></title>
+</head>
+<body class="admin">
+    <form id="form1" runat="server">
+    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked">
+        <Items>
+            <telerik:RadToolBarButton Text="<%$ Resources:Translation, GeneralLblSvrSave %>" />
+        </Items>
+    </telerik:RadToolBar>
+    <div id="maincontainer" runat="server">
+        <uc1:SettingInfo ID="sinfo1" runat="server" />
+        <input id="chkforward" type="checkbox" runat="server" /><span id="lblchkforward" runat="server"><%= GetGlobalResourceObject("Translation", "GeneralLblSvrEnabled") %></span>
+        <input id="chkforward_hiddeninp" type="hidden" runat="server" />
+        <asp2:webadmin_control_settingdescinfo_ascx ID="sdesc1" runat="server" />
+        <telerik:RadTextBox ID="txtforward" runat="server" />
+        <asp:CustomValidator ID="cvemail" runat="server" ValidationGroup="gu" OnServerValidate="ValidateEmail" Display="Dynamic" Text="*" />
+        <asp:CustomValidator ID="cvemails" runat="server" ValidationGroup="gu" OnServerValidate="ValidateEmails" Display="Dynamic" Text="*" />
+        <asp2:webadmin_control_settingdescinfo_ascx ID="sdesc2" runat="server" />
+        <input id="chkleavecopy" type="checkbox" runat="server" /><span id="lblchkleavecopy" runat="server"></span>
+        <input id="chkleavecopy_hiddeninp" type="hidden" runat="server" />
+        <asp2:webadmin_control_settingdescinfo_ascx ID="sdesc3" runat="server" />
+    </div>
+    <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
+    </form>
+</body>
+</html>
