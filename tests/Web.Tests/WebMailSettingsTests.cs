@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Net;
 using System.Net.Mail;
 using System.Text;
@@ -84,6 +85,32 @@ namespace Web.Tests
                 "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent&chkforward=on&chkforward_hiddeninp=checked&txtforward=" + Uri.EscapeDataString(Bob)));
             SendToAlice("carol@remote.test", "Pass this on");
             WaitForBob("Pass this on");
+        }
+    
+        [Fact]
+        public void SignatureStandsInTheNextComposedMail()
+        {
+            // The signature tab (index 4) of the webmail settings; the editor posts its content URI-encoded.
+            Assert.Contains("ShowError(\"Updated\")", Post("WebMail/Setting/Webmail.aspx",
+                "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent&RadTabStrip1%24index=4&RadEditor1=" + Uri.EscapeDataString(Uri.EscapeDataString("<b>Alice of Web</b>"))));
+            string compose;
+            using (HttpWebResponse r = m_site.Get("WebMail/Compose.aspx", m_cookies))
+                compose = SiteFixture.Text(m_site.Get(r.Headers["Location"].TrimStart('/'), m_cookies));
+            Assert.Contains("<br /><br /><b>Alice of Web</b>", compose);
+        }
+    
+        [Fact]
+        public void WhitelistEntryIsAddedAndSaved()
+        {
+            // The list page keeps its entries in the session; its insert dialog adds to them, and the
+            // page's own postbacks (rebind, save) follow, as in the browser.
+            const string page = "WebMail/Setting/Whitelist.aspx";
+            string list = SiteFixture.Text(m_site.Get(page, m_cookies));
+            Post("WebMail/Setting/InsertWhitelist.aspx", "txt=friend%40partner.org&cmdsave=Ok");
+            list = m_site.Post(page, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=RebindAndNavigate", m_cookies, list);
+            Assert.Contains("ShowError(\"Updated\")", m_site.Post(page, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent", m_cookies, list));
+            TorlaNorUser alice = m_site.Service.ConfigMgr.GetUser(SiteFixture.MailUser);
+            Assert.Contains("friend@partner.org", alice.Settings.GetSettingField<List<string>>("Whitelist User").EffectiveValue);
         }
     }
 }
