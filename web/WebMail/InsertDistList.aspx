@@ -1,0 +1,32 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="WebMail_InsertDistList" %>
+<%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
+<!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
+<html xmlns="http://www.w3.org/1999/xhtml">
+<head runat="server">
+    <title><%= GetGlobalResourceObject("Translation", "DistributionPgTitleAddDistributionList") %></title>
+</head>
+<body class="admin">
+    <form id="form1" runat="server">
+    <telerik:RadScriptManager ID="scm" runat="server" />
+    <asp:TextBox ID="txtname" runat="server" />
+    <asp:RequiredFieldValidator ID="nameRequired" runat="server" ControlToValidate="txtname" ValidationGroup="gu" Text="*" />
+    <asp:TextBox ID="txtname1" runat="server" />
+    <asp:TextBox ID="txtemail1" runat="server" />
+    <asp:Button ID="cmdsaveadd" runat="server" Text="<%$ Resources:Translation, GeneralLblSvrAdd %>" OnClick="cmdsaveadd_Click" />
+    <telerik:RadGrid ID="RadGrid1" runat="server" AllowPaging="True" AllowCustomPaging="True" AllowMultiRowSelection="True"
+        AutoGenerateColumns="False" OnNeedDataSource="RadGrid1_NeedDataSource" OnUpdateCommand="RadGrid1_UpdateCommand">
+        <ClientSettings>
+            <Selecting AllowRowSelect="True" />
+        </ClientSettings>
+        <MasterTableView DataKeyNames="Name,Email,UID" ClientDataKeyNames="Name,Email,UID">
+            <Columns>
+                <telerik:GridBoundColumn DataField="Name" UniqueName="Name" HeaderText="<%$ Resources:Translation, GeneralLblSvrName %>" />
+                <telerik:GridBoundColumn DataField="Email" UniqueName="Email" HeaderText="<%$ Resources:Translation, GeneralLblSvEmailAddress %>" />
+            </Columns>
+        </MasterTableView>
+    </telerik:RadGrid>
+    <asp:Button ID="cmdsave" runat="server" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" OnClick="cmdsave_Click" ValidationGroup="gu" />
+    <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
+    </form>
+</body>
+</html>
