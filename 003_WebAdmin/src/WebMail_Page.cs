@@ -74,6 +74,12 @@ public class WebMail_Page : CommonPage
         return GetFolderPath(HttpUtility.UrlDecode(folderenc ?? ""), SessionKey.SelectedContactFolderPath, param);
     }
 
+    /// <summary>The mail folder a page script names (URL-encoded), else the one last selected.</summary>
+    public static string GetMailFolderPath(string folderenc, string param)
+    {
+        return GetFolderPath(HttpUtility.UrlDecode(folderenc ?? ""), SessionKey.SelectedFolderPath, param);
+    }
+
     private static string GetFolderPath(string folder, string sessionKey, string param)
     {
         if (String.IsNullOrEmpty(folder))
