@@ -55,6 +55,21 @@ namespace Web.Tests
             return Regex.Match(grid, "id:\"" + Regex.Escape(row) + "\",keys:\\{\"ID\":\"([^\"]*)\",\"Unread\":\"([^\"]*)\"");
         }
 
+        /// <summary>Opens Compose (after its redirect) and posts it back with these fields and its toolbar's button pressed.</summary>
+        private string Compose(string button, string fields)
+        {
+            string path = "WebMail/Compose.aspx";
+            using (HttpWebResponse r = m_site.Get(path, m_cookies))
+                if (r.Headers["Location"] != null)
+                    path = "WebMail/" + r.Headers["Location"].Substring(r.Headers["Location"].LastIndexOf('/') + 1);
+            string page = SiteFixture.Text(m_site.Get(path, m_cookies));
+            string items = Regex.Match(page, "Telerik.create\\(\"ToolBar\",\"RadToolBar1\".*").Value;
+            int index = 0;
+            foreach (Match item in Regex.Matches(items, "\\{value:\"([^\"]*)\""))
+                if (item.Groups[1].Value == button) break; else index++;
+            return m_site.Post(path, "__EVENTTARGET=RadToolBar1&__EVENTARGUMENT=" + index + "&" + fields, m_cookies, page);
+        }
+
         /// <summary>Calls a MailService method as the page script's proxy does (JSON).</summary>
         private string Call(string method, string json)
         {
@@ -79,6 +94,13 @@ namespace Web.Tests
             Assert.Contains("\"Success\":true", Call("DeleteSelectedMails", "{\"idarr\":[\"" + deleted + "\"],\"indexarr\":[0],\"folderenc\":\"Inbox\",\"param\":null}"));
             Assert.NotNull(InGrid("Deleted Items", "To be deleted"));
             Assert.False(FindInGrid("Inbox", "To be deleted").Success);
+        }
+    
+        [Fact]
+        public void SavedDraftIsInDrafts()
+        {
+            Compose("Save as Draft", "RadComboBox_To=bob%40mail.test&txtSubject=Saved+as+draft&RadEditor1=unfinished");
+            Assert.NotNull(InGrid("Drafts", "Saved as draft", 5));
         }
     }
 }
