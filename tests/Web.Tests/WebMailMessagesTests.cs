@@ -102,5 +102,20 @@ namespace Web.Tests
             Compose("Save as Draft", "RadComboBox_To=bob%40mail.test&txtSubject=Saved+as+draft&RadEditor1=unfinished");
             Assert.NotNull(InGrid("Drafts", "Saved as draft", 5));
         }
+    
+        [Fact]
+        public void AttachmentOfADeliveredMailIsShownAndDownloaded()
+        {
+            MailMessage message = new MailMessage("someone@remote.test", SiteFixture.MailUser, "With an attachment", "see the report");
+            message.Attachments.Add(new Attachment(new MemoryStream(Encoding.ASCII.GetBytes("%PDF report 42")), "report.pdf", "application/pdf"));
+            string id = Deliver("With an attachment", message);
+
+            Assert.Contains("report.pdf", SiteFixture.Text(m_site.Get("WebMail/Open.aspx?id=" + id + "&fpath=Inbox", m_cookies)));
+            using (HttpWebResponse file = m_site.Get("WebMail/File.aspx?id=" + id + "&file=0&fpath=Inbox", m_cookies))
+            {
+                Assert.Contains("report.pdf", file.Headers["Content-Disposition"]);
+                Assert.Equal("%PDF report 42", SiteFixture.Text(file));
+            }
+        }
     }
 }
