@@ -152,7 +152,7 @@ public static class WebMail_Utility
                 Directory.CreateDirectory(userDirectory);
             }
         }
-        string path = userDirectory + @"\attachment\";
+        string path = Path.Combine(userDirectory, "attachment") + Path.DirectorySeparatorChar;
         if (!Directory.Exists(path))
         {
             if (createDir)
@@ -165,7 +165,7 @@ public static class WebMail_Utility
     public static string GetAttachmentPath(string currentUser, string dir)
     {
         string userDirectory = WebAdmin_Config.GetUserDirectory(currentUser, dir);
-        string path = userDirectory + @"\attachment\";
+        string path = Path.Combine(userDirectory, "attachment") + Path.DirectorySeparatorChar;
         return path;
     }
     public static string GetDownloadPath(bool createDir)

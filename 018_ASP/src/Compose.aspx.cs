@@ -416,7 +416,7 @@ public partial class WebMail_Compose : WebMail_Page, System.Web.SessionState.IRe
         string strFolderID = Request.QueryString[q_folderID];
         string strAttachmentPath = WebMail_Utility.GetAttachmentPath(true);
 
-        string dir = strAttachmentPath + strFolderID + "\\";
+        string dir = strAttachmentPath + strFolderID + Path.DirectorySeparatorChar;
         if (!Directory.Exists(dir))
         {
             Directory.CreateDirectory(dir);
@@ -484,7 +484,7 @@ public partial class WebMail_Compose : WebMail_Page, System.Web.SessionState.IRe
 
         string strAttachmentPath = WebMail_Utility.GetAttachmentPath(true);
 
-        string dir = strAttachmentPath + strFolderID + "\\";
+        string dir = strAttachmentPath + strFolderID + Path.DirectorySeparatorChar;
         if (!Directory.Exists(dir))
         {
             Directory.CreateDirectory(dir);
@@ -804,7 +804,7 @@ public partial class WebMail_Compose : WebMail_Page, System.Web.SessionState.IRe
         string strFolderID = Request.QueryString[q_folderID];
         string strAttachmentPath = WebMail_Utility.GetAttachmentPath(true);
 
-        string tmpPath = strAttachmentPath + strFolderID + "\\";
+        string tmpPath = strAttachmentPath + strFolderID + Path.DirectorySeparatorChar;
         if (!Directory.Exists(tmpPath))
         {
             Directory.CreateDirectory(tmpPath);
@@ -919,7 +919,7 @@ public partial class WebMail_Compose : WebMail_Page, System.Web.SessionState.IRe
         List<WebMail_Struc_attachment> lsAttach = new List<WebMail_Struc_attachment>();
 
         string attachPath = WebMail_Utility.GetAttachmentPath(false);
-        string folderDir = attachPath + Request.QueryString[q_folderID] + "\\";
+        string folderDir = attachPath + Request.QueryString[q_folderID] + Path.DirectorySeparatorChar;
 
         if (!Directory.Exists(folderDir))
         {
@@ -960,7 +960,7 @@ public partial class WebMail_Compose : WebMail_Page, System.Web.SessionState.IRe
             {
                 string attachPath = WebMail_Utility.GetAttachmentPath(false);
                 string folderName = Request.QueryString[q_folderID];
-                string folderDir = attachPath + folderName + "\\";
+                string folderDir = attachPath + folderName + Path.DirectorySeparatorChar;
                 
                 RadListViewItem info = e.ListViewItem;
                 HiddenField hf1 = info.FindControl("hd1") as HiddenField;
@@ -970,7 +970,7 @@ public partial class WebMail_Compose : WebMail_Page, System.Web.SessionState.IRe
                 string group = hf2.Value;
 
                
-                string filepath =  folderDir + group + "\\" + fName;
+                string filepath =  folderDir + group + Path.DirectorySeparatorChar + fName;
                 if (IsInsideFolder(folderDir, attachPath) && IsInsideFolder(filepath, folderDir) && File.Exists(filepath))
                 {
                     File.Delete(filepath);
@@ -1136,7 +1136,7 @@ public partial class WebMail_Compose : WebMail_Page, System.Web.SessionState.IRe
         List<TorlaNorAttachment> attachList = new List<TorlaNorAttachment>();
         List<string> filenameList = new List<string>();
         string strAttachmentPath = WebMail_Utility.GetAttachmentPath(currentUser, dir);
-        string strFolderPath = strAttachmentPath + folderID + "\\";
+        string strFolderPath = strAttachmentPath + folderID + Path.DirectorySeparatorChar;
         string strFileName ="";
         if (lstview1.Items.Count > 0)
         {
@@ -1149,7 +1149,7 @@ public partial class WebMail_Compose : WebMail_Page, System.Web.SessionState.IRe
                 string folderName = info.GetDataKeyValue("folderName").ToString();
                 strFileName = System.Text.Encoding.ASCII.GetString(System.Text.Encoding.ASCII.GetBytes(onlyFilename));
 
-                string fileFullPath = strFolderPath + folderName + "\\" + onlyFilename;
+                string fileFullPath = strFolderPath + folderName + Path.DirectorySeparatorChar + onlyFilename;
 
                 if (!Directory.Exists(strFolderPath + folderName))
                 {
@@ -1347,7 +1347,7 @@ public partial class WebMail_Compose : WebMail_Page, System.Web.SessionState.IRe
         {
             string strAttachmentPath = WebMail_Utility.GetAttachmentPath(currentUser, dir);
 
-            string strFolderDir = strAttachmentPath + folderID + "\\";
+            string strFolderDir = strAttachmentPath + folderID + Path.DirectorySeparatorChar;
             if (IsInsideFolder(strFolderDir, strAttachmentPath) && Directory.Exists(strFolderDir))
             {
                 Directory.Delete(strFolderDir, true);

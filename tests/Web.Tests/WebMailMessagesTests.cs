@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Mail;
+using System.Net.Sockets;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Threading;
 using Service.Tests;
 using TaldaTec.TorlaNor.Config;
 using Xunit;
@@ -12,7 +15,9 @@ namespace Web.Tests
 {
     /// <summary>
     /// WebMail's mail jobs through the served site, signed in as the fixture's mail user: the grid's
-    /// move, mark and delete (the pages' MailService.asmx).
+    /// mark, move and delete (the pages' MailService.asmx); Compose's draft; a delivered mail's
+    /// attachment opened and downloaded; a mail composed with an uploaded attachment sent to a local
+    /// user and, through the relay route, to an SMTP sink.
     /// </summary>
     public class WebMailMessagesTests : IClassFixture<SiteFixture>
     {
@@ -38,36 +43,53 @@ namespace Web.Tests
         /// The grid keys ("ID":"..","Unread":"..") of the mail with this subject in the folder's grid,
         /// waiting for it to show; null when it does not.
         /// </summary>
-        private Match InGrid(string folder, string subject, int seconds = 30)
+        private Match InGrid(string folder, string subject, int seconds = 30, CookieContainer cookies = null)
         {
             Match keys = Match.Empty;
-            ServiceFixture.WaitFor(() => (keys = FindInGrid(folder, subject)).Success, seconds);
+            ServiceFixture.WaitFor(() => (keys = FindInGrid(folder, subject, cookies ?? m_cookies)).Success, seconds);
             return keys.Success ? keys : null;
         }
 
-        private Match FindInGrid(string folder, string subject)
+        private Match FindInGrid(string folder, string subject, CookieContainer cookies = null)
         {
             // The grid shows the folder clicked in the folder tree.
-            string grid = SiteFixture.Text(m_site.Get("WebMail/Default.aspx", m_cookies));
+            cookies = cookies ?? m_cookies;
+            string grid = SiteFixture.Text(m_site.Get("WebMail/Default.aspx", cookies));
             string node = Regex.Match(grid, "RadTreeViewSideNav_n([0-9_]+)\" class=\"rtLI\"><div class=\"rt[A-Za-z]+\">\\s*<a [^>]*><span class=\"rText\">" + Regex.Escape(folder) + "\\b").Groups[1].Value;
-            grid = m_site.Post("WebMail/Default.aspx", "__EVENTTARGET=ctl00%24cphContent%24RadTreeViewSideNav&__EVENTARGUMENT=click%3A" + node, m_cookies, grid);
+            grid = m_site.Post("WebMail/Default.aspx", "__EVENTTARGET=ctl00%24cphContent%24RadTreeViewSideNav&__EVENTARGUMENT=click%3A" + node, cookies, grid);
             string row = Regex.Match(grid, "<tr id=\"([^\"]*_r[0-9]+)\"(?:(?!</tr>).)*title=\"" + Regex.Escape(subject) + "\"", RegexOptions.Singleline).Groups[1].Value;
             return Regex.Match(grid, "id:\"" + Regex.Escape(row) + "\",keys:\\{\"ID\":\"([^\"]*)\",\"Unread\":\"([^\"]*)\"");
         }
 
-        /// <summary>Opens Compose (after its redirect) and posts it back with these fields and its toolbar's button pressed.</summary>
-        private string Compose(string button, string fields)
+        /// <summary>Compose's path after its redirect (which names the compose's attachment folder).</summary>
+        private string ComposePath()
         {
-            string path = "WebMail/Compose.aspx";
-            using (HttpWebResponse r = m_site.Get(path, m_cookies))
-                if (r.Headers["Location"] != null)
-                    path = "WebMail/" + r.Headers["Location"].Substring(r.Headers["Location"].LastIndexOf('/') + 1);
+            using (HttpWebResponse r = m_site.Get("WebMail/Compose.aspx", m_cookies))
+                return "WebMail/" + r.Headers["Location"].Substring(r.Headers["Location"].LastIndexOf('/') + 1);
+        }
+
+        /// <summary>Posts Compose back with these fields and its toolbar's button pressed.</summary>
+        private string Compose(string path, string button, string fields)
+        {
             string page = SiteFixture.Text(m_site.Get(path, m_cookies));
             string items = Regex.Match(page, "Telerik.create\\(\"ToolBar\",\"RadToolBar1\".*").Value;
             int index = 0;
             foreach (Match item in Regex.Matches(items, "\\{value:\"([^\"]*)\""))
                 if (item.Groups[1].Value == button) break; else index++;
             return m_site.Post(path, "__EVENTTARGET=RadToolBar1&__EVENTARGUMENT=" + index + "&" + fields, m_cookies, page);
+        }
+
+        /// <summary>Uploads a file on Compose_attach as its form does (multipart, the upload button pressed).</summary>
+        private void Attach(string composePath, string name, string content)
+        {
+            string path = "WebMail/Compose_attach.aspx" + composePath.Substring(composePath.IndexOf('?'));
+            string page = SiteFixture.Text(m_site.Get(path, m_cookies));
+            string boundary = Guid.NewGuid().ToString("N");
+            StringBuilder form = new StringBuilder();
+            foreach (Match m in Regex.Matches(page + "<input type=\"hidden\" name=\"btnUpload\" id=\"\" value=\"Upload\"", "<input type=\"hidden\" name=\"([^\"]*)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
+                form.AppendFormat("--{0}\r\nContent-Disposition: form-data; name=\"{1}\"\r\n\r\n{2}\r\n", boundary, m.Groups[1].Value, WebUtility.HtmlDecode(m.Groups[2].Value));
+            form.AppendFormat("--{0}\r\nContent-Disposition: form-data; name=\"RadUpload1\"; filename=\"{1}\"\r\nContent-Type: application/octet-stream\r\n\r\n{2}\r\n--{0}--\r\n", boundary, name, content);
+            SiteFixture.Text(m_site.Get(path, m_cookies, form.ToString(), "multipart/form-data; boundary=" + boundary));
         }
 
         /// <summary>Calls a MailService method as the page script's proxy does (JSON).</summary>
@@ -99,7 +121,7 @@ namespace Web.Tests
         [Fact]
         public void SavedDraftIsInDrafts()
         {
-            Compose("Save as Draft", "RadComboBox_To=bob%40mail.test&txtSubject=Saved+as+draft&RadEditor1=unfinished");
+            Compose(ComposePath(), "Save as Draft", "RadComboBox_To=bob%40mail.test&txtSubject=Saved+as+draft&RadEditor1=unfinished");
             Assert.NotNull(InGrid("Drafts", "Saved as draft", 5));
         }
     
@@ -115,6 +137,91 @@ namespace Web.Tests
             {
                 Assert.Contains("report.pdf", file.Headers["Content-Disposition"]);
                 Assert.Equal("%PDF report 42", SiteFixture.Text(file));
+            }
+        }
+    
+        [Fact]
+        public void ComposedMailWithAnAttachmentReachesALocalUserAndIsRelayedToARemoteOne()
+        {
+            m_site.Service.ConfigMgr.AddDomain(new TorlaNorDomainXML("mail.test"));
+            TorlaNorDomainXML domain = (TorlaNorDomainXML)m_site.Service.ConfigMgr.GetDomain("mail.test");
+            TorlaNorUser bob = new TorlaNorUser("bob");
+            bob.Password = "bobs";
+            domain.AddUser(bob);
+            domain.Save();
+            using (SmtpSink sink = new SmtpSink())
+            {
+                // The relay rule for every domain routes remote mail to the sink.
+                TorlaNorSettingsSystemLevel settings = (TorlaNorSettingsSystemLevel)m_site.Service.ConfigMgr.Settings;
+                TorlaNorSettingField<Dictionary<string, object>> rule = settings.GetSMTPRelay();
+                ((TorlaNorSettingField<string>)rule.SettingValue["SMTP Relay Domain"]).SettingValue = "*";
+                ((TorlaNorSettingField<byte>)rule.SettingValue["SMTP Relay Option"]).SettingValue = 1;
+                TorlaNorSettingField<Dictionary<string, object>> route = settings.GetSMTPRelayRouteToRemote();
+                ((TorlaNorSettingField<string>)route.SettingValue["SMTP Relay Route To Remote Host"]).SettingValue = "127.0.0.1";
+                ((TorlaNorSettingField<ushort>)route.SettingValue["SMTP Relay Route To Remote Port"]).SettingValue = (ushort)sink.Port;
+                ((TorlaNorSettingField<List<TorlaNorSettingField<Dictionary<string, object>>>>)rule.SettingValue["SMTP Relay Route To List"]).SettingValue = new List<TorlaNorSettingField<Dictionary<string, object>>> { route };
+                settings.GetSettingField<List<TorlaNorSettingField<Dictionary<string, object>>>>("SMTP Relay").SettingValue = new List<TorlaNorSettingField<Dictionary<string, object>>> { rule };
+
+                string path = ComposePath();
+                Attach(path, "plan.pdf", "%PDF the plan");
+                Compose(path, "Send", "RadComboBox_To=bob%40mail.test%3Bcarol%40remote.test&txtSubject=Plan+attached&RadEditor1=see+the+plan");
+
+                string relayed = null;
+                Assert.True(ServiceFixture.WaitFor(() => { lock (sink.Messages) return (relayed = sink.Messages.Find(m => m.Contains("Plan attached"))) != null; }, 30));
+                Assert.Contains("plan.pdf", relayed);
+
+                CookieContainer bobs = new CookieContainer();
+                m_site.SignIn("bob@mail.test", "bobs", bobs);
+                string id = InGrid("Inbox", "Plan attached", 30, bobs).Groups[1].Value;
+                Assert.Contains("plan.pdf", SiteFixture.Text(m_site.Get("WebMail/Open.aspx?id=" + id + "&fpath=Inbox", bobs)));
+            }
+        }
+
+        /// <summary>A tiny SMTP server on 127.0.0.1 that keeps the messages it is given: the remote host of the relay route.</summary>
+        private sealed class SmtpSink : IDisposable
+        {
+            public readonly int Port = Loopback.FreePort();
+            public readonly List<string> Messages = new List<string>();
+            private readonly TcpListener m_listener;
+
+            public SmtpSink()
+            {
+                m_listener = new TcpListener(IPAddress.Loopback, Port);
+                m_listener.Start();
+                new Thread(Serve) { IsBackground = true }.Start();
+            }
+
+            private void Serve()
+            {
+                try
+                {
+                    while (true)
+                        using (TcpClient client = m_listener.AcceptTcpClient())
+                        using (StreamReader reader = new StreamReader(client.GetStream(), Encoding.ASCII))
+                        using (StreamWriter writer = new StreamWriter(client.GetStream(), Encoding.ASCII) { AutoFlush = true, NewLine = "\r\n" })
+                        {
+                            writer.WriteLine("220 sink");
+                            StringBuilder data = null;
+                            for (string line; (line = reader.ReadLine()) != null && !line.StartsWith("QUIT", StringComparison.OrdinalIgnoreCase); )
+                            {
+                                if (data == null && line.StartsWith("DATA", StringComparison.OrdinalIgnoreCase))
+                                    writer.WriteLine("354 go on");
+                                else if (data == null || line == ".")
+                                    writer.WriteLine("250 ok");
+                                if (line == ".")
+                                    lock (Messages) Messages.Add(data.ToString());
+                                data = line == "." ? null : data != null ? data.AppendLine(line) : line.StartsWith("DATA", StringComparison.OrdinalIgnoreCase) ? new StringBuilder() : null;
+                            }
+                            writer.WriteLine("221 bye");
+                        }
+                }
+                catch (SocketException) { }
+                catch (ObjectDisposedException) { }
+            }
+
+            public void Dispose()
+            {
+                m_listener.Stop();
             }
         }
     }

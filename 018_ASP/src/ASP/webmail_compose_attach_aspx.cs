@@ -59,7 +59,7 @@ public class WebMail_Compose_Attach : CommonPage, IRequiresSessionState {
         // This requires ViewState folderID to have been set on the first load, because a null
         // entry throws here. The trailing backslash makes folderPath a directory prefix for the
         // subfolders built below.
-        string folderPath = attachmentPath + this.ViewState["folderID"].ToString() + "\\";
+        string folderPath = attachmentPath + this.ViewState["folderID"].ToString() + Path.DirectorySeparatorChar;
         // The folderID is request data, so a value such as "..\x" could resolve outside the
         // attachment root. Such requests end here without writing anything.
         if (!IsInsideFolder(attachmentPath, folderPath)) {
