@@ -117,14 +117,14 @@ namespace Web.Tests
             Assert.NotNull(InGrid("Deleted Items", "To be deleted"));
             Assert.False(FindInGrid("Inbox", "To be deleted").Success);
         }
-    
+
         [Fact]
         public void SavedDraftIsInDrafts()
         {
             Compose(ComposePath(), "Save as Draft", "RadComboBox_To=bob%40mail.test&txtSubject=Saved+as+draft&RadEditor1=unfinished");
             Assert.NotNull(InGrid("Drafts", "Saved as draft", 5));
         }
-    
+
         [Fact]
         public void AttachmentOfADeliveredMailIsShownAndDownloaded()
         {
@@ -139,7 +139,7 @@ namespace Web.Tests
                 Assert.Equal("%PDF report 42", SiteFixture.Text(file));
             }
         }
-    
+
         [Fact]
         public void ComposedMailWithAnAttachmentReachesALocalUserAndIsRelayedToARemoteOne()
         {
