@@ -169,7 +169,7 @@ public class WebAdmin_Export
             if (objFolder == null) throw new Exception(Resources.Translation.ExceptionFolderNotFound);
 
             string strPat = WebMail_Utility.GetContactExportPath(true);
-            string FilPath = strPat + folder + "\\";
+            string FilPath = Path.Combine(strPat, folder) + Path.DirectorySeparatorChar;
             if ((Directory.Exists(FilPath) == false))
             {
                 Directory.CreateDirectory(FilPath);
@@ -384,7 +384,7 @@ public class WebAdmin_Export
             folder = TorlaNorUtils.GenerateUniqueID();
             string strFile = "";
             string strPat = WebMail_Utility.GetContactExportPath(true);
-            string FilPath = strPat + folder + "\\";
+            string FilPath = Path.Combine(strPat, folder) + Path.DirectorySeparatorChar;
             if ((Directory.Exists(FilPath) == false))
             {
                 Directory.CreateDirectory(FilPath);

@@ -206,7 +206,7 @@ public partial class WebAdmin_ExportDLABContact : System.Web.UI.Page, System.Web
 		try
 		{
 			string varParentPath = WebMail_Utility.GetContactExportPath(true);
-			string varPath = varParentPath + folder + "\\";
+			string varPath = Path.Combine(varParentPath, folder) + Path.DirectorySeparatorChar;
 			
 			if (!Directory.Exists(varPath))
 			{
@@ -247,7 +247,7 @@ public partial class WebAdmin_ExportDLABContact : System.Web.UI.Page, System.Web
 		try
 		{
 			string varParentPath = WebMail_Utility.GetContactExportPath(true);
-			string varPath = varParentPath + folder + "\\";
+			string varPath = Path.Combine(varParentPath, folder) + Path.DirectorySeparatorChar;
 			
 			if (!Directory.Exists(varPath))
 			{

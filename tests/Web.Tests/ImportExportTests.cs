@@ -96,6 +96,34 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void AdminImportsContactsIntoADomainAddressBookWithABadRowReportedAndExportsThem()
+        {
+            CookieContainer cookies = new CookieContainer();
+            m_site.SignIn("admin", SiteFixture.AdminPassword, cookies);
+            // Folder, e-mail, job title, company, department, name, phone, city, fax; the second row's e-mail is no address.
+            string csv = ",hank@partner.example,Buyer,Acme,Sales,Hank Hill,555-0505,Arlen,555-0506\r\n" +
+                         ",not-an-address,,,,Ivy Bad,,,\r\n";
+            const string import = "WebAdmin/Domain/ContactImport.aspx?domain=web.example&fp=Partners";
+            string status = Next(import, Upload(import, "cmdnext=Next", "RadUpload1", "partners.csv", csv, cookies));
+            Assert.Equal("WebAdmin/Domain/ContactImportStatus.aspx?domain=web.example&fp=Partners", status);
+            string query = WebUtility.HtmlDecode(Regex.Match(Get(status, cookies), "id=\"qry\"[^>]*value=\"([^\"]*)\"").Groups[1].Value);
+            Assert.Equal("tu=2&td=0&tiu=1&tid=0&eiu=1&eid=0&e=", query);
+            Assert.Contains("<td>not-an-address</td><td>2</td>", Get("WebAdmin/Domain/ContactImportReport.aspx?" + query, cookies));
+
+            ITorlaNorFolder folder = m_site.Service.ConfigMgr.GetDomain("web.example").GetFolder<TorlaNorContactBase>("Partners");
+            TorlaNorContact hank = (TorlaNorContact)Assert.Single(folder.GetItemSummary(0, folder.ItemsCount));
+            Assert.Equal("Acme", hank.BusinessInfo.Company);
+
+            const string export = "WebAdmin/ExportDLABContact.aspx?type=0&domain=web.example&fp=Partners";
+            Assert.Equal(",hank@partner.example,Buyer,Acme,Sales,Hank Hill,555-0505,Arlen,555-0506",
+                Download(export, Get(export, cookies), cookies).TrimEnd());
+            const string book = "WebAdmin/ExportAddress.aspx?Type=cont&domain=web.example&fp=Partners";
+            string opened = SiteFixture.Text(PostForm(book, Get(book, cookies), "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=Export", cookies));
+            string file = Regex.Match(opened, "OpenContactFile\\('([^']*)'\\)").Groups[1].Value;
+            Assert.Contains("hank@partner.example", Get("WebAdmin/ExportHandler.ashx?folder=" + file, cookies));
+        }
+
+        [Fact]
         public void MailUserImportsContactsFromCsvAndVCardAndExportsThemAsCsv()
         {
             CookieContainer cookies = new CookieContainer();
@@ -122,7 +150,8 @@ namespace Web.Tests
         {
             StringBuilder form = new StringBuilder(fields);
             foreach (Match m in Regex.Matches(page, "<input type=\"hidden\" name=\"([^\"]*)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
-                form.AppendFormat("&{0}={1}", Uri.EscapeDataString(m.Groups[1].Value), Uri.EscapeDataString(WebUtility.HtmlDecode(m.Groups[2].Value)));
+                if (!Regex.IsMatch(fields, "(^|&)" + Regex.Escape(Uri.EscapeDataString(m.Groups[1].Value)) + "="))
+                    form.AppendFormat("&{0}={1}", Uri.EscapeDataString(m.Groups[1].Value), Uri.EscapeDataString(WebUtility.HtmlDecode(m.Groups[2].Value)));
             return m_site.Get(path, cookies, form.ToString(), "application/x-www-form-urlencoded");
         }
     }

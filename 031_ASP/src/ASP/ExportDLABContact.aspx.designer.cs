@@ -31,6 +31,7 @@ public class webadmin_exportdlabcontact_aspx : global::WebAdmin_ExportDLABContac
     
     private void __BuildControlTree(webadmin_exportdlabcontact_aspx __ctrl) {
         this.EnableTheming = false;
+        this.Theme = "";
         this.InitializeCulture();
     }
     
