@@ -879,7 +879,7 @@ public class WebMail_Contact_Export
         }
         // A home address is added when city, postal code, state or street is non-empty. A country
         // on its own does not produce an address.
-        if (objContact.HomeInfo.Address.City != "" || objContact.HomeInfo.Address.PostalCode != "" || objContact.HomeInfo.Address.State != "" || objContact.HomeInfo.Address.Street != "")
+        if (objContact.HomeInfo.Address != null && (objContact.HomeInfo.Address.City != "" || objContact.HomeInfo.Address.PostalCode != "" || objContact.HomeInfo.Address.State != "" || objContact.HomeInfo.Address.Street != ""))
         {
             vCardDeliveryAddress vCardDeliveryAddress = new vCardDeliveryAddress();
             vCardDeliveryAddress.IsHome = true;
@@ -890,7 +890,7 @@ public class WebMail_Contact_Export
             vCardDeliveryAddress.Street = objContact.HomeInfo.Address.Street;
             vCard.DeliveryAddresses.Add(vCardDeliveryAddress);
         }
-        if (objContact.BusinessInfo.Address.City != "" || objContact.BusinessInfo.Address.PostalCode != "" || objContact.BusinessInfo.Address.State != "" || objContact.BusinessInfo.Address.Street != "")
+        if (objContact.BusinessInfo.Address != null && (objContact.BusinessInfo.Address.City != "" || objContact.BusinessInfo.Address.PostalCode != "" || objContact.BusinessInfo.Address.State != "" || objContact.BusinessInfo.Address.Street != ""))
         {
             vCardDeliveryAddress vCardDeliveryAddress = new vCardDeliveryAddress();
             vCardDeliveryAddress.IsWork = true;

@@ -124,7 +124,7 @@ namespace Web.Tests
         }
 
         [Fact]
-        public void MailUserImportsContactsFromCsvAndVCardAndExportsThemAsCsv()
+        public void MailUserImportsContactsFromCsvAndVCardAndExportsThemAsCsvAndVCard()
         {
             CookieContainer cookies = new CookieContainer();
             m_site.SignIn(SiteFixture.MailUser, SiteFixture.MailPassword, cookies);
@@ -144,6 +144,19 @@ namespace Web.Tests
             Assert.Contains("\"frank@csv.example\"", csv);
             Assert.Contains("\"grace@vcf.example\"", csv);
             Assert.Contains("\"555-0404\"", csv);
+
+            string contacts = Get("WebMail/Contact.aspx", cookies);
+            string exported = SiteFixture.Text(PostForm("WebMail/Contact.aspx", contacts,
+                "__EVENTTARGET=ctl00%24cphContent%24RadAjaxManager1&__EVENTARGUMENT=Export+to+VCARD&ctl00%24cphContent%24RadGrid1%24selected=0%2C1", cookies));
+            Match files = Regex.Match(exported, "OpenMultipleFile\\('([^']*)', 2\\)");
+            Assert.True(files.Success);
+            string frank = Get("WebAdmin/ExportHandler.ashx?vcf=1&idx=0&folder=" + files.Groups[1].Value, cookies);
+            Assert.Contains("\nN:Csv;Frank;;;\nFN:Frank Csv\nEMAIL;PREF;INTERNET:frank@csv.example\n", frank);
+            Assert.Contains("\nTEL;CELL;VOICE:555-0303\n", frank);
+            // The vCard import stored no address: the export goes on without one.
+            string grace = Get("WebAdmin/ExportHandler.ashx?vcf=1&idx=1&folder=" + files.Groups[1].Value, cookies);
+            Assert.Contains("\nEMAIL;PREF;INTERNET:grace@vcf.example\n", grace);
+            Assert.Contains("\nTEL;HOME;VOICE:555-0404\n", grace);
         }
 
         private HttpWebResponse PostForm(string path, string page, string fields, CookieContainer cookies)
