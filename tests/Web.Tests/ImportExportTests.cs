@@ -96,7 +96,35 @@ namespace Web.Tests
         }
 
         [Fact]
-        public void MailUserImportsContactsFromCsvAndVCardAndExportsThemAsCsv()
+        public void AdminImportsContactsIntoADomainAddressBookWithABadRowReportedAndExportsThem()
+        {
+            CookieContainer cookies = new CookieContainer();
+            m_site.SignIn("admin", SiteFixture.AdminPassword, cookies);
+            // Folder, e-mail, job title, company, department, name, phone, city, fax; the second row's e-mail is no address.
+            string csv = ",hank@partner.example,Buyer,Acme,Sales,Hank Hill,555-0505,Arlen,555-0506\r\n" +
+                         ",not-an-address,,,,Ivy Bad,,,\r\n";
+            const string import = "WebAdmin/Domain/ContactImport.aspx?domain=web.example&fp=Partners";
+            string status = Next(import, Upload(import, "cmdnext=Next", "RadUpload1", "partners.csv", csv, cookies));
+            Assert.Equal("WebAdmin/Domain/ContactImportStatus.aspx?domain=web.example&fp=Partners", status);
+            string query = WebUtility.HtmlDecode(Regex.Match(Get(status, cookies), "id=\"qry\"[^>]*value=\"([^\"]*)\"").Groups[1].Value);
+            Assert.Equal("tu=2&td=0&tiu=1&tid=0&eiu=1&eid=0&e=", query);
+            Assert.Contains("<td>not-an-address</td><td>2</td>", Get("WebAdmin/Domain/ContactImportReport.aspx?" + query, cookies));
+
+            ITorlaNorFolder folder = m_site.Service.ConfigMgr.GetDomain("web.example").GetFolder<TorlaNorContactBase>("Partners");
+            TorlaNorContact hank = (TorlaNorContact)Assert.Single(folder.GetItemSummary(0, folder.ItemsCount));
+            Assert.Equal("Acme", hank.BusinessInfo.Company);
+
+            const string export = "WebAdmin/ExportDLABContact.aspx?type=0&domain=web.example&fp=Partners";
+            Assert.Equal(",hank@partner.example,Buyer,Acme,Sales,Hank Hill,555-0505,Arlen,555-0506",
+                Download(export, Get(export, cookies), cookies).TrimEnd());
+            const string book = "WebAdmin/ExportAddress.aspx?Type=cont&domain=web.example&fp=Partners";
+            string opened = SiteFixture.Text(PostForm(book, Get(book, cookies), "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=Export", cookies));
+            string file = Regex.Match(opened, "OpenContactFile\\('([^']*)'\\)").Groups[1].Value;
+            Assert.Contains("hank@partner.example", Get("WebAdmin/ExportHandler.ashx?folder=" + file, cookies));
+        }
+
+        [Fact]
+        public void MailUserImportsContactsFromCsvAndVCardAndExportsThemAsCsvAndVCard()
         {
             CookieContainer cookies = new CookieContainer();
             m_site.SignIn(SiteFixture.MailUser, SiteFixture.MailPassword, cookies);
@@ -116,13 +144,27 @@ namespace Web.Tests
             Assert.Contains("\"frank@csv.example\"", csv);
             Assert.Contains("\"grace@vcf.example\"", csv);
             Assert.Contains("\"555-0404\"", csv);
+
+            string contacts = Get("WebMail/Contact.aspx", cookies);
+            string exported = SiteFixture.Text(PostForm("WebMail/Contact.aspx", contacts,
+                "__EVENTTARGET=ctl00%24cphContent%24RadAjaxManager1&__EVENTARGUMENT=Export+to+VCARD&ctl00%24cphContent%24RadGrid1%24selected=0%2C1", cookies));
+            Match files = Regex.Match(exported, "OpenMultipleFile\\('([^']*)', 2\\)");
+            Assert.True(files.Success);
+            string frank = Get("WebAdmin/ExportHandler.ashx?vcf=1&idx=0&folder=" + files.Groups[1].Value, cookies);
+            Assert.Contains("\nN:Csv;Frank;;;\nFN:Frank Csv\nEMAIL;PREF;INTERNET:frank@csv.example\n", frank);
+            Assert.Contains("\nTEL;CELL;VOICE:555-0303\n", frank);
+            // The vCard import stored no address: the export goes on without one.
+            string grace = Get("WebAdmin/ExportHandler.ashx?vcf=1&idx=1&folder=" + files.Groups[1].Value, cookies);
+            Assert.Contains("\nEMAIL;PREF;INTERNET:grace@vcf.example\n", grace);
+            Assert.Contains("\nTEL;HOME;VOICE:555-0404\n", grace);
         }
 
         private HttpWebResponse PostForm(string path, string page, string fields, CookieContainer cookies)
         {
             StringBuilder form = new StringBuilder(fields);
             foreach (Match m in Regex.Matches(page, "<input type=\"hidden\" name=\"([^\"]*)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
-                form.AppendFormat("&{0}={1}", Uri.EscapeDataString(m.Groups[1].Value), Uri.EscapeDataString(WebUtility.HtmlDecode(m.Groups[2].Value)));
+                if (!Regex.IsMatch(fields, "(^|&)" + Regex.Escape(Uri.EscapeDataString(m.Groups[1].Value)) + "="))
+                    form.AppendFormat("&{0}={1}", Uri.EscapeDataString(m.Groups[1].Value), Uri.EscapeDataString(WebUtility.HtmlDecode(m.Groups[2].Value)));
             return m_site.Get(path, cookies, form.ToString(), "application/x-www-form-urlencoded");
         }
     }
