@@ -49,6 +49,14 @@ namespace Web.Tests
             return ids;
         }
 
+        /// <summary>The id of the one item the folder's grid lists now and did not list before.</summary>
+        private string AddedId(string[] before)
+        {
+            string[] now = ItemIds(FolderPage());
+            Assert.Equal(before.Length + 1, now.Length);
+            return System.Array.Find(now, id => System.Array.IndexOf(before, id) < 0);
+        }
+
         private string DeleteItem(string id)
         {
             string page = FolderPage();
@@ -64,9 +72,8 @@ namespace Web.Tests
             string page = Post(dialog, "__EVENTTARGET=RadGrid1&__EVENTARGUMENT=Command%3AInitInsert");
             page = Post(dialog, "RadGrid1%24ins%24txtemail=carol%40acme.com&RadGrid1%24ins%24cmdsavem=Ok", page);
             Assert.Contains("CloseAndRebind", Post(dialog, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=Save&txtfullname=Carol+Jones&HiddenNameFirst=Carol&HiddenNameLast=Jones&txtmobile=555", page));
-            string list = FolderPage();
-            Assert.Contains("Carol Jones", list);
-            string id = ItemIds(list)[before.Length];
+            Assert.Contains("Carol Jones", FolderPage());
+            string id = AddedId(before);
 
             string edit = "WebAdmin/Domain/EditContact.aspx?domain=web.example&fp=new+folder&id=" + id;
             Assert.Contains("CloseAndRebind", Post(edit, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=Save&txtmobile=777&txtcompany=Acme"));
@@ -77,6 +84,40 @@ namespace Web.Tests
 
             Assert.DoesNotContain(id, ItemIds(DeleteItem(id)));
             Assert.Null(StoredFolder().GetItem(id));
+        }
+
+        [Fact]
+        public void AdminAddsEditsAndDeletesADistributionListWithALookedUpMember()
+        {
+            string[] before = ItemIds(FolderPage());
+            Assert.Contains("CloseAndRebind", Post("WebAdmin/Domain/InsertContact.aspx?domain=web.example&fp=new+folder",
+                "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=Save&txtfullname=Erin+Lee&HiddenNameFirst=Erin&HiddenNameLast=Lee"));
+            string contact = AddedId(before);
+            // The lookup lists the folder's contacts; picking one posts it to the dialog as "Insert,name,email,uid".
+            Match picked = Regex.Match(SiteFixture.Text(m_site.Get("WebAdmin/Domain/LookupContact1.aspx?domain=web.example&fp=new+folder", m_cookies)),
+                "InsertEditItem\\('(Erin Lee)', '([^']*)', '" + contact + "'\\)");
+            Assert.True(picked.Success);
+
+            const string dialog = "WebAdmin/Domain/InsertDistList.aspx?domain=web.example&fp=new+folder";
+            string page = Post(dialog, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=" + WebUtility.UrlEncode("Insert," + picked.Groups[1].Value + "," + picked.Groups[2].Value + "," + contact));
+            before = ItemIds(FolderPage());
+            Assert.Contains("CloseAndRebind", Post(dialog, "cmdsave=Save&txtname=team", page));
+            string list = AddedId(before);
+            Assert.Equal("Erin Lee", ((TorlaNorDistList)StoredFolder().GetItem(list)).Members[0].PersonalInfo.Name.NameFull);
+
+            string edit = "WebAdmin/Domain/EditDistList.aspx?domain=web.example&fp=new+folder&id=" + list;
+            page = Post(edit, "cmdsaveadd=Add&txtname1=Dan+Smith&txtemail1=dan%40smith.com");
+            // The dialog saves the list as a new item in place of the old one.
+            before = ItemIds(FolderPage());
+            Assert.Contains("CloseAndRebind", Post(edit, "cmdsave=Save&txtname=team2", page));
+            Assert.Null(StoredFolder().GetItem(list));
+            list = System.Array.Find(ItemIds(FolderPage()), id => System.Array.IndexOf(before, id) < 0);
+            TorlaNorDistList team = (TorlaNorDistList)StoredFolder().GetItem(list);
+            Assert.Equal("team2", team.Name);
+            Assert.Equal(2, team.Members.Count);
+
+            Assert.DoesNotContain(list, ItemIds(DeleteItem(list)));
+            Assert.Null(StoredFolder().GetItem(list));
         }
     }
 }

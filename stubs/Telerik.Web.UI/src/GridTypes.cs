@@ -10,6 +10,29 @@ using System.Web.UI.WebControls;
 
 namespace Telerik.Web.UI
 {
+    /// <summary>
+    /// Lets Mono's page compiler write a type given in markup (DataType="System.String") as code,
+    /// Type.GetType(name); Type has no converter of its own.
+    /// </summary>
+    internal class MarkupTypeConverter : TypeConverter
+    {
+        public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType) { return sourceType == typeof(string); }
+
+        public override object ConvertFrom(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value) { return Type.GetType((string)value, true); }
+
+        public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
+        {
+            return destinationType == typeof(System.ComponentModel.Design.Serialization.InstanceDescriptor) || base.CanConvertTo(context, destinationType);
+        }
+
+        public override object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destinationType)
+        {
+            if (destinationType == typeof(System.ComponentModel.Design.Serialization.InstanceDescriptor) && value is Type)
+                return new System.ComponentModel.Design.Serialization.InstanceDescriptor(typeof(Type).GetMethod("GetType", new[] { typeof(string) }), new object[] { ((Type)value).AssemblyQualifiedName });
+            return base.ConvertTo(context, culture, value, destinationType);
+        }
+    }
+
     public enum GridPagerMode { NextPrev, NumericPages, NextPrevAndNumeric, Advanced, NextPrevNumericAndAdvanced, Slider }
     public enum GridCommandItemDisplay { None, Top, Bottom, TopAndBottom }
     public enum GridGroupLoadMode { Server, Client }
@@ -162,7 +185,7 @@ namespace Telerik.Web.UI
         public bool AllowFiltering { get; set; } = true;
         public bool AllowSorting { get; set; } = true;
         public bool ShowSortIcon { get; set; } = true;
-        public Type DataType { get; set; }
+        [TypeConverter(typeof(MarkupTypeConverter))] public Type DataType { get; set; }
         public GridFilterListOptions FilterListOptions { get; set; }
         public string CurrentFilterValue { get; set; } = "";
         public string CurrentFilterFunctionName { get; set; } = "NoFilter";

@@ -1,5 +1,5 @@
 <%@ Page Language="C#" AutoEventWireup="true" Inherits="WebAdmin_Domain_LookupContact1"
-    Culture="auto" meta:resourcekey="PageResource1" UICulture="auto" EnableSessionState="True" MaintainScrollPositionOnPostback="true" %>
+    Culture="auto" UICulture="auto" EnableSessionState="True" MaintainScrollPositionOnPostback="true" %>
 
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 
@@ -25,7 +25,7 @@
             AllowMultiRowSelection = "true" OnNeedDataSource="RadGrid1_NeedDataSource" ShowStatusBar="True"
             AllowPaging="True" AllowSorting="True" AutoGenerateColumns="false" 
             AllowCustomPaging="True" GridLines="None" HorizontalAlign="NotSet" 
-            VirtualItemCount="10" meta:resourcekey="RadGrid1Resource3">
+            VirtualItemCount="10">
             <ClientSettings AllowColumnHide="True" AllowColumnsReorder="True" AllowDragToGroup="True"
                 ReorderColumnsOnClient="True" AllowKeyboardNavigation="True" AllowRowsDragDrop="True">
                 <Resizing AllowColumnResize = "true" ResizeGridOnColumnResize = "true" />
@@ -33,7 +33,7 @@
             </ClientSettings>
             <PagerStyle Mode="NextPrevAndNumeric" />
             <MasterTableView AllowMultiColumnSorting="True" CommandItemDisplay="Top"
-            ClientDataKeyNames='Name,Email,UID,EscapedEmail' meta:resourcekey="MasterTableViewResource3"  >
+            ClientDataKeyNames='Name,Email,UID,EscapedEmail'  >
             <CommandItemTemplate>
                 <div style="padding:5px 0px;">
                     <asp:LinkButton ID="refreshlink" runat="server" CommandName="RebindGrid"><asp:image id="imrefresh" skinId = "Refresh" runat="server"/><%=this.GetGlobalResourceObject("Translation","GeneralLblSvrRefresh")%></asp:LinkButton>
@@ -46,22 +46,22 @@
                 <HeaderStyle Width="20px" />
             </ExpandCollapseColumn>
             <Columns>
-                    <telerik:GridTemplateColumn HeaderStyle-Width="20px" Groupable = "false" Reorderable = "false" AllowFiltering = "false" meta:resourcekey="GridTemplateColumnResource2">
+                    <telerik:GridTemplateColumn HeaderStyle-Width="20px" Groupable = "false" Reorderable = "false" AllowFiltering = "false">
                     <ItemTemplate>
                         <a href="javascript:;" title='<%=this.GetGlobalResourceObject("Translation","ContactPgLblSvrClickInsert")%>' onclick="InsertEditItem('<%# Convert.ToString(Eval("Name").ToString().Replace("'","\\'"),System.Globalization.CultureInfo.CurrentCulture) %>', '<%# Eval("EscapedEmail") %>', '<%# Eval("UID") %>');"><asp:image id="iminsert" skinId = "InsertItem" runat="server"/></a>
                     </ItemTemplate>
                     </telerik:GridTemplateColumn>
 
-                    <telerik:GridTemplateColumn DataField = "Name" SortExpression="Name" UniqueName="Name" DataType="System.String" FilterListOptions="VaryByDataType" HeaderText="<%$ Resources:Translation, GeneralLblSvrName %>" meta:resourcekey="GridTemplateColumnResource3">
+                    <telerik:GridTemplateColumn DataField = "Name" SortExpression="Name" UniqueName="Name" DataType="System.String" FilterListOptions="VaryByDataType" HeaderText="<%$ Resources:Translation, GeneralLblSvrName %>">
                     <ItemTemplate>
                         <a href="javascript:;" title='<%=this.GetGlobalResourceObject("Translation","ContactPgLblSvrClickInsert")%>' onclick="InsertEditItem('<%# Convert.ToString(Eval("Name").ToString().Replace("'","\\'"),System.Globalization.CultureInfo.CurrentCulture) %>', '<%# Eval("EscapedEmail") %>', '<%# Eval("UID") %>');"><%# Convert.ToString(Eval("Name"),System.Globalization.CultureInfo.CurrentCulture) %></a>
                     </ItemTemplate>
                     </telerik:GridTemplateColumn>
                           
-                    <telerik:GridBoundColumn DataField="Email" HeaderText="<%$ Resources:Translation, GeneralLblSvEmailAddress %>" UniqueName="Email" meta:resourcekey="GridBoundColumnResource4">
+                    <telerik:GridBoundColumn DataField="Email" HeaderText="<%$ Resources:Translation, GeneralLblSvEmailAddress %>" UniqueName="Email">
                     </telerik:GridBoundColumn>
                     
-                    <telerik:GridBoundColumn DataField="UID" HeaderText="UID" UniqueName="UID" Visible="False" meta:resourcekey="GridBoundColumnResource5">
+                    <telerik:GridBoundColumn DataField="UID" HeaderText="UID" UniqueName="UID" Visible="False">
                     </telerik:GridBoundColumn>
 		    </Columns>
             </MasterTableView>
