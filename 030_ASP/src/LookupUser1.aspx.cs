@@ -7,7 +7,7 @@ using Telerik.Web.UI;
 
 public partial class WebAdmin_Alias_LookupUser1 : CommonPage, System.Web.SessionState.IRequiresSessionState
 {
-    protected void Page_load(object sender, EventArgs e)
+    protected void Page_Load(object sender, EventArgs e)
     {
         if (!IsPostBack)
         {
