@@ -119,5 +119,18 @@ namespace Web.Tests
             Assert.DoesNotContain(list, ItemIds(DeleteItem(list)));
             Assert.Null(StoredFolder().GetItem(list));
         }
+
+        [Fact]
+        public void AdminRegeneratesTheLdapAddressBookAndSeesItsStatus()
+        {
+            // The page's Generate and its progress bar call the admin web service as its script does.
+            Assert.Contains("id=\"cmdgen\"", SiteFixture.Text(m_site.Get("WebAdmin/Setting/GenerateLDAPDb.aspx", m_cookies)));
+            Assert.Equal("{\"d\":true}", SiteFixture.Text(m_site.Get("WebAdmin/AdminService.asmx/StartGenerateLDAPDB", m_cookies,
+                "{\"generateDLAB\":true,\"generateGlobal\":true,\"generatePersonal\":true}")));
+            string status = null;
+            for (int i = 0; i < 30 && status != "{\"d\":100}"; i++)
+                status = SiteFixture.Text(m_site.Get("WebAdmin/AdminService.asmx/CheckGenerateStatus", m_cookies, "{}"));
+            Assert.Equal("{\"d\":100}", status);
+        }
     }
 }
