@@ -131,6 +131,11 @@ namespace Web.Tests
             for (int i = 0; i < 30 && status != "{\"d\":100}"; i++)
                 status = SiteFixture.Text(m_site.Get("WebAdmin/AdminService.asmx/CheckGenerateStatus", m_cookies, "{}"));
             Assert.Equal("{\"d\":100}", status);
+
+            // A domain's own page regenerates that domain's books the same way.
+            Assert.Contains("domain = 'web.example'", SiteFixture.Text(m_site.Get("WebAdmin/Domain/Setting/GenerateLDAPDb.aspx?domain=web.example", m_cookies)));
+            Assert.Equal("{\"d\":true}", SiteFixture.Text(m_site.Get("WebAdmin/AdminService.asmx/StartGenerateLDAPDBForDomain", m_cookies,
+                "{\"generateDLAB\":true,\"generateGlobal\":true,\"generatePersonal\":false,\"domain\":\"web.example\"}")));
         }
     }
 }
