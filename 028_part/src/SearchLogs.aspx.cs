@@ -125,8 +125,8 @@ public partial class WebAdmin_ServerStatus_SearchLogs : CommonPage
             searchKeywords.Add("SENDER_IP", @".*");
 
             // Download and pickup logs are searched separately; either result may be null.
-            List<TorlaNorLogTicket> ldownload = mnLog.SearchLogFiles(TorlaNorLogType.POP3Download, fromDate, toDate, fromTime, toTime, searchKeywords);
-            List<TorlaNorLogTicket> lpickup = mnLog.SearchLogFiles(TorlaNorLogType.POP3Server, fromDate, toDate, fromTime, toTime, searchKeywords);
+            List<TorlaNorLogTicket> ldownload = mnLog.SearchLogFiles(TorlaNorLogType.Delivery, fromDate, toDate, fromTime, toTime, searchKeywords);
+            List<TorlaNorLogTicket> lpickup = mnLog.SearchLogFiles(TorlaNorLogType.SMTP, fromDate, toDate, fromTime, toTime, searchKeywords);
 
             if (ldownload == null && lpickup == null) { return new List<TorlaNorLogTicket>(); }
             else if (ldownload == null && lpickup != null) { return lpickup; }

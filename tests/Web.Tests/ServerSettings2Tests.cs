@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
+using System.Net.Mail;
 using System.Text;
 using System.Text.RegularExpressions;
 using TaldaTec.TorlaNor.Config;
@@ -74,14 +75,16 @@ namespace Web.Tests
         }
 
         [Fact]
-        public void CurrentActivitiesAndSearchLogsShow()
+        public void CurrentActivitiesShowAndSearchLogsFindAMail()
         {
             Assert.Matches("<title>\\s*Current activities\\s*</title>", Get("WebAdmin/ServerStatus/CurrentActivities.aspx"));
+            using (SmtpClient client = new SmtpClient("127.0.0.1", m_site.Service.SmtpPort))
+                client.Send("searched@remote.test", SiteFixture.MailUser, "Searched", "hello alice");
             string path = "WebAdmin/ServerStatus/SearchLogs.aspx";
             string page = Get(path);
             string recipient = Regex.Match(page, "name=\"([^\"]*txtrecp)\"").Groups[1].Value;
             Assert.NotEqual("", recipient);
-            Assert.Contains("id=\"RadGrid1\"", Ajax(path, page, "Search1&" + Uri.EscapeDataString(recipient) + "=" + Uri.EscapeDataString(SiteFixture.MailUser)));
+            Assert.Contains("S:searched@remote.test,R:(" + SiteFixture.MailUser + "),127.0.0.1", Ajax(path, page, "Search1&" + Uri.EscapeDataString(recipient) + "=" + Uri.EscapeDataString(SiteFixture.MailUser)));
         }
 
         [Fact]

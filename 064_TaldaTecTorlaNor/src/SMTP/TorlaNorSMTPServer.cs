@@ -195,6 +195,13 @@ namespace TaldaTec.TorlaNor.SMTP
         private void m_wodSmtpServer_MailReceived(SmtpUser User, ref SmtpActions Action)
         {
             TorlaNorSMTPSessionVariables session = (TorlaNorSMTPSessionVariables)User.Tag;
+            // The mail's transaction: its summary "S:sender,R:(recipients),IP" ends it in the
+            // master log, where the log search finds it.
+            TorlaNorLogTicketSMTP ticket = (TorlaNorLogTicketSMTP)m_logMgr.CreateTicket(TorlaNorLogType.SMTP, LOG_FILE);
+            ticket.Sender = User.MailFrom;
+            ticket.IP = User.RemoteIP;
+            ticket.RecipientsList.AddRange(session.InternalRecipientList);
+            ticket.RecipientsList.AddRange(session.ExternalRecipientList);
             try
             {
                 string authAccount = session.IsSMTPAuthenticatedConnection ? User.Username : "";
@@ -205,11 +212,11 @@ namespace TaldaTec.TorlaNor.SMTP
                 }
                 if (session.InternalRecipientList.Count > 0)
                 {
-                    _QueueJob(User, new List<string>(session.InternalRecipientList), true, authAccount, originator);
+                    _QueueJob(ticket, User, new List<string>(session.InternalRecipientList), true, authAccount, originator);
                 }
                 if (session.ExternalRecipientList.Count > 0)
                 {
-                    _QueueJob(User, new List<string>(session.ExternalRecipientList), false, authAccount, originator);
+                    _QueueJob(ticket, User, new List<string>(session.ExternalRecipientList), false, authAccount, originator);
                 }
                 Action = SmtpActions.Allow;
             }
@@ -218,18 +225,23 @@ namespace TaldaTec.TorlaNor.SMTP
                 m_logMgr.Error(TorlaNorLogType.SMTP, LOG_FILE, null, String.Format("Failed to queue a mail from {0}. Error: {1}", User.RemoteIP, ex));
                 Action = SmtpActions.Deny;
             }
+            ticket.Close();
             session.ResetRecipientLists();
         }
 
-        private void _QueueJob(SmtpUser User, List<string> recipients, bool isLocal, string authAccount, IPAddress originator)
+        private void _QueueJob(TorlaNorLogTicketSMTP ticket, SmtpUser User, List<string> recipients, bool isLocal, string authAccount, IPAddress originator)
         {
             string fileID = TorlaNorUtils.GenerateUniqueID();
             string code = isLocal ? TorlaNorSMTPJob.INTERNAL_MAIL_CODE : TorlaNorSMTPJob.EXTERNAL_MAIL_CODE;
             TorlaNorSMTPJob job = TorlaNorSMTPJob.SafelyCreateSMTPJob(User.MailFrom, recipients, (byte)TorlaNorSMTPJob.SMTPAllJobPriority.Normal, authAccount, DateTime.MinValue, isLocal, originator, User.Hostname ?? "");
+            // The delivery of the job writes on in the same transaction's child log.
+            job.LogTicketID = ticket.TicketID;
+            job.LogFileName = ticket.LogFileName;
+            job.LogDirectory = ticket.LogFileDirectory;
             Directory.CreateDirectory(m_newFolderPath);
             File.Copy(User.MessageFile, Path.Combine(m_newFolderPath, code + fileID + "." + TorlaNorSMTPJob.MIME_FILE_EXTENSION));
             job.SaveJobFile(code + fileID + "." + TorlaNorSMTPJob.JOB_FILE_EXTENSION, m_newFolderPath, true);
-            m_logMgr.Info(TorlaNorLogType.SMTP, LOG_FILE, null, String.Format("Queued {0}{1} from {2} to {3}", code, fileID, User.MailFrom, String.Join(",", recipients.ToArray())));
+            ticket.Info(String.Format("Queued {0}{1} from {2} to {3}", code, fileID, User.MailFrom, String.Join(",", recipients.ToArray())));
         }
 
         #endregion
