@@ -276,7 +276,7 @@ namespace Telerik.Web.UI
 
     /// <summary>Combo box: a text field with a drop-down list. Load on demand goes through a client callback
     /// (ItemsRequested) or the web service named in WebServiceSettings.</summary>
-    [ParseChildren(true)]
+    [ParseChildren(true), ValidationProperty("Text")]
     public class RadComboBox : RadDataBoundControl, IPostBackDataHandler, ICallbackEventHandler
     {
         [PersistenceMode(PersistenceMode.InnerProperty)]

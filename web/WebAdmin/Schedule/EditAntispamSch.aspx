@@ -1,0 +1,36 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="WebAdmin_Schedule_EditAntispamSch" %>
+<%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
+<%@ Register Assembly="TorlaNorWeb" Namespace="ASP" TagPrefix="uc1" %>
+<!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
+<html xmlns="http://www.w3.org/1999/xhtml">
+<head runat="server">
+    <title></title>
+</head>
+<body class="admin">
+    <form id="form1" runat="server">
+    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadScriptBlock ID="RadScriptBlock1" runat="server" />
+    <telerik:RadStyleSheetManager ID="RadStyleSheetManager1" runat="server" />
+    <telerik:RadFormDecorator ID="RadFormDecorator1" runat="server" />
+    <telerik:RadComboBox ID="DropDownDay" runat="server" />
+    <telerik:RadDatePicker ID="RadDatePicker1" runat="server" />
+    <asp:CustomValidator ID="dateRequired" runat="server" />
+    <span id="datediv" runat="server"></span>
+    <asp:RadioButton ID="opt1" runat="server" GroupName="opt" />
+    <telerik:RadMaskedTextBox ID="txtfixedtime" runat="server" />
+    <asp:RadioButton ID="opt2" runat="server" GroupName="opt" />
+    <telerik:RadComboBox ID="DropDownInterval" runat="server" />
+    <telerik:RadMaskedTextBox ID="txtfromtime" runat="server" />
+    <telerik:RadMaskedTextBox ID="txttotime" runat="server" />
+    <asp:CustomValidator ID="validateInterval" runat="server" />
+    <asp:CheckBox ID="chk1" runat="server" />
+    <asp:Button ID="cmdsave" runat="server" OnClick="cmdsave_Click" />
+    <input type="button" id="cmdcancel" runat="server" />
+    <asp:ValidationSummary ID="vs" runat="server" />
+    <telerik:RadWindowManager ID="Singleton" runat="server" />
+    <asp:CustomValidator ID="checkDateValidator" runat="server" OnServerValidate="CheckDate" ErrorMessage="*" />
+    <asp:CustomValidator ID="checkIntervalValidator" runat="server" OnServerValidate="CheckInterval" ErrorMessage="*" />
+    <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" />
+    </form>
+</body>
+</html>

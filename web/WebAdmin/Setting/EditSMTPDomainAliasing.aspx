@@ -1,0 +1,34 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="WebAdmin_Setting_EditSMTPDomainAliasing" %>
+<%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
+<%@ Register Assembly="TorlaNorWeb" Namespace="ASP" TagPrefix="uc1" %>
+<!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
+<html xmlns="http://www.w3.org/1999/xhtml">
+<head runat="server">
+    <title></title>
+</head>
+<body class="admin">
+    <form id="form1" runat="server">
+    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadScriptBlock ID="RadScriptBlock1" runat="server" />
+    <telerik:RadStyleSheetManager ID="RadStyleSheetManager1" runat="server" />
+    <telerik:RadFormDecorator ID="RadFormDecorator1" runat="server" />
+    <asp:TextBox ID="txtdmname" runat="server" />
+    <asp:RequiredFieldValidator ID="dmnameRequired" runat="server" ControlToValidate="txtdmname" />
+    <asp:Image ID="im1" runat="server" />
+    <asp:TextBox ID="txtalias" runat="server" />
+    <asp:Image ID="im2" runat="server" />
+    <telerik:RadGrid ID="RadGrid1" runat="server" OnNeedDataSource="RadGrid1_NeedDataSource" OnItemCommand="RadGrid1_ItemCommand" OnUpdateCommand="RadGrid1_UpdateCommand" />
+    <asp:Button ID="cmdsave" runat="server" ValidationGroup="gu" OnClick="cmdsave_Click" />
+    <input type="button" id="cmdcancel" runat="server" />
+    <asp:ValidationSummary ID="vs" runat="server" />
+    <telerik:RadAjaxLoadingPanel ID="RadAjaxLoadingPanel1" runat="server" />
+    <telerik:RadWindowManager ID="Singleton" runat="server" />
+    <telerik:RadContextMenu ID="RadContextMenu1" runat="server" />
+    <uc1:webadmin_control_settingdescinfo_ascx ID="sdesc1" runat="server" />
+    <telerik:RadToolTip ID="tt1" runat="server" />
+    <uc1:webadmin_control_settingdescinfo_ascx ID="sdesc2" runat="server" />
+    <telerik:RadToolTip ID="tt2" runat="server" />
+    <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
+    </form>
+</body>
+</html>

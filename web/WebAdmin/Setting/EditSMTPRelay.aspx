@@ -1,0 +1,30 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="WebAdmin_Setting_EditSMTPRelay" %>
+<%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
+<%@ Register Assembly="TorlaNorWeb" Namespace="ASP" TagPrefix="uc1" %>
+<!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
+<html xmlns="http://www.w3.org/1999/xhtml">
+<head runat="server">
+    <title></title>
+</head>
+<body class="admin">
+    <form id="form1" runat="server">
+    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadGrid ID="RadGrid1" runat="server" OnNeedDataSource="RadGrid1_NeedDataSource" OnItemDataBound="RadGrid1_ItemDataBound" OnItemCommand="RadGrid1_ItemCommand" OnInsertCommand="RadGrid1_InsertCommand" OnUpdateCommand="RadGrid1_UpdateCommand" />
+    <telerik:RadGrid ID="RadGrid2" runat="server" OnNeedDataSource="RadGrid2_NeedDataSource" OnItemCommand="RadGrid2_ItemCommand" OnInsertCommand="RadGrid2_InsertCommand" OnUpdateCommand="RadGrid2_UpdateCommand" />
+    <input type="hidden" id="authtypeedit" runat="server" />
+    <input type="hidden" id="ignorecerterror1edit" runat="server" />
+    <input type="hidden" id="ignorecerterror2edit" runat="server" />
+    <asp:RadioButton ID="opt1" runat="server" GroupName="opt" />
+    <asp:RadioButton ID="opt2" runat="server" GroupName="opt" />
+    <asp:TextBox ID="txtdmname" runat="server" />
+    <span id="opt1panel" runat="server"></span>
+    <span id="opt2panel" runat="server"></span>
+    <uc1:webadmin_control_settingdescinfo_ascx ID="sdesc1" runat="server" />
+    <uc1:webadmin_control_settingdescinfo_ascx ID="sdesc2" runat="server" />
+    <uc1:webadmin_control_settingdescinfo_ascx ID="sdesc3" runat="server" />
+    <uc1:webadmin_control_settingdescinfo_ascx ID="sdesc4" runat="server" />
+    <asp:Button ID="cmdsave" runat="server" ValidationGroup="gu" Text="OK" OnClick="cmdsave_Click" />
+    <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
+    </form>
+</body>
+</html>

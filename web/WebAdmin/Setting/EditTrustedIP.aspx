@@ -1,0 +1,26 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="WebAdmin_Setting_EditTrustedIP" %>
+<%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
+<%@ Register Assembly="TorlaNorWeb" Namespace="ASP" TagPrefix="uc1" %>
+<!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
+<html xmlns="http://www.w3.org/1999/xhtml">
+<head runat="server">
+    <title></title>
+</head>
+<body class="admin">
+    <form id="form1" runat="server">
+    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadScriptBlock ID="RadScriptBlock1" runat="server" />
+    <telerik:RadStyleSheetManager ID="RadStyleSheetManager1" runat="server" />
+    <telerik:RadFormDecorator ID="RadFormDecorator1" runat="server" />
+    <asp:TextBox ID="txtip" runat="server" />
+    <asp:RequiredFieldValidator ID="ipRequired" runat="server" ControlToValidate="txtip" />
+    <asp:Label ID="lblinfo" runat="server" />
+    <asp:Button ID="cmdsave" runat="server" OnClick="cmdsave_Click" />
+    <input type="button" id="cmdcancel" runat="server" />
+    <asp:ValidationSummary ID="vs" runat="server" />
+    <telerik:RadAjaxLoadingPanel ID="RadAjaxLoadingPanel1" runat="server" />
+    <telerik:RadWindowManager ID="Singleton" runat="server" />
+    <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" />
+    </form>
+</body>
+</html>

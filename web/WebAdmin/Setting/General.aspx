@@ -1,0 +1,29 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="WebAdmin_Setting_General" %>
+<%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
+<%@ Register Assembly="TorlaNorWeb" Namespace="ASP" TagPrefix="uc1" %>
+<!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
+<html xmlns="http://www.w3.org/1999/xhtml">
+<head runat="server">
+    <title></title>
+</head>
+<body class="admin">
+    <form id="form1" runat="server">
+    <telerik:RadScriptManager ID="scm" runat="server" />
+    <uc1:webadmin_control_settinginfo_ascx ID="sinfo1" runat="server" />
+    <uc1:webadmin_control_settinginfo_ascx ID="sinfo2" runat="server" />
+    <uc1:webadmin_control_settinginfo_ascx ID="sinfo3" runat="server" />
+    <uc1:webadmin_control_settinginfo_ascx ID="sinfo4" runat="server" />
+    <uc1:webadmin_control_settinginfo_ascx ID="sinfo5" runat="server" />
+    <uc1:webadmin_control_settinginfo_ascx ID="sinfo6" runat="server" />
+    <asp:TextBox ID="txtcpwd" runat="server" />
+    <telerik:RadTextBox ID="txthostname" runat="server" />
+    <telerik:RadTextBox ID="txthphost" runat="server" />
+    <telerik:RadTextBox ID="txthpport" runat="server" />
+    <asp:TextBox ID="txtpwd" runat="server" />
+    <telerik:RadTextBox ID="txtwebmailurl" runat="server" />
+    <telerik:RadComboBox ID="cbdom" runat="server" />
+    <asp:CustomValidator ID="validatePasswordValidator" runat="server" ValidationGroup="gu" OnServerValidate="ValidatePassword" ErrorMessage="*" />
+    <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
+    </form>
+</body>
+</html>

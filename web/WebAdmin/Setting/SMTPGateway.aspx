@@ -1,0 +1,30 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="WebAdmin_Setting_SMTPGateway" %>
+<%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
+<%@ Register Assembly="TorlaNorWeb" Namespace="ASP" TagPrefix="uc1" %>
+<!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
+<html xmlns="http://www.w3.org/1999/xhtml">
+<head runat="server">
+    <title></title>
+</head>
+<body class="admin">
+    <form id="form1" runat="server">
+    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadScriptBlock ID="RadScriptBlock1" runat="server" />
+    <telerik:RadStyleSheetManager ID="RadStyleSheetManager1" runat="server" />
+    <telerik:RadToolBar ID="stoolmain" runat="server" />
+    <telerik:RadComboBox ID="DropDownVerify" runat="server" />
+    <asp:Image ID="im1" runat="server" />
+    <telerik:RadTextBox ID="txtuserls" runat="server" />
+    <asp:Image ID="im2" runat="server" />
+    <uc1:webadmin_control_settinginfo_ascx ID="sinfo1" runat="server" />
+    <telerik:RadToolTip ID="tt1" runat="server" />
+    <uc1:webadmin_control_settinginfo_ascx ID="sinfo2" runat="server" />
+    <telerik:RadToolTip ID="tt2" runat="server" />
+    <span id="maincontainer" runat="server"></span>
+    <telerik:RadAjaxLoadingPanel ID="RadAjaxLoadingPanel1" runat="server" />
+    <telerik:RadWindowManager ID="Singleton" runat="server" />
+    <input type="hidden" id="ScriptScriptMisc_JavaGeneralSettingIfYouContinue" runat="server" />
+    <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
+    </form>
+</body>
+</html>
