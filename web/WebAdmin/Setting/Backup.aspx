@@ -49,8 +49,8 @@
     <uc1:webadmin_control_settinginfo_ascx ID="sinfo7" runat="server" />
     <telerik:RadTextBox ID="txtbackupDest" runat="server" />
     <telerik:RadTreeView ID="RadTreeView1" runat="server" />
-    <telerik:RadComboBox ID="cbintervals" runat="server" />
-    <telerik:RadComboBox ID="cbbktimelimit" runat="server" />
+    <telerik:RadComboBox ID="cbintervals" runat="server"><Items><telerik:RadComboBoxItem Text="7" Value="7" /><telerik:RadComboBoxItem Text="14" Value="14" /><telerik:RadComboBoxItem Text="30" Value="30" /></Items></telerik:RadComboBox>
+    <telerik:RadComboBox ID="cbbktimelimit" runat="server"><Items><telerik:RadComboBoxItem Text="1" Value="1" /><telerik:RadComboBoxItem Text="2" Value="2" /><telerik:RadComboBoxItem Text="4" Value="4" /><telerik:RadComboBoxItem Text="6" Value="6" /><telerik:RadComboBoxItem Text="8" Value="8" /><telerik:RadComboBoxItem Text="12" Value="12" /><telerik:RadComboBoxItem Text="24" Value="24" /></Items></telerik:RadComboBox>
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
     </form>
 </body>

@@ -19,7 +19,7 @@
     <asp:Image ID="im2" runat="server" />
     <telerik:RadNumericTextBox ID="txtretrycount" runat="server" />
     <asp:Image ID="im3" runat="server" />
-    <telerik:RadComboBox ID="DropDownRetryInterval" runat="server" />
+    <telerik:RadComboBox ID="DropDownRetryInterval" runat="server" AllowCustomText="true"><Items><telerik:RadComboBoxItem Text="automatic" Value="automatic" /></Items></telerik:RadComboBox>
     <asp:Image ID="im4" runat="server" />
     <input type="checkbox" id="chkdelsch" runat="server" />
     <span id="lblchkdelsch" runat="server"></span>
