@@ -696,8 +696,13 @@ def cmd_contactsearch(acct, folder, text):
     files = contact_files(get_folder(acct, folder, "contacts"))
     hits = []
     for uid in sorted(files, key=int):
-        line = contact_summary(uid, read_record(files[uid]))
+        record = read_record(files[uid])
+        line = contact_summary(uid, record)
         if not text or text in line.partition(":")[2].lower():
+            # A list's line goes on with its members (UIDs in psnl-notes), each ",UID:Name <email>".
+            if record_value(record, "email") == "-distrib-@list":
+                members = [m.strip() for m in (record_value(record, "psnl-notes") or "").split(",")]
+                line += "".join("," + contact_summary(m, read_record(files[m])) for m in members if m in files)
             hits.append(line)
     return "\r\n".join(hits)
 

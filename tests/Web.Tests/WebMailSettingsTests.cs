@@ -112,5 +112,25 @@ namespace Web.Tests
             TorlaNorUser alice = m_site.Service.ConfigMgr.GetUser(SiteFixture.MailUser);
             Assert.Contains("friend@partner.org", alice.Settings.GetSettingField<List<string>>("Whitelist User").EffectiveValue);
         }
+
+        [Fact]
+        public void MailToADistributionListReachesItsMembers()
+        {
+            // The contacts page picks the address book; the list's dialog makes alice's contact for
+            // bob as it saves the list. Compose expands "Team <mail@distribution.list>" to its members
+            // (the storage engine's contactsearch line of the list goes on with ",UID:Name <email>" of each).
+            m_site.Get("WebMail/Contact.aspx", m_cookies).Close();
+            string dialog = Post("WebMail/InsertDistList.aspx", "txtname1=Bob&txtemail1=bob%40mail.test&cmdsaveadd=Add");
+            Assert.Contains("CloseAndRebind(", m_site.Post("WebMail/InsertDistList.aspx", "txtname=Team&cmdsave=Save", m_cookies, dialog));
+            // Compose's lookup (its web service, with the param its client script adds) offers the list.
+            Assert.Contains("Team \\u003cmail@distribution.list\\u003e", SiteFixture.Text(m_site.Get("WebMail/ContactService.asmx/GetContactEmails", m_cookies,
+                "{\"context\":{\"Text\":\"Team\",\"NumberOfItems\":0,\"param\":\"\"}}")));
+            string compose;
+            using (HttpWebResponse r = m_site.Get("WebMail/Compose.aspx", m_cookies))
+                compose = r.Headers["Location"].TrimStart('/');
+            m_site.Post(compose, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=Send&RadComboBox_To=" + Uri.EscapeDataString("Team <mail@distribution.list>")
+                + "&txtSubject=To+the+team&RadEditor1=hello+team", m_cookies);
+            WaitForBob("To the team");
+        }
     }
 }
