@@ -132,5 +132,24 @@ namespace Web.Tests
                 + "&txtSubject=To+the+team&RadEditor1=hello+team", m_cookies);
             WaitForBob("To the team");
         }
+
+        [Fact]
+        public void MessageRuleFilesADeliveredMail()
+        {
+            // Subject contains "Invoice" (condition 4) moves the mail to Invoices (action 3), each set in
+            // its own dialog (type 3: user); the rule dialog adds to the page's list, which is saved.
+            m_site.Service.ConfigMgr.GetUser(SiteFixture.MailUser).AddFolder<TorlaNorMailBase>("Invoices");
+            const string rules = "WebMail/Setting/MsgRule.aspx", insert = "WebMail/Setting/InsertMsgRule.aspx";
+            string list = SiteFixture.Text(m_site.Get(rules, m_cookies)), dialog = SiteFixture.Text(m_site.Get(insert, m_cookies));
+            Assert.Contains("CloseWindow(4)", Post("WebAdmin/Control/Message%20Rule/MsgRuleConditionSubject.aspx?type=3", "cmdsave=OK&txt=Invoice"));
+            Assert.Contains("CloseWindow(3)", Post("WebAdmin/Control/Message%20Rule/MsgRuleActionMoveToFolder.aspx?type=3", "cmdsave=OK&txtuser=" + Uri.EscapeDataString(SiteFixture.MailUser) + "&txtfolder=Invoices"));
+            Assert.Contains("CloseAndRebind()", m_site.Post(insert, "cmdsave=OK&txtname=Invoices&chkenabled=on&cbpred=OR&cbpred%24value=OR&selectedcon=4&selectedact=3", m_cookies, dialog));
+            list = m_site.Post(rules, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=ReloadList", m_cookies, list);
+            Assert.Contains("ShowError(\"Updated\")", m_site.Post(rules, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent&lst1%24i0%24chkenabled=on", m_cookies, list));
+
+            SendToAlice("someone@remote.test", "Invoice 42");
+            TorlaNorUser alice = m_site.Service.ConfigMgr.GetUser(SiteFixture.MailUser);
+            Assert.True(ServiceFixture.WaitFor(() => alice.GetFolder<TorlaNorMailBase>("Invoices").ItemsCount == 1, 30));
+        }
     }
 }
