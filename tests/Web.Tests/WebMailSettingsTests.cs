@@ -112,5 +112,44 @@ namespace Web.Tests
             TorlaNorUser alice = m_site.Service.ConfigMgr.GetUser(SiteFixture.MailUser);
             Assert.Contains("friend@partner.org", alice.Settings.GetSettingField<List<string>>("Whitelist User").EffectiveValue);
         }
+
+        [Fact]
+        public void MailToADistributionListReachesItsMembers()
+        {
+            // The contacts page picks the address book; the list's dialog makes alice's contact for
+            // bob as it saves the list. Compose expands "Team <mail@distribution.list>" to its members
+            // (the storage engine's contactsearch line of the list goes on with ",UID:Name <email>" of each).
+            m_site.Get("WebMail/Contact.aspx", m_cookies).Close();
+            string dialog = Post("WebMail/InsertDistList.aspx", "txtname1=Bob&txtemail1=bob%40mail.test&cmdsaveadd=Add");
+            Assert.Contains("CloseAndRebind(", m_site.Post("WebMail/InsertDistList.aspx", "txtname=Team&cmdsave=Save", m_cookies, dialog));
+            // Compose's lookup (its web service, with the param its client script adds) offers the list.
+            Assert.Contains("Team \\u003cmail@distribution.list\\u003e", SiteFixture.Text(m_site.Get("WebMail/ContactService.asmx/GetContactEmails", m_cookies,
+                "{\"context\":{\"Text\":\"Team\",\"NumberOfItems\":0,\"param\":\"\"}}")));
+            string compose;
+            using (HttpWebResponse r = m_site.Get("WebMail/Compose.aspx", m_cookies))
+                compose = r.Headers["Location"].TrimStart('/');
+            m_site.Post(compose, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=Send&RadComboBox_To=" + Uri.EscapeDataString("Team <mail@distribution.list>")
+                + "&txtSubject=To+the+team&RadEditor1=hello+team", m_cookies);
+            WaitForBob("To the team");
+        }
+
+        [Fact]
+        public void MessageRuleFilesADeliveredMail()
+        {
+            // Subject contains "Invoice" (condition 4) moves the mail to Invoices (action 3), each set in
+            // its own dialog (type 3: user); the rule dialog adds to the page's list, which is saved.
+            m_site.Service.ConfigMgr.GetUser(SiteFixture.MailUser).AddFolder<TorlaNorMailBase>("Invoices");
+            const string rules = "WebMail/Setting/MsgRule.aspx", insert = "WebMail/Setting/InsertMsgRule.aspx";
+            string list = SiteFixture.Text(m_site.Get(rules, m_cookies)), dialog = SiteFixture.Text(m_site.Get(insert, m_cookies));
+            Assert.Contains("CloseWindow(4)", Post("WebAdmin/Control/Message%20Rule/MsgRuleConditionSubject.aspx?type=3", "cmdsave=OK&txt=Invoice"));
+            Assert.Contains("CloseWindow(3)", Post("WebAdmin/Control/Message%20Rule/MsgRuleActionMoveToFolder.aspx?type=3", "cmdsave=OK&txtuser=" + Uri.EscapeDataString(SiteFixture.MailUser) + "&txtfolder=Invoices"));
+            Assert.Contains("CloseAndRebind()", m_site.Post(insert, "cmdsave=OK&txtname=Invoices&chkenabled=on&cbpred=OR&cbpred%24value=OR&selectedcon=4&selectedact=3", m_cookies, dialog));
+            list = m_site.Post(rules, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=ReloadList", m_cookies, list);
+            Assert.Contains("ShowError(\"Updated\")", m_site.Post(rules, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent&lst1%24i0%24chkenabled=on", m_cookies, list));
+
+            SendToAlice("someone@remote.test", "Invoice 42");
+            TorlaNorUser alice = m_site.Service.ConfigMgr.GetUser(SiteFixture.MailUser);
+            Assert.True(ServiceFixture.WaitFor(() => alice.GetFolder<TorlaNorMailBase>("Invoices").ItemsCount == 1, 30));
+        }
     }
 }
