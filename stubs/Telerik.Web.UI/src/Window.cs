@@ -233,12 +233,14 @@ namespace Telerik.Web.UI
 
     /// <summary>Tab strip: a tab click selects the tab and shows the matching page view of the multipage in the
     /// browser; the selected index comes back in a hidden field.</summary>
+    public enum TabStripOrientation { HorizontalTop, HorizontalBottom, VerticalLeft, VerticalRight }
+
     public class RadTabStrip : RadDataBoundControl, IPostBackDataHandler
     {
         [PersistenceMode(PersistenceMode.InnerProperty)]
         public RadTabCollection Tabs { get; } = new RadTabCollection();
         public string MultiPageID { get; set; }
-        public Orientation Orientation { get; set; }
+        public TabStripOrientation Orientation { get; set; }
 
         public int SelectedIndex
         {

@@ -1,0 +1,25 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="WebAdmin_Domain_Setting_Signature" %>
+<%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
+<%@ Register TagPrefix="web" Namespace="ASP" Assembly="TorlaNorWeb" %>
+<!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
+<html xmlns="http://www.w3.org/1999/xhtml">
+<head runat="server">
+    <title></title>
+</head>
+<body class="admin">
+    <form id="form1" runat="server">
+    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
+    <telerik:RadEditor ID="RadEditor1" runat="server" />
+    <input type="checkbox" id="chken" runat="server" />
+    <input type="hidden" id="chken_hiddeninp" runat="server" />
+    <asp:Literal ID="currErr" runat="server" />
+    <asp:CheckBox ID="currStatus" runat="server" />
+    <span id="lblchken" runat="server"></span>
+    <web:webadmin_control_settinginfo_ascx ID="sinfo1" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo2" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo3" runat="server" />
+    <textarea id="txt" runat="server"></textarea>
+    </form>
+</body>
+</html>

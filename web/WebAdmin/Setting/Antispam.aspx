@@ -1,0 +1,120 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="WebAdmin_Setting_Antispam" %>
+<%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
+<%@ Register TagPrefix="web" Namespace="ASP" Assembly="TorlaNorWeb" %>
+<!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
+<html xmlns="http://www.w3.org/1999/xhtml">
+<head runat="server">
+    <title></title>
+</head>
+<body class="admin">
+    <form id="form1" runat="server">
+    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadScriptBlock ID="RadScriptBlock1" runat="server" />
+    <telerik:RadStyleSheetManager ID="RadStyleSheetManager1" runat="server" />
+    <telerik:RadFormDecorator ID="RadFormDecorator1" runat="server" />
+    <telerik:RadToolBar ID="stoolmain" runat="server" />
+    <input type="checkbox" id="chken" runat="server" />
+    <span id="lblchken" runat="server"></span>
+    <asp:Image ID="im1" runat="server" />
+    <input type="hidden" id="chken_hiddeninp" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo1" runat="server" />
+    <telerik:RadToolTip ID="tt1" runat="server" />
+    <span id="container1" runat="server"></span>
+    <telerik:RadTabStrip ID="RadTabStrip1" runat="server" />
+    <asp:Label ID="lblstatus1" runat="server" />
+    <asp:TextBox ID="txt1" runat="server" />
+    <asp:Panel ID="panel1" runat="server" />
+    <asp:Label ID="lblengvs" runat="server" />
+    <asp:Label ID="lbldbvs" runat="server" />
+    <asp:Label ID="lbllastchecked" runat="server" />
+    <asp:Panel ID="panel2" runat="server" />
+    <telerik:RadPageView ID="PageViewGeneral" runat="server" />
+    <input type="checkbox" id="chkupdateen" runat="server" />
+    <span id="lblchkupdateen" runat="server"></span>
+    <asp:Image ID="im6" runat="server" />
+    <input type="hidden" id="chkupdateen_hiddeninp" runat="server" />
+    <asp:Image ID="im7" runat="server" />
+    <telerik:RadGrid ID="RadGrid1" runat="server" OnDataBound="RadGrid1_DataBound" OnGroupsChanging="RadGrid1_GroupsChanging" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo6" runat="server" />
+    <telerik:RadToolTip ID="tt6" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo7" runat="server" />
+    <telerik:RadToolTip ID="tt7" runat="server" />
+    <telerik:RadPageView ID="PageViewUpdate" runat="server" />
+    <asp:Label ID="lblsubexp" runat="server" />
+    <asp:Label ID="lblsublastchk" runat="server" />
+    <telerik:RadPageView ID="PageViewSubscription" runat="server" />
+    <input type="checkbox" id="chkpurgeen" runat="server" />
+    <span id="lblchkpurgeen" runat="server"></span>
+    <asp:Image ID="im10" runat="server" />
+    <input type="hidden" id="chkpurgeen_hiddeninp" runat="server" />
+    <input type="checkbox" id="chkpurgelogen" runat="server" />
+    <span id="lblchkpurgelogen" runat="server"></span>
+    <asp:Image ID="im12" runat="server" />
+    <input type="hidden" id="chkpurgelogen_hiddeninp" runat="server" />
+    <telerik:RadNumericTextBox ID="txtdaystokeep" runat="server" />
+    <asp:Image ID="im13" runat="server" />
+    <asp:Image ID="im11" runat="server" />
+    <telerik:RadGrid ID="RadGrid2" runat="server" OnDataBound="RadGrid2_DataBound" OnGroupsChanging="RadGrid2_GroupsChanging" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo10" runat="server" />
+    <telerik:RadToolTip ID="tt10" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo11" runat="server" />
+    <telerik:RadToolTip ID="tt11" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo12" runat="server" />
+    <telerik:RadToolTip ID="tt12" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo13" runat="server" />
+    <telerik:RadToolTip ID="tt13" runat="server" />
+    <telerik:RadPageView ID="PageViewPurge" runat="server" />
+    <input type="checkbox" id="chkscan1" runat="server" />
+    <span id="lblchkscan1" runat="server"></span>
+    <asp:Image ID="im14" runat="server" />
+    <input type="hidden" id="chkscan1_hiddeninp" runat="server" />
+    <input type="checkbox" id="chkscan2" runat="server" />
+    <span id="lblchkscan2" runat="server"></span>
+    <asp:Image ID="im15" runat="server" />
+    <input type="hidden" id="chkscan2_hiddeninp" runat="server" />
+    <input type="checkbox" id="chkscan3" runat="server" />
+    <span id="lblchkscan3" runat="server"></span>
+    <asp:Image ID="im16" runat="server" />
+    <input type="hidden" id="chkscan3_hiddeninp" runat="server" />
+    <telerik:RadNumericTextBox ID="txtscanmaxsize" runat="server" />
+    <asp:Image ID="im17" runat="server" />
+    <asp:Image ID="im18" runat="server" />
+    <input type="checkbox" id="chksd4" runat="server" />
+    <span id="lblchksd4" runat="server"></span>
+    <input type="checkbox" id="chksd5" runat="server" />
+    <span id="lblchksd5" runat="server"></span>
+    <input type="checkbox" id="chksd3" runat="server" />
+    <span id="lblchksd3" runat="server"></span>
+    <input type="checkbox" id="chksd1" runat="server" />
+    <span id="lblchksd1" runat="server"></span>
+    <input type="checkbox" id="chksd2" runat="server" />
+    <span id="lblchksd2" runat="server"></span>
+    <input type="hidden" id="chksd1_hiddeninp" runat="server" />
+    <input type="hidden" id="chksd2_hiddeninp" runat="server" />
+    <input type="hidden" id="chksd3_hiddeninp" runat="server" />
+    <input type="hidden" id="chksd4_hiddeninp" runat="server" />
+    <input type="hidden" id="chksd5_hiddeninp" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo14" runat="server" />
+    <telerik:RadToolTip ID="tt14" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo15" runat="server" />
+    <telerik:RadToolTip ID="tt15" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo16" runat="server" />
+    <telerik:RadToolTip ID="tt16" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo17" runat="server" />
+    <telerik:RadToolTip ID="tt17" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo18" runat="server" />
+    <telerik:RadToolTip ID="tt18" runat="server" />
+    <telerik:RadPageView ID="PageViewScan" runat="server" />
+    <telerik:RadMultiPage ID="RadMultiPage1" runat="server" />
+    <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
+    <telerik:RadAjaxLoadingPanel ID="RadAjaxLoadingPanel1" runat="server" />
+    <input type="hidden" id="chklocked1" runat="server" />
+    <input type="hidden" id="chklocked2" runat="server" />
+    <input type="hidden" id="ScriptScriptMisc_JavaGeneralSettingIfYouContinue" runat="server" />
+    <telerik:RadWindow ID="ScheduleDialog" runat="server" />
+    <telerik:RadWindowManager ID="Singleton" runat="server" />
+    <telerik:RadContextMenu ID="RadContextMenu1" runat="server" />
+    <telerik:RadContextMenu ID="RadContextMenu2" runat="server" />
+    </form>
+</body>
+</html>

@@ -1,0 +1,46 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="WebAdmin_Setting_MsgTracking" %>
+<%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
+<%@ Register TagPrefix="web" Namespace="ASP" Assembly="TorlaNorWeb" %>
+<!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
+<html xmlns="http://www.w3.org/1999/xhtml">
+<head runat="server">
+    <title></title>
+</head>
+<body class="admin">
+    <form id="form1" runat="server">
+    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
+    <input type="checkbox" id="chken" runat="server" />
+    <input type="hidden" id="chken_hiddeninp" runat="server" />
+    <input type="checkbox" id="chkinext" runat="server" />
+    <input type="hidden" id="chkinext_hiddeninp" runat="server" />
+    <input type="checkbox" id="chkinint" runat="server" />
+    <input type="hidden" id="chkinint_hiddeninp" runat="server" />
+    <input type="checkbox" id="chkoutext" runat="server" />
+    <input type="hidden" id="chkoutext_hiddeninp" runat="server" />
+    <input type="checkbox" id="chkoutint" runat="server" />
+    <input type="hidden" id="chkoutint_hiddeninp" runat="server" />
+    <span id="lblchken" runat="server"></span>
+    <span id="lblchkinext" runat="server"></span>
+    <span id="lblchkinint" runat="server"></span>
+    <span id="lblchkoutext" runat="server"></span>
+    <span id="lblchkoutint" runat="server"></span>
+    <span id="lblopt1" runat="server"></span>
+    <span id="lblopt2" runat="server"></span>
+    <span id="lblopt3" runat="server"></span>
+    <asp:RadioButton ID="opt1" runat="server" />
+    <asp:RadioButton ID="opt2" runat="server" />
+    <asp:RadioButton ID="opt3" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo1" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo2" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo3" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo4" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo5" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo6" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo7" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo8" runat="server" />
+    <asp:TextBox ID="txtfolder" runat="server" />
+    <asp:TextBox ID="txtsend" runat="server" />
+    </form>
+</body>
+</html>

@@ -1,0 +1,31 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="WebAdmin_Setting_POP3Download" %>
+<%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
+<%@ Register TagPrefix="web" Namespace="ASP" Assembly="TorlaNorWeb" %>
+<!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
+<html xmlns="http://www.w3.org/1999/xhtml">
+<head runat="server">
+    <title></title>
+</head>
+<body class="admin">
+    <form id="form1" runat="server">
+    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
+    <input type="checkbox" id="chkdup" runat="server" />
+    <input type="hidden" id="chkdup_hiddeninp" runat="server" />
+    <span id="lblchkdup" runat="server"></span>
+    <web:webadmin_control_settinginfo_ascx ID="sinfo1" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo2" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo3" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo4" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo5" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo6" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo7" runat="server" />
+    <telerik:RadTextBox ID="txtconretry" runat="server" />
+    <telerik:RadTextBox ID="txtftp" runat="server" />
+    <telerik:RadTextBox ID="txtmaxcd" runat="server" />
+    <telerik:RadTextBox ID="txtnumofmsg" runat="server" />
+    <telerik:RadTextBox ID="txtretrytime" runat="server" />
+    <telerik:RadTextBox ID="txttimeout" runat="server" />
+    </form>
+</body>
+</html>

@@ -1,0 +1,31 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="WebAdmin_Setting_Permission" %>
+<%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
+<%@ Register TagPrefix="web" Namespace="ASP" Assembly="TorlaNorWeb" %>
+<!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
+<html xmlns="http://www.w3.org/1999/xhtml">
+<head runat="server">
+    <title></title>
+</head>
+<body class="admin">
+    <form id="form1" runat="server">
+    <telerik:RadScriptManager ID="scm" runat="server" />
+    <asp:RadioButtonList ID="RadioReceivingOption" runat="server" />
+    <asp:RadioButtonList ID="RadioSendingOption" runat="server" />
+    <input type="checkbox" id="chkr1" runat="server" />
+    <input type="checkbox" id="chkr2" runat="server" />
+    <input type="checkbox" id="chks1" runat="server" />
+    <input type="checkbox" id="chks2" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo11" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo12" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo13" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo14" runat="server" />
+    <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
+    <input type="hidden" id="chkr1_hiddeninp" runat="server" />
+    <input type="hidden" id="chkr2_hiddeninp" runat="server" />
+    <input type="hidden" id="chks1_hiddeninp" runat="server" />
+    <input type="hidden" id="chks2_hiddeninp" runat="server" />
+    <telerik:RadTextBox ID="txtrecvopt" runat="server" />
+    <telerik:RadTextBox ID="txtsendopt" runat="server" />
+    </form>
+</body>
+</html>

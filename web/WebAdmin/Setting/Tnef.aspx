@@ -1,0 +1,33 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="WebAdmin_Setting_Tnef" %>
+<%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
+<%@ Register TagPrefix="web" Namespace="ASP" Assembly="TorlaNorWeb" %>
+<!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
+<html xmlns="http://www.w3.org/1999/xhtml">
+<head runat="server">
+    <title></title>
+</head>
+<body class="admin">
+    <form id="form1" runat="server">
+    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
+    <asp:RadioButtonList ID="Radio1" runat="server" />
+    <asp:RadioButtonList ID="Radio2" runat="server" />
+    <asp:RadioButtonList ID="Radio3" runat="server" />
+    <input type="checkbox" id="chktnefinc1" runat="server" />
+    <input type="hidden" id="chktnefinc1_hiddeninp" runat="server" />
+    <input type="checkbox" id="chktnefout1" runat="server" />
+    <input type="hidden" id="chktnefout1_hiddeninp" runat="server" />
+    <input type="checkbox" id="chktnefout2" runat="server" />
+    <input type="hidden" id="chktnefout2_hiddeninp" runat="server" />
+    <span id="lblchktnefinc1" runat="server"></span>
+    <span id="lblchktnefout1" runat="server"></span>
+    <span id="lblchktnefout2" runat="server"></span>
+    <web:webadmin_control_settinginfo_ascx ID="sinfo1" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo2" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo3" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo4" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo5" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo6" runat="server" />
+    </form>
+</body>
+</html>
