@@ -21,13 +21,24 @@
     <telerik:RadAjaxLoadingPanel ID="RadAjaxLoadingPanel1" runat="server" />
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
     <telerik:RadMultiPage ID="RadMultiPage1" runat="server" />
-    <telerik:RadTabStrip ID="RadTabStrip1" runat="server" />
+    <telerik:RadTabStrip ID="RadTabStrip1" runat="server" MultiPageID="RadMultiPage1">
+        <Tabs>
+            <telerik:RadTab Text="General" Selected="true" />
+            <telerik:RadTab Text="Reading" />
+            <telerik:RadTab Text="Sending" />
+            <telerik:RadTab Text="Composing" />
+            <telerik:RadTab Text="Miscellaneous" />
+        </Tabs>
+    </telerik:RadTabStrip>
     <asp:RadioButtonList ID="RadioActionOption" runat="server" />
     <asp:RadioButtonList ID="RadioAlertOption" runat="server" />
     <asp:RadioButtonList ID="RadioDeleteOption" runat="server" />
     <asp:RadioButtonList ID="RadioFormatOption" runat="server" />
     <asp:RadioButtonList ID="RadioFwdOption" runat="server" />
-    <asp:RadioButtonList ID="RadioInitOption" runat="server" />
+    <asp:RadioButtonList ID="RadioInitOption" runat="server">
+        <asp:ListItem Value="1" Text="Inbox" />
+        <asp:ListItem Value="2" Text="Default" />
+    </asp:RadioButtonList>
     <asp:RadioButtonList ID="RadioPaneOption" runat="server" />
     <input type="hidden" id="ScriptScriptMisc_JavaGeneralSettingIfYouContinue" runat="server" />
     <telerik:RadWindowManager ID="Singleton" runat="server" />
