@@ -58,14 +58,13 @@ namespace Web.Tests
             Assert.Equal(1, m_site.Service.ConfigMgr.GetDomain("web.example").Settings.GetSettingField<byte>("Webmail Gen Initial Page").EffectiveValue);
 
             const string user = "?domain=web.example&accName=alice";
-            m_site.Get("WebAdmin/User/Setting/POP3Download.aspx" + user, m_cookies).Close();
+            string accounts = "WebAdmin/User/Setting/POP3Download.aspx" + user, page = SiteFixture.Text(m_site.Get(accounts, m_cookies));
             Assert.Contains("CloseAndRebind", m_site.Post("WebAdmin/User/Setting/InsertPOP3.aspx" + user,
                 "cmdsave=Save&chk1=on&txtusername=remote&txtpwd=pw&txtserver=127.0.0.1&txtport=110&leave=opt1&DropDownIgnoreCertError=No", m_cookies));
-            m_site.Post("WebAdmin/User/Setting/POP3Download.aspx" + user, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent1"
-                + "&sinfo1%24stool1%24checked=1%2C0%2C1%2C0%2C0%2C0%2C0", m_cookies);
-            List<TorlaNorSettingField<Dictionary<string, object>>> accounts = m_site.Service.ConfigMgr.GetUser(SiteFixture.MailUser).Settings
+            m_site.Post(accounts, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent1&sinfo1%24stool1%24checked=1%2C0%2C1%2C0%2C0%2C0%2C0", m_cookies, page);
+            List<TorlaNorSettingField<Dictionary<string, object>>> saved = m_site.Service.ConfigMgr.GetUser(SiteFixture.MailUser).Settings
                 .GetSettingField<List<TorlaNorSettingField<Dictionary<string, object>>>>("POP3 Download Account").EffectiveValue;
-            Assert.Contains(accounts, a => ((TorlaNorSettingField<string>)a.EffectiveValue["POP3 Download Account Username"]).EffectiveValue == "remote");
+            Assert.Contains(saved, a => ((TorlaNorSettingField<string>)a.EffectiveValue["POP3 Download Account Username"]).EffectiveValue == "remote");
         }
     }
 }
