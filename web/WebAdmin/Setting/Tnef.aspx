@@ -10,9 +10,19 @@
     <form id="form1" runat="server">
     <telerik:RadScriptManager ID="scm" runat="server" />
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
-    <asp:RadioButtonList ID="Radio1" runat="server" />
-    <asp:RadioButtonList ID="Radio2" runat="server" />
-    <asp:RadioButtonList ID="Radio3" runat="server" />
+    <asp:RadioButtonList ID="Radio1" runat="server">
+        <asp:ListItem Value="0" Text="<%$ Resources:Translation, GeneralLblSvrDisable %>" />
+        <asp:ListItem Value="1" Text="<%$ Resources:Translation, GeneralPgLblSvrEnabledWebmail %>" />
+        <asp:ListItem Value="2" Text="<%$ Resources:Translation, GeneralPgLblSvrEnabledAll %>" />
+    </asp:RadioButtonList>
+    <asp:RadioButtonList ID="Radio2" runat="server">
+        <asp:ListItem Value="0" Text="<%$ Resources:Translation, GeneralLblSvrDisable %>" />
+        <asp:ListItem Value="1" Text="<%$ Resources:Translation, GeneralLblSvrEnabled %>" />
+    </asp:RadioButtonList>
+    <asp:RadioButtonList ID="Radio3" runat="server">
+        <asp:ListItem Value="0" Text="<%$ Resources:Translation, GeneralLblSvrDisable %>" />
+        <asp:ListItem Value="1" Text="<%$ Resources:Translation, GeneralLblSvrEnabled %>" />
+    </asp:RadioButtonList>
     <input type="checkbox" id="chktnefinc1" runat="server" />
     <input type="hidden" id="chktnefinc1_hiddeninp" runat="server" />
     <input type="checkbox" id="chktnefout1" runat="server" />

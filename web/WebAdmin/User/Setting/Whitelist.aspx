@@ -10,7 +10,7 @@
     <form id="form1" runat="server">
     <telerik:RadScriptManager ID="scm" runat="server" />
     <telerik:RadGrid ID="RadGrid1" runat="server" OnDataBound="RadGrid1_DataBound" OnGroupsChanging="RadGrid1_GroupsChanging" OnNeedDataSource="RadGrid1_NeedDataSource" />
-    <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" />
+    <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
     <input type="hidden" id="chklocked" runat="server" />
     <asp:Literal ID="currErr" runat="server" />
     <asp:CheckBox ID="currStatus" runat="server" />
