@@ -4,6 +4,13 @@
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
     <title><%= GetGlobalResourceObject("Translation", "DomainPgTlpSvrEditDomain") %></title>
+    <script type="text/javascript">
+    // The server's ResponseScripts report the save's result through ShowError.
+    function ShowError(message)
+    {
+        radalert(message);
+    }
+    </script>
 </head>
 <body>
     <form id="form1" runat="server">
