@@ -4,10 +4,33 @@
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
     <title><%= GetGlobalResourceObject("Translation", "UserPageLblSvrEditUsers") %></title>
+    <script type="text/javascript">
+    function pageLoad()
+    {
+        domain = "<%= Server.HtmlEncode(Request.QueryString["domain"]) %>";
+        RadGrid1 = "<%= RadGrid1.ClientID %>";
+        RadAjaxManager1 = "<%= RadAjaxManager1.ClientID %>";
+        JavaRecordAreYouSure = '<%= GetGlobalResourceObject("Translation", "JavaRecordAreYouSure") %>';
+        JavaRecordConfirm = '<%= GetGlobalResourceObject("Translation", "JavaRecordConfirm") %>';
+        JavaRecordPleaseSelectRecord = '<%= GetGlobalResourceObject("Translation", "JavaRecordPleaseSelectRecord") %>';
+    }
+    </script>
 </head>
 <body class="admin">
     <form id="form1" runat="server">
-    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadScriptManager ID="scm" runat="server">
+        <Scripts>
+            <asp:ScriptReference Assembly="Scripts" Name="Scripts.WebAdmin.Scripts.UsersPage.js" />
+        </Scripts>
+    </telerik:RadScriptManager>
+    <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked">
+        <Items>
+            <telerik:RadToolBarButton Value="Add New" Text="<%$ Resources:Translation, GeneralLblSvrAddNew %>" />
+            <telerik:RadToolBarButton Value="Edit" Text="<%$ Resources:Translation, GeneralLblSvrEdit %>" />
+            <telerik:RadToolBarButton Value="Delete" Text="<%$ Resources:Translation, GeneralLblSvrDelete %>" />
+            <telerik:RadToolBarButton Value="Refresh" Text="<%$ Resources:Translation, GeneralLblSvrRefresh %>" />
+        </Items>
+    </telerik:RadToolBar>
     <telerik:RadGrid ID="RadGrid1" runat="server" AllowPaging="True" AllowSorting="True" AllowCustomPaging="True"
         AllowMultiRowSelection="True" AutoGenerateColumns="False" PageSize="50" OnNeedDataSource="RadGrid1_NeedDataSource"
         OnDataBound="RadGrid1_DataBound" OnGroupsChanging="RadGrid1_GroupsChanging">
@@ -24,6 +47,11 @@
         </MasterTableView>
     </telerik:RadGrid>
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
+    <telerik:RadWindowManager ID="Singleton" runat="server">
+        <Windows>
+            <telerik:RadWindow ID="UserDialog" runat="server" Height="400px" Width="500px" Modal="true" VisibleStatusbar="false" />
+        </Windows>
+    </telerik:RadWindowManager>
     </form>
 </body>
 </html>

@@ -4,11 +4,16 @@
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
     <title><%= GetGlobalResourceObject("Translation", "UserPageLblSvrEditUser") %></title>
+    <script type="text/javascript">
+    // Save posts the form to RadAjaxManager1_AjaxRequest; its reply calls ShowError.
+    function stoolmain_ClientButtonClicked(sender, args) { $find("<%= RadAjaxManager1.ClientID %>").ajaxRequest(args.get_item().get_value()); }
+    function ShowError(message) { radalert(message); }
+    </script>
 </head>
 <body>
     <form id="form1" runat="server">
     <telerik:RadScriptManager ID="scm" runat="server" />
-    <telerik:RadToolBar ID="stoolmain" runat="server">
+    <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked">
         <Items>
             <telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" />
         </Items>
