@@ -20,3 +20,11 @@ window.addEventListener("load", function () {
     if (page)
         LoadPage(decodeURIComponent(page[1]));
 });
+
+// The settings pages call this (window.parent.SetSelectedNode) once loaded: the tree shows the node of
+// the page in the pane as selected.
+function SetSelectedNode(value) {
+    var node = $find(RadTreeView1).findNodeByValue(value);
+    if (node)
+        node.select();
+}
