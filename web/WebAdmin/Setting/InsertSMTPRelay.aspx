@@ -5,6 +5,35 @@
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
     <title><%= GetGlobalResourceObject("Translation", "GeneralLblSvrDomain") %></title>
+    <script type="text/javascript">
+    // The dialog opens in the SMTPRelayDialog window of SMTPRelay.aspx; the server's ResponseScripts call
+    // ShowError and CloseAndRebind.
+    function GetRadWindow()
+    {
+        if (window.radWindow)
+            return window.radWindow;
+        if (window.frameElement && window.frameElement.radWindow)
+            return window.frameElement.radWindow;
+        return null;
+    }
+
+    function ShowError(message)
+    {
+        radalert(message);
+    }
+
+    // The route is saved: the window closes and the relay page reads its grid again.
+    function CloseAndRebind(arg)
+    {
+        var wnd = GetRadWindow();
+        if (wnd == null)
+            return;
+        var opener = wnd.BrowserWindow;
+        wnd.close();
+        if (opener.RefreshGrid)
+            opener.RefreshGrid(arg);
+    }
+    </script>
 </head>
 <body class="admin">
     <form id="form1" runat="server">
