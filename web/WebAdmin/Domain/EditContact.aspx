@@ -7,7 +7,7 @@
 </head>
 <body>
     <form id="form1" runat="server">
-    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadScriptManager ID="scm" runat="server"><Scripts><asp:ScriptReference Assembly="Scripts" Name="Scripts.WebAdmin.Domain.Scripts.InsertContact.js" /></Scripts></telerik:RadScriptManager>
     <asp:HiddenField ID="HiddenNameFirst" runat="server" />
     <asp:HiddenField ID="HiddenNameMiddle" runat="server" />
     <asp:HiddenField ID="HiddenNameLast" runat="server" />

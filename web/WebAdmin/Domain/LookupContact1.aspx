@@ -14,6 +14,7 @@
     <form id="form1" runat="server">
     <telerik:RadScriptManager ID="scm" runat="server">
         <Scripts>
+           <asp:ScriptReference Assembly="Scripts" Name="Scripts.WebAdmin.Domain.Scripts.InsertDistList.js" />
            <asp:ScriptReference Assembly="Scripts" Name="Scripts.Scripts.Utility.js" />
         </Scripts>
     </telerik:RadScriptManager>
