@@ -51,12 +51,6 @@ function RadToolBar1_ClientButtonClicked(sender, args)
         OnClientSubmit(false);
 }
 
-// Called when an attachment is added or removed: the attachment list is read again.
-function ReloadAttachments()
-{
-    $find(RadAjaxManager1).ajaxRequest("ReloadGrid");
-}
-
 // The compose page is done (draft saved, or closed): its window closes, else the mail page is shown.
 function OnClientSubmit(saved)
 {
