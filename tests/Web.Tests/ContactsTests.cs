@@ -32,11 +32,7 @@ namespace Web.Tests
         /// <summary>Posts the form of this page (as last returned) back with these fields filled in.</summary>
         private string Post(string page, string path, string fields)
         {
-            StringBuilder form = new StringBuilder(fields);
-            foreach (Match m in Regex.Matches(page, "<input type=\"hidden\" name=\"([^\"]*)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
-                if (!Regex.IsMatch(fields, "(^|&)" + Regex.Escape(Uri.EscapeDataString(m.Groups[1].Value)) + "="))
-                    form.AppendFormat("&{0}={1}", Uri.EscapeDataString(m.Groups[1].Value), Uri.EscapeDataString(WebUtility.HtmlDecode(m.Groups[2].Value)));
-            return SiteFixture.Text(m_site.Get(path, m_cookies, form.ToString(), "application/x-www-form-urlencoded"));
+            return m_site.Post(path, fields, m_cookies, page);
         }
 
         private static string[] ContactIds(string list)

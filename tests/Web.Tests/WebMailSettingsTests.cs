@@ -40,12 +40,7 @@ namespace Web.Tests
         /// <summary>GETs the page, then posts its form back with its hidden fields and these fields, as the browser does.</summary>
         private string Post(string path, string fields)
         {
-            string page = SiteFixture.Text(m_site.Get(path, m_cookies));
-            StringBuilder form = new StringBuilder(fields);
-            foreach (Match m in Regex.Matches(page, "<input type=\"hidden\" name=\"([^\"]*)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
-                if (!Regex.IsMatch(fields, "(^|&)" + Regex.Escape(Uri.EscapeDataString(m.Groups[1].Value)) + "="))
-                    form.AppendFormat("&{0}={1}", Uri.EscapeDataString(m.Groups[1].Value), Uri.EscapeDataString(WebUtility.HtmlDecode(m.Groups[2].Value)));
-            return SiteFixture.Text(m_site.Get(path, m_cookies, form.ToString(), "application/x-www-form-urlencoded"));
+            return m_site.Post(path, fields, m_cookies);
         }
 
         private void SendToAlice(string from, string subject)
