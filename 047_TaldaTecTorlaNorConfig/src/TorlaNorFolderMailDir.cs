@@ -400,7 +400,9 @@ namespace TaldaTec.TorlaNor.Config
 		}
 
 		/// <summary>
-		/// UIDs of the messages whose subject, addresses or text contain the substring.
+		/// The summary lines ("uid||from||to||subject||...", as WebMail_MailField reads them) of the
+		/// messages that match every "Field,value" line of the query (From, To, Subject, Body contain
+		/// the value; DateNewer, DateOlder bound the day received).
 		/// </summary>
 		public override List<string> FindItem(string substring)
 		{

@@ -610,10 +610,48 @@ def cmd_getnextuid(acct, folder):
     return str(next_uid(get_folder(acct, folder, "mail")))
 
 
+def mail_matches(msg_file, criteria):
+    # criteria: WebMail's search, "Field,value" lines (From, To, Subject, Body: contains;
+    # DateNewer, DateOlder: yyyy-mm-dd bounds of the day received, both included).
+    msg = mail_headers(msg_file)
+    day = time.strftime("%Y-%m-%d", time.localtime(os.path.getmtime(msg_file)))
+    for field, value in criteria:
+        value = value.strip().lower()
+        if field == "DateNewer":
+            found = day >= value
+        elif field == "DateOlder":
+            found = day <= value
+        elif field == "Body":
+            found = value in mail_text(msg_file)
+        else:
+            found = value in decoded_header(msg, field).lower()
+        if not found:
+            return False
+    return True
+
+
+def mail_summary(uid, entry):
+    # A search hit as WebMail reads it: uid||from||to||subject||size||date||file||received||
+    # priority||flagged||attachment||replied||forwarded||unread||category.
+    msg_file, flags = entry
+    msg = mail_headers(msg_file)
+    try:
+        sent = email.utils.parsedate_to_datetime(msg.get("Date")).strftime("%Y-%m-%dT%H:%M:%S")
+    except Exception:
+        sent = ""
+    fields = [uid] + [" ".join(decoded_header(msg, h).split()) for h in ("From", "To", "Subject")]
+    fields += [str(os.path.getsize(msg_file)), sent, msg_file,
+               time.strftime("%Y-%m-%dT%H:%M:%S", time.localtime(os.path.getmtime(msg_file))),
+               {"h": "1", "l": "5"}.get(flags[:1], "3"), str("f" in flags[1:]),
+               str(msg.get_content_type() == "multipart/mixed"), str("r" in flags[1:]),
+               str("w" in flags[1:]), str("u" in flags[1:]), ""]
+    return "||".join(f.replace("||", "| |") for f in fields)
+
+
 def cmd_mailsearch(acct, folder, text):
-    text = text.strip('"').lower()
+    criteria = [line.split(",", 1) for line in text.strip('"').splitlines() if "," in line]
     files = mail_files(get_folder(acct, folder, "mail"))
-    return "\r\n".join(u for u in sorted(files, key=int) if not text or text in mail_text(files[u][0]))
+    return "\r\n".join(mail_summary(u, files[u]) for u in sorted(files, key=int) if mail_matches(files[u][0], criteria))
 
 
 def cmd_addcontact(acct, folder, cfile):

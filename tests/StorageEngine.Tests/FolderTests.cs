@@ -92,7 +92,7 @@ namespace StorageEngine.Tests
             Assert.Equal(1, inbox.ItemsUnread);
             Assert.False(((TorlaNorMailBase)inbox.GetItemSummary(0, 1)[0]).Unread);
 
-            Assert.Equal(new List<string> { second }, inbox.FindItem("agenda"));
+            Assert.StartsWith(second + "||", Assert.Single(inbox.FindItem("Body,agenda")));
             Assert.True(inbox.CopyItem(first, archive));
             Assert.True(inbox.MoveItem(second, archive));
             Assert.Equal(1, inbox.ItemsCount);

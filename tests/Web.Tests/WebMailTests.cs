@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Net;
 using System.Net.Mail;
 using System.Text;
@@ -62,6 +63,28 @@ namespace Web.Tests
             string mail = SiteFixture.Text(m_site.Get("WebMail/Open.aspx?id=" + id + "&fpath=Inbox", m_cookies));
             Assert.Contains("<span id=\"lblSubject\" class=\"subjecttext\">Delivered by SMTP</span>", mail);
             Assert.Contains("hello alice", mail);
+        }
+
+        [Fact]
+        public void SearchListsTheMailsWhoseSubjectMatches()
+        {
+            using (SmtpClient client = new SmtpClient("127.0.0.1", m_site.Service.SmtpPort))
+            {
+                client.Send("someone@remote.test", SiteFixture.MailUser, "Quarterly numbers", "q");
+                client.Send("someone@remote.test", SiteFixture.MailUser, "Lunch plans", "l");
+            }
+            // The page bounds the search by the days received in the user's time zone: the machine's here.
+            TorlaNorSettings settings = m_site.Service.ConfigMgr.GetUser(SiteFixture.MailUser).Settings;
+            TorlaNorSettingField<byte> zone = settings.GetSettingField<byte>("Webmail Gen TimeZone");
+            zone.OverridingOrInheriting = true;
+            zone.SettingValue = (byte)TimeZoneInfo.GetSystemTimeZones().ToList().FindIndex(z => z.BaseUtcOffset == TimeZoneInfo.Local.BaseUtcOffset);
+            settings.Save();
+            WaitForGrid(m_cookies, "Quarterly numbers");
+            WaitForGrid(m_cookies, "Lunch plans");
+            string page = Post("WebMail/Default.aspx", "__EVENTTARGET=ctl00%24cphContent%24RadAjaxManager1&__EVENTARGUMENT=SearchMail" +
+                "&ctl00%24cphContent%24txtsub=lunch&ctl00%24cphContent%24RadioDateOption=1&ctl00%24cphContent%24RadioSearchOption=0");
+            Assert.Contains("Lunch plans", page);
+            Assert.DoesNotContain("Quarterly numbers", page);
         }
 
         [Fact]

@@ -117,6 +117,8 @@ function DoCommand(value)
         CallMailService("MarkSelectedMails", [], [true]);
     else if (value == "Mark as read")
         CallMailService("MarkSelectedMails", [], [false]);
+    else if (value == "Search mail")
+        $find(findpanel).show();
     else if (value == "Delete all messages in this folder")
     {
         radconfirm(JavaMailConfirmDeleteAllMail, function (ok) { if (ok) $find(RadAjaxManager1).ajaxRequest("DeleteAll"); });
@@ -124,6 +126,24 @@ function DoCommand(value)
     else
         return false;
     return true;
+}
+
+// The search panel's OK searches as its fields and scope say; its Cancel closes it.
+function FindMail()
+{
+    $find(findpanel).hide();
+    $find(RadAjaxManager1).ajaxRequest("SearchMail");
+}
+
+function CancelFind()
+{
+    $find(findpanel).hide();
+}
+
+// The date pickers show for the "advanced" received-date option only.
+function RadioDateOption_Click()
+{
+    document.getElementById("divcustom").style.display = document.getElementById(RadioDateOption + "_2").checked ? "" : "none";
 }
 
 // Commands handled here don't post back; the others (sign out) go to mainToolBar_ButtonClick.
