@@ -600,7 +600,7 @@ var Telerik = window.Telerik || {};
                 });
             }
             o.get_element().addEventListener("keypress", function (ev) { fire(p.onKeyPress, o, args({ domEvent: ev, keyCode: ev.keyCode })); });
-            fire(p.onMasterTableViewCreated, o, args({ tableView: view }));
+            setTimeout(function () { fire(p.onMasterTableViewCreated, o, args({ tableView: view })); }, 0); // once all the page's controls are created, as the client framework initializes them
         };
     };
 
