@@ -181,6 +181,7 @@ namespace ASP {
             @__ctrl = new global::Telerik.Web.UI.RadScriptManager();
             this.RadScriptManager1 = @__ctrl;
             @__ctrl.ID = "RadScriptManager1";
+            @__ctrl.Scripts.Add(new global::System.Web.UI.ScriptReference("Scripts.WebMail.Scripts.Compose.js", "Scripts"));
             return @__ctrl;
         }
         

@@ -2,10 +2,12 @@
 // Compose.aspx's __Init sets RadToolBar1, RadComboBox_To/CC/BCC, RadAjaxManager1 to the controls' client IDs and
 // the texts; Send and Save as Draft post back by themselves (RadToolBar1_ButtonClick); the server's ResponseScripts
 // call ShowError, UpdateTime (draft saved by the timer) and OnClientSubmit/OnClientSubmitPreview (draft saved).
+// Compose_attach.aspx references it too: its upload replies CloseAndReloadParent.
 
 function pageLoad()
 {
-    __Init();
+    if (window.__Init)
+        __Init();
 }
 
 // The impersonation part of the page's query ("domain=..&acc=.."), or "" for the signed-in user.
@@ -114,4 +116,15 @@ function OpenContactWindow()
 {
     var param = GetParam();
     radopen("ContactWindow.aspx" + (param ? "?" + param : ""), "ContactWindow");
+}
+
+// Compose_attach has saved the uploaded files: its window closes and the compose page reads its attachment list again.
+function CloseAndReloadParent()
+{
+    var wnd = GetRadWindow();
+    if (wnd == null)
+        return;
+    var opener = wnd.BrowserWindow;
+    wnd.close();
+    opener.$find(opener.RadAjaxManager1).ajaxRequest("ReloadGrid");
 }
