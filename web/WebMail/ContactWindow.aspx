@@ -21,7 +21,7 @@
                 var maxIterations = 12, iterations = 0;
                 while (wnd == null && iterations < maxIterations) {
                     //Search for radwindow down to 12 levels
-                    if (current.GetRadWindow)
+                    if (current != window && current.GetRadWindow)
                         wnd = current.GetRadWindow();//Found the RadWindow - break the loop and return the reference.
 
                     if (!wnd) {
@@ -77,9 +77,9 @@
             var srecs;
             var bContinueAdd = true;
             srecs = GetPhsn(RadGrid1);
-            var To = txt_To.value;
-            var CC = txt_CC.value;
-            var BCC = txt_BCC.value;
+            var To = $get(txt_To).value;
+            var CC = $get(txt_CC).value;
+            var BCC = $get(txt_BCC).value;
             if (Shift_Pressed
                 && GetRadWindow != null) {
                 if (window.confirm("<%= GetGlobalResourceObject("Translation", "JavaComposeDiscardIfYouClose") %>")) {
@@ -246,6 +246,58 @@
                         }
                         break;
                 }
+            }
+            var Shift_Pressed = false;
+            var rcc = null;
+            function StopPropagation(e) {
+                (e || window.event).stopPropagation();
+            }
+            function cb1_ClientDropDownOpened(sender, args) {
+            }
+            // An address book of the tree is chosen: the grid lists its entries.
+            function tvcb1_ClientNodeClicking(sender, args) {
+                var node = args.get_node();
+                $get(txtnodeval).value = node.get_value();
+                $get(txtnodecat).value = node.get_category();
+                $get(txtnodegpname).value = node.get_attributes().getAttribute("GroupName") || "";
+                var combo = $find(cb1);
+                combo.set_text(node.get_text());
+                combo.hideDropDown();
+                $find(RadAjaxManager1).ajaxRequest("RebindGrid1");
+            }
+            // The arrow buttons add the grid's selected entries to the To (0), Cc (1) or Bcc (2) box.
+            function SetAddress(n) {
+                var items = $find(RadGrid1).get_masterTableView().get_selectedItems();
+                if (items.length == 0)
+                    return;
+                var box = $get([txt_To, txt_CC, txt_BCC][n]);
+                box.value = (box.value == '' ? '' : box.value + ';') + concatenateItems(items);
+            }
+            // The grid's selected entries that are not yet in a box, or '' if none is selected.
+            function GetPhsn(grid) {
+                var items = $find(grid).get_masterTableView().get_selectedItems();
+                if (items.length == 0 || $get(txt_To).value != '' || $get(txt_CC).value != '' || $get(txt_BCC).value != '')
+                    return '';
+                return concatenateItems(items);
+            }
+            // Adds the addresses to the compose page's recipient boxes.
+            function AddToCompose(combo, addresses) {
+                addresses = addresses.replace(/^[;\s]+|[;\s]+$/g, '');
+                if (addresses == '')
+                    return;
+                var compose = GetRadWindow().BrowserWindow;
+                var box = compose.$find(compose[combo]);
+                var text = box.get_text().replace(/[;\s]+$/, '');
+                box.set_text((text == '' ? '' : text + ';') + addresses + ';');
+            }
+            // Selected entries and no box filled: they all go to To.
+            function v_doolall(srecs, To, CC, BCC) {
+                AddToCompose('RadComboBox_To', srecs);
+            }
+            function v_dobymultiple(srecs, To, CC, BCC) {
+                AddToCompose('RadComboBox_To', To);
+                AddToCompose('RadComboBox_CC', CC);
+                AddToCompose('RadComboBox_BCC', BCC);
             }
             function concatenateItems(itemArray) {
                 var result = itemArray[0].getDataKeyValue('Name') + ' <' + itemArray[0].getDataKeyValue('Email') + '>';

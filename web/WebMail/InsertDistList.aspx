@@ -4,6 +4,38 @@
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
     <title><%= GetGlobalResourceObject("Translation", "DistributionPgTitleAddDistributionList") %></title>
+    <telerik:RadScriptBlock ID="RadScriptBlock1" runat="server">
+    <script type="text/javascript">
+    function GetRadWindow()
+    {
+        if (window.radWindow)
+            return window.radWindow;
+        if (window.frameElement && window.frameElement.radWindow)
+            return window.frameElement.radWindow;
+        return null;
+    }
+    function DisplayError(message)
+    {
+        radalert(message);
+    }
+    // A member's edit is done (or left): the grid leaves its edit mode.
+    function CancelEditMode()
+    {
+        $find("<%= RadGrid1.ClientID %>").get_masterTableView().rebind();
+    }
+    // The list is saved: the window closes and the contacts page reads its grid again.
+    function CloseAndRebind(arg)
+    {
+        var wnd = GetRadWindow();
+        if (wnd == null)
+            return;
+        var opener = wnd.BrowserWindow;
+        wnd.close();
+        if (opener.refreshGrid)
+            opener.refreshGrid(arg);
+    }
+    </script>
+    </telerik:RadScriptBlock>
 </head>
 <body class="admin">
     <form id="form1" runat="server">

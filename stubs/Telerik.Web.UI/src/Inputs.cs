@@ -809,9 +809,9 @@ namespace Telerik.Web.UI
             }
         }
 
-        protected override void OnInit(EventArgs e)
+        protected override void OnPreRender(EventArgs e)
         {
-            base.OnInit(e);
+            base.OnPreRender(e);
             if (Page.Form != null) Page.Form.Enctype = "multipart/form-data";
         }
 

@@ -368,6 +368,7 @@ var Telerik = window.Telerik || {};
     };
 
     // ---- combo box ----
+    T.Web = { UI: { RadComboBoxItem: function () { return item({}, null, null); } } };
     T.ComboBox = function (id, uid, p) {
         base(this, id, uid, p);
         var o = this, items = collection([]), selected = -1, timer = null;
@@ -384,6 +385,7 @@ var Telerik = window.Telerik || {};
             return it;
         }
         p.items.forEach(add);
+        items.add = function (it) { add(it._d); };
         var v0 = hidden() ? hidden().value : "";
         items.forEach(function (it, i) { if (v0 !== "" && it.get_value() === v0) selected = i; });
         o.get_items = function () { return items; };
@@ -677,7 +679,7 @@ var Telerik = window.Telerik || {};
         wnd.remove_close = function (f) { var i = wnd._closeHandlers.indexOf(f); if (i >= 0) wnd._closeHandlers.splice(i, 1); };
         wnd.Close = wnd.close = function (arg) {
             if (arg !== undefined) wnd.argument = arg;
-            if (box.parentNode) box.parentNode.removeChild(box);
+            box.style.display = "none";
             if (modal && modal.parentNode) modal.parentNode.removeChild(modal);
             delete T.open[name];
             if (T.active === wnd) T.active = null;
