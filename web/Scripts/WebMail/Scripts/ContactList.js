@@ -1,5 +1,6 @@
-// Scripts.WebMail.Scripts.ContactList.js: the script of the same name that the pages reference (the original is not in the repository).
-// ContactList.aspx lists a mail's addresses ("type" from/to/cc/bcc) to be added to the contacts; its script
+// Scripts.WebMail.Scripts.ContactList.js (also served as ContactList1.js): the script of the same name that the pages
+// reference (the original is not in the repository). ContactList.aspx lists a mail's addresses ("type"
+// from/to/cc/bcc) to be added to the contacts, ContactList1.aspx a sent mail's recipients not in them; its script
 // block sets RadGrid1, RadAjaxManager1 and RadContextMenu1 to the controls' client IDs. The toolbar's
 // buttons are RadAjaxManager1 requests (AddAll, AddSelected, Delete; any other reads the list again);
 // the server's ResponseScripts call Close once all are added.

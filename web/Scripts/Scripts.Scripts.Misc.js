@@ -1,0 +1,75 @@
+// Scripts.Scripts.Misc.js: the script of the same name that the pages reference (the original is not in the repository).
+// The shared script of the settings pages. Their toolbar (stoolmain) saves the page's settings with
+// RadAjaxManager1_AjaxRequest("SaveCurrent1") (the WebMail settings pages: "SaveCurrent"); each setting's
+// toolbar (sinfoN: items 0 inherit, 1 lock, 2 visible, 3 apply, 4 default) calls the page's LockSettingN;
+// the editors mark the page changed; the server's ResponseScripts call ShowError. This script runs after
+// a page's own script in its head: the functions such a page defines itself (TrustedIP.aspx EnableToolbar,
+// BBDirectSync.aspx stoolmain_ClientButtonClicked) are kept.
+
+// Set by the editors, cleared by a save; the pages' onbeforeunload reads it.
+var changed = false;
+
+function GetMiscText()
+{
+    // The page's pageLoad sets ScriptScriptMisc_JavaGeneralSettingIfYouContinue to the hidden field's ID.
+    var id = window.ScriptScriptMisc_JavaGeneralSettingIfYouContinue;
+    return $get(typeof id == "string" ? id : "ScriptScriptMisc_JavaGeneralSettingIfYouContinue").value;
+}
+
+if (typeof stoolmain_ClientButtonClicked != "function")
+    window.stoolmain_ClientButtonClicked = function (sender, args)
+    {
+        if (args.get_item().get_value() != "Save")
+            return;
+        changed = false;
+        $find("RadAjaxManager1").ajaxRequest(location.pathname.indexOf("/WebMail/") >= 0 ? "SaveCurrent" : "SaveCurrent1");
+    };
+
+// A setting's toolbar: locking asks first, then the page disables (or enables) the setting's editor.
+function stool1_ClientButtonClicked(sender, args)
+{
+    var item = args.get_item();
+    if (item.get_index() != 1)
+        return;
+    if (item.get_isChecked() && !confirm(GetMiscText()))
+    {
+        item.set_checked(false);
+        return;
+    }
+    var lockSetting = window["LockSetting" + sender.get_id().replace(/^sinfo(\d+)_stool1$/, "$1")];
+    if (typeof lockSetting == "function")
+        lockSetting(sender, item);
+}
+
+// As the server does for a locked setting: only its lock button stays enabled.
+function DisableToolbar(toolbar)
+{
+    var items = toolbar.get_items();
+    items.getItem(0).disable();
+    items.getItem(2).disable();
+    items.getItem(3).disable();
+    items.getItem(4).disable();
+}
+
+if (typeof EnableToolbar != "function")
+    window.EnableToolbar = function (toolbar)
+    {
+        var items = toolbar.get_items();
+        items.getItem(2).enable();
+        items.getItem(4).enable();
+    };
+
+function combobox_ClientSelectedIndexChanged(sender, args)
+{
+    changed = true;
+}
+
+function radtxt_KeyPress(sender, args)
+{
+    changed = true;
+}
+
+function ShowError(message)
+{
+    radalert(message);
+}

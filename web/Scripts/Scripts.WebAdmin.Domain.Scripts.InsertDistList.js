@@ -1,0 +1,131 @@
+// Scripts.WebAdmin.Domain.Scripts.InsertDistList.js: the script of the same name that the pages reference (the original is not in the repository).
+// InsertDistList.aspx opens in the DistListDialog window of the address book page. Its pageLoad sets txtname1,
+// txtemail1, RadGrid1, RadAjaxManager1 and RadContextMenu1 to the controls' client IDs. The member's Lookup opens
+// LookupContact1.aspx (same domain and folder), whose InsertEditItem hands the contact picked to SetLookupItem;
+// the server's ResponseScripts call ShowError and CloseAndRebind, the Cancel and Clear buttons CancelEdit and ClearForm.
+
+// The window this page is shown in, or null when it is opened on its own.
+function GetRadWindow()
+{
+    if (window.radWindow)
+        return window.radWindow;
+    if (window.frameElement && window.frameElement.radWindow)
+        return window.frameElement.radWindow;
+    return null;
+}
+
+function ShowError(message)
+{
+    radalert(message);
+}
+
+function DisplayError(message)
+{
+    radalert(message);
+}
+
+// The list is saved: the window closes and the page that opened it reads its grid again.
+function CloseAndRebind(arg)
+{
+    var wnd = GetRadWindow();
+    if (wnd == null)
+        return;
+    var opener = wnd.BrowserWindow;
+    wnd.close();
+    if (opener.refreshGrid)
+        opener.refreshGrid(arg);
+}
+
+function CancelEdit()
+{
+    var wnd = GetRadWindow();
+    if (wnd != null)
+        wnd.close();
+}
+
+function ClearForm()
+{
+    var inputs = document.forms[0].getElementsByTagName("input");
+    for (var i = 0; i < inputs.length; i++)
+        if (inputs[i].type == "text")
+            inputs[i].value = "";
+}
+
+// The Add and Save buttons post their forms as they are.
+function cmdsaveadd_ClientClick()
+{
+}
+
+function cmdsavem_ClientClick()
+{
+}
+
+// The member being edited in the grid (its UID) when the lookup was opened from its row, else null.
+var lookupMember = null;
+
+function OpenLookup()
+{
+    lookupMember = null;
+    radopen("LookupContact1.aspx" + window.location.search, null);
+    return false;
+}
+
+function OpenEditLookup(name, email, uid)
+{
+    lookupMember = uid;
+    radopen("LookupContact1.aspx" + window.location.search, null);
+    return false;
+}
+
+// The contact picked in the lookup fills the new member's fields, or those of the member being edited.
+function SetLookupItem(name, email, uid)
+{
+    var nameField = document.getElementById(txtname1), emailField = document.getElementById(txtemail1);
+    if (lookupMember != null)
+    {
+        nameField = document.querySelector("input[name$='txtname2']");
+        emailField = document.querySelector("input[name$='txtemail2']");
+    }
+    nameField.value = name;
+    emailField.value = email;
+}
+
+// Called in the lookup window (LookupContact1.aspx, which references this script) when a contact is picked:
+// the page that opened it (InsertDistList or EditDistList) takes it.
+function InsertEditItem(name, email, uid)
+{
+    var wnd = GetRadWindow();
+    wnd.BrowserWindow.SetLookupItem(name, email, uid);
+    wnd.close();
+}
+
+function CloseLookup()
+{
+    var wnd = GetRadWindow();
+    if (wnd != null)
+        wnd.close();
+}
+
+function RadGrid1_RowContextMenu(sender, args)
+{
+    var view = sender.get_masterTableView();
+    view.clearSelectedItems();
+    view.selectItem(args.get_item());
+    $find(RadContextMenu1).show(args.get_domEvent());
+}
+
+// A member is edited in its row.
+function RadGrid1_RowDblClick(sender, args)
+{
+    sender.get_masterTableView().editItem(args.get_item());
+}
+
+function RadContextMenu1_ClientItemClicked(sender, args)
+{
+    var view = $find(RadGrid1).get_masterTableView();
+    var items = view.get_selectedItems();
+    if (items.length == 0)
+        return;
+    if (args.get_item().get_value() == "Edit")
+        view.editItem(items[0]);
+}

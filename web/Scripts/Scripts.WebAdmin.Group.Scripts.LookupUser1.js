@@ -1,0 +1,1 @@
+// Scripts.WebAdmin.Group.Scripts.LookupUser1.js: the script of the same name that the pages reference (the original is not in the repository).

@@ -1,0 +1,1 @@
+// Scripts.WebAdmin.Scripts.GroupPoliciesPage.js: the script of the same name that the pages reference (the original is not in the repository).

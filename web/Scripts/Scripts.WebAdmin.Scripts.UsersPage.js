@@ -1,0 +1,35 @@
+// Scripts.WebAdmin.Scripts.UsersPage.js: the script of the users page (the original is not in the repository).
+// The page's pageLoad sets domain, RadGrid1 and RadAjaxManager1 and the Java* texts; the user dialogs
+// open in the UserDialog window.
+
+function stoolmain_ClientButtonClicked(sender, args)
+{
+    var value = args.get_item().get_value();
+    var query = "?domain=" + encodeURIComponent(domain);
+    if (value == "Add New")
+    {
+        radopen("User/InsertUser.aspx" + query, "UserDialog");
+        return;
+    }
+    if (value == "Refresh")
+    {
+        refreshGrid("");
+        return;
+    }
+    var items = $find(RadGrid1).get_masterTableView().get_selectedItems();
+    if (items.length == 0)
+    {
+        radalert(JavaRecordPleaseSelectRecord);
+        return;
+    }
+    if (value == "Edit")
+        radopen("User/EditUserInfo.aspx" + query + "&accName=" + encodeURIComponent(items[0].getDataKeyValue("AccountName")), "UserDialog").add_close(function () { refreshGrid(""); });
+    else if (value == "Delete")
+        radconfirm(JavaRecordAreYouSure, function (ok) { if (ok) $find(RadAjaxManager1).ajaxRequest("Delete"); }, 330, 130, null, JavaRecordConfirm);
+}
+
+// Called by the dialogs (CloseAndRebind) once they have saved: the grid is read again.
+function refreshGrid(arg)
+{
+    $find(RadAjaxManager1).ajaxRequest(arg == "navigateToInserted" ? "RebindAndNavigate" : "Rebind");
+}

@@ -1,0 +1,94 @@
+// Scripts.WebMail.Scripts.Contact.js: the script of the same name that the pages reference (the original is not in the repository).
+// Contact.aspx's pageLoad sets RadGrid1, RadContextMenu1 and RadAjaxManager1 to the controls' client IDs
+// and the Java* texts; a contact opens in ContactItem.aspx (its id in "id") in a window of this page.
+
+function DisplayError(message)
+{
+    radalert(message);
+}
+
+// Opens the contact of the given id, or a new contact when id is empty.
+function OpenContact(id)
+{
+    var wnd = radopen("ContactItem.aspx" + (id ? "?id=" + encodeURIComponent(id) : ""), "ContactItem");
+    wnd.setSize(700, 550);
+    wnd.center();
+}
+
+// The id of the grid's first selected row, or null (with a message) if none is selected.
+function GetSelectedContact()
+{
+    var items = $find(RadGrid1).get_masterTableView().get_selectedItems();
+    if (items.length == 0)
+    {
+        radalert(JavaMsgPleaseChoosRecord);
+        return null;
+    }
+    return items[0].getDataKeyValue("ID");
+}
+
+function DeleteContacts()
+{
+    if ($find(RadGrid1).get_masterTableView().get_selectedItems().length == 0)
+    {
+        radalert(JavaMsgPleaseChoosRecord);
+        return;
+    }
+    radconfirm(JavaRecordAreYouSure, function (ok) { if (ok) $find(RadAjaxManager1).ajaxRequest("DeleteContact"); }, 330, 130, null, JavaRecordConfirm);
+}
+
+// New, Edit, Delete and Refresh are done here; the other buttons (views, import/export) post back.
+function mainToolBar_ClientButtonClicking(sender, args)
+{
+    var value = args.get_item().get_value();
+    if (value == "Contact")
+        OpenContact("");
+    else if (value == "Edit")
+    {
+        var id = GetSelectedContact();
+        if (id != null)
+            OpenContact(id);
+    }
+    else if (value == "Dele<u>t</u>e")
+        DeleteContacts();
+    else if (value == "Refresh")
+        refreshGrid("");
+    else
+        return;
+    args.set_cancel(true);
+}
+
+function RadContextMenu1_ClientItemClicked(sender, args)
+{
+    var value = args.get_item().get_value();
+    if (value == "OpenContact")
+    {
+        var id = GetSelectedContact();
+        if (id != null)
+            OpenContact(id);
+    }
+    else if (value == "DeleteContact")
+        DeleteContacts();
+    else if (value == "ForwardContact" || value == "Export to VCARD")
+        $find(RadAjaxManager1).ajaxRequest(value);
+}
+
+// The row under the pointer becomes the selected row and the context menu opens there.
+function RadGrid1_RowContextMenu(sender, args)
+{
+    var view = sender.get_masterTableView();
+    view.clearSelectedItems();
+    view.selectItem(args.get_item());
+    $find(RadContextMenu1).show(args.get_domEvent());
+}
+
+function RadGrid1_RowDblClick(sender, args)
+{
+    OpenContact(args.get_item().getDataKeyValue("ID"));
+}
+
+// Called by ContactItem.aspx (CloseAndRebind) once it has saved: the grid is read again.
+function refreshGrid(arg)
+{
+    $find(RadAjaxManager1).ajaxRequest(arg == "navigateToInserted" ? "RebindAndNavigate1" : "Rebind1");
+}

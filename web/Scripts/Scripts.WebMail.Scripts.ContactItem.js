@@ -1,0 +1,48 @@
+// Scripts.WebMail.Scripts.ContactItem.js: the script of the same name that the pages reference (the original is not in the repository).
+// ContactItem.aspx opens in a window of the contacts page; its toolbar saves (RadAjaxManager1 "Save") or
+// closes, and the server's ResponseScripts call DisplayError and CloseAndRebind.
+
+// The window this page is shown in, or null when it is opened on its own.
+function GetRadWindow()
+{
+    if (window.radWindow)
+        return window.radWindow;
+    if (window.frameElement && window.frameElement.radWindow)
+        return window.frameElement.radWindow;
+    return null;
+}
+
+function DisplayError(message)
+{
+    radalert(message);
+}
+
+function CloseWindow()
+{
+    var wnd = GetRadWindow();
+    if (wnd != null)
+        wnd.close();
+    else
+        window.close();
+}
+
+// The contact is saved: the window closes and the contacts page reads its grid again.
+function CloseAndRebind()
+{
+    var wnd = GetRadWindow();
+    if (wnd == null)
+        return;
+    var opener = wnd.BrowserWindow;
+    wnd.close();
+    if (opener.refreshGrid)
+        opener.refreshGrid("");
+}
+
+function RadToolBar1_ClientButtonClicked(sender, args)
+{
+    var value = args.get_item().get_value();
+    if (value == "Save")
+        $find(RadAjaxManager1).ajaxRequest("Save");
+    else if (value == "Close")
+        CloseWindow();
+}
