@@ -37,7 +37,7 @@ public class WebMail_Contact_Export
 
             // The export path is concatenated directly, so it must already end in a separator for
             // the folder to land inside it.
-            string folderpath = exportpath + folder + "\\";
+            string folderpath = exportpath + folder + Path.DirectorySeparatorChar;
             if (!Directory.Exists(folderpath))
             {
                 Directory.CreateDirectory(folderpath);

@@ -146,6 +146,10 @@ namespace Web.Tests
             Assert.Contains("\"555-0404\"", csv);
 
             string contacts = Get("WebMail/Contact.aspx", cookies);
+            string item = Regex.Match(contacts, "mainToolBar_i(\\d+)\"[^>]*><a [^>]*><span class=\"rText\">Export torla nor<").Groups[1].Value;
+            string file = Regex.Match(SiteFixture.Text(PostForm("WebMail/Contact.aspx", contacts,
+                "__EVENTTARGET=ctl00%24cphContent%24mainToolBar&__EVENTARGUMENT=" + item, cookies)), "OpenContactFile\\('([^']*)'\\)").Groups[1].Value;
+            Assert.Contains(",Frank Csv,frank@csv.example,", Get("WebMail/ExportContact.ashx?folder=" + file, cookies));
             string exported = SiteFixture.Text(PostForm("WebMail/Contact.aspx", contacts,
                 "__EVENTTARGET=ctl00%24cphContent%24RadAjaxManager1&__EVENTARGUMENT=Export+to+VCARD&ctl00%24cphContent%24RadGrid1%24selected=0%2C1", cookies));
             Match files = Regex.Match(exported, "OpenMultipleFile\\('([^']*)', 2\\)");

@@ -37,12 +37,59 @@ function DeleteContacts()
     radconfirm(JavaRecordAreYouSure, function (ok) { if (ok) $find(RadAjaxManager1).ajaxRequest("DeleteContact"); }, 330, 130, null, JavaRecordConfirm);
 }
 
-// New, Edit, Delete and Refresh are done here; the other buttons (views, import/export) post back.
+// The search panel's OK (and Enter in the search box) lists the contacts that match; Cancel closes it.
+function FindContact()
+{
+    $find(findpanel).hide();
+    $find(RadAjaxManager1).ajaxRequest("SearchContact");
+}
+
+function CancelFind()
+{
+    $find(findpanel).hide();
+}
+
+function txtsearch_KeyPress(sender, args)
+{
+    if (args.get_keyCode() == 13)
+    {
+        args.set_cancel(true);
+        FindContact();
+    }
+}
+
+// The exports the server wrote: the CSV file, or the numbered vCard files, in its export folder.
+function OpenContactFile(folder)
+{
+    window.open("ExportContact.ashx?folder=" + folder);
+}
+
+function OpenMultipleFile(folder, count)
+{
+    for (var i = 0; i < count; i++)
+        window.open("ExportContact.ashx?folder=" + folder + "&idx=" + i + "&vcf=1");
+}
+
+function OpenDialog(url, name)
+{
+    var wnd = radopen(url, name);
+    wnd.setSize(700, 550);
+    wnd.center();
+}
+
+// New, Edit, Delete, Refresh, the search panel, a new distribution list and the imports are done here;
+// the other buttons (views, exports) post back.
 function mainToolBar_ClientButtonClicking(sender, args)
 {
     var value = args.get_item().get_value();
     if (value == "Contact")
         OpenContact("");
+    else if (value == "Distribution List")
+        OpenDialog("InsertDistList.aspx", "InsertDistList");
+    else if (value == "Import a VCARD file (.vcf)" || value.indexOf("Import from CSV file") == 0)
+        OpenDialog("ContactImport.aspx", "ImportDialog");
+    else if (value == "SearchOptions")
+        $find(findpanel).show();
     else if (value == "Edit")
     {
         var id = GetSelectedContact();
