@@ -1,1 +1,0 @@
-// Scripts.WebAdmin.Group.Scripts.LookupGroup.js: the script of the same name that the pages reference (the original is not in the repository).

@@ -1,1 +1,0 @@
-// Scripts.WebAdmin.User.Scripts.EditPersonalInfo.js: the script of the same name that the pages reference (the original is not in the repository).
