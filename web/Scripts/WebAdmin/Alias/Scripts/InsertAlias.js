@@ -51,6 +51,13 @@ function OpenLookup()
     return false;
 }
 
+// A member's edit form: LookupUser1 puts the chosen user into the form's combo box.
+function OpenEditLookup(member)
+{
+    radopen("LookupUser1.aspx?domain=" + encodeURIComponent(GetDomain()), "LookupDialog");
+    return false;
+}
+
 function RadGrid1_RowContextMenu(sender, args)
 {
     var view = sender.get_masterTableView();
