@@ -469,7 +469,14 @@ namespace Telerik.Web.UI
             return node;
         }
 
-        protected override void OnInit(EventArgs e) { base.OnInit(e); Page.RegisterRequiresPostBack(this); }
+        protected override void OnInit(EventArgs e) { base.OnInit(e); Page.RegisterRequiresPostBack(this); EnsureChildControls(); }
+
+        /// <summary>The context menus are the tree's child controls: they keep their items and render after the nodes.</summary>
+        protected override void CreateChildControls()
+        {
+            Controls.Clear();
+            foreach (var m in ContextMenus) Controls.Add(m);
+        }
 
         protected override object SaveViewState() { return new object[] { base.SaveViewState(), ControlItem.SaveList(Nodes) }; }
         protected override void LoadViewState(object savedState)
@@ -549,6 +556,7 @@ namespace Telerik.Web.UI
                 w.RenderEndTag();
             }
             RenderNodes(w, Nodes, true);
+            foreach (var m in ContextMenus) m.RenderControl(w);
             w.RenderEndTag();
         }
 

@@ -210,6 +210,7 @@ var Telerik = window.Telerik || {};
             fire(p.onClientShowing, o, a);
             if (a.get_cancel()) return;
             var e = o.get_element();
+            if (p.context && e.parentNode !== document.body) document.body.appendChild(e);
             e.style.left = x + "px"; e.style.top = y + "px"; e.style.display = "block";
             setTimeout(function () { document.addEventListener("click", o.hide, { once: true }); }, 0);
         };
@@ -355,7 +356,8 @@ var Telerik = window.Telerik || {};
                 a.addEventListener("mouseout", function (ev) { fire(p.onClientMouseOut, o, args({ node: n, domEvent: ev })); });
                 a.addEventListener("contextmenu", function (ev) {
                     var mid = n._x.contextMenuID, menu = mid && p.contextMenus[mid] && $find(p.contextMenus[mid]);
-                    if (!menu) return;
+                    if (!menu || menu.get_items().length === 0) return;
+                    for (var k in p.contextMenus) { var m = $find(p.contextMenus[k]); if (m) m.hide(); }
                     var sa = args({ node: n, menu: menu, domEvent: ev });
                     fire(p.onClientContextMenuShowing, o, sa);
                     ev.preventDefault();
@@ -433,7 +435,8 @@ var Telerik = window.Telerik || {};
             if (p.autoPostBack) postBack(uid, "");
         }
         function request(text, append) {
-            var a = args({ text: text, context: {}, domEvent: null });
+            var context = {};
+            var a = args({ text: text, context: context, domEvent: null });
             fire(p.onClientItemsRequesting, o, a);
             if (a.get_cancel()) return;
             if (!append) items.length = 0;
@@ -456,7 +459,8 @@ var Telerik = window.Telerik || {};
                     var d = JSON.parse(x.responseText); d = d.d || d;
                     done({ items: (d.Items || []).map(function (i) { return { text: i.Text, value: i.Value, enabled: i.Enabled }; }), message: d.Message, endOfItems: d.EndOfItems });
                 };
-                x.send(JSON.stringify({ context: { Text: text, NumberOfItems: items.length } }));
+                context.Text = text; context.NumberOfItems = items.length;
+                x.send(JSON.stringify({ context: context }));
             } else {
                 // items held on the page: show those that match the text
                 o.showDropDown();
