@@ -185,4 +185,6 @@ function RadTreeViewSideNav_ClientContextMenuItemClicked(sender, args)
         node.startEdit();
     else if (value == "DeleteFolder" || value == "DeleteContactList")
         radconfirm(JavaMailConfirmDeletion, function (ok) { if (ok) $find(RadAjaxManager1).ajaxRequest(value + "|" + node.get_value()); });
+    else if (value == "EmptyFolder" && node.get_selected()) // the server empties the folder shown
+        DoCommand("Delete all messages in this folder");
 }
