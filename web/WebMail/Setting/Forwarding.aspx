@@ -6,25 +6,41 @@
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
     <title><%= GetGlobalResourceObject("Translation", "GeneralLblSvrForwarding") %></title>
+    <script type="text/javascript">
+    // The save reads the hidden inputs; forwarding on enables the address and the leave-copy option.
+    function CheckBoxClicked(chk)
+    {
+        $get(chk.id + "_hiddeninp").value = chk.checked ? "checked" : "";
+        changed = true;
+        if (chk.id != "chkforward")
+            return;
+        $find("txtforward").set_enabled(chk.checked);
+        $get("chkleavecopy").disabled = !chk.checked;
+    }
+    </script>
 </head>
 <body class="admin">
     <form id="form1" runat="server">
-    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadScriptManager ID="scm" runat="server">
+        <Scripts>
+            <asp:ScriptReference Assembly="Scripts" Name="Scripts.Scripts.Misc.js" />
+        </Scripts>
+    </telerik:RadScriptManager>
     <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked">
         <Items>
-            <telerik:RadToolBarButton Text="<%$ Resources:Translation, GeneralLblSvrSave %>" />
+            <telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" />
         </Items>
     </telerik:RadToolBar>
     <div id="maincontainer" runat="server">
         <uc1:SettingInfo ID="sinfo1" runat="server" />
-        <input id="chkforward" type="checkbox" runat="server" /><span id="lblchkforward" runat="server"><%= GetGlobalResourceObject("Translation", "GeneralLblSvrEnabled") %></span>
+        <input id="chkforward" type="checkbox" runat="server" onclick="CheckBoxClicked(this)" /><span id="lblchkforward" runat="server"><%= GetGlobalResourceObject("Translation", "GeneralLblSvrEnabled") %></span>
         <input id="chkforward_hiddeninp" type="hidden" runat="server" />
         <asp2:webadmin_control_settingdescinfo_ascx ID="sdesc1" runat="server" />
         <telerik:RadTextBox ID="txtforward" runat="server" />
         <asp:CustomValidator ID="cvemail" runat="server" ValidationGroup="gu" OnServerValidate="ValidateEmail" Display="Dynamic" Text="*" />
         <asp:CustomValidator ID="cvemails" runat="server" ValidationGroup="gu" OnServerValidate="ValidateEmails" Display="Dynamic" Text="*" />
         <asp2:webadmin_control_settingdescinfo_ascx ID="sdesc2" runat="server" />
-        <input id="chkleavecopy" type="checkbox" runat="server" /><span id="lblchkleavecopy" runat="server"></span>
+        <input id="chkleavecopy" type="checkbox" runat="server" onclick="CheckBoxClicked(this)" /><span id="lblchkleavecopy" runat="server"></span>
         <input id="chkleavecopy_hiddeninp" type="hidden" runat="server" />
         <asp2:webadmin_control_settingdescinfo_ascx ID="sdesc3" runat="server" />
     </div>

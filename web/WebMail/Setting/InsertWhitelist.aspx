@@ -4,6 +4,34 @@
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
     <title><%= GetGlobalResourceObject("Translation", "WhiteListPgAddWhiteList") %></title>
+    <script type="text/javascript">
+    // The window this page is shown in, or null when it is opened on its own.
+    function GetRadWindow()
+    {
+        if (window.radWindow)
+            return window.radWindow;
+        if (window.frameElement && window.frameElement.radWindow)
+            return window.frameElement.radWindow;
+        return null;
+    }
+
+    function ShowError(message)
+    {
+        radalert(message);
+    }
+
+    // The address is kept: the window closes and the whitelist page reads its grid again.
+    function CloseAndRebind(arg)
+    {
+        var wnd = GetRadWindow();
+        if (wnd == null)
+            return;
+        var opener = wnd.BrowserWindow;
+        wnd.close();
+        if (opener.refreshGrid)
+            opener.refreshGrid(arg);
+    }
+    </script>
 </head>
 <body class="admin">
     <form id="form1" runat="server">

@@ -5,13 +5,50 @@
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
     <title><%= GetGlobalResourceObject("Translation", "MessageRulePgTitleMessageRule") %></title>
+    <script type="text/javascript">
+    // Save stores the rules; Add and Edit open the rule dialogs, which close with CloseAndRebind (RefreshGrid);
+    // Delete drops the selected rules.
+    function stoolmain_ClientButtonClicked(sender, args)
+    {
+        var value = args.get_item().get_value();
+        var query = location.search ? "&" + location.search.substring(1) : "";
+        var item = $find("lst1").get_selectedItem();
+        if (value == "Save")
+        {
+            changed = false;
+            $find("RadAjaxManager1").ajaxRequest("SaveCurrent");
+        }
+        else if (value == "Insert")
+            radopen("InsertMsgRule.aspx" + location.search, "RuleDialog");
+        else if (value == "Edit" && item != null)
+            radopen("EditMsgRule.aspx?index=" + item.get_value() + query, "RuleDialog");
+        else if (value == "Delete" && item != null)
+        {
+            changed = true;
+            $find("RadAjaxManager1").ajaxRequest("Delete");
+        }
+    }
+
+    function RefreshGrid()
+    {
+        changed = true;
+        $find("RadAjaxManager1").ajaxRequest("ReloadList");
+    }
+    </script>
 </head>
 <body class="admin">
     <form id="form1" runat="server">
-    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadScriptManager ID="scm" runat="server">
+        <Scripts>
+            <asp:ScriptReference Assembly="Scripts" Name="Scripts.Scripts.Misc.js" />
+        </Scripts>
+    </telerik:RadScriptManager>
     <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked">
         <Items>
-            <telerik:RadToolBarButton Text="<%$ Resources:Translation, GeneralLblSvrSave %>" />
+            <telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" />
+            <telerik:RadToolBarButton Value="Insert" Text="<%$ Resources:Translation, GeneralLblSvrAdd %>" />
+            <telerik:RadToolBarButton Value="Edit" Text="<%$ Resources:Translation, GeneralLblSvrEdit %>" />
+            <telerik:RadToolBarButton Value="Delete" Text="<%$ Resources:Translation, GeneralLblSvrDelete %>" />
         </Items>
     </telerik:RadToolBar>
     <asp:Image ID="immain" runat="server" />

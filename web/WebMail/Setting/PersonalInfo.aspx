@@ -7,7 +7,11 @@
 </head>
 <body class="admin">
     <form id="form1" runat="server">
-    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadScriptManager ID="scm" runat="server">
+        <Scripts>
+            <asp:ScriptReference Assembly="Scripts" Name="Scripts.Scripts.Misc.js" />
+        </Scripts>
+    </telerik:RadScriptManager>
     <asp:TextBox ID="txtimaddr" runat="server" />
     <asp:TextBox ID="txtmobile" runat="server" />
     <asp:TextBox ID="txtphone" runat="server" />

@@ -5,13 +5,50 @@
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
     <title><%= GetGlobalResourceObject("Translation", "GeneralLblSvrWhiteList") %></title>
+    <script type="text/javascript">
+    // Save stores the list; Add and Edit open their dialogs, which close with CloseAndRebind (refreshGrid);
+    // Delete drops the selected addresses from the list.
+    function stoolmain_ClientButtonClicked(sender, args)
+    {
+        var value = args.get_item().get_value();
+        var query = location.search ? "&" + location.search.substring(1) : "";
+        var rows = $find("RadGrid1").get_masterTableView().get_selectedItems();
+        if (value == "Save")
+        {
+            changed = false;
+            $find("RadAjaxManager1").ajaxRequest("SaveCurrent");
+        }
+        else if (value == "Insert")
+            radopen("InsertWhitelist.aspx" + location.search, "WhitelistDialog");
+        else if (value == "Edit" && rows.length > 0)
+            radopen("EditWhitelist.aspx?str=" + encodeURIComponent(rows[0].getDataKeyValue("StringValue")) + query, "WhitelistDialog");
+        else if (value == "Delete" && rows.length > 0)
+        {
+            changed = true;
+            $find("RadAjaxManager1").ajaxRequest("Delete");
+        }
+    }
+
+    function refreshGrid(arg)
+    {
+        changed = true;
+        $find("RadAjaxManager1").ajaxRequest(arg == "navigateToInserted" ? "RebindAndNavigate" : "Rebind");
+    }
+    </script>
 </head>
 <body class="admin">
     <form id="form1" runat="server">
-    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadScriptManager ID="scm" runat="server">
+        <Scripts>
+            <asp:ScriptReference Assembly="Scripts" Name="Scripts.Scripts.Misc.js" />
+        </Scripts>
+    </telerik:RadScriptManager>
     <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked">
         <Items>
-            <telerik:RadToolBarButton Text="<%$ Resources:Translation, GeneralLblSvrSave %>" />
+            <telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" />
+            <telerik:RadToolBarButton Value="Insert" Text="<%$ Resources:Translation, GeneralLblSvrAdd %>" />
+            <telerik:RadToolBarButton Value="Edit" Text="<%$ Resources:Translation, GeneralLblSvrEdit %>" />
+            <telerik:RadToolBarButton Value="Delete" Text="<%$ Resources:Translation, GeneralLblSvrDelete %>" />
         </Items>
     </telerik:RadToolBar>
     <asp:Image ID="immain" runat="server" />

@@ -46,3 +46,9 @@ function RadToolBar1_ClientButtonClicked(sender, args)
     else if (value == "Close")
         CloseWindow();
 }
+
+// Typing in a combo box (display as, country) changes the contact, as choosing an item does (Misc.js).
+function combobox_ClientKeyPressing(sender, args)
+{
+    changed = true;
+}

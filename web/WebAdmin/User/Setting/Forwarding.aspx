@@ -5,11 +5,32 @@
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
     <title><%= GetGlobalResourceObject("Translation", "GeneralLblSvrForwarding") %></title>
+    <script type="text/javascript">
+    // The save reads the hidden inputs; forwarding on enables the address and the leave-copy option.
+    function CheckBoxClicked(chk)
+    {
+        $get(chk.id + "_hiddeninp").value = chk.checked ? "checked" : "";
+        changed = true;
+        if (chk.id != "chkforward")
+            return;
+        $find("txtforward").set_enabled(chk.checked);
+        $get("chkleavecopy").disabled = !chk.checked;
+    }
+    </script>
 </head>
 <body class="admin">
     <form id="form1" runat="server">
-    <telerik:RadScriptManager ID="scm" runat="server" />
-    <input type="checkbox" id="chkforward" runat="server" />
+    <telerik:RadScriptManager ID="scm" runat="server">
+        <Scripts>
+            <asp:ScriptReference Assembly="Scripts" Name="Scripts.Scripts.Misc.js" />
+        </Scripts>
+    </telerik:RadScriptManager>
+    <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked">
+        <Items>
+            <telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" />
+        </Items>
+    </telerik:RadToolBar>
+    <input type="checkbox" id="chkforward" runat="server" onclick="CheckBoxClicked(this)" />
     <input type="hidden" id="chkforward_hiddeninp" runat="server" />
     <label id="lblchkforward" runat="server" for="chkforward"><%= GetGlobalResourceObject("Translation", "GeneralLblSvrForwarding") %></label>
     <web:webadmin_control_settingdescinfo_ascx ID="sdesc1" runat="server" />
@@ -19,7 +40,7 @@
     <asp:CustomValidator ID="forwardValid" runat="server" ValidationGroup="gu" Display="Dynamic" OnServerValidate="ValidateEmails"
         ErrorMessage="<%$ Resources:Translation, ExceptionEmailAddressInvalid %>" />
     <web:webadmin_control_settingdescinfo_ascx ID="sdesc2" runat="server" />
-    <input type="checkbox" id="chkleavecopy" runat="server" />
+    <input type="checkbox" id="chkleavecopy" runat="server" onclick="CheckBoxClicked(this)" />
     <input type="hidden" id="chkleavecopy_hiddeninp" runat="server" />
     <label id="lblchkleavecopy" runat="server" for="chkleavecopy"></label>
     <web:webadmin_control_settingdescinfo_ascx ID="sdesc3" runat="server" />
