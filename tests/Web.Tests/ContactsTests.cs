@@ -90,6 +90,12 @@ namespace Web.Tests
             TorlaNorUser alice = m_site.Service.ConfigMgr.GetDomain("web.example").GetUser("alice");
             Assert.Equal("0123", alice.PersonalInfo.Mobile);
             Assert.Equal("hello", alice.PersonalInfo.Notes);
+
+            const string business = "WebMail/Setting/BusinessInfo.aspx";
+            Post(Get(business), business, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent&txtcompany=Acme&txtcity=Ipoh");
+            alice = m_site.Service.ConfigMgr.GetDomain("web.example").GetUser("alice");
+            Assert.Equal("Acme", alice.BusinessInfo.Company);
+            Assert.Equal("Ipoh", alice.BusinessInfo.Address.City);
         }
 
         [Fact]

@@ -60,7 +60,7 @@ namespace ASP {
             // layout table and toolbar width are drawn.
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n\r\n<!DOCTYPE html PUBLIC \"-//W3C//DTD XHTML 1.0 Transitional//EN\" \"http://www.w" +
                         "3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd\">\r\n\r\n"));
-            @__ctrl.__BuildControl__control2();
+            __parser.AddParsedSubObject(@__ctrl.__BuildControl__control2());
         }
 
         /// <summary>
