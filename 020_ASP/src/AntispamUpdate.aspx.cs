@@ -15,6 +15,12 @@ using TaldaTec.TorlaNor.Config;
 
 public partial class WebAdmin_Schedule_AntispamUpdate : CommonPage
 {
+    // The schedule the page edits: its setting, the session entry its edit dialogs read and the task
+    // handed the saved rules. The antivirus update page derives from this page with its own three.
+    protected virtual string ScheduleSetting { get { return "Antispam Update Schedule"; } }
+    protected virtual string SessionName { get { return "UpdateSch"; } }
+    protected virtual string TaskName { get { return "SPAM_UPDATE_SCHEDULED_TASK"; } }
+
     private bool isGrouping = false;
 
     protected void Page_Load(object sender, EventArgs e)
@@ -40,7 +46,7 @@ public partial class WebAdmin_Schedule_AntispamUpdate : CommonPage
         TorlaNorConfigManager configmanager = WebAdmin_Config.ConfigManager;
         if (configmanager == null) return;
 
-        TorlaNorSettingField<TorlaNorScheduleRuleCollection> fieldsch = configmanager.Settings.GetSettingField<TorlaNorScheduleRuleCollection>("Antispam Update Schedule");
+        TorlaNorSettingField<TorlaNorScheduleRuleCollection> fieldsch = configmanager.Settings.GetSettingField<TorlaNorScheduleRuleCollection>(ScheduleSetting);
         
         sinfo1.SetSetting<TorlaNorScheduleRuleCollection>(fieldsch);
         sinfo1.EnableInheriting = false;
@@ -87,19 +93,19 @@ public partial class WebAdmin_Schedule_AntispamUpdate : CommonPage
                 }
             }
         }
-        this.Session["UpdateSch"] = tmp;
+        this.Session[SessionName] = tmp;
         this.RadGrid1.Rebind();
     }
 
     #region data grid
     protected void RadGrid1_NeedDataSource(object source, GridNeedDataSourceEventArgs e)
     {
-        if (this.Session["UpdateSch"] == null)
+        if (this.Session[SessionName] == null)
         {
             this.RadGrid1.DataSource = new List<WebAdmin_ScheduleRuleField>();
             return;
         }
-        TorlaNorScheduleRuleCollection tmp = this.Session["UpdateSch"] as TorlaNorScheduleRuleCollection;
+        TorlaNorScheduleRuleCollection tmp = this.Session[SessionName] as TorlaNorScheduleRuleCollection;
         ReadOnlyCollection<TorlaNorScheduleRule> srs = tmp.Rules;
         List<WebAdmin_ScheduleRuleField> srfs = new List<WebAdmin_ScheduleRuleField>();
 
@@ -269,11 +275,11 @@ public partial class WebAdmin_Schedule_AntispamUpdate : CommonPage
     /// </summary>
     private void DeleteData()
     {
-        if (this.Session["UpdateSch"] == null) return;
+        if (this.Session[SessionName] == null) return;
 
         int offset = 0;
         List<int> eraser=new List<int>();
-        TorlaNorScheduleRuleCollection tmp = this.Session["UpdateSch"] as TorlaNorScheduleRuleCollection;
+        TorlaNorScheduleRuleCollection tmp = this.Session[SessionName] as TorlaNorScheduleRuleCollection;
         for (int i = 0; i < this.RadGrid1.SelectedItems.Count; i++)
         {
             GridItem item = this.RadGrid1.SelectedItems[i];
@@ -330,10 +336,10 @@ public partial class WebAdmin_Schedule_AntispamUpdate : CommonPage
         TorlaNorConfigManager configmanager = WebAdmin_Config.ConfigManager;
         if (configmanager == null) return;
 
-        TorlaNorSettingField<TorlaNorScheduleRuleCollection> fieldsch = configmanager.Settings.GetSettingField<TorlaNorScheduleRuleCollection>("Antispam Update Schedule");
-        if (this.Session["UpdateSch"] != null)
+        TorlaNorSettingField<TorlaNorScheduleRuleCollection> fieldsch = configmanager.Settings.GetSettingField<TorlaNorScheduleRuleCollection>(ScheduleSetting);
+        if (this.Session[SessionName] != null)
         {
-            TorlaNorScheduleRuleCollection old = this.Session["UpdateSch"] as TorlaNorScheduleRuleCollection;
+            TorlaNorScheduleRuleCollection old = this.Session[SessionName] as TorlaNorScheduleRuleCollection;
             old.Clear();
         }
 
@@ -371,7 +377,7 @@ public partial class WebAdmin_Schedule_AntispamUpdate : CommonPage
                 }
             }
         }
-        this.Session["UpdateSch"] = tmp;
+        this.Session[SessionName] = tmp;
         this.ViewState["UpdateSchChanged"] = false;
     }
     private void SaveAntispam()
@@ -383,7 +389,7 @@ public partial class WebAdmin_Schedule_AntispamUpdate : CommonPage
             return;
         }
 
-        TorlaNorSettingField<TorlaNorScheduleRuleCollection> s = configmanager.Settings.GetSettingField<TorlaNorScheduleRuleCollection>("Antispam Update Schedule");
+        TorlaNorSettingField<TorlaNorScheduleRuleCollection> s = configmanager.Settings.GetSettingField<TorlaNorScheduleRuleCollection>(ScheduleSetting);
         TorlaNorScheduleRuleCollection  stmp = null;
         // Lock state, visibility, lock owner and a copy of the effective value are captured before
         // any change, so RestoreSetting can roll back if the save fails.
@@ -406,7 +412,7 @@ public partial class WebAdmin_Schedule_AntispamUpdate : CommonPage
                 // load. A lock-only or visibility-only save leaves it alone.
                 if (this.ViewState["UpdateSchChanged"] != null && (bool)this.ViewState["UpdateSchChanged"])
                 {
-                    configmanager.ScheduleManager.UpdateScheduleForATask("SPAM_UPDATE_SCHEDULED_TASK",s.EffectiveValue);
+                    configmanager.ScheduleManager.UpdateScheduleForATask(TaskName,s.EffectiveValue);
                 }
                 RadAjaxManager1.ResponseScripts.Add("ShowError(\"" + Resources.Translation.SucMsgSvrUpdated + "\");");
             }
@@ -446,9 +452,9 @@ public partial class WebAdmin_Schedule_AntispamUpdate : CommonPage
                     s.Visible = sinfo.visible;
                     // The session rules become the setting value only when overriding or
                     // inheriting is selected.
-                    if (sinfo.OverridingOrInheriting && this.Session["UpdateSch"] != null)
+                    if (sinfo.OverridingOrInheriting && this.Session[SessionName] != null)
                     {
-                        TorlaNorScheduleRuleCollection tmp=this.Session["UpdateSch"] as TorlaNorScheduleRuleCollection;                        
+                        TorlaNorScheduleRuleCollection tmp=this.Session[SessionName] as TorlaNorScheduleRuleCollection;                        
                         s.SettingValue = tmp;
                     }
                 }
@@ -466,9 +472,9 @@ public partial class WebAdmin_Schedule_AntispamUpdate : CommonPage
                 else
                 {
                     s.Visible = sinfo.visible;
-                    if (sinfo.OverridingOrInheriting && this.Session["UpdateSch"] != null)
+                    if (sinfo.OverridingOrInheriting && this.Session[SessionName] != null)
                     {
-                        TorlaNorScheduleRuleCollection tmp = this.Session["UpdateSch"] as TorlaNorScheduleRuleCollection;
+                        TorlaNorScheduleRuleCollection tmp = this.Session[SessionName] as TorlaNorScheduleRuleCollection;
                         s.SettingValue = tmp;
                     }
                 }

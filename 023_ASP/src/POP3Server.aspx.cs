@@ -11,6 +11,11 @@ using System.Security.Cryptography.X509Certificates;
 
 public partial class WebAdmin_Setting_POP3Server : CommonPage
 {
+    // The server the page sets: its settings are named after the protocol ("POP3 Server Port"...).
+    // The IMAP server page derives from this page with its own two values.
+    protected virtual TorlaNorSettings.SSL_PROTOCOL Protocol { get { return TorlaNorSettings.SSL_PROTOCOL.POP3; } }
+    protected virtual ushort DefaultPort { get { return 110; } }
+
     #region Event Handling
 
     protected void Page_Load(object sender, EventArgs e)
@@ -48,10 +53,10 @@ public partial class WebAdmin_Setting_POP3Server : CommonPage
             return;
         }
 
-        TorlaNorSettingField<List<ushort>> port = configManager.Settings.GetSettingField<List<ushort>>("POP3 Server Port");
-        TorlaNorSettingField<int> maxcon = configManager.Settings.GetSettingField<int>("POP3 Server Max Connections");
-        TorlaNorSettingField<int> timeout = configManager.Settings.GetSettingField<int>("POP3 Server Time Out");
-        TorlaNorSettingField<List<TorlaNorSettingField<Dictionary<string, object>>>> ssoconfiglist = configManager.Settings.GetSettingField<List<TorlaNorSettingField<Dictionary<string, object>>>>("POP3 Server SSL");
+        TorlaNorSettingField<List<ushort>> port = configManager.Settings.GetSettingField<List<ushort>>(Protocol + " Server Port");
+        TorlaNorSettingField<int> maxcon = configManager.Settings.GetSettingField<int>(Protocol + " Server Max Connections");
+        TorlaNorSettingField<int> timeout = configManager.Settings.GetSettingField<int>(Protocol + " Server Time Out");
+        TorlaNorSettingField<List<TorlaNorSettingField<Dictionary<string, object>>>> ssoconfiglist = configManager.Settings.GetSettingField<List<TorlaNorSettingField<Dictionary<string, object>>>>(Protocol + " Server SSL");
 
         txtport.Text = WebAdmin_Setting.GetStringPorts(port.EffectiveValue);
         txtport.Enabled = !port.Locked;
@@ -87,7 +92,7 @@ public partial class WebAdmin_Setting_POP3Server : CommonPage
         // only when SavePOP3Server assigns this list.
         List<TorlaNorSettingField<Dictionary<string, object>>> ssolist = new List<TorlaNorSettingField<Dictionary<string, object>>>(ssoconfiglist.EffectiveValue.Count);
         ssolist.AddRange(ssoconfiglist.EffectiveValue);
-        Session["POP3ServerSSL"] = ssolist;
+        Session[Protocol + "ServerSSL"] = ssolist;
 
         RadGrid1.Rebind();
     }
@@ -95,13 +100,13 @@ public partial class WebAdmin_Setting_POP3Server : CommonPage
     protected void RadGrid1_NeedDataSource(object source, GridNeedDataSourceEventArgs e)
     {
         // Without a session list the grid binds to an empty list instead of failing.
-        if (Session["POP3ServerSSL"] == null)
+        if (Session[Protocol + "ServerSSL"] == null)
         {
             RadGrid1.DataSource = new List<WebAdmin_SSLConfigField>();
             return;
         }
 
-        List<TorlaNorSettingField<Dictionary<string, object>>> sslconfiglist = Session["POP3ServerSSL"] as List<TorlaNorSettingField<Dictionary<string, object>>>;
+        List<TorlaNorSettingField<Dictionary<string, object>>> sslconfiglist = Session[Protocol + "ServerSSL"] as List<TorlaNorSettingField<Dictionary<string, object>>>;
         List<WebAdmin_SSLConfigField> list = new List<WebAdmin_SSLConfigField>();
 
         int nFetchingItem = sslconfiglist.Count;
@@ -224,7 +229,7 @@ public partial class WebAdmin_Setting_POP3Server : CommonPage
 
     private void DeleteData()
     {
-        if (Session["POP3ServerSSL"] == null)
+        if (Session[Protocol + "ServerSSL"] == null)
         {
             return;
         }
@@ -233,7 +238,7 @@ public partial class WebAdmin_Setting_POP3Server : CommonPage
 
         //Get Selected checkbox GridItem
         List<int> iSelectedTable = new List<int>();
-        List<TorlaNorSettingField<Dictionary<string, object>>> ssolist = Session["POP3ServerSSL"] as List<TorlaNorSettingField<Dictionary<string, object>>>;
+        List<TorlaNorSettingField<Dictionary<string, object>>> ssolist = Session[Protocol + "ServerSSL"] as List<TorlaNorSettingField<Dictionary<string, object>>>;
 
         for (int i = 0; i < RadGrid1.SelectedItems.Count; i++)
         {
@@ -283,7 +288,7 @@ public partial class WebAdmin_Setting_POP3Server : CommonPage
                 }
             }
             
-            Session["POP3ServerSSL"] = ssolist;
+            Session[Protocol + "ServerSSL"] = ssolist;
             RadGrid1.Rebind();
         }
     }
@@ -297,16 +302,16 @@ public partial class WebAdmin_Setting_POP3Server : CommonPage
             return;
         }
 
-        TorlaNorSettingField<List<TorlaNorSettingField<Dictionary<string, object>>>> ssoconfiglist = configManager.Settings.GetSettingField<List<TorlaNorSettingField<Dictionary<string, object>>>>("POP3 Server SSL");
+        TorlaNorSettingField<List<TorlaNorSettingField<Dictionary<string, object>>>> ssoconfiglist = configManager.Settings.GetSettingField<List<TorlaNorSettingField<Dictionary<string, object>>>>(Protocol + " Server SSL");
 
         // Clearing the old session list empties that list object as well, for anything else that
         // still holds a reference to it.
-        if (Session["POP3ServerSSL"] != null)
+        if (Session[Protocol + "ServerSSL"] != null)
         {
-            (Session["POP3ServerSSL"] as List<TorlaNorSettingField<Dictionary<string, object>>>).Clear();
+            (Session[Protocol + "ServerSSL"] as List<TorlaNorSettingField<Dictionary<string, object>>>).Clear();
         }
 
-        // Each rule is rebuilt from a fresh default POP3 SSL template, with only the setting
+        // Each rule is rebuilt from a fresh default Protocol SSL template, with only the setting
         // values copied across. This means the session list holds new field objects rather than
         // the configuration's own ones.
         List<TorlaNorSettingField<Dictionary<string, object>>> newssolist = new List<TorlaNorSettingField<Dictionary<string, object>>>(ssoconfiglist.EffectiveValue.Count);
@@ -316,7 +321,7 @@ public partial class WebAdmin_Setting_POP3Server : CommonPage
             //
             //Default  configure
             //
-            TorlaNorSettingField<Dictionary<string, object>> templeconfig = configManager.Settings.GetSSLConfig(TorlaNorSettings.SSL_PROTOCOL.POP3);
+            TorlaNorSettingField<Dictionary<string, object>> templeconfig = configManager.Settings.GetSSLConfig(Protocol);
             TorlaNorSettingField<string> config_ip = templeconfig.EffectiveValue["SSL Config Rule IP"] as TorlaNorSettingField<string>;
             TorlaNorSettingField<ushort> config_port = templeconfig.EffectiveValue["SSL Config Rule Port"] as TorlaNorSettingField<ushort>;
             TorlaNorSettingField<string> config_cer = templeconfig.EffectiveValue["SSL Config Rule Certificate"] as TorlaNorSettingField<string>;
@@ -337,7 +342,7 @@ public partial class WebAdmin_Setting_POP3Server : CommonPage
             newssolist.Add(templeconfig);
         }
 
-        Session["POP3ServerSSL"] = newssolist;
+        Session[Protocol + "ServerSSL"] = newssolist;
     }
 
     private void SavePOP3Server()
@@ -350,10 +355,10 @@ public partial class WebAdmin_Setting_POP3Server : CommonPage
             return;
         }
 
-        TorlaNorSettingField<List<ushort>> port = configManager.Settings.GetSettingField<List<ushort>>("POP3 Server Port");
-        TorlaNorSettingField<int> maxcon = configManager.Settings.GetSettingField<int>("POP3 Server Max Connections");
-        TorlaNorSettingField<int> timeout = configManager.Settings.GetSettingField<int>("POP3 Server Time Out");
-        TorlaNorSettingField<List<TorlaNorSettingField<Dictionary<string, object>>>> ssoconfiglist = configManager.Settings.GetSettingField<List<TorlaNorSettingField<Dictionary<string, object>>>>("POP3 Server SSL");
+        TorlaNorSettingField<List<ushort>> port = configManager.Settings.GetSettingField<List<ushort>>(Protocol + " Server Port");
+        TorlaNorSettingField<int> maxcon = configManager.Settings.GetSettingField<int>(Protocol + " Server Max Connections");
+        TorlaNorSettingField<int> timeout = configManager.Settings.GetSettingField<int>(Protocol + " Server Time Out");
+        TorlaNorSettingField<List<TorlaNorSettingField<Dictionary<string, object>>>> ssoconfiglist = configManager.Settings.GetSettingField<List<TorlaNorSettingField<Dictionary<string, object>>>>(Protocol + " Server SSL");
 
         // Snapshot of the current values, lock state, visibility and locker, taken before any
         // change. The catch block uses it to undo every field if any step or the save fails.
@@ -371,14 +376,14 @@ public partial class WebAdmin_Setting_POP3Server : CommonPage
 
             tmpPort.AddRange(port.SettingValue);
             List<ushort> defaultPorts = new List<ushort>();
-            defaultPorts.Add((ushort)110);
+            defaultPorts.Add(DefaultPort);
             // The port list is cleared only after tmpPort has copied it, so the snapshot still
             // holds the old ports.
             if (sinfo1.DefaultChecked)
             {
                 port.SettingValue.Clear();
             }
-            // A default of port 110 is applied when the default box is checked.
+            // The page's DefaultPort is applied when the default box is checked.
             ChangeSetting<List<ushort>>(port, this.sinfo1, WebAdmin_Setting.GetPorts(txtport.Text), defaultPorts);
             // An empty text box keeps the current effective value. Non-numeric text makes
             // Convert.ToInt32 throw, which leads to the restore path.
@@ -476,9 +481,9 @@ public partial class WebAdmin_Setting_POP3Server : CommonPage
                     s.Visible = sinfo.visible;
 
                     // Without a session list the stored rules are left as they are.
-                    if (sinfo.OverridingOrInheriting && Session["POP3ServerSSL"] != null)
+                    if (sinfo.OverridingOrInheriting && Session[Protocol + "ServerSSL"] != null)
                     {
-                        List<TorlaNorSettingField<Dictionary<string, object>>> ssoconfiglist = Session["POP3ServerSSL"] as List<TorlaNorSettingField<Dictionary<string, object>>>;
+                        List<TorlaNorSettingField<Dictionary<string, object>>> ssoconfiglist = Session[Protocol + "ServerSSL"] as List<TorlaNorSettingField<Dictionary<string, object>>>;
                         s.SettingValue = ssoconfiglist;
                     }
                 }
@@ -497,9 +502,9 @@ public partial class WebAdmin_Setting_POP3Server : CommonPage
                 {
                     s.Visible = sinfo.visible;
 
-                    if (sinfo.OverridingOrInheriting && Session["POP3ServerSSL"] != null)
+                    if (sinfo.OverridingOrInheriting && Session[Protocol + "ServerSSL"] != null)
                     {
-                        List<TorlaNorSettingField<Dictionary<string, object>>> ssoconfiglist = Session["POP3ServerSSL"] as List<TorlaNorSettingField<Dictionary<string, object>>>;
+                        List<TorlaNorSettingField<Dictionary<string, object>>> ssoconfiglist = Session[Protocol + "ServerSSL"] as List<TorlaNorSettingField<Dictionary<string, object>>>;
                         s.SettingValue = ssoconfiglist;
                     }
                 }

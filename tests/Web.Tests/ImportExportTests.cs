@@ -28,23 +28,6 @@ namespace Web.Tests
             return SiteFixture.Text(m_site.Get(path, cookies));
         }
 
-        /// <summary>Posts the page's form as multipart, with the file in the input named fileField.</summary>
-        private HttpWebResponse Upload(string path, string fields, string fileField, string fileName, string content, CookieContainer cookies)
-        {
-            string page = Get(path, cookies);
-            string boundary = "----b" + Guid.NewGuid().ToString("N");
-            StringBuilder body = new StringBuilder();
-            foreach (Match m in Regex.Matches(page, "<input type=\"hidden\" name=\"([^\"]*)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
-                fields += "&" + Uri.EscapeDataString(m.Groups[1].Value) + "=" + Uri.EscapeDataString(WebUtility.HtmlDecode(m.Groups[2].Value));
-            foreach (string pair in fields.Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
-            {
-                string[] kv = pair.Split('=');
-                body.AppendFormat("--{0}\r\nContent-Disposition: form-data; name=\"{1}\"\r\n\r\n{2}\r\n", boundary, Uri.UnescapeDataString(kv[0]), Uri.UnescapeDataString(kv[1]));
-            }
-            body.AppendFormat("--{0}\r\nContent-Disposition: form-data; name=\"{1}\"; filename=\"{2}\"\r\nContent-Type: application/octet-stream\r\n\r\n{3}\r\n--{0}--\r\n", boundary, fileField, fileName, content);
-            return m_site.Get(path, cookies, body.ToString(), "multipart/form-data; boundary=" + boundary);
-        }
-
         /// <summary>The Location of a redirect, relative to the folder of path.</summary>
         private static string Next(string path, HttpWebResponse response)
         {
@@ -73,10 +56,10 @@ namespace Web.Tests
                          "dave,pw2,,Smith,\r\n" +
                          "erin,pw3,Erin,Brown,\r\n";
             string step1 = Next("WebAdmin/ImportUser.aspx?domain=web.example",
-                Upload("WebAdmin/ImportUser.aspx?domain=web.example", "cmdimport=OK", "RadUpload1", "users.csv", csv, cookies));
+                m_site.Upload("WebAdmin/ImportUser.aspx?domain=web.example", "cmdimport=OK", "RadUpload1", "users.csv", Encoding.UTF8.GetBytes(csv), cookies));
             Assert.Equal("WebAdmin/ImportUser1.aspx?domain=web.example", step1);
             string mapping = Get(step1, cookies);
-            string step2 = Next(step1, PostForm(step1, mapping, "cmdfinish=Finish", cookies));
+            string step2 = Next(step1, m_site.PostResponse(step1, "cmdfinish=Finish", cookies, mapping));
             Assert.Equal("WebAdmin/ImportUserStatus.aspx?domain=web.example", step2);
             string status = Get(step2, cookies);
             string query = WebUtility.HtmlDecode(Regex.Match(status, "id=\"qry\"[^>]*value=\"([^\"]*)\"").Groups[1].Value);
@@ -104,7 +87,7 @@ namespace Web.Tests
             string csv = ",hank@partner.example,Buyer,Acme,Sales,Hank Hill,555-0505,Arlen,555-0506\r\n" +
                          ",not-an-address,,,,Ivy Bad,,,\r\n";
             const string import = "WebAdmin/Domain/ContactImport.aspx?domain=web.example&fp=Partners";
-            string status = Next(import, Upload(import, "cmdnext=Next", "RadUpload1", "partners.csv", csv, cookies));
+            string status = Next(import, m_site.Upload(import, "cmdnext=Next", "RadUpload1", "partners.csv", Encoding.UTF8.GetBytes(csv), cookies));
             Assert.Equal("WebAdmin/Domain/ContactImportStatus.aspx?domain=web.example&fp=Partners", status);
             string query = WebUtility.HtmlDecode(Regex.Match(Get(status, cookies), "id=\"qry\"[^>]*value=\"([^\"]*)\"").Groups[1].Value);
             Assert.Equal("tu=2&td=0&tiu=1&tid=0&eiu=1&eid=0&e=", query);
@@ -118,7 +101,7 @@ namespace Web.Tests
             Assert.Equal(",hank@partner.example,Buyer,Acme,Sales,Hank Hill,555-0505,Arlen,555-0506",
                 Download(export, Get(export, cookies), cookies).TrimEnd());
             const string book = "WebAdmin/ExportAddress.aspx?Type=cont&domain=web.example&fp=Partners";
-            string opened = SiteFixture.Text(PostForm(book, Get(book, cookies), "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=Export", cookies));
+            string opened = m_site.Post(book, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=Export", cookies);
             string file = Regex.Match(opened, "OpenContactFile\\('([^']*)'\\)").Groups[1].Value;
             Assert.Contains("hank@partner.example", Get("WebAdmin/ExportHandler.ashx?folder=" + file, cookies));
         }
@@ -129,13 +112,13 @@ namespace Web.Tests
             CookieContainer cookies = new CookieContainer();
             m_site.SignIn(SiteFixture.MailUser, SiteFixture.MailPassword, cookies);
             Get("WebMail/Contact.aspx", cookies);
-            string step1 = Next("WebMail/ContactImport.aspx", Upload("WebMail/ContactImport.aspx", "cmdnext=OK", "RadUpload1", "c.csv",
-                "Name,E-mail Address,Mobile Phone\r\nFrank Csv,frank@csv.example,555-0303\r\n", cookies));
+            string step1 = Next("WebMail/ContactImport.aspx", m_site.Upload("WebMail/ContactImport.aspx", "cmdnext=OK", "RadUpload1", "c.csv",
+                Encoding.UTF8.GetBytes("Name,E-mail Address,Mobile Phone\r\nFrank Csv,frank@csv.example,555-0303\r\n"), cookies));
             Assert.Equal("WebMail/ContactImport1.aspx", step1);
-            string step2 = Next(step1, PostForm(step1, Get(step1, cookies), "cmdfinish=Finish", cookies));
+            string step2 = Next(step1, m_site.PostResponse(step1, "cmdfinish=Finish", cookies));
             Assert.Contains("id=\"qry\" type=\"hidden\" value=\"1\"", Get(step2, cookies));
-            string vcf = Next("WebMail/ContactImport.aspx", Upload("WebMail/ContactImport.aspx", "cmdnext=OK", "RadUpload1", "g.vcf",
-                "BEGIN:VCARD\r\nVERSION:3.0\r\nN:Vee;Grace;;;\r\nFN:Grace Vee\r\nEMAIL;TYPE=INTERNET:grace@vcf.example\r\nTEL;TYPE=HOME,VOICE:555-0404\r\nEND:VCARD\r\n", cookies));
+            string vcf = Next("WebMail/ContactImport.aspx", m_site.Upload("WebMail/ContactImport.aspx", "cmdnext=OK", "RadUpload1", "g.vcf",
+                Encoding.UTF8.GetBytes("BEGIN:VCARD\r\nVERSION:3.0\r\nN:Vee;Grace;;;\r\nFN:Grace Vee\r\nEMAIL;TYPE=INTERNET:grace@vcf.example\r\nTEL;TYPE=HOME,VOICE:555-0404\r\nEND:VCARD\r\n"), cookies));
             Assert.Equal("WebMail/ContactImportStatus.aspx?t=vcf", vcf);
             Assert.Contains("id=\"qry\" type=\"hidden\" value=\"1\"", Get(vcf, cookies));
 
@@ -146,8 +129,8 @@ namespace Web.Tests
             Assert.Contains("\"555-0404\"", csv);
 
             string contacts = Get("WebMail/Contact.aspx", cookies);
-            string exported = SiteFixture.Text(PostForm("WebMail/Contact.aspx", contacts,
-                "__EVENTTARGET=ctl00%24cphContent%24RadAjaxManager1&__EVENTARGUMENT=Export+to+VCARD&ctl00%24cphContent%24RadGrid1%24selected=0%2C1", cookies));
+            string exported = m_site.Post("WebMail/Contact.aspx",
+                "__EVENTTARGET=ctl00%24cphContent%24RadAjaxManager1&__EVENTARGUMENT=Export+to+VCARD&ctl00%24cphContent%24RadGrid1%24selected=0%2C1", cookies, contacts);
             Match files = Regex.Match(exported, "OpenMultipleFile\\('([^']*)', 2\\)");
             Assert.True(files.Success);
             string frank = Get("WebAdmin/ExportHandler.ashx?vcf=1&idx=0&folder=" + files.Groups[1].Value, cookies);
@@ -157,15 +140,6 @@ namespace Web.Tests
             string grace = Get("WebAdmin/ExportHandler.ashx?vcf=1&idx=1&folder=" + files.Groups[1].Value, cookies);
             Assert.Contains("\nEMAIL;PREF;INTERNET:grace@vcf.example\n", grace);
             Assert.Contains("\nTEL;HOME;VOICE:555-0404\n", grace);
-        }
-
-        private HttpWebResponse PostForm(string path, string page, string fields, CookieContainer cookies)
-        {
-            StringBuilder form = new StringBuilder(fields);
-            foreach (Match m in Regex.Matches(page, "<input type=\"hidden\" name=\"([^\"]*)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
-                if (!Regex.IsMatch(fields, "(^|&)" + Regex.Escape(Uri.EscapeDataString(m.Groups[1].Value)) + "="))
-                    form.AppendFormat("&{0}={1}", Uri.EscapeDataString(m.Groups[1].Value), Uri.EscapeDataString(WebUtility.HtmlDecode(m.Groups[2].Value)));
-            return m_site.Get(path, cookies, form.ToString(), "application/x-www-form-urlencoded");
         }
     }
 }

@@ -95,29 +95,6 @@ namespace Web.Tests
             Assert.Equal(new ushort[] { 1143 }, m_site.Service.ConfigMgr.Settings.GetSettingField<List<ushort>>("IMAP Server Port").EffectiveValue);
         }
 
-        /// <summary>Posts the page's form as multipart/form-data with these fields and one file, as the browser uploads.</summary>
-        private string Upload(string path, string page, Dictionary<string, string> fields, string fileField, string fileName, byte[] file)
-        {
-            foreach (Match m in Regex.Matches(page, "<input type=\"hidden\" name=\"([^\"]*)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
-                if (!fields.ContainsKey(m.Groups[1].Value))
-                    fields[m.Groups[1].Value] = WebUtility.HtmlDecode(m.Groups[2].Value);
-            string boundary = "----x" + Guid.NewGuid().ToString("N");
-            MemoryStream body = new MemoryStream();
-            Action<string> write = text => { byte[] b = Encoding.UTF8.GetBytes(text); body.Write(b, 0, b.Length); };
-            foreach (KeyValuePair<string, string> field in fields)
-                write(string.Format("--{0}\r\nContent-Disposition: form-data; name=\"{1}\"\r\n\r\n{2}\r\n", boundary, field.Key, field.Value));
-            write(string.Format("--{0}\r\nContent-Disposition: form-data; name=\"{1}\"; filename=\"{2}\"\r\nContent-Type: application/x-pkcs12\r\n\r\n", boundary, fileField, fileName));
-            body.Write(file, 0, file.Length);
-            write("\r\n--" + boundary + "--\r\n");
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(m_site.BaseUrl + path);
-            request.CookieContainer = m_cookies;
-            request.Method = "POST";
-            request.ContentType = "multipart/form-data; boundary=" + boundary;
-            using (Stream s = request.GetRequestStream())
-                body.WriteTo(s);
-            return SiteFixture.Text((HttpWebResponse)request.GetResponse());
-        }
-
         [Fact]
         public void GeneratedAndImportedCertificatesAreListed()
         {
@@ -127,7 +104,7 @@ namespace Web.Tests
 
             byte[] pfx = File.ReadAllBytes(Path.Combine(m_site.Service.Root, "Certs", "mail1.pfx"));
             string path = "WebAdmin/Setting/ImportSSLCert.aspx";
-            Assert.Contains("CloseAndRebind", Upload(path, Get(path), new Dictionary<string, string> { { "txtpwd", "certpw" }, { "btnUpload", "OK" } }, "RadUpload1", "imported.pfx", pfx));
+            Assert.Contains("CloseAndRebind", SiteFixture.Text(m_site.Upload(path, "txtpwd=certpw&btnUpload=OK", "RadUpload1", "imported.pfx", pfx, m_cookies)));
             string list = Get("WebAdmin/Setting/Certificate.aspx");
             Assert.Contains("imported.pfx", list);
             Assert.Contains("mail.web.example", list);

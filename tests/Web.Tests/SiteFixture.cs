@@ -61,15 +61,19 @@ namespace Web.Tests
         /// </summary>
         public HttpWebResponse Get(string path, CookieContainer cookies, string content = null, string type = "application/json; charset=utf-8")
         {
+            return Get(path, cookies, content == null ? null : Encoding.UTF8.GetBytes(content), type);
+        }
+
+        private HttpWebResponse Get(string path, CookieContainer cookies, byte[] body, string type)
+        {
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(BaseUrl + path);
             request.CookieContainer = cookies;
             request.AllowAutoRedirect = false;
             request.Timeout = 120000;
-            if (content != null)
+            if (body != null)
             {
                 request.Method = "POST";
                 request.ContentType = type;
-                byte[] body = Encoding.UTF8.GetBytes(content);
                 using (Stream s = request.GetRequestStream())
                     s.Write(body, 0, body.Length);
             }
@@ -90,12 +94,40 @@ namespace Web.Tests
         /// </summary>
         public string Post(string path, string fields, CookieContainer cookies, string page = null)
         {
-            page = page ?? Text(Get(path, cookies));
+            return Text(PostResponse(path, fields, cookies, page));
+        }
+
+        /// <summary>Post, answering the response itself (its status and headers).</summary>
+        public HttpWebResponse PostResponse(string path, string fields, CookieContainer cookies, string page = null)
+        {
+            return Get(path, cookies, Form(page ?? Text(Get(path, cookies)), fields), "application/x-www-form-urlencoded");
+        }
+
+        /// <summary>
+        /// GETs the page and posts its form back as the browser uploads a file: multipart/form-data
+        /// with these fields, the page's other hidden fields and the file in the input named fileField.
+        /// </summary>
+        public HttpWebResponse Upload(string path, string fields, string fileField, string fileName, byte[] file, CookieContainer cookies)
+        {
+            string boundary = "----b" + Guid.NewGuid().ToString("N");
+            MemoryStream body = new MemoryStream();
+            Action<string> write = text => { byte[] b = Encoding.UTF8.GetBytes(text); body.Write(b, 0, b.Length); };
+            foreach (string pair in Form(Text(Get(path, cookies)), fields).Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
+                write(string.Format("--{0}\r\nContent-Disposition: form-data; name=\"{1}\"\r\n\r\n{2}\r\n", boundary, WebUtility.UrlDecode(pair.Split('=')[0]), WebUtility.UrlDecode(pair.Split('=')[1])));
+            write(string.Format("--{0}\r\nContent-Disposition: form-data; name=\"{1}\"; filename=\"{2}\"\r\nContent-Type: application/octet-stream\r\n\r\n", boundary, fileField, fileName));
+            body.Write(file, 0, file.Length);
+            write("\r\n--" + boundary + "--\r\n");
+            return Get(path, cookies, body.ToArray(), "multipart/form-data; boundary=" + boundary);
+        }
+
+        /// <summary>These fields and the page's hidden fields that they don't set, URL-encoded as the browser posts them.</summary>
+        private static string Form(string page, string fields)
+        {
             StringBuilder form = new StringBuilder(fields);
             foreach (Match m in Regex.Matches(page, "<input type=\"hidden\" name=\"([^\"]*)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
                 if (!Regex.IsMatch(fields, "(^|&)" + Regex.Escape(Uri.EscapeDataString(m.Groups[1].Value)) + "="))
                     form.AppendFormat("&{0}={1}", Uri.EscapeDataString(m.Groups[1].Value), Uri.EscapeDataString(WebUtility.HtmlDecode(m.Groups[2].Value)));
-            return Text(Get(path, cookies, form.ToString(), "application/x-www-form-urlencoded"));
+            return form.ToString();
         }
 
         /// <summary>Posts the grid page's "Delete" with the row of this key selected.</summary>

@@ -83,13 +83,7 @@ namespace Web.Tests
         private void Attach(string composePath, string name, string content)
         {
             string path = "WebMail/Compose_attach.aspx" + composePath.Substring(composePath.IndexOf('?'));
-            string page = SiteFixture.Text(m_site.Get(path, m_cookies));
-            string boundary = Guid.NewGuid().ToString("N");
-            StringBuilder form = new StringBuilder();
-            foreach (Match m in Regex.Matches(page + "<input type=\"hidden\" name=\"btnUpload\" id=\"\" value=\"Upload\"", "<input type=\"hidden\" name=\"([^\"]*)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
-                form.AppendFormat("--{0}\r\nContent-Disposition: form-data; name=\"{1}\"\r\n\r\n{2}\r\n", boundary, m.Groups[1].Value, WebUtility.HtmlDecode(m.Groups[2].Value));
-            form.AppendFormat("--{0}\r\nContent-Disposition: form-data; name=\"RadUpload1\"; filename=\"{1}\"\r\nContent-Type: application/octet-stream\r\n\r\n{2}\r\n--{0}--\r\n", boundary, name, content);
-            SiteFixture.Text(m_site.Get(path, m_cookies, form.ToString(), "multipart/form-data; boundary=" + boundary));
+            SiteFixture.Text(m_site.Upload(path, "btnUpload=Upload", "RadUpload1", name, Encoding.UTF8.GetBytes(content), m_cookies));
         }
 
         /// <summary>Calls a MailService method as the page script's proxy does (JSON).</summary>
