@@ -5,10 +5,32 @@
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
     <title><%= GetGlobalResourceObject("Translation", "AutoReplyPgLblSvrCurrentSetTo") %></title>
+    <script type="text/javascript">
+    // The server adds CheckRadioAutoreply to the auto-reply choice; the save reads the check box's hidden input.
+    function CheckRadioAutoreply()
+    {
+        changed = true;
+    }
+
+    function CheckBoxClicked(chk)
+    {
+        $get(chk.id + "_hiddeninp").value = chk.checked ? "checked" : "";
+        changed = true;
+    }
+    </script>
 </head>
 <body class="admin">
     <form id="form1" runat="server">
-    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadScriptManager ID="scm" runat="server">
+        <Scripts>
+            <asp:ScriptReference Assembly="Scripts" Name="Scripts.Scripts.Misc.js" />
+        </Scripts>
+    </telerik:RadScriptManager>
+    <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked">
+        <Items>
+            <telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" />
+        </Items>
+    </telerik:RadToolBar>
     <asp:RadioButtonList ID="RadioAutoReply" runat="server">
         <asp:ListItem Value="0" Text="<%$ Resources:Translation, GeneralLblSvrDisable %>" />
         <asp:ListItem Value="1" Text="<%$ Resources:Translation, AutoReplyPgLblSvrEnabledIndef %>" />
@@ -19,7 +41,7 @@
     <web:webadmin_control_settinginfo_ascx ID="sinfo5" runat="server" />
     <telerik:RadDatePicker ID="RadDatePicker2" runat="server" />
     <web:webadmin_control_settinginfo_ascx ID="sinfo6" runat="server" />
-    <input type="checkbox" id="chkreplyoption1" runat="server" />
+    <input type="checkbox" id="chkreplyoption1" runat="server" onclick="CheckBoxClicked(this)" />
     <input type="hidden" id="chkreplyoption1_hiddeninp" runat="server" />
     <label id="lblchkreplyopt1" runat="server" for="chkreplyoption1"></label>
     <web:webadmin_control_settinginfo_ascx ID="sinfo2" runat="server" />
@@ -33,6 +55,7 @@
     <web:webadmin_control_settinginfo_ascx ID="sinfo4" runat="server" />
     <telerik:RadEditor ID="RadEditor1" runat="server" />
     <web:webadmin_control_settinginfo_ascx ID="sinfo7" runat="server" />
+    <input type="hidden" id="ScriptScriptMisc_JavaGeneralSettingIfYouContinue" value="<%= GetGlobalResourceObject("Translation", "JavaGeneralSettingIfYouContinue") %>" />
     <asp:CheckBox ID="currStatus" runat="server" Visible="false" />
     <asp:Literal ID="currErr" runat="server" Visible="false" />
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />

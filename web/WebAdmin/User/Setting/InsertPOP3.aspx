@@ -4,7 +4,54 @@
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
-    <title></title>
+    <title><%= GetGlobalResourceObject("Translation", "GeneralLblSvrPop3DownLoad") %></title>
+    <script type="text/javascript">
+    // The server's replies call ShowError and CloseAndRebind; the POP3 downloads page that opened this window
+    // reads its grid again. The delete options call CheckDelOption: the days box is for the second one.
+    function GetRadWindow()
+    {
+        if (window.radWindow)
+            return window.radWindow;
+        if (window.frameElement && window.frameElement.radWindow)
+            return window.frameElement.radWindow;
+        return null;
+    }
+
+    function ShowError(message)
+    {
+        radalert(message);
+    }
+
+    function CloseAndRebind(arg)
+    {
+        var wnd = GetRadWindow();
+        if (wnd == null)
+            return;
+        var opener = wnd.BrowserWindow;
+        wnd.close();
+        if (opener.refreshGrid)
+            opener.refreshGrid(arg);
+    }
+
+    function CancelEdit()
+    {
+        var wnd = GetRadWindow();
+        if (wnd != null)
+            wnd.close();
+    }
+
+    function ClearForm()
+    {
+        var inputs = document.forms[0].getElementsByTagName("input");
+        for (var i = 0; i < inputs.length; i++)
+            if (inputs[i].type == "text" || inputs[i].type == "password")
+                inputs[i].value = "";
+    }
+    function CheckDelOption()
+    {
+        $find("txtday").set_enabled($get("opt2").checked);
+    }
+    </script>
 </head>
 <body class="admin">
     <form id="form1" runat="server">
@@ -44,9 +91,9 @@
     <asp:Image ID="im12" runat="server" />
     <asp:Image ID="im9" runat="server" />
     <asp:TextBox ID="txtdesc" runat="server" />
-    <asp:Button ID="cmdsave" runat="server" OnClick="cmdsave_Click" />
-    <input type="button" id="cmdcancel" runat="server" />
-    <input type="button" id="cmdclr" runat="server" />
+    <asp:Button ID="cmdsave" runat="server" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" ValidationGroup="gu" OnClick="cmdsave_Click" />
+    <input type="button" id="cmdcancel" runat="server" value="<%$ Resources:Translation, GeneralLblSvrCancel %>" onclick="CancelEdit();" />
+    <input type="button" id="cmdclr" runat="server" value="<%$ Resources:Translation, GeneralLblSvrClear %>" onclick="ClearForm();" />
     <asp:ValidationSummary ID="vs" runat="server" />
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
     <telerik:RadWindowManager ID="Singleton" runat="server" />
