@@ -329,7 +329,8 @@ namespace Telerik.Web.UI
 
         public int SelectedIndex
         {
-            get { for (int i = 0; i < Items.Count; i++) if (Items[i].Selected) return i; return -1; }
+            // A list that takes no typed text shows, and so has chosen, its first item until another is chosen.
+            get { for (int i = 0; i < Items.Count; i++) if (Items[i].Selected) return i; return AllowCustomText || Items.Count == 0 ? -1 : 0; }
             set
             {
                 for (int i = 0; i < Items.Count; i++) Items[i].Selected = i == value;

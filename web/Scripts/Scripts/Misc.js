@@ -1,8 +1,8 @@
 // Scripts.Scripts.Misc.js: the script of the same name that the pages reference (the original is not in the repository).
 // The shared script of the settings pages. Their toolbar (stoolmain) saves the page's settings with
 // RadAjaxManager1_AjaxRequest("SaveCurrent1") (the WebMail settings pages: "SaveCurrent"); each setting's
-// toolbar (sinfoN: items 0 inherit, 1 lock, 2 visible, 3 apply, 4 default) calls the page's LockSettingN;
-// the editors mark the page changed; the server's ResponseScripts call ShowError. This script runs after
+// toolbar (sinfoN: items 0 inherit, 1 lock, 2 visible, 3 apply, 4 default) calls the page's EnableSettingN
+// and LockSettingN; the editors mark the page changed; the server's ResponseScripts call ShowError. This script runs after
 // a page's own script in its head: the functions such a page defines itself (TrustedIP.aspx EnableToolbar,
 // BBDirectSync.aspx stoolmain_ClientButtonClicked) are kept.
 
@@ -13,7 +13,8 @@ function GetMiscText()
 {
     // The page's pageLoad sets ScriptScriptMisc_JavaGeneralSettingIfYouContinue to the hidden field's ID.
     var id = window.ScriptScriptMisc_JavaGeneralSettingIfYouContinue;
-    return $get(typeof id == "string" ? id : "ScriptScriptMisc_JavaGeneralSettingIfYouContinue").value;
+    var field = $get(typeof id == "string" ? id : "ScriptScriptMisc_JavaGeneralSettingIfYouContinue");
+    return field ? field.value : "";
 }
 
 if (typeof stoolmain_ClientButtonClicked != "function")
@@ -25,18 +26,22 @@ if (typeof stoolmain_ClientButtonClicked != "function")
         $find("RadAjaxManager1").ajaxRequest(location.pathname.indexOf("/WebMail/") >= 0 ? "SaveCurrent" : "SaveCurrent1");
     };
 
-// A setting's toolbar: locking asks first, then the page disables (or enables) the setting's editor.
+// A setting's toolbar: overriding lets the page enable the setting's editor (EnableSettingN); locking asks
+// first, then the page disables (or enables) the setting's editor (LockSettingN).
 function stool1_ClientButtonClicked(sender, args)
 {
     var item = args.get_item();
+    var n = sender.get_id().replace(/^.*sinfo(\d+)_stool1$/, "$1");
+    if (item.get_index() == 0 && typeof window["EnableSetting" + n] == "function")
+        window["EnableSetting" + n](sender, item);
     if (item.get_index() != 1)
         return;
-    if (item.get_isChecked() && !confirm(GetMiscText()))
+    if (item.get_isChecked() && GetMiscText() && !confirm(GetMiscText()))
     {
         item.set_checked(false);
         return;
     }
-    var lockSetting = window["LockSetting" + sender.get_id().replace(/^sinfo(\d+)_stool1$/, "$1")];
+    var lockSetting = window["LockSetting" + n];
     if (typeof lockSetting == "function")
         lockSetting(sender, item);
 }
