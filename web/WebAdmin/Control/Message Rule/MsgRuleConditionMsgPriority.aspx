@@ -22,6 +22,18 @@
                 var oWindow = GetRadWindow();
                 if (oWindow) oWindow.close();
             }
+
+            // The condition n is set (n given): the rule editor checks it; the window closes.
+            function CloseWindow(n) {
+                var oWindow = GetRadWindow();
+                if (!oWindow) return;
+                if (n != null && oWindow.BrowserWindow.CheckConAt) oWindow.BrowserWindow.CheckConAt(n);
+                oWindow.close();
+            }
+
+            function ShowError(message) {
+                radalert(message);
+            }
         </script>
     </telerik:RadScriptBlock>
 </head>
