@@ -8,6 +8,13 @@ var Telerik = window.Telerik || {};
     T.onLoad = function (fn) {
         if (document.readyState === "complete") setTimeout(fn, 0); else window.addEventListener("load", fn);
     };
+    // Not Telerik's: Mono writes a validating button's __PREVIOUSPAGE as the escaped URL path and compares it
+    // with the unescaped file path, so a page whose path has a space ("Message Rule") took its own postback
+    // for another page's.
+    T.onLoad(function () {
+        var f = document.getElementsByName("__PREVIOUSPAGE")[0];
+        if (f) f.value = decodeURI(f.value);
+    });
 
     function hookFind() {
         if (T.hooked) return;
