@@ -6,76 +6,9 @@
 <head runat="server">
     <title></title>
     <script type="text/javascript">
-    // The dialogs of the conditions and actions (by their place in list1 and list2) set their values; the server
-    // reads the checked places from selectedcon and selectedact.
-    var conditionPages = ["FromAddr", "ToAddr", "CcAddr", "ToOrCcAddr", "Subject", "MsgBody", "SubjectOrMsg", null, "Header", "NumOfAtt",
-        "SizeOfEmail", "MsgPriority", null, "AttName", null, null, "RecvDate", "SentDate"];
-    var actionPages = { 3: "MoveToFolder", 9: "PrefixSubject", 10: "AddLineToHeader" };
-
-    function GetRadWindow()
-    {
-        if (window.radWindow)
-            return window.radWindow;
-        if (window.frameElement && window.frameElement.radWindow)
-            return window.frameElement.radWindow;
-        return null;
-    }
-
-    function ShowError(message)
-    {
-        radalert(message);
-    }
-
-    // The rule is kept: the window closes and the rules page reads its list again.
-    function CloseAndRebind()
-    {
-        var wnd = GetRadWindow();
-        if (wnd == null)
-            return;
-        var opener = wnd.BrowserWindow;
-        wnd.close();
-        if (opener.RefreshGrid)
-            opener.RefreshGrid();
-    }
-
-    // type=7: a rule of the user being edited.
-    function ShowDialog1(i)
-    {
-        radopen("../../Control/Message Rule/MsgRuleCondition" + conditionPages[i] + ".aspx?type=7", "ConditionDialog");
-    }
-
-    function ShowDialog2(i)
-    {
-        radopen("../../Control/Message Rule/MsgRuleAction" + actionPages[i] + ".aspx?type=7", "ActionDialog");
-    }
-
-    // A condition or action dialog is saved: its place gets checked.
-    function CheckConAt(i)
-    {
-        $find("list1").get_items().getItem(i).get_element().getElementsByTagName("input")[0].checked = true;
-    }
-
-    function CheckActAt(i)
-    {
-        $find("list2").get_items().getItem(i).get_element().getElementsByTagName("input")[0].checked = true;
-    }
-
-    function Checked(list)
-    {
-        var s = [];
-        var items = $find(list).get_items();
-        for (var i = 0; i < items.length; i++)
-            if (items[i].get_element().getElementsByTagName("input")[0].checked)
-                s.push(i);
-        return s.join(",");
-    }
-
-    function CheckItems()
-    {
-        $get("selectedcon").value = Checked("list1");
-        $get("selectedact").value = Checked("list2");
-    }
+    var dialogFolder = "../../Control/Message Rule/", dialogType = 7; // a rule of the user being edited.
     </script>
+    <script type="text/javascript" src="../../Control/Message Rule/MsgRuleEditor.js"></script>
 </head>
 <body class="admin">
     <form id="form1" runat="server">
