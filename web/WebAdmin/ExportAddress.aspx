@@ -14,6 +14,17 @@
     {
         RadAjaxManager1 = "<%= RadAjaxManager1.ClientID %>";
     }
+
+    // The export's replies: the file is downloaded through the export handler (folder: the export's folder id), or its error is shown.
+    function OpenContactFile(folder)
+    {
+        window.location.href = "ExportHandler.ashx?folder=" + folder;
+    }
+
+    function DisplayError(message)
+    {
+        radalert(message);
+    }
     </script>
     </telerik:RadScriptBlock>
 </head>

@@ -174,6 +174,7 @@ namespace ASP {
         private void @__BuildControl__control5(System.Web.UI.ScriptReferenceCollection @__ctrl) {
             System.Web.UI.ScriptReference @__ctrl1 = this.@__BuildControl__control6();
             @__ctrl.Add(@__ctrl1);
+            @__ctrl.Add(new System.Web.UI.ScriptReference("Scripts.WebAdmin.Scripts.License.js", "Scripts"));
         }
         
         private Telerik.Web.UI.RadScriptManager @__BuildControlscm() {

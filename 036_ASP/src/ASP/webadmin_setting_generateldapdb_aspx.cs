@@ -281,6 +281,8 @@ namespace ASP {
             
             #line 62 "~/WebAdmin/Setting/GenerateLDAPDb.aspx"
             this.@__BuildControl__control5(@__ctrl.Services);
+            // The page's script (its inline script is lost with the literal markup).
+            @__ctrl.Scripts.Add(new System.Web.UI.ScriptReference("Scripts.WebAdmin.Setting.Scripts.GenerateLDAPDb.js", "Scripts"));
             
             #line default
             #line hidden

@@ -8,7 +8,20 @@
 </head>
 <body class="admin">
     <form id="form1" runat="server">
-    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadScriptManager ID="scm" runat="server">
+        <Scripts>
+            <asp:ScriptReference Assembly="Scripts" Name="Scripts.WebAdmin.Schedule.Scripts.Backup.js" />
+            <asp:ScriptReference Assembly="Scripts" Name="Scripts.Scripts.Misc.js" />
+        </Scripts>
+    </telerik:RadScriptManager>
+    <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked">
+        <Items>
+            <telerik:RadToolBarButton SkinID="Save" Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" />
+            <telerik:RadToolBarButton SkinID="AddNew" Value="Add New" Text="<%$ Resources:Translation, GeneralLblSvrAddNew %>" />
+            <telerik:RadToolBarButton SkinID="Delete" Value="Delete" Text="<%$ Resources:Translation, GeneralLblSvrDelete %>" />
+            <telerik:RadToolBarButton SkinID="Refresh" Value="Refresh" Text="<%$ Resources:Translation, GeneralLblSvrRefresh %>" />
+        </Items>
+    </telerik:RadToolBar>
     <telerik:RadGrid ID="RadGrid1" runat="server" AllowPaging="True" AllowCustomPaging="True" AllowMultiRowSelection="True"
         AutoGenerateColumns="False" OnNeedDataSource="RadGrid1_NeedDataSource" OnDataBound="RadGrid1_DataBound" OnGroupsChanging="RadGrid1_GroupsChanging">
         <ClientSettings><Selecting AllowRowSelect="True" /></ClientSettings>
@@ -22,6 +35,11 @@
     </telerik:RadGrid>
     <uc1:webadmin_control_settinginfo_ascx ID="sinfo1" runat="server" />
     <input type="hidden" id="chklocked" name="chklocked" runat="server" />
+    <telerik:RadWindowManager ID="Singleton" runat="server">
+        <Windows>
+            <telerik:RadWindow ID="BackupScheduleDialog" runat="server" Width="500px" Height="350px" Modal="true" />
+        </Windows>
+    </telerik:RadWindowManager>
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
     </form>
 </body>

@@ -7,7 +7,11 @@
 </head>
 <body class="admin">
     <form id="form1" runat="server">
-    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadScriptManager ID="scm" runat="server">
+        <Scripts>
+            <asp:ScriptReference Assembly="Scripts" Name="Scripts.WebAdmin.Schedule.Scripts.InsertBackupSch.js" />
+        </Scripts>
+    </telerik:RadScriptManager>
     <telerik:RadComboBox ID="DropDownDay" runat="server" />
     <telerik:RadDatePicker ID="RadDatePicker1" runat="server" />
     <asp:CustomValidator ID="dateValidator" runat="server" ValidationGroup="gu" OnServerValidate="CheckDate" ErrorMessage="<%$ Resources:Translation, ExceptionDateSelectPlease %>">*</asp:CustomValidator>

@@ -172,6 +172,7 @@
     <form id="form1" runat="server">
     <telerik:RadScriptManager ID="scm" runat="server">
         <Scripts>
+            <asp:ScriptReference Assembly="Scripts" Name="Scripts.WebAdmin.Setting.Scripts.Certificate.js" />
             <asp:ScriptReference Assembly="Scripts" Name="Scripts.Scripts.Misc.js" />
         </Scripts>
     </telerik:RadScriptManager>

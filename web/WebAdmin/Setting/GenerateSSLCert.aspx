@@ -24,7 +24,11 @@
 </head>
 <body class="admin">
     <form id="form1" runat="server">
-    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadScriptManager ID="scm" runat="server">
+        <Scripts>
+            <asp:ScriptReference Assembly="Scripts" Name="Scripts.WebAdmin.Setting.Scripts.SSLCert.js" />
+        </Scripts>
+    </telerik:RadScriptManager>
     <telerik:RadStyleSheetManager ID="RadStyleSheetManager1" runat="server" />
 	<telerik:RadFormDecorator ID="RadFormDecorator1" runat="server" />
     <table>

@@ -7,7 +7,11 @@
 </head>
 <body class="admin">
     <form id="form1" runat="server" enctype="multipart/form-data">
-    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadScriptManager ID="scm" runat="server">
+        <Scripts>
+            <asp:ScriptReference Assembly="Scripts" Name="Scripts.WebAdmin.Setting.Scripts.SSLCert.js" />
+        </Scripts>
+    </telerik:RadScriptManager>
     <telerik:RadUpload ID="RadUpload1" runat="server" AllowedFileExtensions=".pfx" />
     <asp:TextBox ID="txtpwd" runat="server" TextMode="Password" />
     <asp:Button ID="btnUpload" runat="server" Text="<%$ Resources:Translation, GeneralLblSvrOk %>" OnClick="btnUpload_Click" />

@@ -129,7 +129,7 @@ function stoolmain_ClientButtonClicked(sender, args)
 // The exported file is downloaded.
 function OpenContactFile(path)
 {
-    window.location.href = path;
+    window.location.href = "ExportHandler.ashx?folder=" + path;
 }
 
 function RadGrid3_RowContextMenu(sender, args)

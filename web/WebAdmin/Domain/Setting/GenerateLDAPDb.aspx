@@ -16,6 +16,9 @@
         <Services>
             <asp:ServiceReference Path="../../AdminService.asmx" />
         </Services>
+        <Scripts>
+            <asp:ScriptReference Assembly="Scripts" Name="Scripts.WebAdmin.Setting.Scripts.GenerateLDAPDb.js" />
+        </Scripts>
     </telerik:RadScriptManager>
     <input id="chkgen2" type="checkbox" checked="checked" /><span id="lblchkgen2" runat="server"><%= GetGlobalResourceObject("Translation", "LdapPgLblSvrGenerateGlobalAddressBook") %></span>
     <input id="chkgen1" type="checkbox" checked="checked" /><span id="lblchkgen1" runat="server"><%= GetGlobalResourceObject("Translation", "LdapPgLblSvrGenerateDomainLevelBook") %></span>
