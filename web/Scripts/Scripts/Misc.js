@@ -20,6 +20,9 @@ function GetMiscText()
 if (typeof stoolmain_ClientButtonClicked != "function")
     window.stoolmain_ClientButtonClicked = function (sender, args)
     {
+        // The LDAP server pages' Regenerate opens their GenerateLDAPDb dialog.
+        if (args.get_item().get_value() == "Regenerate")
+            radopen("GenerateLDAPDb.aspx" + location.search, "LDAPDbDialog");
         if (args.get_item().get_value() != "Save")
             return;
         changed = false;
@@ -63,6 +66,13 @@ if (typeof EnableToolbar != "function")
         items.getItem(2).enable();
         items.getItem(4).enable();
     };
+
+// A plain check box keeps its state in its companion hidden field (<id>_hiddeninp), which the server reads.
+function ToggleCheck(chk)
+{
+    $get(chk.id + "_hiddeninp").value = chk.checked ? "checked" : "";
+    changed = true;
+}
 
 function combobox_ClientSelectedIndexChanged(sender, args)
 {

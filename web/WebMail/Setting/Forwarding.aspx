@@ -8,12 +8,9 @@
     <title><%= GetGlobalResourceObject("Translation", "GeneralLblSvrForwarding") %></title>
     <script type="text/javascript">
     // The save reads the hidden inputs; forwarding on enables the address and the leave-copy option.
-    function CheckBoxClicked(chk)
+    // Forwarding on: its address and leave-copy can be set.
+    function ForwardClicked(chk)
     {
-        $get(chk.id + "_hiddeninp").value = chk.checked ? "checked" : "";
-        changed = true;
-        if (chk.id != "chkforward")
-            return;
         $find("txtforward").set_enabled(chk.checked);
         $get("chkleavecopy").disabled = !chk.checked;
     }
@@ -33,14 +30,14 @@
     </telerik:RadToolBar>
     <div id="maincontainer" runat="server">
         <uc1:SettingInfo ID="sinfo1" runat="server" />
-        <input id="chkforward" type="checkbox" runat="server" onclick="CheckBoxClicked(this)" /><span id="lblchkforward" runat="server"><%= GetGlobalResourceObject("Translation", "GeneralLblSvrEnabled") %></span>
+        <input id="chkforward" type="checkbox" runat="server" onclick="ToggleCheck(this); ForwardClicked(this)" /><span id="lblchkforward" runat="server"><%= GetGlobalResourceObject("Translation", "GeneralLblSvrEnabled") %></span>
         <input id="chkforward_hiddeninp" type="hidden" runat="server" />
         <asp2:webadmin_control_settingdescinfo_ascx ID="sdesc1" runat="server" />
         <telerik:RadTextBox ID="txtforward" runat="server" />
         <asp:CustomValidator ID="cvemail" runat="server" ValidationGroup="gu" OnServerValidate="ValidateEmail" Display="Dynamic" Text="*" />
         <asp:CustomValidator ID="cvemails" runat="server" ValidationGroup="gu" OnServerValidate="ValidateEmails" Display="Dynamic" Text="*" />
         <asp2:webadmin_control_settingdescinfo_ascx ID="sdesc2" runat="server" />
-        <input id="chkleavecopy" type="checkbox" runat="server" onclick="CheckBoxClicked(this)" /><span id="lblchkleavecopy" runat="server"></span>
+        <input id="chkleavecopy" type="checkbox" runat="server" onclick="ToggleCheck(this)" /><span id="lblchkleavecopy" runat="server"></span>
         <input id="chkleavecopy_hiddeninp" type="hidden" runat="server" />
         <asp2:webadmin_control_settingdescinfo_ascx ID="sdesc3" runat="server" />
     </div>

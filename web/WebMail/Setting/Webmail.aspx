@@ -5,14 +5,6 @@
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
     <title><%= GetGlobalResourceObject("Translation", "GeneralLblSvrWebMail") %></title>
-    <script type="text/javascript">
-    // The save reads each check box's state from its hidden input.
-    function CheckBoxClicked(chk)
-    {
-        $get(chk.id + "_hiddeninp").value = chk.checked ? "checked" : "";
-        changed = true;
-    }
-    </script>
 </head>
 <body class="admin">
     <form id="form1" runat="server">
@@ -69,13 +61,13 @@
         <telerik:RadComboBox ID="DropDownSortFolder" runat="server"><Items><telerik:RadComboBoxItem Text="1" Value="1" /><telerik:RadComboBoxItem Text="2" Value="2" /><telerik:RadComboBoxItem Text="3" Value="3" /><telerik:RadComboBoxItem Text="4" Value="4" /><telerik:RadComboBoxItem Text="5" Value="5" /><telerik:RadComboBoxItem Text="6" Value="6" /><telerik:RadComboBoxItem Text="7" Value="7" /><telerik:RadComboBoxItem Text="8" Value="8" /><telerik:RadComboBoxItem Text="9" Value="9" /></Items></telerik:RadComboBox>
         <asp:RadioButtonList ID="RadioAlertOption" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="3" /><asp:ListItem Value="4" /></asp:RadioButtonList>
         <asp:RadioButtonList ID="RadioPaneOption" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="3" /></asp:RadioButtonList>
-        <input id="chkautopre" type="checkbox" runat="server" onclick="CheckBoxClicked(this)" />
+        <input id="chkautopre" type="checkbox" runat="server" onclick="ToggleCheck(this)" />
         <input id="chkautopre_hiddeninp" type="hidden" runat="server" />
-        <input id="chkdispimg" type="checkbox" runat="server" onclick="CheckBoxClicked(this)" />
+        <input id="chkdispimg" type="checkbox" runat="server" onclick="ToggleCheck(this)" />
         <input id="chkdispimg_hiddeninp" type="hidden" runat="server" />
-        <input id="chkdisptxt" type="checkbox" runat="server" onclick="CheckBoxClicked(this)" />
+        <input id="chkdisptxt" type="checkbox" runat="server" onclick="ToggleCheck(this)" />
         <input id="chkdisptxt_hiddeninp" type="hidden" runat="server" />
-        <input id="chkplaintext" type="checkbox" runat="server" onclick="CheckBoxClicked(this)" />
+        <input id="chkplaintext" type="checkbox" runat="server" onclick="ToggleCheck(this)" />
         <input id="chkplaintext_hiddeninp" type="hidden" runat="server" />
         <asp:Image ID="imread10" runat="server" />
         <asp:Image ID="imread7" runat="server" />
@@ -101,9 +93,9 @@
             <tr id="ctsend1" runat="server"><td></td></tr>
             <tr id="ctsend2" runat="server"><td></td></tr>
         </table>
-        <input id="chksendoption1" type="checkbox" runat="server" onclick="CheckBoxClicked(this)" />
+        <input id="chksendoption1" type="checkbox" runat="server" onclick="ToggleCheck(this)" />
         <input id="chksendoption1_hiddeninp" type="hidden" runat="server" />
-        <input id="chksendoption2" type="checkbox" runat="server" onclick="CheckBoxClicked(this)" />
+        <input id="chksendoption2" type="checkbox" runat="server" onclick="ToggleCheck(this)" />
         <input id="chksendoption2_hiddeninp" type="hidden" runat="server" />
         <asp:Image ID="imsend3" runat="server" />
         <asp:Image ID="imsend4" runat="server" />
@@ -125,7 +117,7 @@
         </table>
         <asp:RadioButtonList ID="RadioFormatOption" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="2" /></asp:RadioButtonList>
         <asp:RadioButtonList ID="RadioFwdOption" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="2" /></asp:RadioButtonList>
-        <input id="chkincmsg" type="checkbox" runat="server" onclick="CheckBoxClicked(this)" />
+        <input id="chkincmsg" type="checkbox" runat="server" onclick="ToggleCheck(this)" />
         <input id="chkincmsg_hiddeninp" type="hidden" runat="server" />
         <span id="lblchkincmsg" runat="server"></span>
         <uc1:SettingInfo ID="sinfocomp2" runat="server" />
@@ -149,7 +141,7 @@
         </table>
         <asp:RadioButtonList ID="RadioActionOption" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="3" /></asp:RadioButtonList>
         <asp:RadioButtonList ID="RadioDeleteOption" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="2" /></asp:RadioButtonList>
-        <input id="chkreqreceipt" type="checkbox" runat="server" onclick="CheckBoxClicked(this)" />
+        <input id="chkreqreceipt" type="checkbox" runat="server" onclick="ToggleCheck(this)" />
         <input id="chkreqreceipt_hiddeninp" type="hidden" runat="server" />
         <span id="lblchkreqreceipt" runat="server"></span>
         <uc1:SettingInfo ID="sinfomisc1" runat="server" />

@@ -120,6 +120,8 @@ function stoolmain_ClientButtonClicked(sender, args)
     }
     else if (value == "DeleteUsersAliases")
         radconfirm("Are you sure?", function (ok) { if (ok) AjaxRequest("DeleteUsersAliases"); });
+    else if (value == "ImportCSV" || value == "ImportVCARD")
+        radopen("Domain/ContactImport.aspx" + FolderQuery() + "&type=" + (value == "ImportCSV" ? "csv" : "vcf"), "ImportDialog");
     else if (value == "ExpContactCsv")
         AjaxRequest("ExpContact");
     else if (value == "ExpDistCsv")

@@ -6,15 +6,9 @@
 <head runat="server">
     <title><%= GetGlobalResourceObject("Translation", "AutoReplyPgLblSvrCurrentSetTo") %></title>
     <script type="text/javascript">
-    // The server adds CheckRadioAutoreply to the auto-reply choice; the save reads the check box's hidden input.
+    // The server adds CheckRadioAutoreply to the auto-reply choice.
     function CheckRadioAutoreply()
     {
-        changed = true;
-    }
-
-    function CheckBoxClicked(chk)
-    {
-        $get(chk.id + "_hiddeninp").value = chk.checked ? "checked" : "";
         changed = true;
     }
     </script>
@@ -41,7 +35,7 @@
     <web:webadmin_control_settinginfo_ascx ID="sinfo5" runat="server" />
     <telerik:RadDatePicker ID="RadDatePicker2" runat="server" />
     <web:webadmin_control_settinginfo_ascx ID="sinfo6" runat="server" />
-    <input type="checkbox" id="chkreplyoption1" runat="server" onclick="CheckBoxClicked(this)" />
+    <input type="checkbox" id="chkreplyoption1" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chkreplyoption1_hiddeninp" runat="server" />
     <label id="lblchkreplyopt1" runat="server" for="chkreplyoption1"></label>
     <web:webadmin_control_settinginfo_ascx ID="sinfo2" runat="server" />

@@ -7,12 +7,9 @@
     <title><%= GetGlobalResourceObject("Translation", "GeneralLblSvrForwarding") %></title>
     <script type="text/javascript">
     // The save reads the hidden inputs; forwarding on enables the address and the leave-copy option.
-    function CheckBoxClicked(chk)
+    // Forwarding on: its address and leave-copy can be set.
+    function ForwardClicked(chk)
     {
-        $get(chk.id + "_hiddeninp").value = chk.checked ? "checked" : "";
-        changed = true;
-        if (chk.id != "chkforward")
-            return;
         $find("txtforward").set_enabled(chk.checked);
         $get("chkleavecopy").disabled = !chk.checked;
     }
@@ -30,7 +27,7 @@
             <telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" />
         </Items>
     </telerik:RadToolBar>
-    <input type="checkbox" id="chkforward" runat="server" onclick="CheckBoxClicked(this)" />
+    <input type="checkbox" id="chkforward" runat="server" onclick="ToggleCheck(this); ForwardClicked(this)" />
     <input type="hidden" id="chkforward_hiddeninp" runat="server" />
     <label id="lblchkforward" runat="server" for="chkforward"><%= GetGlobalResourceObject("Translation", "GeneralLblSvrForwarding") %></label>
     <web:webadmin_control_settingdescinfo_ascx ID="sdesc1" runat="server" />
@@ -40,7 +37,7 @@
     <asp:CustomValidator ID="forwardValid" runat="server" ValidationGroup="gu" Display="Dynamic" OnServerValidate="ValidateEmails"
         ErrorMessage="<%$ Resources:Translation, ExceptionEmailAddressInvalid %>" />
     <web:webadmin_control_settingdescinfo_ascx ID="sdesc2" runat="server" />
-    <input type="checkbox" id="chkleavecopy" runat="server" onclick="CheckBoxClicked(this)" />
+    <input type="checkbox" id="chkleavecopy" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chkleavecopy_hiddeninp" runat="server" />
     <label id="lblchkleavecopy" runat="server" for="chkleavecopy"></label>
     <web:webadmin_control_settingdescinfo_ascx ID="sdesc3" runat="server" />
