@@ -61,6 +61,7 @@ namespace Web.Tests
             string accounts = "WebAdmin/User/Setting/POP3Download.aspx" + user, page = SiteFixture.Text(m_site.Get(accounts, m_cookies));
             Assert.Contains("CloseAndRebind", m_site.Post("WebAdmin/User/Setting/InsertPOP3.aspx" + user,
                 "cmdsave=Save&chk1=on&txtusername=remote&txtpwd=pw&txtserver=127.0.0.1&txtport=110&leave=opt1&DropDownIgnoreCertError=No", m_cookies));
+            page = m_site.Post(accounts, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=Rebind", m_cookies, page); // the dialog's CloseAndRebind
             m_site.Post(accounts, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent1&sinfo1%24stool1%24checked=1%2C0%2C1%2C0%2C0%2C0%2C0", m_cookies, page);
             List<TorlaNorSettingField<Dictionary<string, object>>> saved = m_site.Service.ConfigMgr.GetUser(SiteFixture.MailUser).Settings
                 .GetSettingField<List<TorlaNorSettingField<Dictionary<string, object>>>>("POP3 Download Account").EffectiveValue;

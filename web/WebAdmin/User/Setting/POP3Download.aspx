@@ -59,7 +59,9 @@
         <ClientSettings><Selecting AllowRowSelect="True" /></ClientSettings>
         <MasterTableView ClientDataKeyNames="UserName" DataKeyNames="UserName">
             <Columns>
-                <telerik:GridBoundColumn DataField="Enabled" UniqueName="Enabled" HeaderText="<%$ Resources:Translation, GeneralLblSvrEnabled %>" />
+                <telerik:GridTemplateColumn UniqueName="Enabled" HeaderText="<%$ Resources:Translation, GeneralLblSvrEnabled %>">
+                    <ItemTemplate><asp:CheckBox ID="chkenabled" runat="server" Checked='<%# Eval("Enabled") %>' /></ItemTemplate>
+                </telerik:GridTemplateColumn>
                 <telerik:GridBoundColumn DataField="UserName" UniqueName="UserName" HeaderText="<%$ Resources:Translation, LoginPgLblSvrUserName %>" />
                 <telerik:GridBoundColumn DataField="Description" UniqueName="Description" HeaderText="<%$ Resources:Translation, GeneralLblSvrDescription %>" />
             </Columns>
