@@ -29,6 +29,8 @@
             <telerik:RadToolBarButton Value="Edit" Text="<%$ Resources:Translation, GeneralLblSvrEdit %>" />
             <telerik:RadToolBarButton Value="Delete" Text="<%$ Resources:Translation, GeneralLblSvrDelete %>" />
             <telerik:RadToolBarButton Value="Refresh" Text="<%$ Resources:Translation, GeneralLblSvrRefresh %>" />
+            <telerik:RadToolBarButton Value="Import" Text="<%$ Resources:Translation, GeneralLblSvrImport %>" ToolTip="<%$ Resources:Translation, UserPageTlpSvrImportUser %>" />
+            <telerik:RadToolBarButton Value="Export" Text="<%$ Resources:Translation, GeneralLblSvExport %>" ToolTip="<%$ Resources:Translation, UserPageTlpSvrExportUser %>" />
         </Items>
     </telerik:RadToolBar>
     <telerik:RadGrid ID="RadGrid1" runat="server" AllowPaging="True" AllowSorting="True" AllowCustomPaging="True"
@@ -50,6 +52,8 @@
     <telerik:RadWindowManager ID="Singleton" runat="server">
         <Windows>
             <telerik:RadWindow ID="UserDialog" runat="server" Height="400px" Width="500px" Modal="true" VisibleStatusbar="false" />
+            <telerik:RadWindow ID="ImportUserDialog" runat="server" Height="400px" Width="500px" Modal="true" VisibleStatusbar="false"
+                Title="<%$ Resources:Translation, UserPageImportUserDialog %>" />
         </Windows>
     </telerik:RadWindowManager>
     </form>

@@ -16,6 +16,16 @@ function stoolmain_ClientButtonClicked(sender, args)
         refreshGrid("");
         return;
     }
+    if (value == "Import")
+    {
+        radopen("ImportUser.aspx" + query, "ImportUserDialog");
+        return;
+    }
+    if (value == "Export")
+    {
+        window.open("ExportUser.aspx" + query);
+        return;
+    }
     var items = $find(RadGrid1).get_masterTableView().get_selectedItems();
     if (items.length == 0)
     {
