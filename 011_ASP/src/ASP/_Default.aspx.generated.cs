@@ -100,6 +100,7 @@ Telerik.Web.UI.RadScriptManager @__ctrl;
 
 this.scm = @__ctrl;
 @__ctrl.ID = "scm";
+@__ctrl.Scripts.Add(new global::System.Web.UI.ScriptReference("MsgRuleDialog.js"));
 
             return @__ctrl;
         }

@@ -94,6 +94,7 @@ namespace ASP {
             @__ctrl = new Telerik.Web.UI.RadScriptManager();
             this.scm = @__ctrl;
             @__ctrl.ID = "scm";
+            @__ctrl.Scripts.Add(new global::System.Web.UI.ScriptReference("MsgRuleDialog.js"));
             return @__ctrl;
         }
         

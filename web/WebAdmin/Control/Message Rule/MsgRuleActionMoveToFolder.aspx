@@ -5,31 +5,7 @@
 
 <html xmlns="http://www.w3.org/1999/xhtml" runat="server" dir="<%$ Resources:Translation, TextDirection %>">
 <head runat="server"><title></title><telerik:RadScriptBlock ID="RadScriptBlock1" runat="server">
-        <script type="text/javascript">
-            function GetRadWindow() {
-                var oWindow = null;
-                if (window.radWindow) oWindow = window.radWindow;
-                else if (window.frameElement && window.frameElement.radWindow) oWindow = window.frameElement.radWindow;
-                return oWindow;
-            }
-
-            // The action n is set (n given): the rule editor checks it; the window closes.
-            function CloseWindow(n) {
-                var oWindow = GetRadWindow();
-                if (!oWindow) return;
-                if (n != null && oWindow.BrowserWindow.CheckActAt) oWindow.BrowserWindow.CheckActAt(n);
-                oWindow.close();
-            }
-
-            function CancelEdit() {
-                CloseWindow();
-            }
-
-            function ShowError(message) {
-                radalert(message);
-            }
-        </script>
-    </telerik:RadScriptBlock></head>
+        <script type="text/javascript" src="MsgRuleDialog.js"></script></telerik:RadScriptBlock></head>
 <body class="admin">
     <form id="form1" runat="server">
     <telerik:RadScriptManager ID="scm" runat="server" />

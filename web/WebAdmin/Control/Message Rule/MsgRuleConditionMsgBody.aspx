@@ -7,30 +7,7 @@
 <head runat="server">
     <title></title>
     <telerik:RadScriptBlock ID="RadScriptBlock1" runat="server">
-        <script type="text/javascript">
-            function GetRadWindow() {
-                var oWindow = null;
-                if (window.radWindow) oWindow = window.radWindow;
-                else if (window.frameElement && window.frameElement.radWindow) oWindow = window.frameElement.radWindow;
-                return oWindow;
-            }
-
-            // The condition n is set (n given): the rule editor checks it; the window closes.
-            function CloseWindow(n) {
-                var oWindow = GetRadWindow();
-                if (!oWindow) return;
-                if (n != null && oWindow.BrowserWindow.CheckConAt) oWindow.BrowserWindow.CheckConAt(n);
-                oWindow.close();
-            }
-
-            function CancelEdit() {
-                CloseWindow();
-            }
-
-            function ShowError(message) {
-                radalert(message);
-            }
-        </script>
+        <script type="text/javascript" src="MsgRuleDialog.js"></script>
     </telerik:RadScriptBlock>
 </head>
 <body class="admin">

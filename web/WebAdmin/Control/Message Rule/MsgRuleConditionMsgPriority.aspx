@@ -10,6 +10,7 @@
 <head runat="server">
     <title></title>
     <telerik:RadScriptBlock ID="RadScriptBlock1" runat="server">
+        <script type="text/javascript" src="MsgRuleDialog.js"></script>
         <script type="text/javascript">
             function GetRadWindow() {
                 var oWindow = null;
@@ -21,18 +22,6 @@
             function CancelEdit() {
                 var oWindow = GetRadWindow();
                 if (oWindow) oWindow.close();
-            }
-
-            // The condition n is set (n given): the rule editor checks it; the window closes.
-            function CloseWindow(n) {
-                var oWindow = GetRadWindow();
-                if (!oWindow) return;
-                if (n != null && oWindow.BrowserWindow.CheckConAt) oWindow.BrowserWindow.CheckConAt(n);
-                oWindow.close();
-            }
-
-            function ShowError(message) {
-                radalert(message);
             }
         </script>
     </telerik:RadScriptBlock>
