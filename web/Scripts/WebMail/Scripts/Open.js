@@ -70,3 +70,17 @@ function OnClientSubmit(reload, nextID, folder, param)
         opener.refreshGrid("");
     location.href = "Open.aspx?id=" + encodeURIComponent(nextID) + "&fpath=" + folder + (param ? "&" + param : "");
 }
+
+// An attachment's link: File.aspx sends attachment "index" of the mail "id" in "folder" (or of the opened
+// eml file "eml", already URL-encoded) as a download.
+function OpenAttachment(id, index, eml, folder, param)
+{
+    location.href = "File.aspx?id=" + encodeURIComponent(id) + "&file=" + index + (eml ? "&eml=" + eml : "")
+        + "&fpath=" + encodeURIComponent(folder) + (param ? "&" + param : "");
+}
+
+// An attached mail's link opens it on this page (its "eml" query).
+function OpenEmlFile(eml, param)
+{
+    window.open("Open.aspx?eml=" + eml + (param ? "&" + param : ""));
+}
