@@ -42,7 +42,7 @@ namespace Telerik.Web.UI
             }
             w.AddAttribute(HtmlTextWriterAttribute.Class, "rText");
             w.RenderBeginTag(HtmlTextWriterTag.Span);
-            w.WriteEncodedText(i.Text);
+            w.Write(i.Text); // item texts are HTML (the mail folders add their unread count in markup)
             w.RenderEndTag();
         }
     }
