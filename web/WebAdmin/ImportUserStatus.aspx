@@ -24,7 +24,6 @@
     <form id="form1" runat="server">
     <telerik:RadScriptManager ID="scm" runat="server">
         <Scripts>
-            <asp:ScriptReference Assembly="Scripts" Name="Scripts.WebMail.Scripts.ContactImport1.js" />
             <asp:ScriptReference Assembly="Scripts" Name="Scripts.Scripts.Utility.js" />
         </Scripts>
     </telerik:RadScriptManager>
