@@ -16,6 +16,11 @@
                 if(q.value != "")
                 {
                     hideStatus();
+                    // The CSV import's counts and errors are shown by the report; a vCard import has none.
+                    if (q.value == "1")
+                        CloseAndReloadParent();
+                    else
+                        location.replace("ContactImportReport.aspx?" + q.value);
                 }
             }
         }
