@@ -110,7 +110,7 @@
 	    }
 	}
 
-	function EnableToolbar(toolbar)
+	function stoolmain_ClientButtonClicked(toolbar, args)
 	{
 		var chk2 = $find("<%= sinfo1.ToolbarID %>").get_items().getItem(6).get_isChecked();
 		var lck1 = $find("<%= sinfo1.ToolbarID %>").get_items().getItem(1).get_isChecked();
@@ -119,8 +119,12 @@
 	    var mst = grid.get_masterTableView();
         var Pleselect = '<%= GetGlobalResourceObject("Translation", "JavaTrustedIPSelect") %>';
 
-		switch(toolbar.get_selectedItem().get_value())
+		switch(args.get_item().get_value())
 		{
+			case "Save":
+				$find("<%= RadAjaxManager1.ClientID %>").ajaxRequest("SaveCurrent1");
+				break;
+
 			case "Edit":
 	            if (index || index == 0)
 	            {
@@ -156,7 +160,7 @@
                 if ($get("<%= chklocked.ClientID %>").value == "locked")
                     return false;
 
-	            RebindGrid();
+	            window.radopen("InsertTrustedIP.aspx", "TrustedIPDialog");
 	            break;
 		}
 	}
