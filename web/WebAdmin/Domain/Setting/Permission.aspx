@@ -8,7 +8,8 @@
 </head>
 <body class="admin">
     <form id="form1" runat="server">
-    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadScriptManager ID="scm" runat="server"><Scripts><asp:ScriptReference Assembly="Scripts" Name="Scripts.Scripts.Misc.js" /></Scripts></telerik:RadScriptManager>
+    <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked"><Items><telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" /></Items></telerik:RadToolBar>
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
     <asp:RadioButtonList ID="RadioReceivingOption" runat="server" />
     <asp:RadioButtonList ID="RadioSendingOption" runat="server" />

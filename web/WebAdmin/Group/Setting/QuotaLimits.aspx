@@ -5,10 +5,22 @@
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
     <title><%= GetGlobalResourceObject("Translation", "QuotaPgLblSvrLimitSetting") %></title>
+    <script type="text/javascript">
+    // A setting's override button (Misc.js stool1_ClientButtonClicked) enables or disables its editor.
+    function EnableEditor(id, item) { if (item.get_isChecked()) $find(id).enable(); else $find(id).disable(); }
+    function EnableSetting1(toolbar, item) { EnableEditor("txtmboxsize", item); }
+    function EnableSetting2(toolbar, item) { EnableEditor("txtwarnth", item); }
+    function EnableSetting3(toolbar, item) { EnableEditor("txtincint", item); }
+    function EnableSetting4(toolbar, item) { EnableEditor("txtincext", item); }
+    function EnableSetting5(toolbar, item) { EnableEditor("txtoutint", item); }
+    function EnableSetting6(toolbar, item) { EnableEditor("txtoutext", item); }
+    function EnableSetting7(toolbar, item) { EnableEditor("DropDownLimitsAction", item); }
+    </script>
 </head>
 <body class="admin">
     <form id="form1" runat="server">
-    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadScriptManager ID="scm" runat="server"><Scripts><asp:ScriptReference Assembly="Scripts" Name="Scripts.Scripts.Misc.js" /></Scripts></telerik:RadScriptManager>
+    <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked"><Items><telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" /></Items></telerik:RadToolBar>
     <telerik:RadNumericTextBox ID="txtmboxsize" runat="server" />
     <web:webadmin_control_settinginfo_ascx ID="sinfo1" runat="server" />
     <telerik:RadNumericTextBox ID="txtwarnth" runat="server" />
