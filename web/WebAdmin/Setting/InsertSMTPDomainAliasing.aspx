@@ -11,6 +11,32 @@
     <title><%=GetGlobalResourceObject("Translation", "SmtpPgAddDomainAliasing")%></title>
     <telerik:RadScriptBlock ID="RadScriptBlock1" runat="server">
         <script type="text/javascript">
+            // The server's ResponseScripts call ShowError and CloseAndRebind (the dialog opens in a window of SMTPDomainAliasing.aspx).
+            function GetRadWindow()
+            {
+                if (window.radWindow)
+                    return window.radWindow;
+                if (window.frameElement && window.frameElement.radWindow)
+                    return window.frameElement.radWindow;
+                return null;
+            }
+
+            function ShowError(message)
+            {
+                radalert(message);
+            }
+
+            // The rule is added to the page's list: the window closes and the page binds its grid to that list again.
+            function CloseAndRebind(arg)
+            {
+                var wnd = GetRadWindow();
+                if (wnd == null)
+                    return;
+                var opener = wnd.BrowserWindow;
+                wnd.close();
+                opener.$find("RadAjaxManager1").ajaxRequest("RebindAndNavigate");
+            }
+
             function CancelEdit()
             {
                window.close();

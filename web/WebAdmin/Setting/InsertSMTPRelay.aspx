@@ -30,8 +30,7 @@
             return;
         var opener = wnd.BrowserWindow;
         wnd.close();
-        if (opener.RefreshGrid)
-            opener.RefreshGrid(arg);
+        opener.$find("RadAjaxManager1").ajaxRequest("RebindAndNavigate");
     }
     </script>
 </head>
