@@ -5,6 +5,33 @@
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
     <title></title>
+    <script type="text/javascript">
+    // The server's replies call ShowError and CloseAndRebind (the dialog opens in a window of SMTPDomainAliasing.aspx).
+    function GetRadWindow()
+    {
+        if (window.radWindow)
+            return window.radWindow;
+        if (window.frameElement && window.frameElement.radWindow)
+            return window.frameElement.radWindow;
+        return null;
+    }
+
+    function ShowError(message)
+    {
+        radalert(message);
+    }
+
+    // The rule is changed in the page's list: the window closes and the page binds its grid to that list again.
+    function CloseAndRebind(arg)
+    {
+        var wnd = GetRadWindow();
+        if (wnd == null)
+            return;
+        var opener = wnd.BrowserWindow;
+        wnd.close();
+        opener.$find("RadAjaxManager1").ajaxRequest("RebindAndNavigate");
+    }
+    </script>
 </head>
 <body class="admin">
     <form id="form1" runat="server">
