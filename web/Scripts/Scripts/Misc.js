@@ -3,8 +3,8 @@
 // RadAjaxManager1_AjaxRequest("SaveCurrent1") (the WebMail settings pages: "SaveCurrent"); each setting's
 // toolbar (sinfoN: items 0 inherit, 1 lock, 2 visible, 3 apply, 4 default) calls the page's EnableSettingN
 // and LockSettingN; the editors mark the page changed; the server's ResponseScripts call ShowError. This script runs after
-// a page's own script in its head: the functions such a page defines itself (TrustedIP.aspx EnableToolbar,
-// BBDirectSync.aspx stoolmain_ClientButtonClicked) are kept.
+// a page's own script in its head: the functions such a page defines itself (e.g. TrustedIP.aspx's and
+// BBDirectSync.aspx's stoolmain_ClientButtonClicked) are kept.
 
 // Set by the editors, cleared by a save; the pages' onbeforeunload reads it.
 var changed = false;

@@ -8,17 +8,18 @@
 </head>
 <body class="admin">
     <form id="form1" runat="server">
-    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadScriptManager ID="scm" runat="server"><Scripts><asp:ScriptReference Assembly="Scripts" Name="Scripts.Scripts.Misc.js" /></Scripts></telerik:RadScriptManager>
+    <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked"><Items><telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" /></Items></telerik:RadToolBar>
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
-    <input type="checkbox" id="chken" runat="server" />
+    <input type="checkbox" id="chken" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chken_hiddeninp" runat="server" />
-    <input type="checkbox" id="chkinext" runat="server" />
+    <input type="checkbox" id="chkinext" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chkinext_hiddeninp" runat="server" />
-    <input type="checkbox" id="chkinint" runat="server" />
+    <input type="checkbox" id="chkinint" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chkinint_hiddeninp" runat="server" />
-    <input type="checkbox" id="chkoutext" runat="server" />
+    <input type="checkbox" id="chkoutext" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chkoutext_hiddeninp" runat="server" />
-    <input type="checkbox" id="chkoutint" runat="server" />
+    <input type="checkbox" id="chkoutint" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chkoutint_hiddeninp" runat="server" />
     <span id="lblchken" runat="server"></span>
     <span id="lblchkinext" runat="server"></span>

@@ -8,13 +8,14 @@
 </head>
 <body class="admin">
     <form id="form1" runat="server">
-    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadScriptManager ID="scm" runat="server"><Scripts><asp:ScriptReference Assembly="Scripts" Name="Scripts.Scripts.Misc.js" /></Scripts></telerik:RadScriptManager>
+    <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked"><Items><telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" /></Items></telerik:RadToolBar>
     <asp:RadioButtonList ID="RadioReceivingOption" runat="server" />
     <asp:RadioButtonList ID="RadioSendingOption" runat="server" />
-    <input type="checkbox" id="chkr1" runat="server" />
-    <input type="checkbox" id="chkr2" runat="server" />
-    <input type="checkbox" id="chks1" runat="server" />
-    <input type="checkbox" id="chks2" runat="server" />
+    <input type="checkbox" id="chkr1" runat="server" onclick="ToggleCheck(this)" />
+    <input type="checkbox" id="chkr2" runat="server" onclick="ToggleCheck(this)" />
+    <input type="checkbox" id="chks1" runat="server" onclick="ToggleCheck(this)" />
+    <input type="checkbox" id="chks2" runat="server" onclick="ToggleCheck(this)" />
     <web:webadmin_control_settinginfo_ascx ID="sinfo11" runat="server" />
     <web:webadmin_control_settinginfo_ascx ID="sinfo12" runat="server" />
     <web:webadmin_control_settinginfo_ascx ID="sinfo13" runat="server" />

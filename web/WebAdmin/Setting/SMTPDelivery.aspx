@@ -21,7 +21,7 @@
     <asp:Image ID="im3" runat="server" />
     <telerik:RadComboBox ID="DropDownRetryInterval" runat="server" AllowCustomText="true"><Items><telerik:RadComboBoxItem Text="automatic" Value="automatic" /></Items></telerik:RadComboBox>
     <asp:Image ID="im4" runat="server" />
-    <input type="checkbox" id="chkdelsch" runat="server" />
+    <input type="checkbox" id="chkdelsch" runat="server" onclick="ToggleCheck(this)" />
     <span id="lblchkdelsch" runat="server"></span>
     <asp:Image ID="im5" runat="server" />
     <input type="hidden" id="chkdelsch_hiddeninp" runat="server" />

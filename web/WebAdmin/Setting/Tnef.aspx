@@ -8,7 +8,8 @@
 </head>
 <body class="admin">
     <form id="form1" runat="server">
-    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadScriptManager ID="scm" runat="server"><Scripts><asp:ScriptReference Assembly="Scripts" Name="Scripts.Scripts.Misc.js" /></Scripts></telerik:RadScriptManager>
+    <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked"><Items><telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" /></Items></telerik:RadToolBar>
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
     <asp:RadioButtonList ID="Radio1" runat="server">
         <asp:ListItem Value="0" Text="<%$ Resources:Translation, GeneralLblSvrDisable %>" />
@@ -23,11 +24,11 @@
         <asp:ListItem Value="0" Text="<%$ Resources:Translation, GeneralLblSvrDisable %>" />
         <asp:ListItem Value="1" Text="<%$ Resources:Translation, GeneralLblSvrEnabled %>" />
     </asp:RadioButtonList>
-    <input type="checkbox" id="chktnefinc1" runat="server" />
+    <input type="checkbox" id="chktnefinc1" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chktnefinc1_hiddeninp" runat="server" />
-    <input type="checkbox" id="chktnefout1" runat="server" />
+    <input type="checkbox" id="chktnefout1" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chktnefout1_hiddeninp" runat="server" />
-    <input type="checkbox" id="chktnefout2" runat="server" />
+    <input type="checkbox" id="chktnefout2" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chktnefout2_hiddeninp" runat="server" />
     <span id="lblchktnefinc1" runat="server"></span>
     <span id="lblchktnefout1" runat="server"></span>

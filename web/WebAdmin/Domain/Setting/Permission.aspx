@@ -13,13 +13,13 @@
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
     <asp:RadioButtonList ID="RadioReceivingOption" runat="server" />
     <asp:RadioButtonList ID="RadioSendingOption" runat="server" />
-    <input type="checkbox" id="chkr1" runat="server" />
+    <input type="checkbox" id="chkr1" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chkr1_hiddeninp" runat="server" />
-    <input type="checkbox" id="chkr2" runat="server" />
+    <input type="checkbox" id="chkr2" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chkr2_hiddeninp" runat="server" />
-    <input type="checkbox" id="chks1" runat="server" />
+    <input type="checkbox" id="chks1" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chks1_hiddeninp" runat="server" />
-    <input type="checkbox" id="chks2" runat="server" />
+    <input type="checkbox" id="chks2" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chks2_hiddeninp" runat="server" />
     <asp:Literal ID="currErr" runat="server" />
     <asp:CheckBox ID="currStatus" runat="server" />

@@ -12,7 +12,7 @@
     <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked"><Items><telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" /></Items></telerik:RadToolBar>
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
     <telerik:RadEditor ID="RadEditor1" runat="server" />
-    <input type="checkbox" id="chken" runat="server" />
+    <input type="checkbox" id="chken" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chken_hiddeninp" runat="server" />
     <asp:Literal ID="currErr" runat="server" />
     <asp:CheckBox ID="currStatus" runat="server" />

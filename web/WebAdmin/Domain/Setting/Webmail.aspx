@@ -43,21 +43,21 @@
     <asp:RadioButtonList ID="RadioPaneOption" runat="server" />
     <input type="hidden" id="ScriptScriptMisc_JavaGeneralSettingIfYouContinue" runat="server" />
     <telerik:RadWindowManager ID="Singleton" runat="server" />
-    <input type="checkbox" id="chkautopre" runat="server" />
+    <input type="checkbox" id="chkautopre" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chkautopre_hiddeninp" runat="server" />
-    <input type="checkbox" id="chkdispimg" runat="server" />
+    <input type="checkbox" id="chkdispimg" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chkdispimg_hiddeninp" runat="server" />
-    <input type="checkbox" id="chkdisptxt" runat="server" />
+    <input type="checkbox" id="chkdisptxt" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chkdisptxt_hiddeninp" runat="server" />
-    <input type="checkbox" id="chkincmsg" runat="server" />
+    <input type="checkbox" id="chkincmsg" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chkincmsg_hiddeninp" runat="server" />
-    <input type="checkbox" id="chkplaintext" runat="server" />
+    <input type="checkbox" id="chkplaintext" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chkplaintext_hiddeninp" runat="server" />
-    <input type="checkbox" id="chkreqreceipt" runat="server" />
+    <input type="checkbox" id="chkreqreceipt" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chkreqreceipt_hiddeninp" runat="server" />
-    <input type="checkbox" id="chksendoption1" runat="server" />
+    <input type="checkbox" id="chksendoption1" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chksendoption1_hiddeninp" runat="server" />
-    <input type="checkbox" id="chksendoption2" runat="server" />
+    <input type="checkbox" id="chksendoption2" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chksendoption2_hiddeninp" runat="server" />
     <asp:Literal ID="currErr" runat="server" />
     <asp:CheckBox ID="currStatus" runat="server" />

@@ -24,11 +24,11 @@
         <asp:ListItem Value="0" Text="<%$ Resources:Translation, GeneralLblSvrDisable %>" />
         <asp:ListItem Value="1" Text="<%$ Resources:Translation, GeneralLblSvrEnabled %>" />
     </asp:RadioButtonList>
-    <input type="checkbox" id="chktnefinc1" runat="server" />
+    <input type="checkbox" id="chktnefinc1" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chktnefinc1_hiddeninp" runat="server" />
-    <input type="checkbox" id="chktnefout1" runat="server" />
+    <input type="checkbox" id="chktnefout1" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chktnefout1_hiddeninp" runat="server" />
-    <input type="checkbox" id="chktnefout2" runat="server" />
+    <input type="checkbox" id="chktnefout2" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chktnefout2_hiddeninp" runat="server" />
     <asp:Literal ID="currErr" runat="server" />
     <asp:CheckBox ID="currStatus" runat="server" />
