@@ -31,6 +31,7 @@ using System.Web.UI;
 [assembly: WebResource("Scripts.WebAdmin.Setting.Scripts.Certificate.js", "text/javascript")]
 [assembly: WebResource("Scripts.WebAdmin.Setting.Scripts.GenerateLDAPDb.js", "text/javascript")]
 [assembly: WebResource("Scripts.WebAdmin.Setting.Scripts.SSLCert.js", "text/javascript")]
+[assembly: WebResource("Scripts.WebAdmin.Setting.Scripts.SMTPRelay.js", "text/javascript")]
 [assembly: WebResource("Scripts.WebAdmin.User.Scripts.EditPersonalInfo.js", "text/javascript")]
 [assembly: WebResource("Scripts.WebAdmin.User.Scripts.InsertUser.js", "text/javascript")]
 [assembly: WebResource("Scripts.WebMail.Scripts.Compose.js", "text/javascript")]

@@ -218,6 +218,7 @@ namespace ASP {
             System.Web.UI.ScriptReference __ctrl1;
             __ctrl1 = this.__BuildControl__control7();
             __ctrl.Add(__ctrl1);
+            __ctrl.Add(new System.Web.UI.ScriptReference("Scripts.WebAdmin.Setting.Scripts.SMTPRelay.js", "Scripts"));
         }
         
         private Telerik.Web.UI.RadScriptManager __BuildControlscm() {
