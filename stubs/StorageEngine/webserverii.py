@@ -336,8 +336,7 @@ def mail_record(uid, entry):
     return "%s,%s,%s" % (uid, entry[1], entry[0])
 
 
-def mail_text(msg_file):
-    msg = mail_headers(msg_file)
+def mail_text(msg):
     text = [decoded_header(msg, h) for h in ("Subject", "From", "To", "Cc")]
     for part in msg.walk():
         if part.get_content_maintype() == "text":
@@ -610,10 +609,9 @@ def cmd_getnextuid(acct, folder):
     return str(next_uid(get_folder(acct, folder, "mail")))
 
 
-def mail_matches(msg_file, criteria):
+def mail_matches(msg_file, msg, criteria):
     # criteria: WebMail's search, "Field,value" lines (From, To, Subject, Body: contains;
     # DateNewer, DateOlder: yyyy-mm-dd bounds of the day received, both included).
-    msg = mail_headers(msg_file)
     day = time.strftime("%Y-%m-%d", time.localtime(os.path.getmtime(msg_file)))
     for field, value in criteria:
         value = value.strip().lower()
@@ -622,7 +620,7 @@ def mail_matches(msg_file, criteria):
         elif field == "DateOlder":
             found = day <= value
         elif field == "Body":
-            found = value in mail_text(msg_file)
+            found = value in mail_text(msg)
         else:
             found = value in decoded_header(msg, field).lower()
         if not found:
@@ -630,11 +628,10 @@ def mail_matches(msg_file, criteria):
     return True
 
 
-def mail_summary(uid, entry):
+def mail_summary(uid, entry, msg):
     # A search hit as WebMail reads it: uid||from||to||subject||size||date||file||received||
     # priority||flagged||attachment||replied||forwarded||unread||category.
     msg_file, flags = entry
-    msg = mail_headers(msg_file)
     try:
         sent = email.utils.parsedate_to_datetime(msg.get("Date")).strftime("%Y-%m-%dT%H:%M:%S")
     except Exception:
@@ -651,7 +648,12 @@ def mail_summary(uid, entry):
 def cmd_mailsearch(acct, folder, text):
     criteria = [line.split(",", 1) for line in text.strip('"').splitlines() if "," in line]
     files = mail_files(get_folder(acct, folder, "mail"))
-    return "\r\n".join(mail_summary(u, files[u]) for u in sorted(files, key=int) if mail_matches(files[u][0], criteria))
+    hits = []
+    for u in sorted(files, key=int):
+        msg = mail_headers(files[u][0])
+        if mail_matches(files[u][0], msg, criteria):
+            hits.append(mail_summary(u, files[u], msg))
+    return "\r\n".join(hits)
 
 
 def cmd_addcontact(acct, folder, cfile):

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Net;
 using System.Net.Mail;
-using System.Text;
 using System.Text.RegularExpressions;
 using Service.Tests;
 using TaldaTec.TorlaNor.Config;
@@ -40,17 +39,7 @@ namespace Web.Tests
             using (HttpWebResponse r = m_site.Get(path, m_cookies))
                 if (r.Headers["Location"] != null)
                     path = "WebMail/" + r.Headers["Location"].Substring(r.Headers["Location"].LastIndexOf('/') + 1);
-            return PostBack(path, SiteFixture.Text(m_site.Get(path, m_cookies)), fields);
-        }
-
-        /// <summary>Posts this page's form back with its hidden fields and these fields, as the browser does.</summary>
-        private string PostBack(string path, string page, string fields)
-        {
-            StringBuilder form = new StringBuilder(fields);
-            foreach (Match m in Regex.Matches(page, "<input type=\"hidden\" name=\"([^\"]*)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
-                if (!Regex.IsMatch(fields, "(^|&)" + Regex.Escape(Uri.EscapeDataString(m.Groups[1].Value)) + "="))
-                    form.AppendFormat("&{0}={1}", Uri.EscapeDataString(m.Groups[1].Value), Uri.EscapeDataString(WebUtility.HtmlDecode(m.Groups[2].Value)));
-            return SiteFixture.Text(m_site.Get(path, m_cookies, form.ToString(), "application/x-www-form-urlencoded"));
+            return m_site.Post(path, fields, m_cookies);
         }
 
         [Fact]
@@ -115,11 +104,11 @@ namespace Web.Tests
             Assert.NotNull(alice.GetFolder<TorlaNorMailBase>("New Folder"));
 
             string node = Regex.Match(page, "RadTreeViewSideNav_n([0-9_]+)\" class=\"rtLI\"><div class=\"rtTop\">\\s*<a [^>]*><span class=\"rText\">New Folder</span>").Groups[1].Value;
-            page = PostBack("WebMail/Default.aspx", page, "__EVENTTARGET=ctl00%24cphContent%24RadTreeViewSideNav&__EVENTARGUMENT=edit%3A" + node + "%3AProjects");
+            page = m_site.Post("WebMail/Default.aspx", "__EVENTTARGET=ctl00%24cphContent%24RadTreeViewSideNav&__EVENTARGUMENT=edit%3A" + node + "%3AProjects", m_cookies, page);
             Assert.Null(alice.GetFolder<TorlaNorMailBase>("New Folder"));
             Assert.NotNull(alice.GetFolder<TorlaNorMailBase>("Projects"));
 
-            page = PostBack("WebMail/Default.aspx", page, ajax + "DeleteFolder%7Cprojects");
+            page = m_site.Post("WebMail/Default.aspx", ajax + "DeleteFolder%7Cprojects", m_cookies, page);
             Assert.Null(alice.GetFolder<TorlaNorMailBase>("Projects"));
             Assert.DoesNotContain("Projects", page);
         }

@@ -39,7 +39,8 @@ function stool1_ClientButtonClicked(sender, args)
         window["EnableSetting" + n](sender, item);
     if (item.get_index() != 1)
         return;
-    if (item.get_isChecked() && GetMiscText() && !confirm(GetMiscText()))
+    var text = GetMiscText();
+    if (item.get_isChecked() && text && !confirm(text))
     {
         item.set_checked(false);
         return;

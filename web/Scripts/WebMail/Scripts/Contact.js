@@ -10,7 +10,13 @@ function DisplayError(message)
 // Opens the contact of the given id, or a new contact when id is empty.
 function OpenContact(id)
 {
-    var wnd = radopen("ContactItem.aspx" + (id ? "?id=" + encodeURIComponent(id) : ""), "ContactItem");
+    OpenDialog("ContactItem.aspx" + (id ? "?id=" + encodeURIComponent(id) : ""), "ContactItem");
+}
+
+// A dialog of this page in a centred window.
+function OpenDialog(url, name)
+{
+    var wnd = radopen(url, name);
     wnd.setSize(700, 550);
     wnd.center();
 }
@@ -68,13 +74,6 @@ function OpenMultipleFile(folder, count)
 {
     for (var i = 0; i < count; i++)
         window.open("ExportContact.ashx?folder=" + folder + "&idx=" + i + "&vcf=1");
-}
-
-function OpenDialog(url, name)
-{
-    var wnd = radopen(url, name);
-    wnd.setSize(700, 550);
-    wnd.center();
 }
 
 // New, Edit, Delete, Refresh, the search panel, a new distribution list and the imports are done here;
