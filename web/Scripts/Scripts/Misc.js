@@ -34,7 +34,7 @@ if (typeof stoolmain_ClientButtonClicked != "function")
 function stool1_ClientButtonClicked(sender, args)
 {
     var item = args.get_item();
-    var n = sender.get_id().replace(/^.*sinfo(\d+)_stool1$/, "$1");
+    var n = sender.get_id().replace(/^.*sinfo(\w*?\d+)_stool1$/, "$1");
     if (item.get_index() == 0 && typeof window["EnableSetting" + n] == "function")
         window["EnableSetting" + n](sender, item);
     if (item.get_index() != 1)

@@ -5,6 +5,24 @@
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
     <title><%= GetGlobalResourceObject("Translation", "GeneralLblSvrWebMail") %></title>
+    <script type="text/javascript">
+    // A setting's override button (Misc.js stool1_ClientButtonClicked) enables or disables its editor.
+    function EnableEditor(id, item)
+    {
+        var on = item.get_isChecked(), c = $find(id);
+        if (c) { if (on) c.enable(); else c.disable(); return; }
+        var e = document.getElementById(id);
+        [e].concat([].slice.call(e.getElementsByTagName("input"))).forEach(function (x) { x.disabled = !on; });
+    }
+    var editors = { gen1: "RadioInitOption", gen2: "DropDownTimezone", gen3: "DropDownTheme", gen4: "DropDownLanguage",
+        read1: "DropDownPageCount", read2: "DropDownSortFolder", read3: "DropDownSortDir", read4: "DropDownCheckMailFreq",
+        read5: "RadioAlertOption", read6: "RadioPaneOption", read7: "chkautopre", read8: "chkplaintext", read9: "chkdispimg",
+        read10: "chkdisptxt", send1: "chksendoption1", send2: "chksendoption2", comp2: "RadioFormatOption",
+        comp3: "RadioFwdOption", comp4: "chkincmsg", comp5: "txtautosave", rr1: "RadioActionOption", rr2: "chkreqreceipt",
+        misc1: "RadioDeleteOption" };
+    for (var n in editors)
+        window["EnableSetting" + n] = (function (id) { return function (toolbar, item) { EnableEditor(id, item); }; })(editors[n]);
+    </script>
 </head>
 <body class="admin">
     <form id="form1" runat="server">
