@@ -1,0 +1,53 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using Service.Tests;
+using TaldaTec.TorlaNor.Config;
+using Xunit;
+
+namespace Web.Tests
+{
+    /// <summary>
+    /// WebAdmin's system Blacklist page: an entry added through its insert dialog and saved is the
+    /// service's "Blacklist System" setting, and the service then refuses mail from that sender.
+    /// </summary>
+    public class BlacklistTests : IClassFixture<SiteFixture>
+    {
+        private readonly SiteFixture m_site;
+        private readonly CookieContainer m_cookies = new CookieContainer();
+
+        public BlacklistTests(SiteFixture site)
+        {
+            m_site = site;
+            m_site.SignIn("admin", SiteFixture.AdminPassword, m_cookies);
+        }
+
+        [Fact]
+        public void SystemBlacklistEntryAddedThroughItsDialogIsSavedAndItsSenderRefused()
+        {
+            string page = SiteFixture.Text(m_site.Get("WebAdmin/Setting/Blacklist.aspx", m_cookies));
+            Assert.Contains("CloseAndRebind('navigateToInserted')", m_site.Post("WebAdmin/Setting/InsertBlacklist.aspx", "cmdsave=Save&txt=spammer%40bad.test", m_cookies));
+            Assert.Contains("ShowError(\"Updated\")", m_site.Post("WebAdmin/Setting/Blacklist.aspx", "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent1", m_cookies, page));
+            TorlaNorSettings settings = m_site.Service.ConfigMgr.Settings;
+            Assert.Contains("spammer@bad.test", settings.GetSettingField<List<string>, TorlaNorSettingFieldStringList>("Blacklist System").EffectiveValue);
+
+            // The test's mail comes from this machine: antispam (and so the blacklist) scans internal senders too.
+            settings.GetSettingField<byte>("Antispam Scan Direction").SettingValue = 8 | 16;
+            using (System.Net.Mail.SmtpClient client = new System.Net.Mail.SmtpClient("127.0.0.1", m_site.Service.SmtpPort))
+                client.Send("spammer@bad.test", SiteFixture.MailUser, "Cheap offer", "buy");
+            Assert.True(ServiceFixture.WaitFor(() => Logs().Contains("Sender (spammer@bad.test) blocked by system level blacklist"), 30));
+            Assert.Equal(0, m_site.Service.ConfigMgr.GetUser(SiteFixture.MailUser).GetFolder<TorlaNorMailBase>("Inbox").ItemsCount);
+        }
+
+        /// <summary>The service's logs, the delivery logs included, as they are being written.</summary>
+        private string Logs()
+        {
+            return string.Join("\n", Directory.GetFiles(Path.Combine(m_site.Service.Root, "Logs"), "*", SearchOption.AllDirectories).Select(file =>
+            {
+                using (StreamReader r = new StreamReader(new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+                    return r.ReadToEnd();
+            }));
+        }
+    }
+}
