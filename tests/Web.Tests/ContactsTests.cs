@@ -104,7 +104,7 @@ namespace Web.Tests
             // The status field is taken over from the domain (override toggle) and set to "on".
             const string page = "WebMail/Setting/Autoreply.aspx";
             Assert.Contains("ShowError(\"Updated\")", Post(Get(page), page,
-                "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent&RadioAutoReply=1&sinfo1%24ctl00%24stool1%24checked=1%2C0%2C0"));
+                "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent&RadioAutoReply=1&sinfo1%24stool1%24checked=1%2C0%2C0"));
             TorlaNorUser alice = m_site.Service.ConfigMgr.GetDomain("web.example").GetUser("alice");
             Assert.Equal((byte)1, alice.Settings.GetSettingField<byte>("Autoreply Enabled").EffectiveValue);
         }

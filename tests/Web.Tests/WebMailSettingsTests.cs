@@ -67,7 +67,7 @@ namespace Web.Tests
             // Status, subject and message are taken over from the domain (each one's override toggle,
             // which the page's script answers by enabling the subject box and the editor; the editor
             // posts its content URI-encoded).
-            const string ooi = "%24ctl00%24stool1%24checked=1%2C0%2C0";
+            const string ooi = "%24stool1%24checked=1%2C0%2C0";
             Assert.Contains("ShowError(\"Updated\")", Post("WebMail/Setting/Autoreply.aspx",
                 "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent&RadioAutoReply=1&sinfo1" + ooi + "&sinfo4" + ooi + "&sinfo7" + ooi
                 + "&txtsubject=Away+this+week&RadEditor1=" + Uri.EscapeDataString(Uri.EscapeDataString("<p>Back on Monday</p>"))));

@@ -1,0 +1,32 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="WebMail_Setting_EditMsgRule" %>
+<%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
+<!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
+<html xmlns="http://www.w3.org/1999/xhtml">
+<head runat="server">
+    <title><%= GetGlobalResourceObject("Translation", "MessageRulePgTitleMessageRule") %></title>
+    <script type="text/javascript">
+    var dialogFolder = "../../WebAdmin/Control/Message Rule/", dialogType = 3; // the user's rule.
+    </script>
+    <script type="text/javascript" src="../../WebAdmin/Control/Message Rule/MsgRuleEditor.js"></script>
+</head>
+<body class="admin">
+    <form id="form1" runat="server">
+    <telerik:RadScriptManager ID="scm" runat="server" />
+    <asp:TextBox ID="txtname" runat="server" />
+    <asp:CheckBox ID="chkenabled" runat="server" Text="<%$ Resources:Translation, GeneralLblSvrEnabled %>" />
+    <telerik:RadComboBox ID="cbpred" runat="server">
+        <Items>
+            <telerik:RadComboBoxItem Value="NOT" Text="NOT" />
+            <telerik:RadComboBoxItem Value="OR" Text="OR" />
+            <telerik:RadComboBoxItem Value="AND" Text="AND" />
+        </Items>
+    </telerik:RadComboBox>
+    <telerik:RadListBox ID="list1" runat="server" />
+    <telerik:RadListBox ID="list2" runat="server" />
+    <input type="hidden" id="selectedcon" runat="server" />
+    <input type="hidden" id="selectedact" runat="server" />
+    <asp:Button ID="cmdsave" runat="server" Text="<%$ Resources:Translation, GeneralLblSvrOk %>" OnClientClick="CheckItems()" OnClick="cmdsave_Click" />
+    <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" />
+    </form>
+</body>
+</html>
