@@ -51,5 +51,16 @@ namespace Web.Tests
             Assert.Equal("Team away", settings.GetSettingField<string>("Autoreply Subject").EffectiveValue);
             Assert.Equal((byte)1, settings.GetSettingField<byte>("Autoreply Enabled").EffectiveValue);
         }
+
+        [Fact]
+        public void GroupSignatureIsSavedToThePolicy()
+        {
+            GroupPolicy("more");
+            Assert.Contains("ShowError(\"Updated\")", Post("WebAdmin/Group/Setting/Signature.aspx?domain=web.example&gpName=more",
+                Save + Overriding(1) + Overriding(3) + "&chken=on&chken_hiddeninp=checked&txt=--+The+team"));
+            TorlaNorSettings settings = GroupPolicy("more").Settings;
+            Assert.True(settings.GetSettingField<bool>("Sign Enabled").EffectiveValue);
+            Assert.Equal("-- The team", settings.GetSettingField<string>("Sign Plain").EffectiveValue);
+        }
     }
 }

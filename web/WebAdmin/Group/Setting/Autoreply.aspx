@@ -19,6 +19,7 @@
     function EnableSetting4(toolbar, item) { EnableInputs("txtsubject", item); }
     function EnableSetting5(toolbar, item) { EnableInputs("RadDatePicker1", item); }
     function EnableSetting6(toolbar, item) { EnableInputs("RadDatePicker2", item); }
+    function EnableSetting7(toolbar, item) { $find("RadEditor1").enableEditing(item.get_isChecked()); }
     </script>
 </head>
 <body class="admin">
