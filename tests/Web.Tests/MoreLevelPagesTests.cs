@@ -62,5 +62,17 @@ namespace Web.Tests
             Assert.True(settings.GetSettingField<bool>("Sign Enabled").EffectiveValue);
             Assert.Equal("-- The team", settings.GetSettingField<string>("Sign Plain").EffectiveValue);
         }
+
+        [Fact]
+        public void UserBlacklistEntryDeletedIsSaved()
+        {
+            TorlaNorUser alice = m_site.Service.ConfigMgr.GetUser(SiteFixture.MailUser);
+            alice.Settings.GetSettingField<List<string>, TorlaNorSettingFieldStringList>("Blacklist User").SettingValue = new List<string> { "spam@junk.test", "ads@junk.test" };
+            Assert.True(alice.Settings.SaveBlacklist());
+            string path = "WebAdmin/User/Setting/Blacklist.aspx?domain=web.example&accName=alice";
+            string page = m_site.DeleteRow(path, "ads@junk.test", m_cookies);
+            Assert.Contains("ShowError(\"Updated\")", m_site.Post(path, Save, m_cookies, page));
+            Assert.Equal(new List<string> { "spam@junk.test" }, m_site.Service.ConfigMgr.GetUser(SiteFixture.MailUser).Settings.GetSettingField<List<string>, TorlaNorSettingFieldStringList>("Blacklist User").EffectiveValue);
+        }
     }
 }

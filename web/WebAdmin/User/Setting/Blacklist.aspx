@@ -1,0 +1,56 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="WebAdmin_User_Setting_Blacklist" %>
+<%@ Register Assembly="Telerik.Web.UI" Namespace="Telerik.Web.UI" TagPrefix="telerik" %>
+<%@ Register TagPrefix="web" Namespace="ASP" Assembly="TorlaNorWeb" %>
+<!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
+<html xmlns="http://www.w3.org/1999/xhtml">
+<head runat="server">
+    <title><%= GetGlobalResourceObject("Translation", "GeneralLblSvrBlackList") %></title>
+    <script type="text/javascript">
+    // Delete removes the selected rows, Save saves the list; a locked list only saves.
+    function stoolmain_ClientButtonClicked(sender, args)
+    {
+        var value = args.get_item().get_value();
+        if (value == "Save")
+        {
+            changed = false;
+            $find("RadAjaxManager1").ajaxRequest("SaveCurrent1");
+            return;
+        }
+        if ($get("chklocked").value == "locked")
+            return;
+        if (value == "Delete")
+            $find("RadAjaxManager1").ajaxRequest("Delete");
+    }
+    </script>
+</head>
+<body class="admin">
+    <form id="form1" runat="server">
+    <telerik:RadScriptManager ID="scm" runat="server">
+        <Scripts>
+            <asp:ScriptReference Assembly="Scripts" Name="Scripts.Scripts.Misc.js" />
+        </Scripts>
+    </telerik:RadScriptManager>
+    <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked">
+        <Items>
+            <telerik:RadToolBarButton Value="Delete" Text="<%$ Resources:Translation, GeneralLblSvrDelete %>" />
+            <telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" />
+        </Items>
+    </telerik:RadToolBar>
+    <telerik:RadGrid ID="RadGrid1" runat="server" AllowPaging="True" AllowMultiRowSelection="True" AutoGenerateColumns="False"
+        OnDataBound="RadGrid1_DataBound" OnGroupsChanging="RadGrid1_GroupsChanging" OnNeedDataSource="RadGrid1_NeedDataSource">
+        <ClientSettings><Selecting AllowRowSelect="True" /></ClientSettings>
+        <MasterTableView ClientDataKeyNames="StringValue" DataKeyNames="StringValue">
+            <Columns>
+                <telerik:GridBoundColumn DataField="StringValue" UniqueName="StringValue" HeaderText="<%$ Resources:Translation, GeneralLblSvrBlackList %>" />
+            </Columns>
+        </MasterTableView>
+    </telerik:RadGrid>
+    <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
+    <input type="hidden" id="chklocked" runat="server" />
+    <asp:Literal ID="currErr" runat="server" />
+    <asp:CheckBox ID="currStatus" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo1" runat="server" />
+    <input type="hidden" id="ScriptScriptMisc_JavaGeneralSettingIfYouContinue" value="<%= GetGlobalResourceObject("Translation", "JavaGeneralSettingIfYouContinue") %>" />
+    </form>
+</body>
+</html>
