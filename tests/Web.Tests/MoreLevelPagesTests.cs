@@ -74,5 +74,15 @@ namespace Web.Tests
             Assert.Contains("ShowError(\"Updated\")", m_site.Post(path, Save, m_cookies, page));
             Assert.Equal(new List<string> { "spam@junk.test" }, m_site.Service.ConfigMgr.GetUser(SiteFixture.MailUser).Settings.GetSettingField<List<string>, TorlaNorSettingFieldStringList>("Blacklist User").EffectiveValue);
         }
+
+        [Fact]
+        public void UserPermissionIsSavedToTheUser()
+        {
+            Assert.Contains("ShowError(\"Updated\")", Post("WebAdmin/User/Setting/Permission.aspx?domain=web.example&accName=alice",
+                Save + Overriding(11) + Overriding(13) + "&RadioSendingOption=1&RadioReceivingOption=3&chks2_hiddeninp=checked&txtsendopt=boss%40web.example"));
+            TorlaNorSettings settings = m_site.Service.ConfigMgr.GetUser(SiteFixture.MailUser).Settings;
+            Assert.Equal((byte)9, settings.GetSettingField<byte>("Permission Sending").EffectiveValue);
+            Assert.Equal(new List<string> { "boss@web.example" }, settings.GetSettingField<List<string>, TorlaNorSettingFieldStringList>("Permission Sending Custom Addresses").EffectiveValue);
+        }
     }
 }
