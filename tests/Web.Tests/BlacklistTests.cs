@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using System.IO;
-using System.Linq;
 using System.Net;
 using Service.Tests;
 using TaldaTec.TorlaNor.Config;
@@ -36,18 +34,8 @@ namespace Web.Tests
             settings.GetSettingField<byte>("Antispam Scan Direction").SettingValue = 8 | 16;
             using (System.Net.Mail.SmtpClient client = new System.Net.Mail.SmtpClient("127.0.0.1", m_site.Service.SmtpPort))
                 client.Send("spammer@bad.test", SiteFixture.MailUser, "Cheap offer", "buy");
-            Assert.True(ServiceFixture.WaitFor(() => Logs().Contains("Sender (spammer@bad.test) blocked by system level blacklist"), 30));
+            Assert.True(ServiceFixture.WaitFor(() => m_site.Logs().Contains("Sender (spammer@bad.test) blocked by system level blacklist"), 30));
             Assert.Equal(0, m_site.Service.ConfigMgr.GetUser(SiteFixture.MailUser).GetFolder<TorlaNorMailBase>("Inbox").ItemsCount);
-        }
-
-        /// <summary>The service's logs, the delivery logs included, as they are being written.</summary>
-        private string Logs()
-        {
-            return string.Join("\n", Directory.GetFiles(Path.Combine(m_site.Service.Root, "Logs"), "*", SearchOption.AllDirectories).Select(file =>
-            {
-                using (StreamReader r = new StreamReader(new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
-                    return r.ReadToEnd();
-            }));
         }
     }
 }

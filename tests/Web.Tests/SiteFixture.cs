@@ -166,6 +166,16 @@ namespace Web.Tests
             return Text(Get("InstallWizard/Default.aspx", cookies, form.ToString(), "application/x-www-form-urlencoded"));
         }
 
+        /// <summary>Every log of the service, the delivery sessions' too, as they are being written.</summary>
+        public string Logs()
+        {
+            StringBuilder text = new StringBuilder();
+            foreach (string file in Directory.GetFiles(Path.Combine(Service.Root, "Logs"), "*", SearchOption.AllDirectories))
+                using (StreamReader r = new StreamReader(new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+                    text.AppendLine(r.ReadToEnd());
+            return text.ToString();
+        }
+
         public void Dispose()
         {
             if (File.Exists(Path.Combine(m_run, "nginx.pid")))

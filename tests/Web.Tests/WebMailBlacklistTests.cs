@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Net;
 using System.Net.Mail;
 using Service.Tests;
@@ -24,16 +23,6 @@ namespace Web.Tests
             m_site.SignIn(SiteFixture.MailUser, SiteFixture.MailPassword, m_cookies);
         }
 
-        /// <summary>Whether a log of the service (each session's too) holds this text.</summary>
-        private bool Logged(string text)
-        {
-            foreach (string file in Directory.GetFiles(Path.Combine(m_site.Service.Root, "Logs"), "*", SearchOption.AllDirectories))
-                using (StreamReader r = new StreamReader(new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
-                    if (r.ReadToEnd().Contains(text))
-                        return true;
-            return false;
-        }
-
         [Fact]
         public void BlacklistedSenderIsAddedSavedAndBlocked()
         {
@@ -53,7 +42,7 @@ namespace Web.Tests
             direction.SettingValue = (byte)(ScanningDirection.ExternalSender | ScanningDirection.InternalSender);
             using (SmtpClient client = new SmtpClient("127.0.0.1", m_site.Service.SmtpPort))
                 client.Send("seller@spam.org", SiteFixture.MailUser, "cheap offer", "buy");
-            Assert.True(ServiceFixture.WaitFor(() => Logged("Sender (seller@spam.org) blocked by user level blacklist"), 30));
+            Assert.True(ServiceFixture.WaitFor(() => m_site.Logs().Contains("Sender (seller@spam.org) blocked by user level blacklist"), 30));
         }
 
         [Fact]
