@@ -383,6 +383,7 @@ public partial class WebAdmin_Schedule_POP3Download : CommonPage
             bool saveFlag = mnConfig.Settings.Save();
             if (saveFlag)
             {
+                mnConfig.ScheduleManager.UpdateScheduleForATask("POP3 Downloader", s.EffectiveValue);
                 this.RadAjaxManager1.ResponseScripts.Add(@"ShowError(""" + Resources.Translation.SucMsgSvrUpdated + @""");");
             }
             else

@@ -308,6 +308,7 @@ namespace ASP {
             global::System.Web.UI.ScriptReference @__ctrl2;
             @__ctrl2 = this.@__BuildControl__control7();
             @__ctrl.Add(@__ctrl2);
+            @__ctrl.Add(new global::System.Web.UI.ScriptReference("Scripts.WebAdmin.Setting.Scripts.SMTPDomainAliasing.js", "Scripts"));
         }
 
         /// <summary>

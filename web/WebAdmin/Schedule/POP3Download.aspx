@@ -8,10 +8,22 @@
 </head>
 <body class="admin">
     <form id="form1" runat="server">
-    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadScriptManager ID="scm" runat="server">
+        <Scripts>
+            <asp:ScriptReference Assembly="Scripts" Name="Scripts.WebAdmin.Schedule.Scripts.POP3Download.js" />
+            <asp:ScriptReference Assembly="Scripts" Name="Scripts.Scripts.Misc.js" />
+        </Scripts>
+    </telerik:RadScriptManager>
     <telerik:RadScriptBlock ID="RadScriptBlock1" runat="server" />
     <telerik:RadStyleSheetManager ID="RadStyleSheetManager1" runat="server" />
-    <telerik:RadToolBar ID="stoolmain" runat="server" />
+    <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked">
+        <Items>
+            <telerik:RadToolBarButton SkinID="Save" Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" />
+            <telerik:RadToolBarButton SkinID="AddNew" Value="Add New" Text="<%$ Resources:Translation, GeneralLblSvrAddNew %>" />
+            <telerik:RadToolBarButton SkinID="Delete" Value="Delete" Text="<%$ Resources:Translation, GeneralLblSvrDelete %>" />
+            <telerik:RadToolBarButton SkinID="Refresh" Value="Refresh" Text="<%$ Resources:Translation, GeneralLblSvrRefresh %>" />
+        </Items>
+    </telerik:RadToolBar>
     <asp:Image ID="immain" runat="server" />
     <telerik:RadGrid ID="RadGrid1" runat="server" AllowPaging="True" AllowCustomPaging="True" AllowMultiRowSelection="True"
         AutoGenerateColumns="False" OnNeedDataSource="RadGrid1_NeedDataSource" OnDataBound="RadGrid1_DataBound" OnGroupsChanging="RadGrid1_GroupsChanging">
@@ -25,7 +37,7 @@
         </MasterTableView>
     </telerik:RadGrid>
     <telerik:RadAjaxLoadingPanel ID="RadAjaxLoadingPanel1" runat="server" />
-    <telerik:RadWindow ID="POP3ScheduleDialog" runat="server" />
+    <telerik:RadWindow ID="POP3ScheduleDialog" runat="server" Width="500px" Height="350px" Modal="true" />
     <telerik:RadWindowManager ID="Singleton" runat="server" />
     <telerik:RadContextMenu ID="RadContextMenu1" runat="server" />
     <uc1:webadmin_control_settinginfo_ascx ID="sinfo1" runat="server" />

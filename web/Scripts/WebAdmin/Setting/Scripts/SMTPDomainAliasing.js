@@ -1,0 +1,71 @@
+// Scripts.WebAdmin.Setting.Scripts.SMTPDomainAliasing.js: the script of Setting/SMTPDomainAliasing.aspx (the domain
+// aliasing rules). The generated page's inline script names no toolbar or row menu handler, and its ShowEditForm
+// opens SMTPDomainAlias.aspx, which does not exist; the dialogs are InsertSMTPDomainAliasing and
+// EditSMTPDomainAliasing (the row's DomainName in "domain"), opened in the SMTPDomainAliasingDialog window; their
+// CloseAndRebind asks the page for "RebindAndNavigate". The toolbar saves the rules, adds, edits, deletes the selected
+// rows and reads them again from the setting; the row menu edits and deletes. A locked list (chklocked "locked") only saves.
+
+function stoolmain_ClientButtonClicked(sender, args)
+{
+    var value = args.get_item().get_value();
+    if (value == "Save")
+    {
+        changed = false;
+        $find("RadAjaxManager1").ajaxRequest("SaveCurrent1");
+    }
+    else if ($get("chklocked").value == "locked")
+        return;
+    else if (value == "Add New")
+        radopen("InsertSMTPDomainAliasing.aspx", "SMTPDomainAliasingDialog");
+    else if (value == "Edit")
+        EditSelected();
+    else if (value == "Delete")
+        DeleteSelected();
+    else if (value == "Refresh")
+        $find("RadAjaxManager1").ajaxRequest("RebindGrid");
+}
+
+function EditSelected()
+{
+    var items = $find("RadGrid1").get_masterTableView().get_selectedItems();
+    if (items.length == 1)
+        radopen("EditSMTPDomainAliasing.aspx?domain=" + encodeURIComponent(items[0].getDataKeyValue("DomainName")), "SMTPDomainAliasingDialog");
+}
+
+function DeleteSelected()
+{
+    if ($find("RadGrid1").get_masterTableView().get_selectedItems().length > 0)
+        radconfirm("Are you sure?", function (ok) { if (ok) $find("RadAjaxManager1").ajaxRequest("Delete"); });
+}
+
+function RadContextMenu1_ClientItemClicked(sender, args)
+{
+    if (args.get_item().get_value() == "Edit")
+        EditSelected();
+    else
+        DeleteSelected();
+}
+
+// The row under the pointer becomes the selected row; a double click edits it, a right click opens the row menu.
+function SelectRow(grid, args)
+{
+    var view = grid.get_masterTableView();
+    view.clearSelectedItems();
+    view.selectItem(args.get_item());
+}
+
+function RadGrid1_RowDblClick(sender, args)
+{
+    if ($get("chklocked").value == "locked")
+        return;
+    SelectRow(sender, args);
+    EditSelected();
+}
+
+function RadGrid1_RowContextMenu(sender, args)
+{
+    if ($get("chklocked").value == "locked")
+        return;
+    SelectRow(sender, args);
+    $find("RadContextMenu1").show(args.get_domEvent());
+}
