@@ -10,6 +10,10 @@ using Telerik.Web.UI;
 using System.Resources;
 using System.Xml.XPath;
 
+/// <summary>
+/// Adds an entry to the blacklist that the system Blacklist page, or the domain's one (opened with
+/// "domain" in the query string), holds in the session.
+/// </summary>
 public partial class WebAdmin_Setting_InsertBlacklist : CommonPage
 {
     #region Events
@@ -27,17 +31,17 @@ public partial class WebAdmin_Setting_InsertBlacklist : CommonPage
 
     private void SaveData()
     {
+        string key = Request.QueryString["domain"] == null ? "SystemBlacklist" : "DomainBlacklist";
         try
         {
-            if (this.Session["SystemBlacklist"] == null) throw new Exception(Resources.Translation.ErrMsgSvrAddedFailed);
-            List<string> ipdata = this.Session["SystemBlacklist"] as List<string>;
-            //插入预处理
+            if (this.Session[key] == null) throw new Exception(Resources.Translation.ErrMsgSvrAddedFailed);
+            List<string> ipdata = this.Session[key] as List<string>;
             List<string> cmp = ipdata.FindAll(new Predicate<string>((string e) =>
             { if (e == null) return false; return e.Trim().Equals(txt.Text.Trim(), StringComparison.OrdinalIgnoreCase); }));
             if (cmp != null && cmp.Count > 0)
                 throw new Exception(Resources.Translation.ExceptionBlackListAlreadyExists);
             ipdata.Add(txt.Text.Trim());
-            Session["SystemBlacklist"] = ipdata;
+            Session[key] = ipdata;
             RadAjaxManager1.ResponseScripts.Add("CloseAndRebind('navigateToInserted');");
         }
         catch (Exception ex)

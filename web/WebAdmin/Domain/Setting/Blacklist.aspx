@@ -19,7 +19,7 @@
         if ($get("chklocked").value == "locked")
             return;
         if (value == "Add New")
-            radopen("InsertBlacklist.aspx" + location.search, "BlacklistDialog");
+            radopen("../../Setting/InsertBlacklist.aspx" + location.search, "BlacklistDialog");
         else if (value == "Delete")
             $find("RadAjaxManager1").ajaxRequest("Delete");
     }

@@ -1,7 +1,12 @@
-// Scripts.WebAdmin.Setting.Scripts.SMTPRelay.js: the script of Setting/SMTPRelay.aspx (the relay rules), whose inline
-// script is lost with the generated page's literal markup. Its toolbar saves the rules, opens InsertSMTPRelay and
-// EditSMTPRelay (the row's DomainName in "domain") in the SMTPRelayDialog window, deletes the selected rows and
-// reads the grid again; the row menu edits and deletes. A locked list (chklocked "locked") only saves.
+// Scripts.WebAdmin.Setting.Scripts.SMTPRelay.js: the script of Setting/SMTPRelay.aspx (the relay rules) and, served
+// as SMTPDomainAliasing.js, of Setting/SMTPDomainAliasing.aspx (the domain aliasing rules). The relay page's inline
+// script is lost with the generated page's literal markup; the aliasing page's names no toolbar or row menu handler,
+// and its ShowEditForm opens SMTPDomainAlias.aspx, which does not exist. The dialogs are Insert<page> and Edit<page>
+// (the row's DomainName in "domain"), opened in the <page>Dialog window. The toolbar saves the rules, adds, edits,
+// deletes the selected rows and reads them again from the setting; the row menu edits and deletes. A locked list
+// (chklocked "locked") only saves.
+
+var rulesPage = location.pathname.replace(/^.*\/|\.aspx$/gi, "");
 
 function stoolmain_ClientButtonClicked(sender, args)
 {
@@ -14,20 +19,20 @@ function stoolmain_ClientButtonClicked(sender, args)
     else if ($get("chklocked").value == "locked")
         return;
     else if (value == "Add New")
-        radopen("InsertSMTPRelay.aspx", "SMTPRelayDialog");
+        radopen("Insert" + rulesPage + ".aspx", rulesPage + "Dialog");
     else if (value == "Edit")
         EditSelected();
     else if (value == "Delete")
         DeleteSelected();
     else if (value == "Refresh")
-        $find("RadAjaxManager1").ajaxRequest("Rebind");
+        $find("RadAjaxManager1").ajaxRequest("RebindGrid");
 }
 
 function EditSelected()
 {
     var items = $find("RadGrid1").get_masterTableView().get_selectedItems();
     if (items.length == 1)
-        radopen("EditSMTPRelay.aspx?domain=" + encodeURIComponent(items[0].getDataKeyValue("DomainName")), "SMTPRelayDialog");
+        radopen("Edit" + rulesPage + ".aspx?domain=" + encodeURIComponent(items[0].getDataKeyValue("DomainName")), rulesPage + "Dialog");
 }
 
 function DeleteSelected()
@@ -54,12 +59,16 @@ function SelectRow(grid, args)
 
 function RadGrid1_RowDblClick(sender, args)
 {
+    if ($get("chklocked").value == "locked")
+        return;
     SelectRow(sender, args);
     EditSelected();
 }
 
 function RadGrid1_RowContextMenu(sender, args)
 {
+    if ($get("chklocked").value == "locked")
+        return;
     SelectRow(sender, args);
     $find("RadContextMenu1").show(args.get_domEvent());
 }

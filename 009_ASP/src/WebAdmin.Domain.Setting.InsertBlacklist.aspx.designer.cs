@@ -1,6 +1,0 @@
-// Controls of the page that its markup or generated class creates and the code uses.
-public partial class WebAdmin_Domain_Setting_InsertBlacklist
-{
-    protected global::Telerik.Web.UI.RadAjaxManager RadAjaxManager1;
-    protected global::Telerik.Web.UI.RadTextBox txt;
-}
