@@ -26,7 +26,6 @@ using System.Web.UI;
 [assembly: WebResource("Scripts.WebAdmin.Scripts.UsersPage.js", "text/javascript")]
 [assembly: WebResource("Scripts.WebAdmin.Schedule.Scripts.Backup.js", "text/javascript")]
 [assembly: WebResource("Scripts.WebAdmin.Schedule.Scripts.InsertBackupSch.js", "text/javascript")]
-[assembly: WebResource("Scripts.WebAdmin.Schedule.Scripts.POP3Download.js", "text/javascript")]
 [assembly: WebResource("Scripts.WebAdmin.ServerStatus.Scripts.CurrentActivities.js", "text/javascript")]
 [assembly: WebResource("Scripts.WebAdmin.ServerStatus.Scripts.SearchLogs.js", "text/javascript")]
 [assembly: WebResource("Scripts.WebAdmin.Setting.Scripts.Certificate.js", "text/javascript")]

@@ -10,7 +10,7 @@
     <form id="form1" runat="server">
     <telerik:RadScriptManager ID="scm" runat="server">
         <Scripts>
-            <asp:ScriptReference Assembly="Scripts" Name="Scripts.WebAdmin.Schedule.Scripts.POP3Download.js" />
+            <asp:ScriptReference Assembly="Scripts" Name="Scripts.WebAdmin.Schedule.Scripts.Backup.js" />
             <asp:ScriptReference Assembly="Scripts" Name="Scripts.Scripts.Misc.js" />
         </Scripts>
     </telerik:RadScriptManager>

@@ -1,8 +1,10 @@
-// Scripts.WebAdmin.Schedule.Scripts.Backup.js: the script of Schedule/Backup.aspx (the backup schedule rules).
-// Its toolbar saves the rules (RadAjaxManager1_AjaxRequest "SaveCurrent1"), opens InsertBackupSch in the
-// BackupScheduleDialog window, deletes the selected rules and reads them again from the setting; the dialog's
-// CloseAndRebind calls refreshGrid; the server's ResponseScripts call ShowError (Misc.js). A locked setting
-// (chklocked "locked") does nothing.
+// Scripts.WebAdmin.Schedule.Scripts.Backup.js: the script of Schedule/Backup.aspx (the backup schedule rules) and
+// Schedule/POP3Download.aspx (the POP3 download schedule rules). Its toolbar saves the rules (RadAjaxManager1_AjaxRequest
+// "SaveCurrent1"), opens InsertBackupSch (InsertPOP3Sch) in the BackupScheduleDialog (POP3ScheduleDialog) window, deletes
+// the selected rules and reads them again from the setting; the dialog's CloseAndRebind calls refreshGrid; the
+// server's ResponseScripts call ShowError (Misc.js). A locked setting (chklocked "locked") does nothing.
+
+var scheduleName = location.pathname.replace(/^.*\/|(Download)?\.aspx$/gi, "");
 
 function stoolmain_ClientButtonClicked(sender, args)
 {
@@ -15,7 +17,7 @@ function stoolmain_ClientButtonClicked(sender, args)
         $find("RadAjaxManager1").ajaxRequest("SaveCurrent1");
     }
     else if (value == "Add New")
-        radopen("InsertBackupSch.aspx", "BackupScheduleDialog");
+        radopen("Insert" + scheduleName + "Sch.aspx", scheduleName + "ScheduleDialog");
     else if (value == "Delete")
     {
         if ($find("RadGrid1").get_masterTableView().get_selectedItems().length == 0)
