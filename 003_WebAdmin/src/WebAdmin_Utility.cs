@@ -325,6 +325,78 @@ using System.IO;
          }
          return false;
      }
+     /// <summary>
+     /// Puts a settings page's value into a field as its SettingInfo control asks (the default, or its
+     /// override and visibility with the value when overriding), locks or unlocks the field, and puts
+     /// the value again once the field is unlocked. The level pages save the field afterwards.
+     /// </summary>
+     public static void ChangeSetting<T>(TorlaNorSettingField<T> s, WebAdmin_Control_SettingInfo sinfo, T val, T defval)
+     {
+         if (!s.Locked)
+         {
+             if (sinfo.DefaultChecked)
+                 s.SetDefault(defval);
+             else
+             {
+                 s.OverridingOrInheriting = sinfo.OverridingOrInheriting;
+                 s.Visible = sinfo.visible;
+                 if (sinfo.OverridingOrInheriting)
+                     s.SettingValue = val;
+             }
+         }
+         sinfo.DoLocking<T>(s);
+         if (!s.Locked)
+         {
+             if (sinfo.DefaultChecked)
+                 s.SetDefault(defval);
+             else
+             {
+                 s.OverridingOrInheriting = sinfo.OverridingOrInheriting;
+                 s.Visible = sinfo.visible;
+                 if (sinfo.OverridingOrInheriting)
+                     s.SettingValue = val;
+             }
+         }
+     }
+     /// <summary>
+     /// Puts back a field's lock, override, visibility and value as they were before a save that
+     /// failed (the signed-in user unlocks what it had locked).
+     /// </summary>
+     public static void RestoreSetting<T>(TorlaNorSettingField<T> s, bool locked, bool ooi, bool visible, string lockedby, T tmp)
+     {
+         try
+         {
+             if (locked && !s.Locked)
+             {
+                 s.OverridingOrInheriting = ooi;
+                 s.Visible = visible;
+                 if (ooi)
+                     s.SettingValue = tmp;
+                 Lock<T>(s, lockedby);
+             }
+             if (!locked && s.Locked)
+             {
+                 Unlock<T>(s, HttpContext.Current.User.Identity.Name);
+                 if (!s.Locked)
+                 {
+                     s.OverridingOrInheriting = ooi;
+                     s.Visible = visible;
+                     if (ooi)
+                         s.SettingValue = tmp;
+                 }
+             }
+             if (!locked && !s.Locked)
+             {
+                 s.OverridingOrInheriting = ooi;
+                 s.Visible = visible;
+                 if (ooi)
+                     s.SettingValue = tmp;
+             }
+         }
+         catch
+         {
+         }
+     }
      public static string FormatMessage(string s)
      {
          if (String.IsNullOrEmpty(s))

@@ -104,9 +104,9 @@ public partial class WebAdmin_Group_Setting_Signature : CommonPage
         string[] o_lkby = new string[] { settingidsigenabled.LockedBy, settingsigtext.LockedBy, settingsigplain.LockedBy };
         try
         {
-            ChangeSetting<bool>(settingidsigenabled, sinfo1, chken_hiddeninp.Value == "checked", false);
-            ChangeSetting<string>(settingsigtext, sinfo2, RadEditor1.Content, "");
-            ChangeSetting<string>(settingsigplain, sinfo3, txt.Value, "");
+            WebAdmin_Utility.ChangeSetting<bool>(settingidsigenabled, sinfo1, chken_hiddeninp.Value == "checked", false);
+            WebAdmin_Utility.ChangeSetting<string>(settingsigtext, sinfo2, RadEditor1.Content, "");
+            WebAdmin_Utility.ChangeSetting<string>(settingsigplain, sinfo3, txt.Value, "");
             if (gp.Settings.Save())
             {
                 currStatus.Checked = true;
@@ -117,82 +117,11 @@ public partial class WebAdmin_Group_Setting_Signature : CommonPage
         }
         catch (Exception ex)
         {
-            RestoreSetting<bool>(settingidsigenabled, o_lk[0], o_ooi[0], o_vs[0], o_lkby[0], o_val);
-            RestoreSetting<string>(settingsigtext, o_lk[1], o_ooi[1], o_vs[1], o_lkby[1], o_txt);
-            RestoreSetting<string>(settingsigplain, o_lk[2], o_ooi[2], o_vs[2], o_lkby[2], o_pln);
+            WebAdmin_Utility.RestoreSetting<bool>(settingidsigenabled, o_lk[0], o_ooi[0], o_vs[0], o_lkby[0], o_val);
+            WebAdmin_Utility.RestoreSetting<string>(settingsigtext, o_lk[1], o_ooi[1], o_vs[1], o_lkby[1], o_txt);
+            WebAdmin_Utility.RestoreSetting<string>(settingsigplain, o_lk[2], o_ooi[2], o_vs[2], o_lkby[2], o_pln);
             currStatus.Checked = false;
             currErr.Text = ex.Message;
         }
     }
-    #region utility
-    private void ChangeSetting<T>(TorlaNorSettingField<T> s, WebAdmin_Control_SettingInfo sinfo, T val, T defval)
-    {
-        try
-        {
-            if (!(s.Locked))
-            {
-                if (sinfo.DefaultChecked)
-                    s.SetDefault(defval);
-                else
-                {
-                    s.OverridingOrInheriting = sinfo.OverridingOrInheriting;
-                    s.Visible = sinfo.visible;
-                    if (sinfo.OverridingOrInheriting)
-                        s.SettingValue = val;
-                }
-            }
-            sinfo.DoLocking<T>(s);
-            if (!(s.Locked))
-            {
-                if (sinfo.DefaultChecked)
-                    s.SetDefault(defval);
-                else
-                {
-                    s.OverridingOrInheriting = sinfo.OverridingOrInheriting;
-                    s.Visible = sinfo.visible;
-                    if (sinfo.OverridingOrInheriting)
-                        s.SettingValue = val;
-                }
-            }
-        }
-        catch (Exception ex)
-        {
-            throw ex;
-        }
-    }
-    private void RestoreSetting<T>(TorlaNorSettingField<T> s, bool locked, bool ooi, bool visible, string lockedby, T tmp)
-    {
-        try
-        {
-            string user = Page.User.Identity.Name;
-            if (locked && !(s.Locked))
-            {
-                s.OverridingOrInheriting = ooi;
-                s.Visible = visible;
-                if (ooi)
-                    s.SettingValue = tmp;
-                WebAdmin_Utility.Lock<T>(s, lockedby);
-            }
-            if (!locked && (s.Locked))
-            {
-                WebAdmin_Utility.Unlock<T>(s, user);
-                if (!s.Locked)
-                {
-                    s.OverridingOrInheriting = ooi;
-                    s.Visible = visible;
-                    if (ooi)
-                        s.SettingValue = tmp;
-                }
-            }
-            if (!locked && !(s.Locked))
-            {
-                s.OverridingOrInheriting = ooi;
-                s.Visible = visible;
-                if (ooi)
-                    s.SettingValue = tmp;
-            }
-        }
-        catch { }
-    }
-    #endregion
 }

@@ -349,13 +349,13 @@ public partial class WebAdmin_Group_Setting_Webmail : CommonPage
 
         try
         {
-            ChangeSetting(s1, sinfogen1, (byte)((RadioInitOption.SelectedIndex == 0) ? 1 : 2), (byte)2);
-            ChangeSetting(s2, sinfogen2, DropDownTimezone.SelectedIndex >= 0 ? System.Convert.ToByte(DropDownTimezone.SelectedIndex) : (byte)0x00, (byte)0x00);
+            WebAdmin_Utility.ChangeSetting(s1, sinfogen1, (byte)((RadioInitOption.SelectedIndex == 0) ? 1 : 2), (byte)2);
+            WebAdmin_Utility.ChangeSetting(s2, sinfogen2, DropDownTimezone.SelectedIndex >= 0 ? System.Convert.ToByte(DropDownTimezone.SelectedIndex) : (byte)0x00, (byte)0x00);
 
             string xx1 = DropDownTheme.Text == "TorlaNor!" ? "Default" : DropDownTheme.Text;
 
-            ChangeSetting(s3, sinfogen3, DropDownTheme.SelectedIndex >= 0 ? xx1 : "Default", "Default");
-            ChangeSetting(s4, sinfogen4, DropDownLanguage.SelectedIndex >= 0 ? DropDownLanguage.SelectedValue : "", "");
+            WebAdmin_Utility.ChangeSetting(s3, sinfogen3, DropDownTheme.SelectedIndex >= 0 ? xx1 : "Default", "Default");
+            WebAdmin_Utility.ChangeSetting(s4, sinfogen4, DropDownLanguage.SelectedIndex >= 0 ? DropDownLanguage.SelectedValue : "", "");
 
             bool retVal = d.Settings.Save();
             if (retVal)
@@ -370,10 +370,10 @@ public partial class WebAdmin_Group_Setting_Webmail : CommonPage
         }
         catch (Exception ex)
         {
-            RestoreSetting(s1, tmp_ld[0], tmp_ooi[0], tmp_vs[0], tmp_ldb[0], tmp1);
-            RestoreSetting(s2, tmp_ld[1], tmp_ooi[1], tmp_vs[1], tmp_ldb[1], tmp2);
-            RestoreSetting(s3, tmp_ld[2], tmp_ooi[2], tmp_vs[2], tmp_ldb[2], tmp3);
-            RestoreSetting(s4, tmp_ld[3], tmp_ooi[3], tmp_vs[3], tmp_ldb[3], tmp4);
+            WebAdmin_Utility.RestoreSetting(s1, tmp_ld[0], tmp_ooi[0], tmp_vs[0], tmp_ldb[0], tmp1);
+            WebAdmin_Utility.RestoreSetting(s2, tmp_ld[1], tmp_ooi[1], tmp_vs[1], tmp_ldb[1], tmp2);
+            WebAdmin_Utility.RestoreSetting(s3, tmp_ld[2], tmp_ooi[2], tmp_vs[2], tmp_ldb[2], tmp3);
+            WebAdmin_Utility.RestoreSetting(s4, tmp_ld[3], tmp_ooi[3], tmp_vs[3], tmp_ldb[3], tmp4);
             currStatus.Checked = false;
             currErr.Text = ex.Message;
         }
@@ -416,16 +416,16 @@ public partial class WebAdmin_Group_Setting_Webmail : CommonPage
 
         try
         {
-            ChangeSetting(s1, sinforead1, System.Convert.ToUInt16(DropDownPageCount.Text), (ushort)50);
-            ChangeSetting(s2, sinforead2, System.Convert.ToByte((DropDownSortFolder.SelectedIndex) + 1), (byte)6);
-            ChangeSetting(s3, sinforead3, DropDownSortDir.SelectedIndex == 1 ? true : false, false);
-            ChangeSetting(s4, sinforead4, System.Convert.ToByte(DropDownCheckMailFreq.Text), (byte)5);
-            ChangeSetting(s5, sinforead5, (byte)((RadioAlertOption.SelectedIndex >= 0) && (RadioAlertOption.SelectedIndex <= 3) ? RadioAlertOption.SelectedIndex + 1 : 3), (byte)3);
-            ChangeSetting(s6, sinforead6, (byte)((RadioPaneOption.SelectedIndex >= 0) && (RadioPaneOption.SelectedIndex <= 2) ? RadioPaneOption.SelectedIndex + 1 : 1), (byte)1);
-            ChangeSetting(s7, sinforead7, chkautopre_hiddeninp.Value == "checked" ? true : false, true);
-            ChangeSetting(s8, sinforead8, chkplaintext_hiddeninp.Value == "checked" ? true : false, false);
-            ChangeSetting(s9, sinforead9, chkdispimg_hiddeninp.Value == "checked" ? true : false, true);
-            ChangeSetting(s10, sinforead10, chkdisptxt_hiddeninp.Value == "checked" ? true : false, false);
+            WebAdmin_Utility.ChangeSetting(s1, sinforead1, System.Convert.ToUInt16(DropDownPageCount.Text), (ushort)50);
+            WebAdmin_Utility.ChangeSetting(s2, sinforead2, System.Convert.ToByte((DropDownSortFolder.SelectedIndex) + 1), (byte)6);
+            WebAdmin_Utility.ChangeSetting(s3, sinforead3, DropDownSortDir.SelectedIndex == 1 ? true : false, false);
+            WebAdmin_Utility.ChangeSetting(s4, sinforead4, System.Convert.ToByte(DropDownCheckMailFreq.Text), (byte)5);
+            WebAdmin_Utility.ChangeSetting(s5, sinforead5, (byte)((RadioAlertOption.SelectedIndex >= 0) && (RadioAlertOption.SelectedIndex <= 3) ? RadioAlertOption.SelectedIndex + 1 : 3), (byte)3);
+            WebAdmin_Utility.ChangeSetting(s6, sinforead6, (byte)((RadioPaneOption.SelectedIndex >= 0) && (RadioPaneOption.SelectedIndex <= 2) ? RadioPaneOption.SelectedIndex + 1 : 1), (byte)1);
+            WebAdmin_Utility.ChangeSetting(s7, sinforead7, chkautopre_hiddeninp.Value == "checked" ? true : false, true);
+            WebAdmin_Utility.ChangeSetting(s8, sinforead8, chkplaintext_hiddeninp.Value == "checked" ? true : false, false);
+            WebAdmin_Utility.ChangeSetting(s9, sinforead9, chkdispimg_hiddeninp.Value == "checked" ? true : false, true);
+            WebAdmin_Utility.ChangeSetting(s10, sinforead10, chkdisptxt_hiddeninp.Value == "checked" ? true : false, false);
 
             bool retVal = d.Settings.Save();
             if (retVal)
@@ -440,16 +440,16 @@ public partial class WebAdmin_Group_Setting_Webmail : CommonPage
         }
         catch (Exception ex)
         {
-            RestoreSetting(s1, tmp_ld[0], tmp_ooi[0], tmp_vs[0], tmp_ldb[0], tmp1);
-            RestoreSetting(s2, tmp_ld[1], tmp_ooi[1], tmp_vs[1], tmp_ldb[1], tmp2);
-            RestoreSetting(s3, tmp_ld[2], tmp_ooi[2], tmp_vs[2], tmp_ldb[2], tmp3);
-            RestoreSetting(s4, tmp_ld[3], tmp_ooi[3], tmp_vs[3], tmp_ldb[3], tmp4);
-            RestoreSetting(s5, tmp_ld[4], tmp_ooi[4], tmp_vs[4], tmp_ldb[4], tmp5);
-            RestoreSetting(s6, tmp_ld[5], tmp_ooi[5], tmp_vs[5], tmp_ldb[5], tmp6);
-            RestoreSetting(s7, tmp_ld[6], tmp_ooi[6], tmp_vs[6], tmp_ldb[6], tmp7);
-            RestoreSetting(s8, tmp_ld[7], tmp_ooi[7], tmp_vs[7], tmp_ldb[7], tmp8);
-            RestoreSetting(s9, tmp_ld[8], tmp_ooi[8], tmp_vs[8], tmp_ldb[8], tmp9);
-            RestoreSetting(s10, tmp_ld[9], tmp_ooi[9], tmp_vs[9], tmp_ldb[9], tmp10);
+            WebAdmin_Utility.RestoreSetting(s1, tmp_ld[0], tmp_ooi[0], tmp_vs[0], tmp_ldb[0], tmp1);
+            WebAdmin_Utility.RestoreSetting(s2, tmp_ld[1], tmp_ooi[1], tmp_vs[1], tmp_ldb[1], tmp2);
+            WebAdmin_Utility.RestoreSetting(s3, tmp_ld[2], tmp_ooi[2], tmp_vs[2], tmp_ldb[2], tmp3);
+            WebAdmin_Utility.RestoreSetting(s4, tmp_ld[3], tmp_ooi[3], tmp_vs[3], tmp_ldb[3], tmp4);
+            WebAdmin_Utility.RestoreSetting(s5, tmp_ld[4], tmp_ooi[4], tmp_vs[4], tmp_ldb[4], tmp5);
+            WebAdmin_Utility.RestoreSetting(s6, tmp_ld[5], tmp_ooi[5], tmp_vs[5], tmp_ldb[5], tmp6);
+            WebAdmin_Utility.RestoreSetting(s7, tmp_ld[6], tmp_ooi[6], tmp_vs[6], tmp_ldb[6], tmp7);
+            WebAdmin_Utility.RestoreSetting(s8, tmp_ld[7], tmp_ooi[7], tmp_vs[7], tmp_ldb[7], tmp8);
+            WebAdmin_Utility.RestoreSetting(s9, tmp_ld[8], tmp_ooi[8], tmp_vs[8], tmp_ldb[8], tmp9);
+            WebAdmin_Utility.RestoreSetting(s10, tmp_ld[9], tmp_ooi[9], tmp_vs[9], tmp_ldb[9], tmp10);
             currStatus.Checked = false;
             currErr.Text = ex.Message;
         }
@@ -481,8 +481,8 @@ public partial class WebAdmin_Group_Setting_Webmail : CommonPage
 
         try
         {
-            ChangeSetting(s1, sinfosend1, chksendoption1_hiddeninp.Value == "checked" ? true : false, true);
-            ChangeSetting(s2, sinfosend2, chksendoption2_hiddeninp.Value == "checked" ? true : false, false);
+            WebAdmin_Utility.ChangeSetting(s1, sinfosend1, chksendoption1_hiddeninp.Value == "checked" ? true : false, true);
+            WebAdmin_Utility.ChangeSetting(s2, sinfosend2, chksendoption2_hiddeninp.Value == "checked" ? true : false, false);
             bool retVal = d.Settings.Save();
             if (retVal)
             {
@@ -496,8 +496,8 @@ public partial class WebAdmin_Group_Setting_Webmail : CommonPage
         }
         catch (Exception ex)
         {
-            RestoreSetting(s1, tmp_ld1, tmp_ooi1, tmp_vs1, tmp_ldb1, tmp1);
-            RestoreSetting(s2, tmp_ld2, tmp_ooi2, tmp_vs2, tmp_ldb2, tmp2);
+            WebAdmin_Utility.RestoreSetting(s1, tmp_ld1, tmp_ooi1, tmp_vs1, tmp_ldb1, tmp1);
+            WebAdmin_Utility.RestoreSetting(s2, tmp_ld2, tmp_ooi2, tmp_vs2, tmp_ldb2, tmp2);
             currStatus.Checked = false;
             currErr.Text = ex.Message;
         }
@@ -528,10 +528,10 @@ public partial class WebAdmin_Group_Setting_Webmail : CommonPage
 
         try
         {
-            ChangeSetting(s1, sinfocomp2, (byte)((RadioFormatOption.SelectedIndex == 0) ? 1 : 2), (byte)2);
-            ChangeSetting(s2, sinfocomp3, (byte)((RadioFwdOption.SelectedIndex == 0) ? 1 : 2), (byte)2);
-            ChangeSetting(s3, sinfocomp4, chkincmsg_hiddeninp.Value == "checked" ? true : false, true);
-            ChangeSetting(s4, sinfocomp5, System.Convert.ToByte(txtautosave.Text), (byte)2);
+            WebAdmin_Utility.ChangeSetting(s1, sinfocomp2, (byte)((RadioFormatOption.SelectedIndex == 0) ? 1 : 2), (byte)2);
+            WebAdmin_Utility.ChangeSetting(s2, sinfocomp3, (byte)((RadioFwdOption.SelectedIndex == 0) ? 1 : 2), (byte)2);
+            WebAdmin_Utility.ChangeSetting(s3, sinfocomp4, chkincmsg_hiddeninp.Value == "checked" ? true : false, true);
+            WebAdmin_Utility.ChangeSetting(s4, sinfocomp5, System.Convert.ToByte(txtautosave.Text), (byte)2);
 
             bool retVal = d.Settings.Save();
 
@@ -547,10 +547,10 @@ public partial class WebAdmin_Group_Setting_Webmail : CommonPage
         }
         catch (Exception ex)
         {
-            RestoreSetting(s1, tmp_ld[0], tmp_ooi[0], tmp_vs[0], tmp_ldb[0], tmp1);
-            RestoreSetting(s2, tmp_ld[1], tmp_ooi[1], tmp_vs[1], tmp_ldb[1], tmp2);
-            RestoreSetting(s3, tmp_ld[2], tmp_ooi[2], tmp_vs[2], tmp_ldb[2], tmp3);
-            RestoreSetting(s4, tmp_ld[3], tmp_ooi[3], tmp_vs[3], tmp_ldb[3], tmp4);
+            WebAdmin_Utility.RestoreSetting(s1, tmp_ld[0], tmp_ooi[0], tmp_vs[0], tmp_ldb[0], tmp1);
+            WebAdmin_Utility.RestoreSetting(s2, tmp_ld[1], tmp_ooi[1], tmp_vs[1], tmp_ldb[1], tmp2);
+            WebAdmin_Utility.RestoreSetting(s3, tmp_ld[2], tmp_ooi[2], tmp_vs[2], tmp_ldb[2], tmp3);
+            WebAdmin_Utility.RestoreSetting(s4, tmp_ld[3], tmp_ooi[3], tmp_vs[3], tmp_ldb[3], tmp4);
             currStatus.Checked = false;
             currErr.Text = ex.Message;
         }
@@ -579,9 +579,9 @@ public partial class WebAdmin_Group_Setting_Webmail : CommonPage
 
         try
         {
-            ChangeSetting(s1, sinforr1, (byte)((RadioActionOption.SelectedIndex >= 0) && (RadioActionOption.SelectedIndex <= 2) ? RadioActionOption.SelectedIndex + 1 : 2), (byte)2);
-            ChangeSetting(s2, sinforr2, chkreqreceipt_hiddeninp.Value == "checked" ? true : false, false);
-            ChangeSetting(s3, sinfomisc1, (RadioDeleteOption.SelectedIndex == 1 ? true : false), false);
+            WebAdmin_Utility.ChangeSetting(s1, sinforr1, (byte)((RadioActionOption.SelectedIndex >= 0) && (RadioActionOption.SelectedIndex <= 2) ? RadioActionOption.SelectedIndex + 1 : 2), (byte)2);
+            WebAdmin_Utility.ChangeSetting(s2, sinforr2, chkreqreceipt_hiddeninp.Value == "checked" ? true : false, false);
+            WebAdmin_Utility.ChangeSetting(s3, sinfomisc1, (RadioDeleteOption.SelectedIndex == 1 ? true : false), false);
             bool retVal = d.Settings.Save();
             if (retVal)
             {
@@ -595,9 +595,9 @@ public partial class WebAdmin_Group_Setting_Webmail : CommonPage
         }
         catch (Exception ex)
         {
-            RestoreSetting(s1, tmp_ld[0], tmp_ooi[0], tmp_vs[0], tmp_ldb[0], tmp1);
-            RestoreSetting(s2, tmp_ld[1], tmp_ooi[1], tmp_vs[1], tmp_ldb[1], tmp2);
-            RestoreSetting(s3, tmp_ld[2], tmp_ooi[2], tmp_vs[2], tmp_ldb[2], tmp3);
+            WebAdmin_Utility.RestoreSetting(s1, tmp_ld[0], tmp_ooi[0], tmp_vs[0], tmp_ldb[0], tmp1);
+            WebAdmin_Utility.RestoreSetting(s2, tmp_ld[1], tmp_ooi[1], tmp_vs[1], tmp_ldb[1], tmp2);
+            WebAdmin_Utility.RestoreSetting(s3, tmp_ld[2], tmp_ooi[2], tmp_vs[2], tmp_ldb[2], tmp3);
             currStatus.Checked = false;
             currErr.Text = ex.Message;
         }
@@ -622,93 +622,5 @@ public partial class WebAdmin_Group_Setting_Webmail : CommonPage
             return null;
         }
         return gp;
-    }
-
-    private void ChangeSetting<T>(TorlaNorSettingField<T> s, WebAdmin_Control_SettingInfo sinfo, T val, T defval)
-    {
-        try
-        {
-            if (!s.Locked)
-            {
-                if (sinfo.DefaultChecked)
-                {
-                    s.SetDefault(defval);
-                }
-                else
-                {
-                    s.OverridingOrInheriting = sinfo.OverridingOrInheriting;
-                    s.Visible = sinfo.visible;
-                    if (sinfo.OverridingOrInheriting)
-                    {
-                        s.SettingValue = val;
-                    }
-                }
-            }
-            sinfo.DoLocking(s);
-            if (!s.Locked)
-            {
-                if (sinfo.DefaultChecked)
-                {
-                    s.SetDefault(defval);
-                }
-                else
-                {
-                    s.OverridingOrInheriting = sinfo.OverridingOrInheriting;
-                    s.Visible = sinfo.visible;
-                    if (sinfo.OverridingOrInheriting)
-                    {
-                        s.SettingValue = val;
-                    }
-                }
-            }
-        }
-        catch (Exception ex)
-        {
-            throw ex;
-        }
-    }
-
-    private void RestoreSetting<T>(TorlaNorSettingField<T> s, bool locked, bool ooi, bool visible, string lockedby, T tmp)
-    {
-        try
-        {
-            string username = Page.User.Identity.Name;
-
-            if (locked && !s.Locked)
-            {
-                s.OverridingOrInheriting = ooi;
-                s.Visible = visible;
-                if (ooi)
-                {
-                    s.SettingValue = tmp;
-                }
-                WebAdmin_Utility.Lock(s, lockedby);
-            }
-            if (!locked && s.Locked)
-            {
-                WebAdmin_Utility.Unlock(s, username);
-                if (!s.Locked)
-                {
-                    s.OverridingOrInheriting = ooi;
-                    s.Visible = visible;
-                    if (ooi)
-                    {
-                        s.SettingValue = tmp;
-                    }
-                }
-            }
-            if (!locked && !s.Locked)
-            {
-                s.OverridingOrInheriting = ooi;
-                s.Visible = visible;
-                if (ooi)
-                {
-                    s.SettingValue = tmp;
-                }
-            }
-        }
-        catch 
-        {
-        }
     }
 }

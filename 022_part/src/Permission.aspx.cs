@@ -146,10 +146,10 @@ public partial class WebAdmin_User_Setting_Permission : CommonPage
                 receivingValue += 4;
             if (chkr2_hiddeninp.Value == "checked")
                 receivingValue += 8;
-            ChangeSetting<byte>(permissionSending, sinfo11, sendingValue, 3);
-            ChangeSetting<byte>(permissionReceiving, sinfo12, receivingValue, 3);
-            ChangeSetting<List<string>>(permissionSendingCustomAddresses, sinfo13, WebAdmin_Setting.GetStringListByNewLine(txtsendopt.Text), new List<string>());
-            ChangeSetting<List<string>>(permissionReceivingCustomAddresses, sinfo14, WebAdmin_Setting.GetStringListByNewLine(txtrecvopt.Text), new List<string>());
+            WebAdmin_Utility.ChangeSetting<byte>(permissionSending, sinfo11, sendingValue, 3);
+            WebAdmin_Utility.ChangeSetting<byte>(permissionReceiving, sinfo12, receivingValue, 3);
+            WebAdmin_Utility.ChangeSetting<List<string>>(permissionSendingCustomAddresses, sinfo13, WebAdmin_Setting.GetStringListByNewLine(txtsendopt.Text), new List<string>());
+            WebAdmin_Utility.ChangeSetting<List<string>>(permissionReceivingCustomAddresses, sinfo14, WebAdmin_Setting.GetStringListByNewLine(txtrecvopt.Text), new List<string>());
             if (user.Settings.Save())
             {
                 currStatus.Checked = true;
@@ -160,83 +160,12 @@ public partial class WebAdmin_User_Setting_Permission : CommonPage
         }
         catch (Exception ex)
         {
-            RestoreSetting<byte>(permissionSending, oldLocks[0], oldOOIs[0], oldVisibles[0], oldLockedBys[0], oldSending);
-            RestoreSetting<byte>(permissionReceiving, oldLocks[1], oldOOIs[1], oldVisibles[1], oldLockedBys[1], oldReceiving);
-            RestoreSetting<List<string>>(permissionSendingCustomAddresses, oldLocks[2], oldOOIs[2], oldVisibles[2], oldLockedBys[2], oldSendingAddresses);
-            RestoreSetting<List<string>>(permissionReceivingCustomAddresses, oldLocks[3], oldOOIs[3], oldVisibles[3], oldLockedBys[3], oldReceivingAddresses);
+            WebAdmin_Utility.RestoreSetting<byte>(permissionSending, oldLocks[0], oldOOIs[0], oldVisibles[0], oldLockedBys[0], oldSending);
+            WebAdmin_Utility.RestoreSetting<byte>(permissionReceiving, oldLocks[1], oldOOIs[1], oldVisibles[1], oldLockedBys[1], oldReceiving);
+            WebAdmin_Utility.RestoreSetting<List<string>>(permissionSendingCustomAddresses, oldLocks[2], oldOOIs[2], oldVisibles[2], oldLockedBys[2], oldSendingAddresses);
+            WebAdmin_Utility.RestoreSetting<List<string>>(permissionReceivingCustomAddresses, oldLocks[3], oldOOIs[3], oldVisibles[3], oldLockedBys[3], oldReceivingAddresses);
             currStatus.Checked = false;
             currErr.Text = ex.Message;
         }
     }
-    #region utility
-    private void ChangeSetting<T>(TorlaNorSettingField<T> s, WebAdmin_Control_SettingInfo sinfo, T val, T defval)
-    {
-        try
-        {
-            if (!(s.Locked))
-            {
-                if (sinfo.DefaultChecked)
-                    s.SetDefault(defval);
-                else
-                {
-                    s.OverridingOrInheriting = sinfo.OverridingOrInheriting;
-                    s.Visible = sinfo.visible;
-                    if (sinfo.OverridingOrInheriting)
-                        s.SettingValue = val;
-                }
-            }
-            sinfo.DoLocking<T>(s);
-            if (!(s.Locked))
-            {
-                if (sinfo.DefaultChecked)
-                    s.SetDefault(defval);
-                else
-                {
-                    s.OverridingOrInheriting = sinfo.OverridingOrInheriting;
-                    s.Visible = sinfo.visible;
-                    if (sinfo.OverridingOrInheriting)
-                        s.SettingValue = val;
-                }
-            }
-        }
-        catch (Exception ex)
-        {
-            throw ex;
-        }
-    }
-    private void RestoreSetting<T>(TorlaNorSettingField<T> s, bool locked, bool ooi, bool visible, string lockedby, T tmp)
-    {
-        try
-        {
-            string user = Page.User.Identity.Name;
-            if (locked && !(s.Locked))
-            {
-                s.OverridingOrInheriting = ooi;
-                s.Visible = visible;
-                if (ooi)
-                    s.SettingValue = tmp;
-                WebAdmin_Utility.Lock<T>(s, lockedby);
-            }
-            if (!locked && (s.Locked))
-            {
-                WebAdmin_Utility.Unlock<T>(s, user);
-                if (!s.Locked)
-                {
-                    s.OverridingOrInheriting = ooi;
-                    s.Visible = visible;
-                    if (ooi)
-                        s.SettingValue = tmp;
-                }
-            }
-            if (!locked && !(s.Locked))
-            {
-                s.OverridingOrInheriting = ooi;
-                s.Visible = visible;
-                if (ooi)
-                    s.SettingValue = tmp;
-            }
-        }
-        catch { }
-    }
-    #endregion
 }

@@ -179,13 +179,13 @@ public partial class WebAdmin_User_Setting_Autoreply : CommonPage
 
         try
         {
-            ChangeSetting<byte>(autoreplyenabled, sinfo1, Convert.ToByte(RadioAutoReply.SelectedIndex), (byte)0);
-            ChangeSetting<bool>(autoreplydirect, sinfo2, chkreplyoption1_hiddeninp.Value == "checked", false);
-            ChangeSetting<byte>(autoreplyfreq, sinfo3, Convert.ToByte(RadioAutoReplyFreq.SelectedIndex), (byte)1);
-            ChangeSetting<string>(autoreplysubject, sinfo4, txtsubject.Text, "");
+            WebAdmin_Utility.ChangeSetting<byte>(autoreplyenabled, sinfo1, Convert.ToByte(RadioAutoReply.SelectedIndex), (byte)0);
+            WebAdmin_Utility.ChangeSetting<bool>(autoreplydirect, sinfo2, chkreplyoption1_hiddeninp.Value == "checked", false);
+            WebAdmin_Utility.ChangeSetting<byte>(autoreplyfreq, sinfo3, Convert.ToByte(RadioAutoReplyFreq.SelectedIndex), (byte)1);
+            WebAdmin_Utility.ChangeSetting<string>(autoreplysubject, sinfo4, txtsubject.Text, "");
             ChangeSettingDateTime(autoreplyfrom, sinfo5, RadDatePicker1.SelectedDate);
             ChangeSettingDateTime(autoreplyto, sinfo6, RadDatePicker2.SelectedDate);
-            ChangeSetting<string>(autoreplymsg, sinfo7, RadEditor1.Content, "");
+            WebAdmin_Utility.ChangeSetting<string>(autoreplymsg, sinfo7, RadEditor1.Content, "");
 
             if (!user.Settings.Save())
                 throw new Exception(Resources.Translation.ExceptionFileOperation);
@@ -194,44 +194,15 @@ public partial class WebAdmin_User_Setting_Autoreply : CommonPage
         }
         catch (Exception ex)
         {
-            RestoreSetting<byte>(autoreplyenabled, _L[0], _OI[0], _V[0], _LB[0], _1);
-            RestoreSetting<bool>(autoreplydirect, _L[1], _OI[1], _V[1], _LB[1], _2);
-            RestoreSetting<byte>(autoreplyfreq, _L[2], _OI[2], _V[2], _LB[2], _3);
-            RestoreSetting<string>(autoreplysubject, _L[3], _OI[3], _V[3], _LB[3], _4);
-            RestoreSetting<DateTime>(autoreplyfrom, _L[4], _OI[4], _V[4], _LB[4], _5);
-            RestoreSetting<DateTime>(autoreplyto, _L[5], _OI[5], _V[5], _LB[5], _6);
-            RestoreSetting<string>(autoreplymsg, _L[6], _OI[6], _V[6], _LB[6], _7);
+            WebAdmin_Utility.RestoreSetting<byte>(autoreplyenabled, _L[0], _OI[0], _V[0], _LB[0], _1);
+            WebAdmin_Utility.RestoreSetting<bool>(autoreplydirect, _L[1], _OI[1], _V[1], _LB[1], _2);
+            WebAdmin_Utility.RestoreSetting<byte>(autoreplyfreq, _L[2], _OI[2], _V[2], _LB[2], _3);
+            WebAdmin_Utility.RestoreSetting<string>(autoreplysubject, _L[3], _OI[3], _V[3], _LB[3], _4);
+            WebAdmin_Utility.RestoreSetting<DateTime>(autoreplyfrom, _L[4], _OI[4], _V[4], _LB[4], _5);
+            WebAdmin_Utility.RestoreSetting<DateTime>(autoreplyto, _L[5], _OI[5], _V[5], _LB[5], _6);
+            WebAdmin_Utility.RestoreSetting<string>(autoreplymsg, _L[6], _OI[6], _V[6], _LB[6], _7);
             currStatus.Checked = false;
             currErr.Text = ex.Message;
-        }
-    }
-
-    private void ChangeSetting<T>(TorlaNorSettingField<T> s, WebAdmin_Control_SettingInfo sinfo, T val, T defval)
-    {
-        if (!s.Locked)
-        {
-            if (sinfo.DefaultChecked)
-                s.SetDefault(defval);
-            else
-            {
-                s.OverridingOrInheriting = sinfo.OverridingOrInheriting;
-                s.Visible = sinfo.visible;
-                if (sinfo.OverridingOrInheriting)
-                    s.SettingValue = val;
-            }
-        }
-        sinfo.DoLocking<T>(s);
-        if (!s.Locked)
-        {
-            if (sinfo.DefaultChecked)
-                s.SetDefault(defval);
-            else
-            {
-                s.OverridingOrInheriting = sinfo.OverridingOrInheriting;
-                s.Visible = sinfo.visible;
-                if (sinfo.OverridingOrInheriting)
-                    s.SettingValue = val;
-            }
         }
     }
 
@@ -239,42 +210,6 @@ public partial class WebAdmin_User_Setting_Autoreply : CommonPage
     private void ChangeSettingDateTime(TorlaNorSettingField<DateTime> s, WebAdmin_Control_SettingInfo sinfo, DateTime? val)
     {
         bool until = RadioAutoReply.SelectedIndex == (int)AutoReplyType.NOSENDUNTIL && val.HasValue;
-        ChangeSetting<DateTime>(s, sinfo, until ? val.Value : s.SettingValue, DateTime.MinValue);
-    }
-
-    private void RestoreSetting<T>(TorlaNorSettingField<T> s, bool locked, bool ooi, bool visible, string lockedby, T tmp)
-    {
-        try
-        {
-            if (locked && !s.Locked)
-            {
-                s.OverridingOrInheriting = ooi;
-                s.Visible = visible;
-                if (ooi)
-                    s.SettingValue = tmp;
-                WebAdmin_Utility.Lock<T>(s, lockedby);
-            }
-            if (!locked && s.Locked)
-            {
-                WebAdmin_Utility.Unlock<T>(s, Page.User.Identity.Name);
-                if (!s.Locked)
-                {
-                    s.OverridingOrInheriting = ooi;
-                    s.Visible = visible;
-                    if (ooi)
-                        s.SettingValue = tmp;
-                }
-            }
-            if (!locked && !s.Locked)
-            {
-                s.OverridingOrInheriting = ooi;
-                s.Visible = visible;
-                if (ooi)
-                    s.SettingValue = tmp;
-            }
-        }
-        catch
-        {
-        }
+        WebAdmin_Utility.ChangeSetting<DateTime>(s, sinfo, until ? val.Value : s.SettingValue, DateTime.MinValue);
     }
 }

@@ -129,8 +129,8 @@ public partial class WebAdmin_User_Setting_QuotaLimits : CommonPage
         {
             // An empty box keeps the effective value.
             for (int i = 0; i < Fields.Length; i++)
-                ChangeSetting<int>(fields[i], Infos[i], String.IsNullOrEmpty(Boxes[i].Text) ? fields[i].EffectiveValue : Convert.ToInt32(Boxes[i].Text), 0);
-            ChangeSetting<byte>(action, sinfo7, Convert.ToByte(DropDownLimitsAction.SelectedIndex), 0);
+                WebAdmin_Utility.ChangeSetting<int>(fields[i], Infos[i], String.IsNullOrEmpty(Boxes[i].Text) ? fields[i].EffectiveValue : Convert.ToInt32(Boxes[i].Text), 0);
+            WebAdmin_Utility.ChangeSetting<byte>(action, sinfo7, Convert.ToByte(DropDownLimitsAction.SelectedIndex), 0);
 
             if (!user.Settings.Save())
                 throw new Exception(Resources.Translation.ExceptionFileOperation);
@@ -140,75 +140,10 @@ public partial class WebAdmin_User_Setting_QuotaLimits : CommonPage
         catch (Exception ex)
         {
             for (int i = 0; i < Fields.Length; i++)
-                RestoreSetting<int>(fields[i], tempbL[i], tempbO[i], tempbV[i], temps2[i], temps[i]);
-            RestoreSetting<byte>(action, tempbL[6], tempbO[6], tempbV[6], temps2[6], tempa);
+                WebAdmin_Utility.RestoreSetting<int>(fields[i], tempbL[i], tempbO[i], tempbV[i], temps2[i], temps[i]);
+            WebAdmin_Utility.RestoreSetting<byte>(action, tempbL[6], tempbO[6], tempbV[6], temps2[6], tempa);
             currStatus.Checked = false;
             currErr.Text = ex.Message;
-        }
-    }
-
-    private void ChangeSetting<T>(TorlaNorSettingField<T> s, WebAdmin_Control_SettingInfo sinfo, T val, T defval)
-    {
-        if (!s.Locked)
-        {
-            if (sinfo.DefaultChecked)
-                s.SetDefault(defval);
-            else
-            {
-                s.OverridingOrInheriting = sinfo.OverridingOrInheriting;
-                s.Visible = sinfo.visible;
-                if (sinfo.OverridingOrInheriting)
-                    s.SettingValue = val;
-            }
-        }
-        sinfo.DoLocking<T>(s);
-        if (!s.Locked)
-        {
-            if (sinfo.DefaultChecked)
-                s.SetDefault(defval);
-            else
-            {
-                s.OverridingOrInheriting = sinfo.OverridingOrInheriting;
-                s.Visible = sinfo.visible;
-                if (sinfo.OverridingOrInheriting)
-                    s.SettingValue = val;
-            }
-        }
-    }
-
-    private void RestoreSetting<T>(TorlaNorSettingField<T> s, bool locked, bool ooi, bool visible, string lockedby, T tmp)
-    {
-        try
-        {
-            if (locked && !s.Locked)
-            {
-                s.OverridingOrInheriting = ooi;
-                s.Visible = visible;
-                if (ooi)
-                    s.SettingValue = tmp;
-                WebAdmin_Utility.Lock<T>(s, lockedby);
-            }
-            if (!locked && s.Locked)
-            {
-                WebAdmin_Utility.Unlock<T>(s, Page.User.Identity.Name);
-                if (!s.Locked)
-                {
-                    s.OverridingOrInheriting = ooi;
-                    s.Visible = visible;
-                    if (ooi)
-                        s.SettingValue = tmp;
-                }
-            }
-            if (!locked && !s.Locked)
-            {
-                s.OverridingOrInheriting = ooi;
-                s.Visible = visible;
-                if (ooi)
-                    s.SettingValue = tmp;
-            }
-        }
-        catch
-        {
         }
     }
 }
