@@ -1,6 +1,7 @@
 // Stand-in for the wodImapServer COM component (outside code, interop namespace
 // Interop.calretro): the FETCH data of a message (RFC 3501 section 7.4.2) read from the message
-// file, with MimeKit parsing the MIME structure for ENVELOPE, BODYSTRUCTURE and part sections.
+// file, with MimeKit parsing the MIME structure for ENVELOPE, BODYSTRUCTURE, part sections and
+// the text that SEARCH looks in.
 namespace Interop.calretro
 {
     using System;
@@ -81,6 +82,34 @@ namespace Interop.calretro
                 }
                 return m_mime;
             }
+        }
+
+        /// <summary>SEARCH: whether a header field (any field when null) holds text, ignoring case.</summary>
+        public bool HeaderContains(string field, string text)
+        {
+            foreach (Header header in Mime.Headers)
+            {
+                if ((field == null || string.Equals(header.Field, field, StringComparison.OrdinalIgnoreCase)) &&
+                    header.Value.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>SEARCH: whether the decoded text parts hold text, ignoring case.</summary>
+        public bool BodyContains(string text)
+        {
+            foreach (MimeEntity part in Mime.BodyParts)
+            {
+                TextPart textPart = part as TextPart;
+                if (textPart != null && textPart.Text.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0)
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         private static byte[] ToCrlf(byte[] data)

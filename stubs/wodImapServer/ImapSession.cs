@@ -422,6 +422,9 @@ namespace Interop.calretro
                 case "FETCH":
                     Fetch(tag, uid, args);
                     return;
+                case "SEARCH":
+                    Search(tag, uid, args);
+                    return;
                 case "STORE":
                     Store(tag, uid, args);
                     return;
@@ -445,7 +448,7 @@ namespace Interop.calretro
         private static bool IsKnown(string command)
         {
             return Array.IndexOf(new string[] { "SELECT", "EXAMINE", "STATUS", "LIST", "LSUB", "CREATE", "DELETE", "RENAME",
-                "SUBSCRIBE", "UNSUBSCRIBE", "APPEND", "CHECK", "FETCH", "STORE", "COPY", "EXPUNGE", "CLOSE" }, command) >= 0;
+                "SUBSCRIBE", "UNSUBSCRIBE", "APPEND", "CHECK", "FETCH", "SEARCH", "STORE", "COPY", "EXPUNGE", "CLOSE" }, command) >= 0;
         }
 
         private static bool HasStrings(List<Tok> args, int count)
@@ -1152,6 +1155,166 @@ namespace Interop.calretro
                 return null;
             }
             return m_cache;
+        }
+
+        /// <summary>SEARCH (RFC 3501 section 6.4.4): the sequence numbers or UIDs of the messages all keys match.</summary>
+        private void Search(string tag, bool uid, List<Tok> args)
+        {
+            int next = 0;
+            if (args.Count > 1 && !args[1].IsList && string.Equals(args[0].Text, "CHARSET", StringComparison.OrdinalIgnoreCase))
+            {
+                if (!string.Equals(args[1].Text, "US-ASCII", StringComparison.OrdinalIgnoreCase) && !string.Equals(args[1].Text, "UTF-8", StringComparison.OrdinalIgnoreCase))
+                {
+                    Tagged(tag, "NO [BADCHARSET (US-ASCII UTF-8)] Unsupported charset");
+                    return;
+                }
+                next = 2;
+            }
+            ImapMessage[] messages = m_selected.Messages.ToArray();
+            // The file of the message being tested is read once, and only for a key that needs it.
+            int read = -1;
+            ImapMessageData data = null;
+            Func<int, ImapMessageData> load = p =>
+            {
+                if (read != p)
+                {
+                    read = p;
+                    data = Load(messages[p]);
+                }
+                return data;
+            };
+            Func<int, bool> keys = SearchKeys(args, next, messages, load);
+            if (keys == null)
+            {
+                Tagged(tag, "BAD Invalid search keys");
+                return;
+            }
+            StringBuilder found = new StringBuilder("SEARCH");
+            for (int position = 0; position < messages.Length; position++)
+            {
+                if (keys(position))
+                {
+                    found.Append(" ").Append(uid ? messages[position].UID : position + 1);
+                }
+            }
+            Untagged(found.ToString());
+            Tagged(tag, "OK SEARCH completed");
+        }
+
+        /// <summary>All keys from args[next] on, as one test of a message position; null when one is invalid.</summary>
+        private Func<int, bool> SearchKeys(List<Tok> args, int next, ImapMessage[] messages, Func<int, ImapMessageData> load)
+        {
+            List<Func<int, bool>> keys = new List<Func<int, bool>>();
+            while (next < args.Count)
+            {
+                Func<int, bool> key = SearchKey(args, ref next, messages, load);
+                if (key == null)
+                {
+                    return null;
+                }
+                keys.Add(key);
+            }
+            return keys.Count == 0 ? null : (Func<int, bool>)(p => keys.TrueForAll(k => k(p)));
+        }
+
+        private Func<int, bool> SearchKey(List<Tok> args, ref int next, ImapMessage[] messages, Func<int, ImapMessageData> load)
+        {
+            if (next >= args.Count)
+            {
+                return null;
+            }
+            Tok token = args[next++];
+            if (token.IsList)
+            {
+                return SearchKeys(token.List, 0, messages, load);
+            }
+            string key = token.Text.ToUpperInvariant();
+            bool un = key.StartsWith("UN");
+            ImapMessageFlags flag = ParseFlags(new List<Tok> { new Tok { Text = "\\" + (un ? key.Substring(2) : key) } });
+            if (flag != ImapMessageFlags.wodImapMessageFlagNone)
+            {
+                return p => ((messages[p].Flags & flag) != 0) != un;
+            }
+            Func<int, bool> recent = p => (messages[p].Flags & ImapMessageFlags.wodImapMessageFlagIsRecent) != 0 || m_recent.Contains(messages[p].UID);
+            Func<int, bool> first, second;
+            string text, field;
+            DateTime date;
+            long size;
+            List<int> set;
+            switch (key)
+            {
+                case "ALL":
+                    return p => true;
+                case "RECENT":
+                    return recent;
+                case "NEW":
+                    return p => recent(p) && (messages[p].Flags & ImapMessageFlags.wodImapMessageFlagSeen) == 0;
+                case "OLD":
+                    return p => !recent(p);
+                case "NOT":
+                    first = SearchKey(args, ref next, messages, load);
+                    return first == null ? null : (Func<int, bool>)(p => !first(p));
+                case "OR":
+                    first = SearchKey(args, ref next, messages, load);
+                    second = first == null ? null : SearchKey(args, ref next, messages, load);
+                    return second == null ? null : (Func<int, bool>)(p => first(p) || second(p));
+                case "FROM":
+                case "TO":
+                case "CC":
+                case "BCC":
+                case "SUBJECT":
+                case "HEADER":
+                case "BODY":
+                case "TEXT":
+                    field = key == "HEADER" ? SearchArgument(args, ref next) : key;
+                    text = field == null ? null : SearchArgument(args, ref next);
+                    if (text == null)
+                    {
+                        return null;
+                    }
+                    if (key == "BODY" || key == "TEXT")
+                    {
+                        return p => load(p) != null && ((key == "TEXT" && load(p).HeaderContains(null, text)) || load(p).BodyContains(text));
+                    }
+                    return p => load(p) != null && load(p).HeaderContains(field, text);
+                case "SINCE":
+                case "BEFORE":
+                case "ON":
+                    if (!DateTime.TryParseExact(SearchArgument(args, ref next), "d-MMM-yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out date))
+                    {
+                        return null;
+                    }
+                    return p =>
+                    {
+                        if (load(p) == null)
+                        {
+                            return false;
+                        }
+                        int order = load(p).InternalDate.Date.CompareTo(date);
+                        return key == "SINCE" ? order >= 0 : key == "ON" ? order == 0 : order < 0;
+                    };
+                case "LARGER":
+                case "SMALLER":
+                    if (!long.TryParse(SearchArgument(args, ref next), NumberStyles.None, CultureInfo.InvariantCulture, out size))
+                    {
+                        return null;
+                    }
+                    return p => load(p) != null && (key == "LARGER" ? load(p).Raw.Length > size : load(p).Raw.Length < size);
+                case "UID":
+                    text = SearchArgument(args, ref next);
+                    set = text == null ? null : ParseSet(text, messages, true);
+                    break;
+                default:
+                    set = ParseSet(token.Text, messages, false);
+                    break;
+            }
+            return set == null ? null : (Func<int, bool>)(p => set.BinarySearch(p) >= 0);
+        }
+
+        /// <summary>The string after a search key, or null.</summary>
+        private static string SearchArgument(List<Tok> args, ref int next)
+        {
+            return next < args.Count && !args[next].IsList ? args[next++].Text : null;
         }
 
         private void Store(string tag, bool uid, List<Tok> args)

@@ -1,4 +1,7 @@
+using System;
+using System.IO;
 using System.Linq;
+using System.Net.Sockets;
 using MailKit;
 using MailKit.Net.Imap;
 using MailKit.Security;
@@ -114,6 +117,45 @@ namespace Imap.Tests
                 sent.Append(sentMail, MessageFlags.Seen);
                 sent.Open(FolderAccess.ReadOnly);
                 Assert.Equal("Sent by a client", sent.GetMessage(sent.Count - 1).Subject);
+            }
+        }
+
+        [Fact]
+        public void SearchAnswersWithSequenceNumbersOrUidsAndRefusesAnUnknownKey()
+        {
+            string user = m_imap.NewUser("finder", "Gone", "Report one", "Report two", "Lunch");
+            UniqueId[] uids;
+            using (ImapClient client = Login(user))
+            {
+                // With the first mail expunged, sequence numbers and UIDs differ.
+                client.Inbox.Open(FolderAccess.ReadWrite);
+                client.Inbox.AddFlags(0, MessageFlags.Deleted, true);
+                client.Inbox.Expunge();
+                client.Inbox.AddFlags(1, MessageFlags.Seen, true);
+                client.Inbox.Append(new MimeMessage(new[] { new MailboxAddress("Bob", "bob@example.org") }, new[] { new MailboxAddress("", user) }, "Report three", new TextPart("plain")));
+                client.Inbox.Append(new MimeMessage(new[] { new MailboxAddress("Ann", "ann@example.org") }, new[] { new MailboxAddress("Carol", "carol@example.org") }, "Lunch again", new TextPart("plain")), MessageFlags.Seen);
+                client.Inbox.Open(FolderAccess.ReadOnly);
+                uids = client.Inbox.Fetch(0, -1, MessageSummaryItems.UniqueId).Select(m => m.UniqueId).ToArray();
+            }
+            // MailKit searches by UID only: the commands go over a plain connection as written.
+            using (TcpClient tcp = new TcpClient("127.0.0.1", m_imap.Port))
+            {
+                StreamReader reader = new StreamReader(tcp.GetStream());
+                StreamWriter writer = new StreamWriter(tcp.GetStream()) { AutoFlush = true, NewLine = "\r\n" };
+                reader.ReadLine();
+                Func<string, string> send = command =>
+                {
+                    writer.WriteLine("t " + command);
+                    string answer = "", line;
+                    while (!(line = reader.ReadLine()).StartsWith("t "))
+                        answer += line + "\n";
+                    return answer + line;
+                };
+                send("LOGIN " + user + " secret");
+                send("SELECT INBOX");
+                Assert.StartsWith("* SEARCH " + uids[0].Id + " " + uids[3].Id + "\nt OK", send("UID SEARCH UNSEEN SUBJECT report"));
+                Assert.StartsWith("* SEARCH 4 5\nt OK", send("SEARCH OR FROM bob TO carol"));
+                Assert.StartsWith("t BAD", send("SEARCH UNREAD"));
             }
         }
 
