@@ -192,9 +192,9 @@ namespace TaldaTec.TorlaNor.Plugin.Antivirus
 			try {
 				UIntPtr size = UIntPtr.Zero;
 				IntPtr virName = (IntPtr)0;
-				// Only ScanArchive is passed (CL_SCAN_PARSE_ARCHIVE), so the other ScanOptions flags
-				// stay off; any error code is turned into an exception before the name is read.
-				cl_scan_options options = new cl_scan_options { parse = (uint)(ScanOptions.ScanArchive) };
+				// ScanArchive (CL_SCAN_PARSE_ARCHIVE) and libclamav's CL_SCAN_PARSE_MAIL (0x40), so the
+				// MIME parts are decoded; any error code is turned into an exception before the name is read.
+				cl_scan_options options = new cl_scan_options { parse = (uint)(ScanOptions.ScanArchive) | 0x40 };
 				int returnValue = ThrowException(mycl_scanfile(FilePath, ref virName, ref size, engine, ref options));
 				// virName stays zero on a clean result, which yields a null name.
 				VirusName = Marshal.PtrToStringAnsi(virName);

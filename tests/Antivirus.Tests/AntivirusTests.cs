@@ -26,10 +26,10 @@ public class AntivirusTests
         Directory.SetCurrentDirectory(Root);
     }
 
-    static string Mail(string body)
+    static string Mail(string body, string headers = "")
     {
         string file = Path.Combine(Root, Guid.NewGuid().ToString("N") + ".eml");
-        File.WriteAllText(file, "From: a@one.test\r\nTo: b@two.test\r\nSubject: test\r\n\r\n" + body + "\r\n");
+        File.WriteAllText(file, "From: a@one.test\r\nTo: b@two.test\r\nSubject: test\r\n" + headers + "\r\n" + body + "\r\n");
         return file;
     }
 
@@ -38,6 +38,11 @@ public class AntivirusTests
     {
         string virusName;
         Assert.True(ClamScanner.Instance.ScanMessage(Mail("see the file:\r\n" + Eicar), out virusName));
+        Assert.StartsWith("Test.EICAR", virusName);
+
+        string attached = "--b\r\nContent-Type: text/plain\r\n\r\nsee the file\r\n--b\r\nContent-Type: application/octet-stream; name=eicar.com\r\n"
+            + "Content-Transfer-Encoding: base64\r\n\r\n" + Convert.ToBase64String(Encoding.ASCII.GetBytes(Eicar)) + "\r\n--b--";
+        Assert.True(ClamScanner.Instance.ScanMessage(Mail(attached, "MIME-Version: 1.0\r\nContent-Type: multipart/mixed; boundary=b\r\n"), out virusName));
         Assert.StartsWith("Test.EICAR", virusName);
 
         Assert.False(ClamScanner.Instance.ScanMessage(Mail("hello, nothing here"), out virusName));
