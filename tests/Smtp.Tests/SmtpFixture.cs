@@ -22,7 +22,7 @@ namespace Smtp.Tests
     /// few users, TorlaNorSMTPServer on a free port with the queue manager, and a "*" relay rule
     /// routing remote mail to an SMTP sink on 127.0.0.1. The working folder (queue, temp) is a
     /// fresh folder, as the service works in its own; it holds the antivirus signature database
-    /// (Antivirus/Clam, one signature for the EICAR test string).
+    /// (Antivirus/Clam, one signature for the EICAR test string) and the build's templates.
     /// </summary>
     public sealed class SmtpFixture : IDisposable
     {
@@ -45,6 +45,9 @@ namespace Smtp.Tests
             Directory.CreateDirectory(Path.Combine(Root, "temp"));
             Directory.CreateDirectory(Path.Combine(Root, "Antivirus", "Clam"));
             File.WriteAllText(Path.Combine(Root, "Antivirus", "Clam", "test.ndb"), "Test.EICAR:0:*:" + BitConverter.ToString(Encoding.ASCII.GetBytes(Eicar)).Replace("-", "") + "\n");
+            Directory.CreateDirectory(Path.Combine(Root, "templates"));
+            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "templates")))
+                File.Copy(file, Path.Combine(Root, "templates", Path.GetFileName(file)));
             Directory.SetCurrentDirectory(Root);
             foreach (string file in Directory.GetFiles(TorlaNorLogManager.Instance.LogPath, "*", SearchOption.AllDirectories))
                 m_logStart[file] = new FileInfo(file).Length;

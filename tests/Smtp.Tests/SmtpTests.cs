@@ -154,7 +154,9 @@ namespace Smtp.Tests
                 + "Forward to:[] addresses\r\n"
                 + "Leave a copy of the message:[Y] Y/N\r\n";
             Send(Address("alice"), "usersettings@" + SmtpFixture.Domain, "settings", form);
-            Assert.NotNull(m_fixture.WaitForMail("alice", "Inbox", "User settings form"));
+            TorlaNorMailBase reply = m_fixture.WaitForMail("alice", "Inbox", "User settings form");
+            Assert.NotNull(reply);
+            Assert.Contains("Subject:[alice on leave]", reply.BodyPlain);
             Assert.Equal("alice on leave", m_fixture.User("alice").Settings.GetSettingField<string>("Autoreply Subject").EffectiveValue);
         }
 

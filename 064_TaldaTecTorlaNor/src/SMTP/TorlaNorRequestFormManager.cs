@@ -733,7 +733,7 @@ namespace TaldaTec.TorlaNor.SMTP
             if (formRequestorEmailAddress.ToLower().EndsWith(@"@syvolin.com.my"))
                 templateFilename += "TG";
 
-            string templatePath = string.Format(@"{0}\{1}", @"templates", templateFilename);
+            string templatePath = Path.Combine(@"templates", templateFilename);
 
             if (!File.Exists(templatePath))
                 return string.Format("Template file {0} is missing. Please restore this file or reinstall TorlaNor!", templatePath);
@@ -918,7 +918,7 @@ namespace TaldaTec.TorlaNor.SMTP
             if (formRequestorEmailAddress.ToLower().EndsWith(@"@syvolin.com.my"))
                 templateFilename += "TG";
 
-            string templatePath = string.Format(@"{0}\{1}", @"templates", templateFilename);
+            string templatePath = Path.Combine(@"templates", templateFilename);
 
             if (!File.Exists(templatePath))
                 return string.Format("Template file {0} is missing. Please restore this file or reinstall TorlaNor!", templatePath);
