@@ -36,7 +36,7 @@
     <telerik:RadGrid ID="RadGrid1" runat="server" AllowPaging="True" AllowSorting="True" AllowCustomPaging="True"
         AllowMultiRowSelection="True" AutoGenerateColumns="False" PageSize="50" OnNeedDataSource="RadGrid1_NeedDataSource"
         OnDataBound="RadGrid1_DataBound" OnGroupsChanging="RadGrid1_GroupsChanging">
-        <ClientSettings><Selecting AllowRowSelect="True" /></ClientSettings>
+        <ClientSettings><Selecting AllowRowSelect="True" /><ClientEvents OnRowSelected="RadGrid1_RowSelected" /></ClientSettings>
         <MasterTableView DataKeyNames="AccountName" ClientDataKeyNames="AccountName">
             <Columns>
                 <telerik:GridTemplateColumn UniqueName="PermissionLevel">

@@ -2,8 +2,16 @@
 // repository). The navigation tree's nodes call LoadPage; Redirect.ashx may name the first page
 // as #page=<url>.
 
-// Shows a WebAdmin page (url relative to WebAdmin/) in the content pane.
+// The domain and user chosen (SetNodeText), by the value of their tree node: "Domains", "Users".
+var chosen = {};
+
+// Shows a WebAdmin page (url relative to WebAdmin/) in the content pane. The pages under "Domains" open
+// for the chosen domain, those under "Users" for the chosen user: the query they read.
 function LoadPage(url) {
+    if (chosen.Domains && /^(Domain\/|AddressBooks|UsersPage|AliasesPage|GroupPoliciesPage)/.test(url))
+        url += "?domain=" + encodeURIComponent(chosen.Domains);
+    else if (chosen.Domains && chosen.Users && /^User\//.test(url))
+        url += "?domain=" + encodeURIComponent(chosen.Domains) + "&accName=" + encodeURIComponent(chosen.Users);
     var pane = document.getElementById(contentPane);
     var frame = pane.getElementsByTagName("iframe")[0];
     if (!frame) {
@@ -27,4 +35,19 @@ function SetSelectedNode(value) {
     var node = $find(RadTreeView1).findNodeByValue(value);
     if (node)
         node.select();
+}
+
+// The grids and the domain pages call this (window.parent.SetNodeText) with the domain ("Domains") or user
+// ("Users") chosen: the node shows it beside its label, kept in its nodetxt attribute (taken from the node
+// while nothing is chosen: Mono leaves the markup's resource expression there unevaluated). Another domain
+// clears the user.
+function SetNodeText(value, text) {
+    if (value == "Domains" && text != chosen.Domains)
+        SetNodeText("Users", "");
+    var node = $find(RadTreeView1).findNodeByValue(value);
+    if (node && !chosen[value])
+        node.get_attributes().setAttribute("nodetxt", node.get_text());
+    chosen[value] = text || "";
+    if (node)
+        node.set_text(node.get_attributes().getAttribute("nodetxt") + (text ? " (" + text + ")" : ""));
 }

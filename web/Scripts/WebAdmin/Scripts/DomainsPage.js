@@ -1,6 +1,7 @@
 // Scripts.WebAdmin.Scripts.DomainsPage.js: the script of the same name that the pages reference (the original is not in the repository).
 // The page's pageLoad sets stoolmain, RadGrid1, RadAjaxManager1 and RadContextMenu1 to the controls' client IDs
-// and the Java* texts; the domain dialogs open in the DomainDialog window.
+// and the Java* texts; the domain dialogs open in the DomainDialog window. A domain chosen here (its row or its
+// commands) is told to the shell, whose tree then opens the domain's pages for it.
 
 // The domain of the grid's selected row, or null (with a message) if none is selected.
 function GetSelectedDomain()
@@ -40,6 +41,7 @@ function DoCommand(value, newWindow)
     var domain = GetSelectedDomain();
     if (domain == null)
         return;
+    ChooseDomain(domain);
     var query = "?domain=" + encodeURIComponent(domain);
     var url = null;
     if (value == "Domain" || value == "Edit domain")
@@ -64,6 +66,17 @@ function DoCommand(value, newWindow)
         window.open(url);
     else
         window.location.href = url;
+}
+
+function ChooseDomain(domain)
+{
+    if (window.parent != window && window.parent.SetNodeText)
+        window.parent.SetNodeText("Domains", domain);
+}
+
+function RadGrid1_RowSelected(sender, args)
+{
+    ChooseDomain(args.get_item().getDataKeyValue("DomainName"));
 }
 
 function stoolmain_ClientButtonClicked(sender, args)

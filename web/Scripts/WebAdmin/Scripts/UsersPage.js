@@ -1,6 +1,18 @@
 // Scripts.WebAdmin.Scripts.UsersPage.js: the script of the users page (the original is not in the repository).
 // The page's pageLoad sets domain, RadGrid1 and RadAjaxManager1 and the Java* texts; the user dialogs
-// open in the UserDialog window.
+// open in the UserDialog window. A user chosen here (its row, Edit) is told to the shell, whose tree then
+// opens the user's pages for it; Edit opens the user's EditPersonalInfo, whose toolbar leads to the rest.
+
+function ChooseUser(account)
+{
+    if (window.parent != window && window.parent.SetNodeText)
+        window.parent.SetNodeText("Users", account);
+}
+
+function RadGrid1_RowSelected(sender, args)
+{
+    ChooseUser(args.get_item().getDataKeyValue("AccountName"));
+}
 
 function stoolmain_ClientButtonClicked(sender, args)
 {
@@ -33,7 +45,10 @@ function stoolmain_ClientButtonClicked(sender, args)
         return;
     }
     if (value == "Edit")
-        radopen("User/EditUserInfo.aspx" + query + "&accName=" + encodeURIComponent(items[0].getDataKeyValue("AccountName")), "UserDialog").add_close(function () { refreshGrid(""); });
+    {
+        ChooseUser(items[0].getDataKeyValue("AccountName"));
+        window.location.href = "User/EditPersonalInfo.aspx" + query + "&accName=" + encodeURIComponent(items[0].getDataKeyValue("AccountName"));
+    }
     else if (value == "Delete")
         radconfirm(JavaRecordAreYouSure, function (ok) { if (ok) $find(RadAjaxManager1).ajaxRequest("Delete"); }, 330, 130, null, JavaRecordConfirm);
 }
