@@ -8,14 +8,21 @@
 </head>
 <body class="admin">
     <form id="form1" runat="server">
-    <telerik:RadScriptManager ID="scm" runat="server" />
-    <input type="checkbox" id="chk1" runat="server" />
+    <telerik:RadScriptManager ID="scm" runat="server"><Scripts><asp:ScriptReference Assembly="Scripts" Name="Scripts.Scripts.Misc.js" /></Scripts></telerik:RadScriptManager>
+    <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked"><Items>
+        <telerik:RadToolBarButton SkinID="Save" Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" ToolTip="<%$ Resources:Translation, LdapPgLblSvrSaveSystemLdapServer %>" />
+        <telerik:RadToolBarButton SkinID="Generate" Value="Regenerate" Text="<%$ Resources:Translation, LdapPgLblSvrRegenerate %>" ToolTip="<%$ Resources:Translation, LdapPgLblSvrRegenerate %>" />
+    </Items></telerik:RadToolBar>
+    <input type="checkbox" id="chk1" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chk1_hiddeninp" runat="server" />
     <span id="lblchk1" runat="server"></span>
     <uc1:webadmin_control_settinginfo_ascx ID="sinfo1" runat="server" />
     <uc1:webadmin_control_settinginfo_ascx ID="sinfo2" runat="server" />
     <telerik:RadNumericTextBox ID="txtport" runat="server" />
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
+    <telerik:RadWindowManager ID="Singleton" runat="server"><Windows>
+        <telerik:RadWindow ID="LDAPDbDialog" runat="server" Height="300px" Width="500px" ReloadOnShow="true" Modal="true" VisibleStatusbar="false" Title="<%$ Resources:Translation, LdapPgLblSvrRegenerateLdapDatabase %>" />
+    </Windows></telerik:RadWindowManager>
     </form>
 </body>
 </html>
