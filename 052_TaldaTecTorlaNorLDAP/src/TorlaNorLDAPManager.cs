@@ -223,9 +223,10 @@ namespace TaldaTec.TorlaNor.LDAP
 
         #region Regeneration
         /// <summary>
-        /// Rebuilds the domains, group hierarchies, users and aliases the request names (all
-        /// domains when its global list is empty) on a background thread. A run already going
-        /// throws InvalidOperationException.
+        /// Rebuilds the domains the request names (all domains when its global list is empty) on a
+        /// background thread: their users and aliases, the domain-level address books with their
+        /// contacts and lists, and the users' personal address books, as the request asks. A run
+        /// already going throws InvalidOperationException.
         /// </summary>
         public void RegenerateLDAPAddressBook(TorlaNorLDAPRegenerationRequest request)
         {
@@ -320,17 +321,54 @@ namespace TaldaTec.TorlaNor.LDAP
                         return;
                     }
                     TorlaNorDomainBase domain = domains[i];
+                    List<TorlaNorUser> users = domain.GetUser(TorlaNorDomainBase.GetUserBy.AccountName, TorlaNorDomainBase.MatchingCondition.Beginning, "");
                     if (request.regenGlobalAddressBook || request.regenDomainLevelAddressBook)
                     {
                         DeleteDomain(domain);
                         AddDomain(domain);
-                        foreach (TorlaNorUser user in domain.GetUser(TorlaNorDomainBase.GetUserBy.AccountName, TorlaNorDomainBase.MatchingCondition.Beginning, ""))
+                        foreach (TorlaNorUser user in users)
                         {
                             AddUser(user);
                         }
                         foreach (TorlaNorAlias alias in domain.GetAlias(TorlaNorDomainBase.GetAliasBy.AliasName, TorlaNorDomainBase.MatchingCondition.Beginning, ""))
                         {
                             AddAlias(alias);
+                        }
+                    }
+                    // A list's summary has no members: the list is read whole.
+                    if (request.regenDomainLevelAddressBook)
+                    {
+                        foreach (ITorlaNorFolder folder in domain.GetFolderNames(TorlaNorFoldersManager.FolderItemType.Contact, TorlaNorFoldersManager.FolderPermanencyType.NonPermanent))
+                        {
+                            AddDomain(folder, domain);
+                            foreach (ITorlaNorFolderItem item in folder.GetItemSummary(0, folder.ItemsCount))
+                            {
+                                if (item is TorlaNorDistList)
+                                    AddDistList(folder, domain, (TorlaNorDistList)folder.GetItem(item.UID));
+                                else if (item is TorlaNorContact)
+                                    AddContact(folder, domain, (TorlaNorContact)item);
+                            }
+                        }
+                    }
+                    if (request.regenPersonalAddressBook)
+                    {
+                        // The users the request lists for the domain, or all of them.
+                        List<string> accounts;
+                        request.personalAddressBookDomainList.TryGetValue(domain.DomainName, out accounts);
+                        foreach (TorlaNorUser user in users)
+                        {
+                            if (accounts != null && !accounts.Contains(user.AccountName))
+                                continue;
+                            foreach (ITorlaNorFolder folder in user.GetFolderNames(TorlaNorFoldersManager.FolderItemType.Contact, TorlaNorFoldersManager.FolderPermanencyType.Both))
+                            {
+                                foreach (ITorlaNorFolderItem item in folder.GetItemSummary(0, folder.ItemsCount))
+                                {
+                                    if (item is TorlaNorDistList)
+                                        AddDistList(user, (TorlaNorDistList)folder.GetItem(item.UID));
+                                    else if (item is TorlaNorContact)
+                                        AddContact(user, (TorlaNorContact)item);
+                                }
+                            }
                         }
                     }
                     SetStatus(token, (i + 1) * 100 / domains.Count);
