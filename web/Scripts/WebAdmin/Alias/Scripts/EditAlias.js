@@ -1,5 +1,5 @@
 // Scripts.WebAdmin.Alias.Scripts.EditAlias.js: the script of the same name that the pages reference (the original is not in the repository).
-// EditAlias.aspx (its inline script is not served, so the controls are found by their IDs) opens in a window of the aliases page. Members are added through the combo box and
+// EditAlias.aspx (its inline script is not served, so the controls are found by their IDs and the texts are set here) opens in a window of the aliases page. Members are added through the combo box and
 // the Add button or the LookupUser window (AJAX request with the address), deleted through the row menu
 // (AJAX request "Delete"); the server's ResponseScripts call ShowError, CancelEditMode and CloseAndRebind.
 
@@ -9,6 +9,9 @@ function pageLoad()
     RadGrid1 = "RadGrid1";
     RadAjaxManager1 = "RadAjaxManager1";
     RadContextMenu1 = "RadContextMenu1";
+    JavaRecordAreYouSure = "Are you sure?";
+    JavaRecordConfirm = "Confirm";
+    JavaRecordPleaseSelectRecord = "Please select a record.";
 }
 
 // The domain the page was opened for (its query string).

@@ -46,3 +46,10 @@ function RadToolBar1_ClientButtonClicked(sender, args)
             wnd.close();
     }
 }
+
+// The email grid's keys (its onkeydown): Delete, outside a text box, removes the selected addresses.
+function RadGrid1_KeyDown(e)
+{
+    if (e.keyCode == 46 && (e.target.tagName || "").toLowerCase() != "input")
+        $find("RadAjaxManager1").ajaxRequest("Delete");
+}

@@ -2,7 +2,7 @@
 // InsertDistList.aspx opens in the DistListDialog window of the address book page. Its pageLoad sets txtname1,
 // txtemail1, RadGrid1, RadAjaxManager1 and RadContextMenu1 to the controls' client IDs. The member's Lookup opens
 // LookupContact1.aspx (same domain and folder), whose InsertEditItem hands the contact picked to SetLookupItem;
-// the server's ResponseScripts call ShowError and CloseAndRebind, the Cancel and Clear buttons CancelEdit and ClearForm.
+// the server's ResponseScripts call ShowError, DisplayError, CancelEditMode and CloseAndRebind, the Cancel and Clear buttons CancelEdit and ClearForm.
 
 // The window this page is shown in, or null when it is opened on its own.
 function GetRadWindow()
@@ -60,7 +60,7 @@ function cmdsavem_ClientClick()
 {
 }
 
-// The member being edited in the grid (its UID) when the lookup was opened from its row, else null.
+// The member being edited ([name, email, uid]) when the lookup was opened from its row, else null.
 var lookupMember = null;
 
 function OpenLookup()
@@ -72,22 +72,23 @@ function OpenLookup()
 
 function OpenEditLookup(name, email, uid)
 {
-    lookupMember = uid;
+    lookupMember = [name, email, uid];
     radopen("LookupContact1.aspx" + window.location.search, null);
     return false;
 }
 
-// The contact picked in the lookup fills the new member's fields, or those of the member being edited.
+// The contact picked in the lookup is added to the members ("Insert,name,email,uid") or replaces the member
+// being edited ("Update,old name,old email,old uid,name,email,uid"), with its uid, so no copy of it is made.
 function SetLookupItem(name, email, uid)
 {
-    var nameField = document.getElementById(txtname1), emailField = document.getElementById(txtemail1);
-    if (lookupMember != null)
-    {
-        nameField = document.querySelector("input[name$='txtname2']");
-        emailField = document.querySelector("input[name$='txtemail2']");
-    }
-    nameField.value = name;
-    emailField.value = email;
+    var member = [name, email, uid].join(",");
+    $find(RadAjaxManager1).ajaxRequest(lookupMember == null ? "Insert," + member : "Update," + lookupMember.join(",") + "," + member);
+}
+
+// A member's change is saved: its row leaves edit mode.
+function CancelEditMode()
+{
+    $find(RadGrid1).get_masterTableView().fireCommand("CancelAll", "");
 }
 
 // Called in the lookup window (LookupContact1.aspx, which references this script) when a contact is picked:
