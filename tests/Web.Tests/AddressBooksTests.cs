@@ -132,10 +132,28 @@ namespace Web.Tests
                 status = SiteFixture.Text(m_site.Get("WebAdmin/AdminService.asmx/CheckGenerateStatus", m_cookies, "{}"));
             Assert.Equal("{\"d\":100}", status);
 
-            // A domain's own page regenerates that domain's books the same way.
+            // A domain's own page regenerates that domain's books the same way; its address book's
+            // contacts and lists are kept.
+            string[] before = ItemIds(FolderPage());
+            Assert.Contains("CloseAndRebind", Post("WebAdmin/Domain/InsertContact.aspx?domain=web.example&fp=new+folder",
+                "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=Save&txtfullname=Gil+Moss&HiddenNameFirst=Gil&HiddenNameLast=Moss"));
+            string contact = AddedId(before);
+            const string dialog = "WebAdmin/Domain/InsertDistList.aspx?domain=web.example&fp=new+folder";
+            string page = Post(dialog, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=" + WebUtility.UrlEncode("Insert,Gil Moss,," + contact));
+            before = ItemIds(FolderPage());
+            Assert.Contains("CloseAndRebind", Post(dialog, "cmdsave=Save&txtname=crew", page));
+            string list = AddedId(before);
             Assert.Contains("domain = 'web.example'", SiteFixture.Text(m_site.Get("WebAdmin/Domain/Setting/GenerateLDAPDb.aspx?domain=web.example", m_cookies)));
             Assert.Equal("{\"d\":true}", SiteFixture.Text(m_site.Get("WebAdmin/AdminService.asmx/StartGenerateLDAPDBForDomain", m_cookies,
                 "{\"generateDLAB\":true,\"generateGlobal\":true,\"generatePersonal\":false,\"domain\":\"web.example\"}")));
+            status = null;
+            for (int i = 0; i < 30 && status != "{\"d\":100}"; i++)
+                status = SiteFixture.Text(m_site.Get("WebAdmin/AdminService.asmx/CheckGenerateStatus", m_cookies, "{}"));
+            Assert.Equal("{\"d\":100}", status);
+            string ldif = System.IO.File.ReadAllText(System.IO.Path.Combine(m_site.Service.Root, "LDAP", "addressbook.ldif"));
+            string folder = ",ou=" + StoredFolder().Name + ",dc=web.example,dc=torlanor";
+            Assert.Contains("dn: uid=" + contact + folder + "\nobjectClass: inetOrgPerson\nuid: " + contact + "\ncn: Gil Moss\n", ldif);
+            Assert.Contains("dn: uid=" + list + folder + "\nobjectClass: groupOfNames\nuid: " + list + "\ncn: crew\nmember: uid=" + contact + folder + "\n", ldif);
         }
     }
 }

@@ -1,0 +1,62 @@
+using System.Net;
+using TaldaTec.TorlaNor.Config;
+using Xunit;
+
+namespace Web.Tests
+{
+    /// <summary>
+    /// WebAdmin's domain and user pages as the shell's tree opens them for the domain and user chosen in
+    /// the Domains and Users grids (Default.js LoadPage: ?domain=, then &amp;accName=): a page is fetched
+    /// and its form posted back as the browser does, and the result read from the service over remoting.
+    /// A second domain holds a user of the same name, so a save that misses the choice shows.
+    /// </summary>
+    public class ChosenDomainAndUserTests : IClassFixture<SiteFixture>
+    {
+        private readonly SiteFixture m_site;
+        private readonly CookieContainer m_cookies = new CookieContainer();
+
+        public ChosenDomainAndUserTests(SiteFixture site)
+        {
+            m_site = site;
+            m_site.SignIn("admin", SiteFixture.AdminPassword, m_cookies);
+            AddUser("web.example", "bob");
+            AddUser("chosen.test", "bob");
+        }
+
+        private void AddUser(string domainName, string account)
+        {
+            if (m_site.Service.ConfigMgr.GetDomain(domainName) == null)
+                m_site.Service.ConfigMgr.AddDomain(new TorlaNorDomainXML(domainName));
+            TorlaNorDomainXML domain = (TorlaNorDomainXML)m_site.Service.ConfigMgr.GetDomain(domainName);
+            if (domain.GetUser(account) != null)
+                return;
+            TorlaNorUser user = new TorlaNorUser(account);
+            user.Password = "bobs";
+            domain.AddUser(user);
+            domain.Save();
+        }
+
+        private static int Quota(TorlaNorDomainBase domain)
+        {
+            return domain.Settings.GetSettingField<int, TorlaNorSettingFieldMaximumLimitInt>("MailBox Quota").EffectiveValue;
+        }
+
+        [Fact]
+        public void DomainSettingPageOpenedForTheChosenDomainSavesToIt()
+        {
+            Assert.Contains("ShowError(\"Updated.\")", m_site.Post("WebAdmin/Domain/Setting/QuotaLimits.aspx?domain=chosen.test",
+                "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent1&txtmboxsize=2048&sinfo1%24stool1%24checked=1%2C0%2C1%2C0%2C0%2C0%2C0", m_cookies));
+            Assert.Equal(2048, Quota(m_site.Service.ConfigMgr.GetDomain("chosen.test")));
+            Assert.NotEqual(2048, Quota(m_site.Service.ConfigMgr.GetDomain("web.example")));
+        }
+
+        [Fact]
+        public void EditPersonalInfoOpenedForTheChosenUserSavesToThatUser()
+        {
+            Assert.Contains("ShowError(\"User personal info updated\")", m_site.Post("WebAdmin/User/EditPersonalInfo.aspx?domain=chosen.test&accName=bob",
+                "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=Save&txtmobile=0123", m_cookies));
+            Assert.Equal("0123", m_site.Service.ConfigMgr.GetDomain("chosen.test").GetUser("bob").PersonalInfo.Mobile);
+            Assert.Null(m_site.Service.ConfigMgr.GetDomain("web.example").GetUser("bob").PersonalInfo);
+        }
+    }
+}
