@@ -575,8 +575,11 @@ namespace Telerik.Web.UI
                 w.RenderBeginTag(HtmlTextWriterTag.Div);
                 if (n.Nodes.Count > 0 || n.ExpandMode != TreeNodeExpandMode.ClientSide)
                 {
+                    // A visible expander (the skin's image is not served): a click toggles the node.
                     w.AddAttribute(HtmlTextWriterAttribute.Class, n.Expanded ? "rtMinus" : "rtPlus");
+                    w.AddStyleAttribute(HtmlTextWriterStyle.Cursor, "pointer");
                     w.RenderBeginTag(HtmlTextWriterTag.Span);
+                    w.Write(n.Expanded ? "[&minus;]" : "[+]");
                     w.RenderEndTag();
                 }
                 if (CheckBoxes)

@@ -291,7 +291,7 @@ var Telerik = window.Telerik || {};
             var ul = n.get_element().querySelector(":scope > ul");
             if (ul) ul.style.display = open ? "" : "none";
             var t = n.get_element().querySelector(":scope > div > .rtPlus, :scope > div > .rtMinus");
-            if (t) t.className = open ? "rtMinus" : "rtPlus";
+            if (t) { t.className = open ? "rtMinus" : "rtPlus"; t.textContent = open ? "[\u2212]" : "[+]"; }
             save();
             fire(open ? p.onClientNodeExpanded : p.onClientNodeCollapsed, o, args({ node: n }));
         }
