@@ -8,8 +8,9 @@ using Xunit;
 namespace Web.Tests
 {
     /// <summary>
-    /// WebMail's contact and own-settings jobs as the mail user through the served pages: each form is
-    /// posted back from the page the previous step returned, with its hidden fields, as the browser does.
+    /// WebMail's contact and own-settings jobs, and Compose's contact window, as the mail user through the
+    /// served pages: each form is posted back from the page the previous step returned, with its hidden
+    /// fields, as the browser does.
     /// </summary>
     public class ContactsTests : IClassFixture<SiteFixture>
     {
@@ -79,6 +80,26 @@ namespace Web.Tests
 
             Assert.Empty(ContactIds(Post(Get(Contacts), Contacts, ContactsCommand + "DeleteContact&ctl00%24cphContent%24RadGrid1%24selected=0")));
             Assert.Null(StoredContact(id));
+        }
+
+        [Fact]
+        public void ContactWindowListsTheContactsOfTheAddressBookPickedInItsTree()
+        {
+            Get(Contacts);
+            string item = Post(Get("WebMail/ContactItem.aspx"), "WebMail/ContactItem.aspx", "__EVENTTARGET=RadGrid1%24cmd%24insertlink");
+            item = Post(item, "WebMail/ContactItem.aspx", "RadGrid1%24ins%24txtemail=dora%40friends.org&RadGrid1%24ins%24cmdsavem=Ok");
+            Post(item, "WebMail/ContactItem.aspx", "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=Save&txtfullname=Dora+Window");
+
+            // The address book combo's tree: "My Contacts" expands to the user's address books; choosing one
+            // (tvcb1_ClientNodeClicking) posts its value and category, and the grid lists its entries.
+            const string window = "WebMail/ContactWindow.aspx";
+            string page = Post(Get(window), window, "__EVENTTARGET=cb1%24i0%24tvcb1&__EVENTARGUMENT=expand%3A1");
+            Match book = Regex.Match(page, "\\{value:\"(Personal Address Book)\",[^{]*\\{\\},items:\\[\\],x:\\{category:\"([^\"]*)\"");
+            Assert.True(book.Success, page);
+            Assert.Contains("dora@friends.org", Post(page, window, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=RebindGrid1&txtnodeval=" +
+                Uri.EscapeDataString(book.Groups[1].Value) + "&txtnodecat=" + book.Groups[2].Value));
+
+            Post(Get(Contacts), Contacts, ContactsCommand + "DeleteContact&ctl00%24cphContent%24RadGrid1%24selected=0");
         }
 
         [Fact]

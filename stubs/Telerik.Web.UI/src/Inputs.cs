@@ -210,7 +210,7 @@ namespace Telerik.Web.UI
     // ---- ComboBox ----
     public enum RadComboBoxFilter { None, Contains, StartsWith }
 
-    public class RadComboBoxItem : ControlItem
+    public class RadComboBoxItem : ControlItem, INamingContainer
     {
         public RadComboBoxItem() { }
         public RadComboBoxItem(string text) { Text = text; }
@@ -277,7 +277,7 @@ namespace Telerik.Web.UI
     /// <summary>Combo box: a text field with a drop-down list. Load on demand goes through a client callback
     /// (ItemsRequested) or the web service named in WebServiceSettings.</summary>
     [ParseChildren(true), ValidationProperty("Text")]
-    public class RadComboBox : RadDataBoundControl, IPostBackDataHandler, ICallbackEventHandler
+    public class RadComboBox : RadDataBoundControl, IPostBackDataHandler, ICallbackEventHandler, INamingContainer
     {
         [PersistenceMode(PersistenceMode.InnerProperty)]
         public RadComboBoxItemCollection Items { get; } = new RadComboBoxItemCollection();
@@ -367,7 +367,15 @@ namespace Telerik.Web.UI
             PerformDataBinding(e);
         }
 
-        protected override void OnInit(EventArgs e) { base.OnInit(e); Page.RegisterRequiresPostBack(this); }
+        protected override void OnInit(EventArgs e) { base.OnInit(e); Page.RegisterRequiresPostBack(this); AddTemplates(); }
+
+        /// <summary>Each item holds its ItemTemplate's controls, children of the combo box, shown in its drop-down.</summary>
+        void AddTemplates()
+        {
+            if (ItemTemplate == null) return;
+            Controls.Clear();
+            foreach (var it in Items) { it.ID = "i" + Controls.Count; ItemTemplate.InstantiateIn(it); Controls.Add(it); }
+        }
 
         protected override object SaveViewState() { return new object[] { base.SaveViewState(), ControlItem.SaveList(Items) }; }
         protected override void LoadViewState(object savedState)
@@ -375,6 +383,7 @@ namespace Telerik.Web.UI
             var a = (object[])savedState;
             base.LoadViewState(a[0]);
             ControlItem.LoadList(Items, a[1]);
+            AddTemplates();
         }
 
         string oldText, oldValue;
@@ -440,7 +449,7 @@ namespace Telerik.Web.UI
                 "items", ClientScript.Raw(ItemScript.Items(Items, null, null)),
                 "callback", callback == null ? null : ClientScript.Raw("function(arg,context){" + callback + ";}"),
                 "servicePath", WebServiceSettings.Path == null ? null : ResolveUrl(WebServiceSettings.Path), "serviceMethod", WebServiceSettings.Method,
-                "allowCustomText", AllowCustomText, "markFirstMatch", MarkFirstMatch, "loadOnDemand", EnableLoadOnDemand || ItemsRequested != null,
+                "allowCustomText", AllowCustomText, "markFirstMatch", MarkFirstMatch, "loadOnDemand", EnableLoadOnDemand || ItemsRequested != null, "templated", ItemTemplate != null,
                 "autoPostBack", AutoPostBack || SelectedIndexChanged != null && AutoPostBack, "separator", AutoCompleteSeparator, "enabled", Enabled,
                 "onClientSelectedIndexChanged", OnClientSelectedIndexChanged, "onClientSelectedIndexChanging", OnClientSelectedIndexChanging,
                 "onClientItemsRequesting", OnClientItemsRequesting, "onClientItemsRequested", OnClientItemsRequested,
@@ -478,6 +487,7 @@ namespace Telerik.Web.UI
             w.AddAttribute(HtmlTextWriterAttribute.Class, "rcbSlide");
             w.AddStyleAttribute(HtmlTextWriterStyle.Display, "none");
             w.RenderBeginTag(HtmlTextWriterTag.Div);
+            foreach (Control c in Controls) { w.AddAttribute(HtmlTextWriterAttribute.Class, "rcbItem"); w.RenderBeginTag(HtmlTextWriterTag.Div); foreach (Control t in c.Controls) t.RenderControl(w); w.RenderEndTag(); }
             w.RenderEndTag();
             w.RenderEndTag();
         }

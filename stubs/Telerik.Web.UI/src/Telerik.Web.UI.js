@@ -416,8 +416,9 @@ var Telerik = window.Telerik || {};
         o.requestItems = function (text, append) { request(text, append); };
         function render() {
             var d = drop();
-            d.innerHTML = "";
             d.style.cssText = "display:" + d.style.display + ";position:absolute;z-index:7000;background:#fff;border:1px solid #999;max-height:200px;overflow:auto;min-width:100%;left:0;top:100%";
+            if (p.templated) return; // the items' templates, rendered by the server
+            d.innerHTML = "";
             items.forEach(function (it) {
                 var e = document.createElement("div");
                 e.className = "rcbItem";
@@ -480,6 +481,7 @@ var Telerik = window.Telerik || {};
             if (!i) return;
             i.addEventListener("click", function () { if (!p.loadOnDemand || p.showDropDownOnTextboxClick !== false) o.toggleDropDown(); });
             i.addEventListener("blur", function () { setTimeout(o.hideDropDown, 150); });
+            if (p.templated) drop().addEventListener("mousedown", function (ev) { ev.preventDefault(); }); // a click in a template keeps the drop-down open
             i.addEventListener("keydown", function (ev) { fire(p.onClientKeyPressing, o, args({ domEvent: ev })); });
             i.addEventListener("input", function () {
                 hidden().value = ""; selected = -1;
