@@ -676,6 +676,7 @@ public partial class WebMail_Default : WebMail_Page
                 string mailID = e.Item.OwnerTableView.DataKeyValues[e.Item.ItemIndex]["ID"].ToString();
                 WebMail_Session.SetSessionRefType<string>("SelectedMailID", mailID, GetImpersonateParam());
                 UpdateMessage(mailID);
+                RadGrid1.Rebind();
             }
         }
     }
@@ -1232,8 +1233,8 @@ public partial class WebMail_Default : WebMail_Page
         {
             if (mail != null && mail.Unread == true && WebMail_Session.GetSessionRefType<string>("SelectedMailID", GetImpersonateParam()) != null)
             {
-                // Mark as Read
-                mail.Unread = false;
+                // Mark as Read in the store: the item is built from its stored record, and its Unread keeps nothing
+                objFolder.ChangeAttribute(new List<string> { mailID }, new System.Collections.Specialized.NameValueCollection { { TorlaNorMailBase.Attributes.Unread, TorlaNorMailBase.Attributes.NotSet } });
             }
         }
         catch (Exception) { }

@@ -15,9 +15,9 @@ namespace Web.Tests
 {
     /// <summary>
     /// WebMail's mail jobs through the served site, signed in as the fixture's mail user: the grid's
-    /// mark, move and delete (the pages' MailService.asmx); Compose's draft; a delivered mail's
-    /// attachment opened and downloaded; a mail composed with an uploaded attachment sent to a local
-    /// user and, through the relay route, to an SMTP sink.
+    /// mark, move and delete (the pages' MailService.asmx); a mail opened from the grid marked read;
+    /// Compose's draft; a delivered mail's attachment opened and downloaded; a mail composed with an
+    /// uploaded attachment sent to a local user and, through the relay route, to an SMTP sink.
     /// </summary>
     public class WebMailMessagesTests : IClassFixture<SiteFixture>
     {
@@ -110,6 +110,22 @@ namespace Web.Tests
             Assert.Contains("\"Success\":true", Call("DeleteSelectedMails", "{\"idarr\":[\"" + deleted + "\"],\"indexarr\":[0],\"folderenc\":\"Inbox\",\"param\":null}"));
             Assert.NotNull(InGrid("Deleted Items", "To be deleted"));
             Assert.False(FindInGrid("Inbox", "To be deleted").Success);
+        }
+
+        [Fact]
+        public void MailOpenedFromTheGridIsMarkedRead()
+        {
+            const string subject = "Opened from the grid";
+            Deliver(subject);
+
+            // Opening a row (OpenMail) fires the grid's "RowClick" command with the row's index.
+            string grid = SiteFixture.Text(m_site.Get("WebMail/Default.aspx", m_cookies));
+            string row = Regex.Match(grid, "<tr id=\"[^\"]*_r([0-9]+)\"(?:(?!</tr>).)*title=\"" + subject + "\"", RegexOptions.Singleline).Groups[1].Value;
+            Func<string, string> rowTag = page => Regex.Match(page, "<tr id=\"[^\"]*_r" + row + "\"[^>]*>").Value;
+            Assert.Contains("font-weight:bold", rowTag(grid));
+            grid = m_site.Post("WebMail/Default.aspx", "__EVENTTARGET=ctl00%24cphContent%24RadGrid1&__EVENTARGUMENT=Command%3ARowClick%3A" + row, m_cookies, grid);
+            Assert.DoesNotContain("font-weight:bold", rowTag(grid));
+            Assert.Equal("False", InGrid("Inbox", subject).Groups[2].Value);
         }
 
         [Fact]

@@ -56,10 +56,12 @@ function CallMailService(method, before, after)
     MailService[method].apply(MailService, args);
 }
 
+// The mail opens in a window of its own; the grid's "RowClick" command (RadGrid1_ItemCommand) marks it read.
 function OpenMail(item)
 {
     var url = "Open.aspx?id=" + encodeURIComponent(item.getDataKeyValue("ID")) + "&fpath=" + item.getDataKeyValue("FolderPath");
     window.open(WithParam(url));
+    $find(RadGrid1).get_masterTableView().fireCommand("RowClick", item.get_itemIndex());
 }
 
 function ComposeFrom(type)
