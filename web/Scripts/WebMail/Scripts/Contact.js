@@ -99,6 +99,10 @@ function mainToolBar_ClientButtonClicking(sender, args)
         DeleteContacts();
     else if (value == "Refresh")
         refreshGrid("");
+    else if (value == "Select All")
+        $find(RadGrid1).get_masterTableView().selectAllItems();
+    else if (value == "Deselect All")
+        $find(RadGrid1).get_masterTableView().clearSelectedItems();
     else
         return;
     args.set_cancel(true);
