@@ -109,6 +109,8 @@ namespace Telerik.Web.UI
 
         protected override void OnPreRender(EventArgs e)
         {
+            // Mono writes a script's "~/" path as it stands; ASP.NET resolves it.
+            foreach (ScriptReference s in Scripts) if ((s.Path ?? "").StartsWith("~")) s.Path = ResolveUrl(s.Path);
             base.OnPreRender(e);
             ClientScript.Register(this);
             if (ResponseScripts.Count > 0)

@@ -1,6 +1,7 @@
 // Stand-in for the client part of the outside library Telerik.Web.UI: the client objects that the pages'
 // scripts reach through $find(id), and radopen/radalert/radconfirm. Server requests are postbacks.
-var Telerik = window.Telerik || {};
+// Telerik, Telerik.Web and Telerik.Web.UI are ASP.NET AJAX namespaces, which a web service's proxy registers again.
+var Telerik = window.Telerik || { __namespace: true, __typeName: "Telerik" };
 (function (T) {
     T.objs = {};
     if (!window.$get) window.$get = function (id) { return document.getElementById(id); };
@@ -377,7 +378,7 @@ var Telerik = window.Telerik || {};
     };
 
     // ---- combo box ----
-    T.Web = { UI: { RadComboBoxItem: function () { return item({}, null, null); } } };
+    T.Web = { __namespace: true, __typeName: "Telerik.Web", UI: { __namespace: true, __typeName: "Telerik.Web.UI", RadComboBoxItem: function () { return item({}, null, null); } } };
     T.ComboBox = function (id, uid, p) {
         base(this, id, uid, p);
         var o = this, items = collection([]), selected = -1, timer = null;
@@ -494,6 +495,7 @@ var Telerik = window.Telerik || {};
             i.addEventListener("change", function () { if (p.autoPostBack && p.allowCustomText) postBack(uid, ""); });
         };
     };
+    T.Web.UI.RadComboBox = T.ComboBox; // the class the pages extend (prototype)
     T.comboCallback = function (result) { if (T._combo) T._combo.done(JSON.parse(result)); };
     T.comboCallbackError = function (msg) { if (T._combo) T._combo.failed(msg); };
 

@@ -137,6 +137,13 @@ function RadGrid1_RowDblClick(sender, args)
     OpenContact(args.get_item().getDataKeyValue("ID"));
 }
 
+// The grid's Delete key deletes the selected contacts, as the toolbar does.
+function RadGrid1_KeyDown(e)
+{
+    if (e.keyCode == 46)
+        DeleteContacts();
+}
+
 // Called by ContactItem.aspx (CloseAndRebind) once it has saved: the grid is read again.
 function refreshGrid(arg)
 {

@@ -52,3 +52,19 @@ function combobox_ClientKeyPressing(sender, args)
 {
     changed = true;
 }
+
+// The e-mail grid's Delete key deletes the selected addresses (RadAjaxManager1 "Delete").
+function RadGrid1_KeyDown(e)
+{
+    if (e.keyCode == 46 && e.target.tagName != "INPUT")
+        $find(RadAjaxManager1).ajaxRequest("Delete");
+}
+
+// Enter in the e-mail box of the grid's edit form presses the form's OK.
+function txt_KeyPress(e)
+{
+    if (e.keyCode != 13)
+        return;
+    e.preventDefault();
+    $get(e.target.id.replace(/txtemail$/, "cmdsavem")).click();
+}

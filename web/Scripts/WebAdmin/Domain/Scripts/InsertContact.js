@@ -46,3 +46,10 @@ function RadToolBar1_ClientButtonClicked(sender, args)
             wnd.close();
     }
 }
+
+// The e-mail grid's Delete key deletes the selected addresses (RadAjaxManager1 "Delete").
+function RadGrid1_KeyDown(e)
+{
+    if (e.keyCode == 46 && e.target.tagName != "INPUT")
+        $find("RadAjaxManager1").ajaxRequest("Delete");
+}
