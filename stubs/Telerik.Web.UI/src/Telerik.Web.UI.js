@@ -1,6 +1,7 @@
 // Stand-in for the client part of the outside library Telerik.Web.UI: the client objects that the pages'
 // scripts reach through $find(id), and radopen/radalert/radconfirm. Server requests are postbacks.
-var Telerik = window.Telerik || {};
+// Telerik, Telerik.Web and Telerik.Web.UI are ASP.NET AJAX namespaces, which a web service's proxy registers again.
+var Telerik = window.Telerik || { __namespace: true, __typeName: "Telerik" };
 (function (T) {
     T.objs = {};
     if (!window.$get) window.$get = function (id) { return document.getElementById(id); };
@@ -291,7 +292,7 @@ var Telerik = window.Telerik || {};
             var ul = n.get_element().querySelector(":scope > ul");
             if (ul) ul.style.display = open ? "" : "none";
             var t = n.get_element().querySelector(":scope > div > .rtPlus, :scope > div > .rtMinus");
-            if (t) t.className = open ? "rtMinus" : "rtPlus";
+            if (t) { t.className = open ? "rtMinus" : "rtPlus"; t.textContent = open ? "[\u2212]" : "[+]"; }
             save();
             fire(open ? p.onClientNodeExpanded : p.onClientNodeCollapsed, o, args({ node: n }));
         }
@@ -377,7 +378,7 @@ var Telerik = window.Telerik || {};
     };
 
     // ---- combo box ----
-    T.Web = { UI: { RadComboBoxItem: function () { return item({}, null, null); } } };
+    T.Web = { __namespace: true, __typeName: "Telerik.Web", UI: { __namespace: true, __typeName: "Telerik.Web.UI", RadComboBoxItem: function () { return item({}, null, null); } } };
     T.ComboBox = function (id, uid, p) {
         base(this, id, uid, p);
         var o = this, items = collection([]), selected = -1, timer = null;
@@ -416,8 +417,9 @@ var Telerik = window.Telerik || {};
         o.requestItems = function (text, append) { request(text, append); };
         function render() {
             var d = drop();
-            d.innerHTML = "";
             d.style.cssText = "display:" + d.style.display + ";position:absolute;z-index:7000;background:#fff;border:1px solid #999;max-height:200px;overflow:auto;min-width:100%;left:0;top:100%";
+            if (p.templated) return; // the items' templates, rendered by the server
+            d.innerHTML = "";
             items.forEach(function (it) {
                 var e = document.createElement("div");
                 e.className = "rcbItem";
@@ -480,6 +482,7 @@ var Telerik = window.Telerik || {};
             if (!i) return;
             i.addEventListener("click", function () { if (!p.loadOnDemand || p.showDropDownOnTextboxClick !== false) o.toggleDropDown(); });
             i.addEventListener("blur", function () { setTimeout(o.hideDropDown, 150); });
+            if (p.templated) drop().addEventListener("mousedown", function (ev) { ev.preventDefault(); }); // a click in a template keeps the drop-down open
             i.addEventListener("keydown", function (ev) { fire(p.onClientKeyPressing, o, args({ domEvent: ev })); });
             i.addEventListener("input", function () {
                 hidden().value = ""; selected = -1;
@@ -492,6 +495,7 @@ var Telerik = window.Telerik || {};
             i.addEventListener("change", function () { if (p.autoPostBack && p.allowCustomText) postBack(uid, ""); });
         };
     };
+    T.Web.UI.RadComboBox = T.ComboBox; // the class the pages extend (prototype)
     T.comboCallback = function (result) { if (T._combo) T._combo.done(JSON.parse(result)); };
     T.comboCallbackError = function (msg) { if (T._combo) T._combo.failed(msg); };
 

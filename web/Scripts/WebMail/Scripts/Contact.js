@@ -99,6 +99,10 @@ function mainToolBar_ClientButtonClicking(sender, args)
         DeleteContacts();
     else if (value == "Refresh")
         refreshGrid("");
+    else if (value == "Select All")
+        $find(RadGrid1).get_masterTableView().selectAllItems();
+    else if (value == "Deselect All")
+        $find(RadGrid1).get_masterTableView().clearSelectedItems();
     else
         return;
     args.set_cancel(true);
@@ -131,6 +135,13 @@ function RadGrid1_RowContextMenu(sender, args)
 function RadGrid1_RowDblClick(sender, args)
 {
     OpenContact(args.get_item().getDataKeyValue("ID"));
+}
+
+// The grid's Delete key deletes the selected contacts, as the toolbar does.
+function RadGrid1_KeyDown(e)
+{
+    if (e.keyCode == 46)
+        DeleteContacts();
 }
 
 // Called by ContactItem.aspx (CloseAndRebind) once it has saved: the grid is read again.

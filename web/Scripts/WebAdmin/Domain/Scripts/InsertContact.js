@@ -47,9 +47,9 @@ function RadToolBar1_ClientButtonClicked(sender, args)
     }
 }
 
-// The email grid's keys (its onkeydown): Delete, outside a text box, removes the selected addresses.
+// The e-mail grid's Delete key deletes the selected addresses (RadAjaxManager1 "Delete").
 function RadGrid1_KeyDown(e)
 {
-    if (e.keyCode == 46 && (e.target.tagName || "").toLowerCase() != "input")
+    if (e.keyCode == 46 && e.target.tagName != "INPUT")
         $find("RadAjaxManager1").ajaxRequest("Delete");
 }
