@@ -8,7 +8,7 @@
 <head runat="server">
     <title><%=GetGlobalResourceObject("Translation", "ComposeMailPgComposeMail")%></title>
     <telerik:RadScriptBlock ID="RadScriptBlock1" runat="server">
-    <script language="JavaScript" type="text/javascript" src="../scripts/WebMail/Scripts/Compose.js"></script>
+    <script language="JavaScript" type="text/javascript" src="../Scripts/WebMail/Scripts/Compose.js"></script>
 
     <script type="text/javascript">
     var cal, dateField, monthName, yearSelect, hourSelect, minuteSelect;
