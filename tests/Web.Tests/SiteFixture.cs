@@ -120,13 +120,16 @@ namespace Web.Tests
             return Get(path, cookies, body.ToArray(), "multipart/form-data; boundary=" + boundary);
         }
 
-        /// <summary>These fields and the page's hidden fields that they don't set, URL-encoded as the browser posts them.</summary>
+        /// <summary>
+        /// These fields and the page's hidden fields that they don't set, URL-encoded as the browser posts them
+        /// (WebUtility: Uri.EscapeDataString refuses a view state over 64K characters).
+        /// </summary>
         private static string Form(string page, string fields)
         {
             StringBuilder form = new StringBuilder(fields);
             foreach (Match m in Regex.Matches(page, "<input type=\"hidden\" name=\"([^\"]*)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
                 if (!Regex.IsMatch(fields, "(^|&)" + Regex.Escape(Uri.EscapeDataString(m.Groups[1].Value)) + "="))
-                    form.AppendFormat("&{0}={1}", Uri.EscapeDataString(m.Groups[1].Value), Uri.EscapeDataString(WebUtility.HtmlDecode(m.Groups[2].Value)));
+                    form.AppendFormat("&{0}={1}", Uri.EscapeDataString(m.Groups[1].Value), WebUtility.UrlEncode(WebUtility.HtmlDecode(m.Groups[2].Value)));
             return form.ToString();
         }
 

@@ -36,6 +36,9 @@ public class webadmin_exportdlabcontact_aspx : global::WebAdmin_ExportDLABContac
     }
     
     protected override void FrameworkInitialize() {
+        // The page writes its own response and has no head: no style sheet theme (web.config names one), set
+        // before the base reads it, as a page directive's StyleSheetTheme="" is.
+        this.StyleSheetTheme = "";
         base.FrameworkInitialize();
         this.SetStringResourcePointer(__stringResource, 0);
         this.__BuildControlTree(this);
