@@ -8,12 +8,12 @@
 </head>
 <body class="admin">
     <form id="form1" runat="server">
-    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadScriptManager ID="scm" runat="server"><Scripts><asp:ScriptReference Assembly="Scripts" Name="Scripts.Scripts.Misc.js" /></Scripts></telerik:RadScriptManager>
     <telerik:RadScriptBlock ID="RadScriptBlock1" runat="server" />
     <telerik:RadStyleSheetManager ID="RadStyleSheetManager1" runat="server" />
     <telerik:RadFormDecorator ID="RadFormDecorator1" runat="server" />
-    <telerik:RadToolBar ID="stoolmain" runat="server" />
-    <input type="checkbox" id="chken" runat="server" />
+    <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked"><Items><telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" /></Items></telerik:RadToolBar>
+    <input type="checkbox" id="chken" runat="server" onclick="ToggleCheck(this)" />
     <span id="lblchken" runat="server"></span>
     <asp:Image ID="im1" runat="server" />
     <input type="hidden" id="chken_hiddeninp" runat="server" />
@@ -29,7 +29,7 @@
     <asp:Label ID="lbllastchecked" runat="server" />
     <asp:Panel ID="panel2" runat="server" />
     <telerik:RadPageView ID="PageViewGeneral" runat="server" />
-    <input type="checkbox" id="chkupdateen" runat="server" />
+    <input type="checkbox" id="chkupdateen" runat="server" onclick="ToggleCheck(this)" />
     <span id="lblchkupdateen" runat="server"></span>
     <asp:Image ID="im6" runat="server" />
     <input type="hidden" id="chkupdateen_hiddeninp" runat="server" />
@@ -43,11 +43,11 @@
     <asp:Label ID="lblsubexp" runat="server" />
     <asp:Label ID="lblsublastchk" runat="server" />
     <telerik:RadPageView ID="PageViewSubscription" runat="server" />
-    <input type="checkbox" id="chkpurgeen" runat="server" />
+    <input type="checkbox" id="chkpurgeen" runat="server" onclick="ToggleCheck(this)" />
     <span id="lblchkpurgeen" runat="server"></span>
     <asp:Image ID="im10" runat="server" />
     <input type="hidden" id="chkpurgeen_hiddeninp" runat="server" />
-    <input type="checkbox" id="chkpurgelogen" runat="server" />
+    <input type="checkbox" id="chkpurgelogen" runat="server" onclick="ToggleCheck(this)" />
     <span id="lblchkpurgelogen" runat="server"></span>
     <asp:Image ID="im12" runat="server" />
     <input type="hidden" id="chkpurgelogen_hiddeninp" runat="server" />
@@ -64,30 +64,30 @@
     <web:webadmin_control_settinginfo_ascx ID="sinfo13" runat="server" />
     <telerik:RadToolTip ID="tt13" runat="server" />
     <telerik:RadPageView ID="PageViewPurge" runat="server" />
-    <input type="checkbox" id="chkscan1" runat="server" />
+    <input type="checkbox" id="chkscan1" runat="server" onclick="ToggleCheck(this)" />
     <span id="lblchkscan1" runat="server"></span>
     <asp:Image ID="im14" runat="server" />
     <input type="hidden" id="chkscan1_hiddeninp" runat="server" />
-    <input type="checkbox" id="chkscan2" runat="server" />
+    <input type="checkbox" id="chkscan2" runat="server" onclick="ToggleCheck(this)" />
     <span id="lblchkscan2" runat="server"></span>
     <asp:Image ID="im15" runat="server" />
     <input type="hidden" id="chkscan2_hiddeninp" runat="server" />
-    <input type="checkbox" id="chkscan3" runat="server" />
+    <input type="checkbox" id="chkscan3" runat="server" onclick="ToggleCheck(this)" />
     <span id="lblchkscan3" runat="server"></span>
     <asp:Image ID="im16" runat="server" />
     <input type="hidden" id="chkscan3_hiddeninp" runat="server" />
     <telerik:RadNumericTextBox ID="txtscanmaxsize" runat="server" />
     <asp:Image ID="im17" runat="server" />
     <asp:Image ID="im18" runat="server" />
-    <input type="checkbox" id="chksd4" runat="server" />
+    <input type="checkbox" id="chksd4" runat="server" onclick="ToggleCheck(this)" />
     <span id="lblchksd4" runat="server"></span>
-    <input type="checkbox" id="chksd5" runat="server" />
+    <input type="checkbox" id="chksd5" runat="server" onclick="ToggleCheck(this)" />
     <span id="lblchksd5" runat="server"></span>
-    <input type="checkbox" id="chksd3" runat="server" />
+    <input type="checkbox" id="chksd3" runat="server" onclick="ToggleCheck(this)" />
     <span id="lblchksd3" runat="server"></span>
-    <input type="checkbox" id="chksd1" runat="server" />
+    <input type="checkbox" id="chksd1" runat="server" onclick="ToggleCheck(this)" />
     <span id="lblchksd1" runat="server"></span>
-    <input type="checkbox" id="chksd2" runat="server" />
+    <input type="checkbox" id="chksd2" runat="server" onclick="ToggleCheck(this)" />
     <span id="lblchksd2" runat="server"></span>
     <input type="hidden" id="chksd1_hiddeninp" runat="server" />
     <input type="hidden" id="chksd2_hiddeninp" runat="server" />

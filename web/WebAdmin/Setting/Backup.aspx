@@ -8,7 +8,8 @@
 </head>
 <body class="admin">
     <form id="form1" runat="server">
-    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadScriptManager ID="scm" runat="server"><Scripts><asp:ScriptReference Assembly="Scripts" Name="Scripts.Scripts.Misc.js" /></Scripts></telerik:RadScriptManager>
+    <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked"><Items><telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" /></Items></telerik:RadToolBar>
     <telerik:RadGrid ID="RadGrid1" runat="server" AllowPaging="True" AllowCustomPaging="True" AllowMultiRowSelection="True"
         AutoGenerateColumns="False" OnNeedDataSource="RadGrid1_NeedDataSource" OnDataBound="RadGrid1_DataBound" OnGroupsChanging="RadGrid1_GroupsChanging">
         <ClientSettings><Selecting AllowRowSelect="True" /></ClientSettings>
@@ -20,17 +21,17 @@
             </Columns>
         </MasterTableView>
     </telerik:RadGrid>
-    <input type="checkbox" id="chk1" runat="server" />
+    <input type="checkbox" id="chk1" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chk1_hiddeninp" runat="server" />
-    <input type="checkbox" id="chk2" runat="server" />
+    <input type="checkbox" id="chk2" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chk2_hiddeninp" runat="server" />
-    <input type="checkbox" id="chk3" runat="server" />
+    <input type="checkbox" id="chk3" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chk3_hiddeninp" runat="server" />
-    <input type="checkbox" id="chk4" runat="server" />
+    <input type="checkbox" id="chk4" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chk4_hiddeninp" runat="server" />
-    <input type="checkbox" id="chk5" runat="server" />
+    <input type="checkbox" id="chk5" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chk5_hiddeninp" runat="server" />
-    <input type="checkbox" id="chkbackupsetting" runat="server" />
+    <input type="checkbox" id="chkbackupsetting" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chkbackupsetting_hiddeninp" runat="server" />
     <input type="hidden" id="chklocked1" runat="server" />
     <input type="hidden" id="chklocked2" runat="server" />

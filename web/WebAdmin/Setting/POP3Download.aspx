@@ -8,8 +8,9 @@
 </head>
 <body class="admin">
     <form id="form1" runat="server">
-    <telerik:RadScriptManager ID="scm" runat="server" />
-    <input type="checkbox" id="chkdup" runat="server" />
+    <telerik:RadScriptManager ID="scm" runat="server"><Scripts><asp:ScriptReference Assembly="Scripts" Name="Scripts.Scripts.Misc.js" /></Scripts></telerik:RadScriptManager>
+    <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked"><Items><telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" /></Items></telerik:RadToolBar>
+    <input type="checkbox" id="chkdup" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chkdup_hiddeninp" runat="server" />
     <span id="lblchkdup" runat="server"></span>
     <uc1:webadmin_control_settinginfo_ascx ID="sinfo1" runat="server" />
