@@ -27,17 +27,19 @@ public partial class WebAdmin_Setting_InsertWhitelist : CommonPage
 
     private void SaveData()
     {
+        // The domain Whitelist page opens this dialog with its domain: it adds to the domain's list.
+        string key = Request.QueryString["domain"] == null ? "SystemWhitelist" : "DomainWhitelist";
         try
         {
-            if (this.Session["SystemWhitelist"] == null) throw new Exception(Resources.Translation.ErrMsgSvrAddedFailed);
-            List<string> ipdata = this.Session["SystemWhitelist"] as List<string>;
+            if (this.Session[key] == null) throw new Exception(Resources.Translation.ErrMsgSvrAddedFailed);
+            List<string> ipdata = this.Session[key] as List<string>;
             //插入预处理
             List<string> cmp = ipdata.FindAll(new Predicate<string>((string e) =>
             { if (e == null) return false; return e.Trim().Equals(txt.Text.Trim(), StringComparison.OrdinalIgnoreCase); }));
             if (cmp != null && cmp.Count > 0)
                 throw new Exception(Resources.Translation.ExceptionWhiteListExistAlready);
             ipdata.Add(txt.Text.Trim());
-            Session["SystemWhitelist"] = ipdata;
+            Session[key] = ipdata;
             RadAjaxManager1.ResponseScripts.Add("CloseAndRebind('navigateToInserted');");
         }
         catch (Exception ex)

@@ -4,6 +4,33 @@
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
     <title><%= GetGlobalResourceObject("Translation", "GeneralLblSvrWhiteList") %></title>
+    <script type="text/javascript">
+    // The server's replies call ShowError and CloseAndRebind; the whitelist page that opened this window reads its grid again.
+    function GetRadWindow()
+    {
+        if (window.radWindow)
+            return window.radWindow;
+        if (window.frameElement && window.frameElement.radWindow)
+            return window.frameElement.radWindow;
+        return null;
+    }
+
+    function ShowError(message)
+    {
+        radalert(message);
+    }
+
+    function CloseAndRebind(arg)
+    {
+        var wnd = GetRadWindow();
+        if (wnd == null)
+            return;
+        var opener = wnd.BrowserWindow;
+        wnd.close();
+        if (opener.refreshGrid)
+            opener.refreshGrid(arg);
+    }
+    </script>
 </head>
 <body>
     <form id="form1" runat="server">

@@ -5,15 +5,51 @@
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
     <title><%= GetGlobalResourceObject("Translation", "GeneralLblSvrWhiteList") %></title>
+    <script type="text/javascript">
+    // Add New opens the insert dialog, Delete removes the selected rows, Save saves the list; a locked list only saves.
+    function stoolmain_ClientButtonClicked(sender, args)
+    {
+        var value = args.get_item().get_value();
+        if (value == "Save")
+        {
+            changed = false;
+            $find("RadAjaxManager1").ajaxRequest("SaveCurrent1");
+            return;
+        }
+        if ($get("chklocked").value == "locked")
+            return;
+        if (value == "Add New")
+            radopen("InsertWhitelist.aspx", "WhitelistDialog");
+        else if (value == "Delete")
+            $find("RadAjaxManager1").ajaxRequest("Delete");
+    }
+
+    // Called by the insert dialog (CloseAndRebind) once it has added the entry.
+    function refreshGrid(arg)
+    {
+        $find("RadAjaxManager1").ajaxRequest(arg == "navigateToInserted" ? "RebindAndNavigate" : "Rebind");
+    }
+    </script>
 </head>
 <body class="admin">
     <form id="form1" runat="server">
-    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadScriptManager ID="scm" runat="server">
+        <Scripts>
+            <asp:ScriptReference Assembly="Scripts" Name="Scripts.Scripts.Misc.js" />
+        </Scripts>
+    </telerik:RadScriptManager>
+    <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked">
+        <Items>
+            <telerik:RadToolBarButton Value="Add New" Text="<%$ Resources:Translation, GeneralLblSvrAddNew %>" />
+            <telerik:RadToolBarButton Value="Delete" Text="<%$ Resources:Translation, GeneralLblSvrDelete %>" />
+            <telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" />
+        </Items>
+    </telerik:RadToolBar>
     <telerik:RadGrid ID="RadGrid1" runat="server" AllowPaging="True" AllowSorting="True" AllowCustomPaging="True"
         AllowMultiRowSelection="True" AutoGenerateColumns="False" OnNeedDataSource="RadGrid1_NeedDataSource"
         OnDataBound="RadGrid1_DataBound" OnGroupsChanging="RadGrid1_GroupsChanging">
         <ClientSettings><Selecting AllowRowSelect="True" /></ClientSettings>
-        <MasterTableView ClientDataKeyNames="StringValue">
+        <MasterTableView ClientDataKeyNames="StringValue" DataKeyNames="StringValue">
             <Columns>
                 <telerik:GridBoundColumn DataField="StringValue" UniqueName="StringValue" HeaderText="<%$ Resources:Translation, GeneralLblSvrWhiteList %>" />
             </Columns>
@@ -22,6 +58,7 @@
     <web:webadmin_control_settinginfo_ascx ID="sinfo1" runat="server" />
     <input type="hidden" id="chklocked" runat="server" />
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
+    <input type="hidden" id="ScriptScriptMisc_JavaGeneralSettingIfYouContinue" value="<%= GetGlobalResourceObject("Translation", "JavaGeneralSettingIfYouContinue") %>" />
     </form>
 </body>
 </html>

@@ -5,18 +5,61 @@
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
     <title></title>
+    <script type="text/javascript">
+    // Add New opens the insert dialog, Delete removes the selected rows, Save saves the list; a locked list only saves.
+    function stoolmain_ClientButtonClicked(sender, args)
+    {
+        var value = args.get_item().get_value();
+        if (value == "Save")
+        {
+            changed = false;
+            $find("RadAjaxManager1").ajaxRequest("SaveCurrent1");
+            return;
+        }
+        if ($get("chklocked").value == "locked")
+            return;
+        if (value == "Add New")
+            radopen("../../Setting/InsertWhitelist.aspx" + location.search, "WhitelistDialog");
+        else if (value == "Delete")
+            $find("RadAjaxManager1").ajaxRequest("Delete");
+    }
+
+    // Called by the insert dialog (CloseAndRebind) once it has added the entry.
+    function refreshGrid(arg)
+    {
+        $find("RadAjaxManager1").ajaxRequest(arg == "navigateToInserted" ? "RebindAndNavigate" : "Rebind");
+    }
+    </script>
 </head>
 <body class="admin">
     <form id="form1" runat="server">
-    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadScriptManager ID="scm" runat="server">
+        <Scripts>
+            <asp:ScriptReference Assembly="Scripts" Name="Scripts.Scripts.Misc.js" />
+        </Scripts>
+    </telerik:RadScriptManager>
     <telerik:RadScriptBlock ID="RadScriptBlock1" runat="server" />
     <telerik:RadStyleSheetManager ID="RadStyleSheetManager1" runat="server" />
-    <telerik:RadToolBar ID="stoolmain" runat="server" />
+    <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked">
+        <Items>
+            <telerik:RadToolBarButton Value="Add New" Text="<%$ Resources:Translation, GeneralLblSvrAddNew %>" />
+            <telerik:RadToolBarButton Value="Delete" Text="<%$ Resources:Translation, GeneralLblSvrDelete %>" />
+            <telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" />
+        </Items>
+    </telerik:RadToolBar>
     <asp:Image ID="immain" runat="server" />
-    <telerik:RadGrid ID="RadGrid1" runat="server" OnNeedDataSource="RadGrid1_NeedDataSource" OnGroupsChanging="RadGrid1_GroupsChanging" OnDataBound="RadGrid1_DataBound" />
+    <telerik:RadGrid ID="RadGrid1" runat="server" AllowPaging="True" AllowMultiRowSelection="True" AutoGenerateColumns="False"
+        OnDataBound="RadGrid1_DataBound" OnNeedDataSource="RadGrid1_NeedDataSource" OnGroupsChanging="RadGrid1_GroupsChanging">
+        <ClientSettings><Selecting AllowRowSelect="True" /></ClientSettings>
+        <MasterTableView ClientDataKeyNames="StringValue" DataKeyNames="StringValue">
+            <Columns>
+                <telerik:GridBoundColumn DataField="StringValue" UniqueName="StringValue" HeaderText="<%$ Resources:Translation, GeneralLblSvrWhiteList %>" />
+            </Columns>
+        </MasterTableView>
+    </telerik:RadGrid>
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
     <telerik:RadAjaxLoadingPanel ID="RadAjaxLoadingPanel1" runat="server" />
-    <input type="hidden" id="ScriptScriptMisc_JavaGeneralSettingIfYouContinue" runat="server" />
+    <input type="hidden" id="ScriptScriptMisc_JavaGeneralSettingIfYouContinue" runat="server" value="<%$ Resources:Translation, JavaGeneralSettingIfYouContinue %>" />
     <telerik:RadWindow ID="WhitelistDialog" runat="server" />
     <telerik:RadWindowManager ID="Singleton" runat="server" />
     <telerik:RadContextMenu ID="RadContextMenu1" runat="server" />
