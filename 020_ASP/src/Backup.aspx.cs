@@ -345,7 +345,7 @@ public partial class WebAdmin_Schedule_Backup : CommonPage, System.Web.SessionSt
             ctmp = new TorlaNorScheduleRuleCollection(s.EffectiveValue);
             ChangeSetting(s, this.sinfo1);
             
-            bool success = manager.Settings.Save();
+            bool success = manager.Settings.SaveBackup();
             if (success)
             {                
                 // The scheduler is updated only after the configuration saved and only if rules

@@ -72,6 +72,11 @@ namespace Web.Tests
             Assert.Contains("ShowError(\"Updated\")", Ajax(path, page, "SaveCurrent1"));
             Assert.Equal(before + 1, rules());
             Assert.Equal(before + 1, m_site.Service.ConfigMgr.Settings.GetSettingField<TorlaNorScheduleRuleCollection>("Backup Schedule").EffectiveValue.Rules.Count);
+
+            // The rule is in the service's backup settings file: read again as the service starts, it is still there.
+            string users = Path.Combine(m_site.Service.Root, "users");
+            Assert.True(m_site.Service.ConfigMgr.Settings.LoadBackup(Path.Combine(users, "Backup.xml"), Path.Combine(users, "backup.includelist"), Path.Combine(users, "backup.excludelist")));
+            Assert.Equal(before + 1, m_site.Service.ConfigMgr.Settings.GetSettingField<TorlaNorScheduleRuleCollection>("Backup Schedule").EffectiveValue.Rules.Count);
         }
 
         [Fact]

@@ -219,6 +219,8 @@ namespace ASP {
         }
         
         private void @__BuildControl__control5(System.Web.UI.ScriptReferenceCollection @__ctrl) {
+            // The page's own toolbar script is lost; Backup.js opens its schedule dialogs (as Schedule/POP3Download's).
+            @__ctrl.Add(new System.Web.UI.ScriptReference("Scripts.WebAdmin.Schedule.Scripts.Backup.js", "Scripts"));
             System.Web.UI.ScriptReference @__ctrl1 = this.@__BuildControl__control6();
             @__ctrl.Add(@__ctrl1);
         }

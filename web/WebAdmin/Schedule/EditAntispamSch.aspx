@@ -8,7 +8,11 @@
 </head>
 <body class="admin">
     <form id="form1" runat="server">
-    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadScriptManager ID="scm" runat="server">
+        <Scripts>
+            <asp:ScriptReference Assembly="Scripts" Name="Scripts.WebAdmin.Schedule.Scripts.InsertBackupSch.js" />
+        </Scripts>
+    </telerik:RadScriptManager>
     <telerik:RadScriptBlock ID="RadScriptBlock1" runat="server" />
     <telerik:RadStyleSheetManager ID="RadStyleSheetManager1" runat="server" />
     <telerik:RadFormDecorator ID="RadFormDecorator1" runat="server" />
@@ -24,7 +28,7 @@
     <telerik:RadMaskedTextBox ID="txttotime" runat="server" />
     <asp:CustomValidator ID="validateInterval" runat="server" />
     <asp:CheckBox ID="chk1" runat="server" />
-    <asp:Button ID="cmdsave" runat="server" OnClick="cmdsave_Click" />
+    <asp:Button ID="cmdsave" runat="server" Text="<%$ Resources:Translation, GeneralLblSvrOk %>" OnClick="cmdsave_Click" />
     <input type="button" id="cmdcancel" runat="server" />
     <asp:ValidationSummary ID="vs" runat="server" />
     <telerik:RadWindowManager ID="Singleton" runat="server" />

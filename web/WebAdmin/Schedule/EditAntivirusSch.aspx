@@ -8,7 +8,11 @@
 </head>
 <body class="admin">
     <form id="form1" runat="server">
-    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadScriptManager ID="scm" runat="server">
+        <Scripts>
+            <asp:ScriptReference Assembly="Scripts" Name="Scripts.WebAdmin.Schedule.Scripts.InsertBackupSch.js" />
+        </Scripts>
+    </telerik:RadScriptManager>
     <telerik:RadComboBox ID="DropDownDay" runat="server" />
     <telerik:RadComboBox ID="DropDownInterval" runat="server" />
     <telerik:RadDatePicker ID="RadDatePicker1" runat="server" />
