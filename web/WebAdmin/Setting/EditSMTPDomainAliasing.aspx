@@ -31,6 +31,19 @@
         wnd.close();
         opener.$find("RadAjaxManager1").ajaxRequest("RebindAndNavigate");
     }
+
+    // Enter in the alias box sends the alias to the AJAX request (its default branch adds it to the list).
+    function txtalias_KeyPress(e)
+    {
+        if (e.keyCode != 13)
+            return;
+        e.preventDefault();
+        var box = document.getElementById("txtalias");
+        var text = box.value;
+        box.value = '';
+        if (text != '')
+            $find("RadAjaxManager1").ajaxRequest(text);
+    }
     </script>
 </head>
 <body class="admin">
@@ -45,7 +58,7 @@
     <asp:TextBox ID="txtalias" runat="server" />
     <asp:Image ID="im2" runat="server" />
     <telerik:RadGrid ID="RadGrid1" runat="server" OnNeedDataSource="RadGrid1_NeedDataSource" OnItemCommand="RadGrid1_ItemCommand" OnUpdateCommand="RadGrid1_UpdateCommand" />
-    <asp:Button ID="cmdsave" runat="server" ValidationGroup="gu" OnClick="cmdsave_Click" />
+    <asp:Button ID="cmdsave" runat="server" ValidationGroup="gu" Text="<%$ Resources:Translation, GeneralLblSvrOk %>" OnClick="cmdsave_Click" />
     <input type="button" id="cmdcancel" runat="server" />
     <asp:ValidationSummary ID="vs" runat="server" />
     <telerik:RadAjaxLoadingPanel ID="RadAjaxLoadingPanel1" runat="server" />

@@ -90,6 +90,19 @@
                 }
             }
 
+            // Enter in the alias box sends the alias to the AJAX request (its default branch adds it to the list).
+            function txtalias_KeyPress(e)
+            {
+                if (e.keyCode != 13)
+                    return;
+                e.preventDefault();
+                var box = document.getElementById("<%=txtalias.ClientID %>");
+                var text = box.value;
+                box.value = '';
+                if (text != '')
+                    $find("<%= RadAjaxManager1.ClientID %>").ajaxRequest(text);
+            }
+
             function RadContextMenu1_ClientItemClicked(sender, eventArgs)
             {
                 var grid = $find("<%= RadGrid1.ClientID %>");
