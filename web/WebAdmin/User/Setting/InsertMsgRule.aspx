@@ -18,7 +18,7 @@
         <Items>
             <telerik:RadComboBoxItem Value="NOT" Text="NOT" />
             <telerik:RadComboBoxItem Value="OR" Text="OR" />
-            <telerik:RadComboBoxItem Value="AND" Text="AND" />
+            <telerik:RadComboBoxItem Value="AND" Text="AND" Selected="true" />
         </Items>
     </telerik:RadComboBox>
     <telerik:RadListBox ID="list1" runat="server" />
