@@ -70,21 +70,22 @@ public partial class WebAdmin_Version : CommonPage
 	private List<string> GetAssemblies()
 	{
 		List<string> assemblies = new List<string>();
+		// The program's own assemblies by the file names they are built as (in the service's folder).
 		string[] names = new string[] {
-									 "TorlaNor.exe",
-									 "Antispam.dll",
+									 "mnowsvr.exe",
+									 "TaldaTec.TorlaNor.Plugin.Antispam.dll",
 									 "Antivirus.dll",
-									 "BackupMgr.dll",
-									 "CertMgmnt.dll",
-									 "Config.dll",
-									 "IMAP.dll",
-									 "LDAPMgmnt.dll",
-									 "LicManager.dll",
-									 "LogManager.dll",
-									 "Migration.dll",
-									 "POP3.dll",
-									 "Remoting.dll",
-									 "SMTP.dll",
+									 "TaldaTec.TorlaNor.BackUp.dll",
+									 "TaldaTec.TorlaNor.CertMgmnt.dll",
+									 "TaldaTec.TorlaNor.Config.dll",
+									 "TaldaTec.TorlaNor.Imap.dll",
+									 "TaldaTec.TorlaNor.LDAP.dll",
+									 "TaldaTec.TorlaNor.Licensing.dll",
+									 "TaldaTec.TorlaNor.Logging.dll",
+									 "TaldaTec.TorlaNor.Migration.dll",
+									 "TaldaTec.TorlaNor.POP3.dll",
+									 "TaldaTec.TorlaNor.Remoting.dll",
+									 "TaldaTec.TorlaNor.dll",
 									 "StorageEngineApi.dll",
 									 
 									 "ChilkatDotNet2.dll",

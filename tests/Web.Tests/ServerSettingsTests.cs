@@ -112,7 +112,8 @@ namespace Web.Tests
         {
             string page = Get("WebAdmin/Version.aspx");
             Assert.Contains("Version No.", page);
-            Assert.Contains("<span class=\"formlabel\">Config.dll</span>", page);
+            // A built assembly of the service is found: its version, not N/A.
+            Assert.Matches("<span class=\"formlabel\">TaldaTec.TorlaNor.Config.dll</span></td><td><span class=\"formlabel\">\\d+\\.\\d+\\.\\d+\\.\\d+</span>", page);
         }
     }
 }
