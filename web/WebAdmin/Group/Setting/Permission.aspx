@@ -11,8 +11,18 @@
     <telerik:RadScriptManager ID="scm" runat="server"><Scripts><asp:ScriptReference Assembly="Scripts" Name="Scripts.Scripts.Misc.js" /></Scripts></telerik:RadScriptManager>
     <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked"><Items><telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" /></Items></telerik:RadToolBar>
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
-    <asp:RadioButtonList ID="RadioReceivingOption" runat="server" />
-    <asp:RadioButtonList ID="RadioSendingOption" runat="server" />
+    <asp:RadioButtonList ID="RadioReceivingOption" runat="server">
+        <asp:ListItem Value="0" Text="<%$ Resources:Translation, GeneralLblSvrNone %>" />
+        <asp:ListItem Value="1" Text="<%$ Resources:Translation, PermissionPgLblSvrInternalSender %>" />
+        <asp:ListItem Value="2" Text="<%$ Resources:Translation, PermissionPgLblSvrExternalSender %>" />
+        <asp:ListItem Value="3" Text="<%$ Resources:Translation, GeneralLblSvrBoth %>" />
+    </asp:RadioButtonList>
+    <asp:RadioButtonList ID="RadioSendingOption" runat="server">
+        <asp:ListItem Value="0" Text="<%$ Resources:Translation, GeneralLblSvrNone %>" />
+        <asp:ListItem Value="1" Text="<%$ Resources:Translation, PermissionPgLblSvrInternalRecipient %>" />
+        <asp:ListItem Value="2" Text="<%$ Resources:Translation, PermissionPgLblSvrExternalRecipient %>" />
+        <asp:ListItem Value="3" Text="<%$ Resources:Translation, GeneralLblSvrBoth %>" />
+    </asp:RadioButtonList>
     <input type="checkbox" id="chkr1" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chkr1_hiddeninp" runat="server" />
     <input type="checkbox" id="chkr2" runat="server" onclick="ToggleCheck(this)" />
