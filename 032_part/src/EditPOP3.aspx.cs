@@ -235,7 +235,7 @@ public class WebAdmin_User_Setting_EditPOP3 : CommonPage
 
             chk2.Checked = ssl.EffectiveValue;
 
-            // The stored option is 1, 2 or 3; any other value leaves every radio button unchecked.
+            // The stored option is 1, 2 or 3; any other value leaves the markup's first option checked.
             if (deloption.EffectiveValue == 1)
             {
                 opt1.Checked = true;

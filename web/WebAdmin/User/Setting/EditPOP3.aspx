@@ -69,7 +69,7 @@
     <telerik:RadComboBox ID="DropDownIgnoreCertError" runat="server" />
     <asp:Image ID="im11" runat="server" />
     <asp:Image ID="im7" runat="server" />
-    <asp:RadioButton ID="opt1" runat="server" GroupName="leave" />
+    <asp:RadioButton ID="opt1" runat="server" GroupName="leave" Checked="true" />
     <span id="lblopt1" runat="server"></span>
     <asp:RadioButton ID="opt2" runat="server" GroupName="leave" />
     <telerik:RadNumericTextBox ID="txtday" runat="server" />
