@@ -50,6 +50,20 @@ namespace Web.Tests
             TorlaNorSettings settings = m_site.Service.ConfigMgr.Settings;
             Assert.Equal((byte)(1 | 4), settings.GetSettingField<byte>("Permission Sending").EffectiveValue);
             Assert.Equal((byte)2, settings.GetSettingField<byte>("Permission Receiving").EffectiveValue);
+            // A domain's lists are enabled once it overrides the system's setting (its first save).
+            string domain = "WebAdmin/Domain/Setting/Permission.aspx?domain=web.example", overriding = "&sinfo11%24stool1%24checked=1%2C0%2C1%2C0%2C0%2C0%2C0";
+            Post(domain, Ajax + "SaveCurrent1&RadioSendingOption=2&chks1_hiddeninp=" + overriding, Post(domain, Ajax + "SaveCurrent1" + overriding));
+            Assert.Equal((byte)2, m_site.Service.ConfigMgr.GetDomain("web.example").Settings.GetSettingField<byte>("Permission Sending").EffectiveValue);
+        }
+
+        [Fact]
+        public void Pop3DownloadAccountIsAddedAsTheBrowserPostsTheDialog()
+        {
+            const string user = "?domain=web.example&accName=alice";
+            Get("WebAdmin/User/Setting/POP3Download.aspx" + user); // the list the dialog adds to
+            // The dialog's own hidden fields (its __EVENTVALIDATION) and checked delete option, and what a user types.
+            Assert.Contains("CloseAndRebind('navigateToInserted')", Post("WebAdmin/User/Setting/InsertPOP3.aspx" + user,
+                "cmdsave=Save&chk1=on&txtusername=remote&txtpwd=pw&txtserver=pop.remote.test&txtport=110&DropDownIgnoreCertError=No"));
         }
 
         [Fact]

@@ -121,15 +121,16 @@ namespace Web.Tests
         }
 
         /// <summary>
-        /// These fields and the page's hidden fields that they don't set, URL-encoded as the browser posts them
-        /// (WebUtility: Uri.EscapeDataString refuses a view state over 64K characters).
+        /// These fields and the page's hidden fields and checked radio buttons (enabled) that they don't set,
+        /// URL-encoded as the browser posts them (WebUtility: Uri.EscapeDataString refuses a view state over 64K characters).
         /// </summary>
         private static string Form(string page, string fields)
         {
             StringBuilder form = new StringBuilder(fields);
-            foreach (Match m in Regex.Matches(page, "<input type=\"hidden\" name=\"([^\"]*)\" id=\"[^\"]*\" value=\"([^\"]*)\""))
-                if (!Regex.IsMatch(fields, "(^|&)" + Regex.Escape(Uri.EscapeDataString(m.Groups[1].Value)) + "="))
-                    form.AppendFormat("&{0}={1}", Uri.EscapeDataString(m.Groups[1].Value), WebUtility.UrlEncode(WebUtility.HtmlDecode(m.Groups[2].Value)));
+            foreach (Match m in Regex.Matches(page, "<input (?:type=\"hidden\" name=\"(?<n>[^\"]*)\" id=\"[^\"]*\" value=\"(?<v>[^\"]*)\""
+                + "|id=\"[^\"]*\" type=\"radio\" name=\"(?<n>[^\"]*)\" value=\"(?<v>[^\"]*)\" checked=\"checked\")"))
+                if (!Regex.IsMatch(fields, "(^|&)" + Regex.Escape(Uri.EscapeDataString(m.Groups["n"].Value)) + "="))
+                    form.AppendFormat("&{0}={1}", Uri.EscapeDataString(m.Groups["n"].Value), WebUtility.UrlEncode(WebUtility.HtmlDecode(m.Groups["v"].Value)));
             return form.ToString();
         }
 
