@@ -43,5 +43,12 @@ namespace Web.Tests
             TorlaNorUser dora = m_site.Service.ConfigMgr.GetUser("dora@web.example");
             Assert.True(Service.Tests.ServiceFixture.WaitFor(() => dora.GetFolder<TorlaNorMailBase>("Billing").ItemsCount == 1, 30));
         }
+
+        [Fact]
+        public void DateConditionDialogsOpenAndTakeARange()
+        {
+            Assert.Contains("CloseWindow(16)", m_site.Post("WebAdmin/Control/Message%20Rule/MsgRuleConditionRecvDate.aspx?type=3", "cmdsave=OK&RadDatePicker1=2019-05-01&RadDatePicker2=2019-05-31", m_cookies));
+            Assert.Contains("CloseWindow(17)", m_site.Post("WebAdmin/Control/Message%20Rule/MsgRuleConditionSentDate.aspx?type=3", "cmdsave=OK&RadDatePicker1=2019-05-01&RadDatePicker2=2019-05-31", m_cookies));
+        }
     }
 }

@@ -147,6 +147,7 @@ namespace Telerik.Web.UI
     }
 
     /// <summary>Date picker: a date field (yyyy-MM-dd) whose value is SelectedDate.</summary>
+    [ValidationProperty("SelectedDate")]
     public class RadDatePicker : RadWebControl, IPostBackDataHandler
     {
         public RadDatePicker() : base(HtmlTextWriterTag.Span) { }
