@@ -7,6 +7,7 @@ using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -73,7 +74,7 @@ namespace Telerik.Web.UI
             w.AddAttribute(HtmlTextWriterAttribute.Name, UniqueID);
             w.AddAttribute(HtmlTextWriterAttribute.Class, ("riTextBox " + CssClass).Trim());
             if (!multi) w.AddAttribute(HtmlTextWriterAttribute.Type, TextMode == InputMode.Password ? "password" : "text");
-            if (!multi && TextMode != InputMode.Password) w.AddAttribute(HtmlTextWriterAttribute.Value, Text);
+            if (!multi && TextMode != InputMode.Password) w.AddAttribute(HtmlTextWriterAttribute.Value, ShownText);
             if (multi && Rows > 0) w.AddAttribute(HtmlTextWriterAttribute.Rows, Rows.ToString());
             if (Columns > 0) w.AddAttribute(multi ? HtmlTextWriterAttribute.Cols : HtmlTextWriterAttribute.Size, Columns.ToString());
             if (MaxLength > 0) w.AddAttribute(HtmlTextWriterAttribute.Maxlength, MaxLength.ToString());
@@ -95,6 +96,9 @@ namespace Telerik.Web.UI
         }
 
         protected virtual void AddInputAttributes(HtmlTextWriter w) { }
+
+        /// <summary>The text as the field shows it.</summary>
+        protected virtual string ShownText { get { return Text; } }
     }
 
     public class RadTextBox : RadInputControl { }
@@ -116,10 +120,31 @@ namespace Telerik.Web.UI
         protected override void AddInputAttributes(HtmlTextWriter w) { w.AddAttribute("inputmode", "decimal"); }
     }
 
-    /// <summary>Masked input: the mask's literal characters are part of the text.</summary>
+    /// <summary>
+    /// Masked input: Text is what stands in the Mask's places ('#' each), TextWithLiterals that with the
+    /// mask's other characters, as the field shows it; a value posted with them is kept without.
+    /// </summary>
     public class RadMaskedTextBox : RadInputControl
     {
-        public string TextWithLiterals { get { return Text; } }
+        public string Mask { get; set; }
+
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                bool withLiterals = value != null && Mask != null && value.Length == Mask.Length
+                    && Enumerable.Range(0, Mask.Length).All(i => Mask[i] == '#' || value[i] == Mask[i]);
+                base.Text = withLiterals ? string.Concat(value.Where((c, i) => Mask[i] == '#')) : value;
+            }
+        }
+
+        public string TextWithLiterals
+        {
+            get { int n = 0; return Mask == null || Text.Length != Mask.Count(c => c == '#') ? Text : string.Concat(Mask.Select(c => c == '#' ? Text[n++] : c)); }
+        }
+
+        protected override string ShownText { get { return TextWithLiterals; } }
     }
 
     public class RadDateInput : RadInputControl

@@ -20,9 +20,9 @@
     <span id="datediv" runat="server"></span>
     <asp:RadioButton ID="opt1" runat="server" GroupName="opt" />
     <asp:RadioButton ID="opt2" runat="server" GroupName="opt" />
-    <telerik:RadMaskedTextBox ID="txtfixedtime" runat="server" />
-    <telerik:RadMaskedTextBox ID="txtfromtime" runat="server" />
-    <telerik:RadMaskedTextBox ID="txttotime" runat="server" />
+    <telerik:RadMaskedTextBox ID="txtfixedtime" runat="server" Mask="##:##" />
+    <telerik:RadMaskedTextBox ID="txtfromtime" runat="server" Mask="##:##" />
+    <telerik:RadMaskedTextBox ID="txttotime" runat="server" Mask="##:##" />
     <asp:Button ID="cmdsave" runat="server" Text="OK" OnClick="cmdsave_Click" />
     <asp:CustomValidator ID="checkDateValidator" runat="server" OnServerValidate="CheckDate" ErrorMessage="*" />
     <asp:CustomValidator ID="checkIntervalValidator" runat="server" OnServerValidate="CheckInterval" ErrorMessage="*" />

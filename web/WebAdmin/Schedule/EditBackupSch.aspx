@@ -17,11 +17,11 @@
     <asp:CustomValidator ID="dateRequired" runat="server" />
     <span id="datediv" runat="server"></span>
     <asp:RadioButton ID="opt1" runat="server" GroupName="opt" />
-    <telerik:RadMaskedTextBox ID="txtfixedtime" runat="server" />
+    <telerik:RadMaskedTextBox ID="txtfixedtime" runat="server" Mask="##:##" />
     <asp:RadioButton ID="opt2" runat="server" GroupName="opt" />
     <telerik:RadComboBox ID="DropDownInterval" runat="server" />
-    <telerik:RadMaskedTextBox ID="txtfromtime" runat="server" />
-    <telerik:RadMaskedTextBox ID="txttotime" runat="server" />
+    <telerik:RadMaskedTextBox ID="txtfromtime" runat="server" Mask="##:##" />
+    <telerik:RadMaskedTextBox ID="txttotime" runat="server" Mask="##:##" />
     <asp:CustomValidator ID="validateInterval" runat="server" />
     <asp:CheckBox ID="chk1" runat="server" />
     <asp:Button ID="cmdsave" runat="server" OnClick="cmdsave_Click" />

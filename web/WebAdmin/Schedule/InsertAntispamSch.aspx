@@ -19,9 +19,9 @@
     <telerik:RadComboBox ID="DropDownInterval" runat="server" />
     <asp:CheckBox ID="chk1" runat="server" />
     <asp:RadioButton ID="opt1" runat="server" GroupName="opt" />
-    <telerik:RadMaskedTextBox ID="txtfixedtime" runat="server" />
-    <telerik:RadMaskedTextBox ID="txtfromtime" runat="server" />
-    <telerik:RadMaskedTextBox ID="txttotime" runat="server" />
+    <telerik:RadMaskedTextBox ID="txtfixedtime" runat="server" Mask="##:##" />
+    <telerik:RadMaskedTextBox ID="txtfromtime" runat="server" Mask="##:##" />
+    <telerik:RadMaskedTextBox ID="txttotime" runat="server" Mask="##:##" />
     <asp:Button ID="cmdsave" runat="server" ValidationGroup="gu" Text="OK" OnClick="cmdsave_Click" />
     <asp:CustomValidator ID="checkDateValidator" runat="server" ValidationGroup="gu" OnServerValidate="CheckDate" ErrorMessage="*" />
     <asp:CustomValidator ID="checkIntervalValidator" runat="server" ValidationGroup="gu" OnServerValidate="CheckInterval" ErrorMessage="*" />
