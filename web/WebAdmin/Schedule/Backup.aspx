@@ -24,7 +24,7 @@
     </telerik:RadToolBar>
     <telerik:RadGrid ID="RadGrid1" runat="server" AllowPaging="True" AllowCustomPaging="True" AllowMultiRowSelection="True"
         AutoGenerateColumns="False" OnNeedDataSource="RadGrid1_NeedDataSource" OnDataBound="RadGrid1_DataBound" OnGroupsChanging="RadGrid1_GroupsChanging">
-        <ClientSettings><Selecting AllowRowSelect="True" /></ClientSettings>
+        <ClientSettings><Selecting AllowRowSelect="True" /><ClientEvents OnRowDblClick="RadGrid1_RowDblClick" /></ClientSettings>
         <MasterTableView DataKeyNames="Index" ClientDataKeyNames="Index">
             <Columns>
                 <telerik:GridBoundColumn DataField="Day" UniqueName="Day" />

@@ -8,7 +8,11 @@
 </head>
 <body class="admin">
     <form id="form1" runat="server">
-    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadScriptManager ID="scm" runat="server">
+        <Scripts>
+            <asp:ScriptReference Assembly="Scripts" Name="Scripts.WebAdmin.Schedule.Scripts.InsertBackupSch.js" />
+        </Scripts>
+    </telerik:RadScriptManager>
     <telerik:RadScriptBlock ID="RadScriptBlock1" runat="server" />
     <telerik:RadStyleSheetManager ID="RadStyleSheetManager1" runat="server" />
     <telerik:RadFormDecorator ID="RadFormDecorator1" runat="server" />

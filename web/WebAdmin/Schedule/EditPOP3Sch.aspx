@@ -8,7 +8,11 @@
 </head>
 <body class="admin">
     <form id="form1" runat="server">
-    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadScriptManager ID="scm" runat="server">
+        <Scripts>
+            <asp:ScriptReference Assembly="Scripts" Name="Scripts.WebAdmin.Schedule.Scripts.InsertBackupSch.js" />
+        </Scripts>
+    </telerik:RadScriptManager>
     <telerik:RadComboBox ID="DropDownDay" runat="server" />
     <telerik:RadComboBox ID="DropDownInterval" runat="server" />
     <telerik:RadDatePicker ID="RadDatePicker1" runat="server" />
@@ -16,9 +20,9 @@
     <span id="datediv" runat="server"></span>
     <asp:RadioButton ID="opt1" runat="server" GroupName="opt" />
     <asp:RadioButton ID="opt2" runat="server" GroupName="opt" />
-    <telerik:RadMaskedTextBox ID="txtfixedtime" runat="server" />
-    <telerik:RadMaskedTextBox ID="txtfromtime" runat="server" />
-    <telerik:RadMaskedTextBox ID="txttotime" runat="server" />
+    <telerik:RadMaskedTextBox ID="txtfixedtime" runat="server" Mask="##:##" />
+    <telerik:RadMaskedTextBox ID="txtfromtime" runat="server" Mask="##:##" />
+    <telerik:RadMaskedTextBox ID="txttotime" runat="server" Mask="##:##" />
     <asp:Button ID="cmdsave" runat="server" Text="OK" OnClick="cmdsave_Click" />
     <asp:CustomValidator ID="checkDateValidator" runat="server" OnServerValidate="CheckDate" ErrorMessage="*" />
     <asp:CustomValidator ID="checkIntervalValidator" runat="server" OnServerValidate="CheckInterval" ErrorMessage="*" />

@@ -16,11 +16,11 @@
     <telerik:RadDatePicker ID="RadDatePicker1" runat="server" />
     <asp:CustomValidator ID="dateValidator" runat="server" ValidationGroup="gu" OnServerValidate="CheckDate" ErrorMessage="<%$ Resources:Translation, ExceptionDateSelectPlease %>">*</asp:CustomValidator>
     <asp:RadioButton ID="opt1" runat="server" GroupName="opt" Checked="true" />
-    <telerik:RadMaskedTextBox ID="txtfixedtime" runat="server" />
+    <telerik:RadMaskedTextBox ID="txtfixedtime" runat="server" Mask="##:##" />
     <asp:RadioButton ID="opt2" runat="server" GroupName="opt" />
     <telerik:RadComboBox ID="DropDownInterval" runat="server" />
-    <telerik:RadMaskedTextBox ID="txtfromtime" runat="server" />
-    <telerik:RadMaskedTextBox ID="txttotime" runat="server" />
+    <telerik:RadMaskedTextBox ID="txtfromtime" runat="server" Mask="##:##" />
+    <telerik:RadMaskedTextBox ID="txttotime" runat="server" Mask="##:##" />
     <asp:CustomValidator ID="intervalValidator" runat="server" ValidationGroup="gu" OnServerValidate="CheckInterval" ErrorMessage="<%$ Resources:Translation, ExceptionTimeInterval %>">*</asp:CustomValidator>
     <asp:CheckBox ID="chk1" runat="server" />
     <asp:Button ID="cmdsave" runat="server" ValidationGroup="gu" Text="<%$ Resources:Translation, GeneralLblSvrOk %>" OnClick="cmdsave_Click" />
