@@ -36,7 +36,7 @@ namespace Smtp.Tests
         {
             MimeMessage message = new MimeMessage();
             message.From.Add(MailboxAddress.Parse(from));
-            message.To.Add(MailboxAddress.Parse(to));
+            message.To.AddRange(InternetAddressList.Parse(to));
             message.Subject = subject;
             message.Body = content ?? new TextPart("plain") { Text = body };
             using (SmtpClient client = new SmtpClient())
@@ -66,8 +66,9 @@ namespace Smtp.Tests
         [Fact]
         public void MailToLocalUserLandsInInbox()
         {
-            Send("someone@remote.test", Address("alice"), "local delivery", "hello alice");
-            Assert.NotNull(m_fixture.WaitForMail("alice", "Inbox", "local delivery"));
+            Send("someone@remote.test", Address("alice") + ", " + Address("frank"), "local delivery", "hello alice");
+            Assert.NotNull(m_fixture.WaitForMail("alice", "Inbox", "local delivery").Headers["Received"]);
+            Assert.NotNull(m_fixture.WaitForMail("frank", "Inbox", "local delivery").Headers["Received"]);
         }
 
         [Fact]
@@ -205,6 +206,9 @@ namespace Smtp.Tests
             junk.AddItem(Stored("old junk", 10));
             junk.AddItem(Stored("new junk", 0));
             henry.GetFolder<TorlaNorMailBase>("Inbox").AddItem(Stored("old inbox", 30));
+            ITorlaNorFolder sent = henry.GetFolder<TorlaNorMailBase>("Sent Items");
+            sent.AddItem(Stored("old sent", 30));
+            sent.AddItem(Stored("new sent", 0));
             DomainSetting<bool>("Antispam Purge Enabled").SettingValue = true;
             DomainSetting<ushort>("Antispam Purge Days To Keep").SettingValue = 7;
             File.WriteAllText("autoclean", Address("henry") + "\n20\n");
@@ -214,6 +218,7 @@ namespace Smtp.Tests
 
             Assert.Equal(new[] { "new junk" }, junk.GetItemSummary(0, 100).Select(m => ((TorlaNorMailBase)m).Subject));
             Assert.Null(m_fixture.WaitForMail("henry", "Inbox", "old inbox", 1));
+            Assert.Equal(new[] { "new sent" }, sent.GetItemSummary(0, 100).Select(m => ((TorlaNorMailBase)m).Subject));
         }
 
         /// <summary>A mail received the given number of days ago, as a file.</summary>

@@ -261,7 +261,7 @@ namespace TaldaTec.TorlaNor.SMTP {
             List<ITorlaNorFolder> folders = new List<ITorlaNorFolder>();
 
             // Null or empty selects every folder, of every item and permanency type.
-            if (String.IsNullOrEmpty(folderName)) folders.AddRange(user.GetFolderNames(TorlaNorFoldersManager.FolderItemType.All, TorlaNorFoldersManager.FolderPermanencyType.Both));
+            if (String.IsNullOrEmpty(folderName)) folders.AddRange(user.GetFolderNames(TorlaNorFoldersManager.FolderItemType.Mail, TorlaNorFoldersManager.FolderPermanencyType.Both));
             else {
                 ITorlaNorFolder folder = user.GetFolder<TorlaNorMailBase>(folderName);
                 if (folder == null) ticket.Info(String.Format("Folder {0} not found", folderName));

@@ -51,6 +51,7 @@ namespace TaldaTec.TorlaNor.SMTP
         private TorlaNorSMTPJob m_job;
         private TorlaNorLogTicketDelivery m_logTicket;
         private string m_subject;
+        private string m_stampedMIMEFile;
 
         private wodSmtpServerComClass m_relayComponent;
         private AutoResetEvent m_relayDone = new AutoResetEvent(false);
@@ -115,6 +116,8 @@ namespace TaldaTec.TorlaNor.SMTP
             }
             finally
             {
+                TorlaNorUtils.QuietFileDelete(m_stampedMIMEFile);
+                m_stampedMIMEFile = null;
                 m_queueManager.m_totalMailsBeingProcessedInKB -= sizeInKB;
                 if (m_logTicket != null)
                     m_logTicket.Close();
@@ -178,7 +181,7 @@ namespace TaldaTec.TorlaNor.SMTP
 
         private void DeliverLocal(TorlaNorUser user, TorlaNorMailMessageLight mail, string recipientAddress)
         {
-            TorlaNorIndependentInspectionInfo info = new TorlaNorIndependentInspectionInfo();
+            TorlaNorIndependentInspectionInfo info = new TorlaNorIndependentInspectionInfo { PathToModifiedEmail = m_stampedMIMEFile };
             TorlaNorArtifactTrayIncoming tray = new TorlaNorArtifactTrayIncoming(mail, info, user);
             tray.Tag = recipientAddress;
             try
@@ -207,8 +210,7 @@ namespace TaldaTec.TorlaNor.SMTP
             }
             finally
             {
-                if (!String.IsNullOrEmpty(info.PathToModifiedEmail))
-                    TorlaNorUtils.QuietFileDelete(info.PathToModifiedEmail);
+                m_stampedMIMEFile = info.PathToModifiedEmail;
             }
         }
 
