@@ -260,7 +260,7 @@ namespace TaldaTec.TorlaNor.SMTP {
 
             List<ITorlaNorFolder> folders = new List<ITorlaNorFolder>();
 
-            // Null or empty selects every folder, of every item and permanency type.
+            // Null or empty selects every mail folder, of either permanency type.
             if (String.IsNullOrEmpty(folderName)) folders.AddRange(user.GetFolderNames(TorlaNorFoldersManager.FolderItemType.Mail, TorlaNorFoldersManager.FolderPermanencyType.Both));
             else {
                 ITorlaNorFolder folder = user.GetFolder<TorlaNorMailBase>(folderName);
