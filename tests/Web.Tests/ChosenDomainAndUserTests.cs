@@ -5,8 +5,8 @@ using Xunit;
 namespace Web.Tests
 {
     /// <summary>
-    /// WebAdmin's domain and user pages as the shell's tree opens them for the domain and user chosen in
-    /// the Domains and Users grids (Default.js LoadPage: ?domain=, then &amp;accName=): a page is fetched
+    /// WebAdmin's domain, user and group policy pages as the shell's tree opens them for the domain, user and
+    /// group policy chosen in their grids (Default.js LoadPage: ?domain=, then &amp;accName= or &amp;gpName=): a page is fetched
     /// and its form posted back as the browser does, and the result read from the service over remoting.
     /// A second domain holds a user of the same name, so a save that misses the choice shows.
     /// </summary>
@@ -57,6 +57,19 @@ namespace Web.Tests
                 "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=Save&txtmobile=0123", m_cookies));
             Assert.Equal("0123", m_site.Service.ConfigMgr.GetDomain("chosen.test").GetUser("bob").PersonalInfo.Mobile);
             Assert.Null(m_site.Service.ConfigMgr.GetDomain("web.example").GetUser("bob").PersonalInfo);
+        }
+
+        [Fact]
+        public void GroupPermissionOpenedForTheChosenGroupPolicySavesToIt()
+        {
+            foreach (string name in new[] { "staff", "sales" })
+                if (m_site.Service.ConfigMgr.GetDomain("chosen.test").GetGroupPolicy(name) == null)
+                    m_site.Post("WebAdmin/Group/InsertGroupPolicy.aspx?domain=chosen.test", "cmdsave=Save&txtgpname=" + name + "&txtdesc=&cbgp=", m_cookies);
+            Assert.Contains("ShowError(\"Updated\")", m_site.Post("WebAdmin/Group/Setting/Permission.aspx?domain=chosen.test&gpName=staff",
+                "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent1&RadioSendingOption=1&chks1_hiddeninp=&sinfo11%24stool1%24checked=1%2C0%2C1%2C0%2C0%2C0%2C0", m_cookies));
+            TorlaNorDomainXML domain = (TorlaNorDomainXML)m_site.Service.ConfigMgr.GetDomain("chosen.test");
+            Assert.Equal((byte)1, domain.GetGroupPolicy("staff").Settings.GetSettingField<byte>("Permission Sending").EffectiveValue);
+            Assert.NotEqual((byte)1, domain.GetGroupPolicy("sales").Settings.GetSettingField<byte>("Permission Sending").EffectiveValue);
         }
     }
 }

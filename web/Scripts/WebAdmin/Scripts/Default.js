@@ -2,16 +2,20 @@
 // repository). The navigation tree's nodes call LoadPage; Redirect.ashx may name the first page
 // as #page=<url>.
 
-// The domain and user chosen (SetNodeText), by the value of their tree node: "Domains", "Users".
+// The domain, user and group policy chosen (SetNodeText), by the value of their tree node: "Domains", "Users",
+// "Group Policies".
 var chosen = {};
 
 // Shows a WebAdmin page (url relative to WebAdmin/) in the content pane. The pages under "Domains" open
-// for the chosen domain, those under "Users" for the chosen user: the query they read.
+// for the chosen domain, those under "Users" for the chosen user, those under "Group Policies" for the chosen
+// group policy: the query they read.
 function LoadPage(url) {
     if (chosen.Domains && /^(Domain\/|AddressBooks|UsersPage|AliasesPage|GroupPoliciesPage)/.test(url))
         url += "?domain=" + encodeURIComponent(chosen.Domains);
     else if (chosen.Domains && chosen.Users && /^User\//.test(url))
         url += "?domain=" + encodeURIComponent(chosen.Domains) + "&accName=" + encodeURIComponent(chosen.Users);
+    else if (chosen.Domains && chosen["Group Policies"] && /^Group\//.test(url))
+        url += "?domain=" + encodeURIComponent(chosen.Domains) + "&gpName=" + encodeURIComponent(chosen["Group Policies"]);
     var pane = document.getElementById(contentPane);
     var frame = pane.getElementsByTagName("iframe")[0];
     if (!frame) {
@@ -37,13 +41,15 @@ function SetSelectedNode(value) {
         node.select();
 }
 
-// The grids and the domain pages call this (window.parent.SetNodeText) with the domain ("Domains") or user
-// ("Users") chosen: the node shows it beside its label, kept in its nodetxt attribute (taken from the node
-// while nothing is chosen: Mono leaves the markup's resource expression there unevaluated). Another domain
-// clears the user.
+// The grids and the domain pages call this (window.parent.SetNodeText) with the domain ("Domains"), user
+// ("Users") or group policy ("Group Policies") chosen: the node shows it beside its label, kept in its nodetxt
+// attribute (taken from the node while nothing is chosen: Mono leaves the markup's resource expression there
+// unevaluated). Another domain clears the user and the group policy.
 function SetNodeText(value, text) {
-    if (value == "Domains" && text != chosen.Domains)
+    if (value == "Domains" && text != chosen.Domains) {
         SetNodeText("Users", "");
+        SetNodeText("Group Policies", "");
+    }
     var node = $find(RadTreeView1).findNodeByValue(value);
     if (node && !chosen[value])
         node.get_attributes().setAttribute("nodetxt", node.get_text());

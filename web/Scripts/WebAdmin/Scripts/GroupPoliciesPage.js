@@ -1,6 +1,7 @@
 // Scripts.WebAdmin.Scripts.GroupPoliciesPage.js: the script of the same name that the pages reference (the original is not in the repository).
 // GroupPoliciesPage (a generated page whose inline script is not served, so the controls are found by their IDs
-// and the texts are set here); the group policy dialogs open in the GroupPolicyDialog window.
+// and the texts are set here); the group policy dialogs open in the GroupPolicyDialog window. A group policy
+// chosen here (its row) is told to the shell, whose tree then opens the group's pages for it.
 
 function pageLoad()
 {
@@ -18,6 +19,12 @@ function GetDomain()
 {
     var m = /[?&]domain=([^&]*)/.exec(location.search);
     return m ? decodeURIComponent(m[1]) : "";
+}
+
+function RadGrid1_RowSelected(sender, args)
+{
+    if (window.parent != window && window.parent.SetNodeText)
+        window.parent.SetNodeText("Group Policies", args.get_item().getDataKeyValue("GroupPolicyName"));
 }
 
 function DoCommand(value, newWindow)

@@ -5,6 +5,12 @@
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
     <title></title>
+    <script type="text/javascript">
+    // A setting's override button (Misc.js stool1_ClientButtonClicked) enables or disables its editors.
+    function EnableInputs(name, item) { var els = document.getElementsByName(name); for (var i = 0; i < els.length; i++) els[i].disabled = !item.get_isChecked(); }
+    function EnableSetting11(toolbar, item) { EnableInputs("RadioSendingOption", item); EnableInputs("chks1", item); EnableInputs("chks2", item); }
+    function EnableSetting12(toolbar, item) { EnableInputs("RadioReceivingOption", item); EnableInputs("chkr1", item); EnableInputs("chkr2", item); }
+    </script>
 </head>
 <body class="admin">
     <form id="form1" runat="server">
