@@ -10,6 +10,8 @@
     function EnableInputs(name, item) { var els = document.getElementsByName(name); for (var i = 0; i < els.length; i++) els[i].disabled = !item.get_isChecked(); }
     function EnableSetting11(toolbar, item) { EnableInputs("RadioSendingOption", item); EnableInputs("chks1", item); EnableInputs("chks2", item); }
     function EnableSetting12(toolbar, item) { EnableInputs("RadioReceivingOption", item); EnableInputs("chkr1", item); EnableInputs("chkr2", item); }
+    function EnableSetting13(toolbar, item) { $find("txtsendopt").set_enabled(item.get_isChecked()); }
+    function EnableSetting14(toolbar, item) { $find("txtrecvopt").set_enabled(item.get_isChecked()); }
     </script>
 </head>
 <body class="admin">
