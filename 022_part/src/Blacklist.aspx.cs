@@ -155,6 +155,16 @@ public partial class WebAdmin_User_Setting_Blacklist : CommonPage
             DeleteData();
             return;
         }
+        if (e.Argument == "RebindAndNavigate")
+        {
+            // The insert dialog added the entry to the session list: a full page moves on to show it.
+            if (RadGrid1.Items.Count == RadGrid1.PageSize)
+            {
+                RadGrid1.MasterTableView.CurrentPageIndex++;
+            }
+            RadGrid1.Rebind();
+            return;
+        }
 
         TorlaNorDomainXML dm = GetDomain(ViewState["domain"]);
         if (dm == null) { return; }

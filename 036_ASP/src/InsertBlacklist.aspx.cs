@@ -11,8 +11,8 @@ using System.Resources;
 using System.Xml.XPath;
 
 /// <summary>
-/// Adds an entry to the blacklist that the system Blacklist page, or the domain's one (opened with
-/// "domain" in the query string), holds in the session.
+/// Adds an entry to the blacklist that the system Blacklist page, the domain's one (opened with
+/// "domain" in the query string) or the user's one (with "accName" too), holds in the session.
 /// </summary>
 public partial class WebAdmin_Setting_InsertBlacklist : CommonPage
 {
@@ -31,7 +31,7 @@ public partial class WebAdmin_Setting_InsertBlacklist : CommonPage
 
     private void SaveData()
     {
-        string key = Request.QueryString["domain"] == null ? "SystemBlacklist" : "DomainBlacklist";
+        string key = Request.QueryString["accName"] != null ? "UserBlacklist" : Request.QueryString["domain"] == null ? "SystemBlacklist" : "DomainBlacklist";
         try
         {
             if (this.Session[key] == null) throw new Exception(Resources.Translation.ErrMsgSvrAddedFailed);

@@ -8,7 +8,8 @@ namespace Web.Tests
 {
     /// <summary>
     /// WebAdmin's system Blacklist page: an entry added through its insert dialog and saved is the
-    /// service's "Blacklist System" setting, and the service then refuses mail from that sender.
+    /// service's "Blacklist System" setting, and the service then refuses mail from that sender; the
+    /// user's Blacklist page adds through the same dialog to the user's "Blacklist User" setting.
     /// </summary>
     public class BlacklistTests : IClassFixture<SiteFixture>
     {
@@ -36,6 +37,20 @@ namespace Web.Tests
                 client.Send("spammer@bad.test", SiteFixture.MailUser, "Cheap offer", "buy");
             Assert.True(ServiceFixture.WaitFor(() => m_site.Logs().Contains("Sender (spammer@bad.test) blocked by system level blacklist"), 30));
             Assert.Equal(0, m_site.Service.ConfigMgr.GetUser(SiteFixture.MailUser).GetFolder<TorlaNorMailBase>("Inbox").ItemsCount);
+        }
+
+        [Fact]
+        public void UserBlacklistEntryAddedThroughTheDialogLandsInTheUsersList()
+        {
+            // The user's page opens the insert dialog with its own query; the dialog's reply makes the page rebind.
+            string query = "?domain=web.example&accName=alice", path = "WebAdmin/User/Setting/Blacklist.aspx" + query;
+            string page = SiteFixture.Text(m_site.Get(path, m_cookies));
+            Assert.Contains("CloseAndRebind('navigateToInserted')", m_site.Post("WebAdmin/Setting/InsertBlacklist.aspx" + query, "cmdsave=Save&txt=pest%40user.test", m_cookies));
+            page = m_site.Post(path, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=RebindAndNavigate", m_cookies, page);
+            Assert.Contains("pest@user.test", page);
+            Assert.Contains("ShowError(\"Updated\")", m_site.Post(path, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent1", m_cookies, page));
+            TorlaNorUser user = m_site.Service.ConfigMgr.GetUser(SiteFixture.MailUser);
+            Assert.Contains("pest@user.test", user.Settings.GetSettingField<List<string>, TorlaNorSettingFieldStringList>("Blacklist User").EffectiveValue);
         }
     }
 }

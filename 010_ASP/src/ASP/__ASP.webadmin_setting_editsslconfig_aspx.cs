@@ -84,6 +84,7 @@ namespace ASP {
             @__ctrl = new Telerik.Web.UI.RadScriptManager();
             this.scm = @__ctrl;
             @__ctrl.ID = "scm";
+            @__ctrl.Scripts.Add(new System.Web.UI.ScriptReference("Scripts.WebAdmin.Setting.Scripts.SSLCert.js", "Scripts"));
             return @__ctrl;
         }
         
@@ -284,10 +285,10 @@ namespace ASP {
             this.cmdcancel = @__ctrl;
             @__ctrl.ID = "cmdcancel";
             @__ctrl.Attributes["type"] = "button";
-            // Cancel skips validation and runs only the client-side CancelEdit script, so it can
+            // Cancel skips validation and runs only the client-side CancelGenerate (SSLCert.js), so it can
             // close the popup even while required fields are empty; it never posts back.
             @__ctrl.CausesValidation = false;
-            @__ctrl.Attributes["onclick"] = "CancelEdit();";
+            @__ctrl.Attributes["onclick"] = "CancelGenerate();";
             // TabIndex is written as a raw attribute because HtmlInputButton has no TabIndex
             // property; the value 5 continues the order 1 to 4 set on the other fields.
             @__ctrl.Attributes["TabIndex"] = "5";

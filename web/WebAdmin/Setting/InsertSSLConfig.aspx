@@ -8,7 +8,7 @@
 </head>
 <body class="admin">
     <form id="form1" runat="server">
-    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadScriptManager ID="scm" runat="server"><Scripts><asp:ScriptReference Assembly="Scripts" Name="Scripts.WebAdmin.Setting.Scripts.SSLCert.js" /></Scripts></telerik:RadScriptManager>
     <telerik:RadComboBox ID="DropDownCert" runat="server" />
     <telerik:RadComboBox ID="DropDownIP" runat="server" />
     <uc1:webadmin_control_settingdescinfo_ascx ID="sdesc1" runat="server" />

@@ -6,7 +6,7 @@
 <head runat="server">
     <title><%= GetGlobalResourceObject("Translation", "GeneralLblSvrBlackList") %></title>
     <script type="text/javascript">
-    // Delete removes the selected rows, Save saves the list; a locked list only saves.
+    // Add New opens the insert dialog with the user's query, Delete removes the selected rows, Save saves the list; a locked list only saves.
     function stoolmain_ClientButtonClicked(sender, args)
     {
         var value = args.get_item().get_value();
@@ -18,8 +18,16 @@
         }
         if ($get("chklocked").value == "locked")
             return;
-        if (value == "Delete")
+        if (value == "Add New")
+            radopen("../../Setting/InsertBlacklist.aspx" + location.search, "BlacklistDialog");
+        else if (value == "Delete")
             $find("RadAjaxManager1").ajaxRequest("Delete");
+    }
+
+    // Called by the insert dialog (CloseAndRebind) once it has added the entry.
+    function refreshGrid(arg)
+    {
+        $find("RadAjaxManager1").ajaxRequest("RebindAndNavigate");
     }
     </script>
 </head>
@@ -32,6 +40,7 @@
     </telerik:RadScriptManager>
     <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked">
         <Items>
+            <telerik:RadToolBarButton Value="Add New" Text="<%$ Resources:Translation, GeneralLblSvrAddNew %>" />
             <telerik:RadToolBarButton Value="Delete" Text="<%$ Resources:Translation, GeneralLblSvrDelete %>" />
             <telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" />
         </Items>

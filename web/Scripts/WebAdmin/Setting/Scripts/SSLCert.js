@@ -1,6 +1,7 @@
 // Scripts.WebAdmin.Setting.Scripts.SSLCert.js: the script of the certificate dialogs (GenerateSSLCert.aspx,
-// ImportSSLCert.aspx), opened in the CertificateDialog window of Setting/Certificate.aspx. The server's
-// ResponseScripts call ShowError and CloseAndRebind; GenerateSSLCert's Cancel calls CancelGenerate.
+// ImportSSLCert.aspx), opened in the CertificateDialog window of Setting/Certificate.aspx, and of the server
+// pages' SSL binding dialogs (InsertSSLConfig.aspx, EditSSLConfig.aspx). The server's ResponseScripts call
+// ShowError and CloseAndRebind; GenerateSSLCert's and EditSSLConfig's Cancel call CancelGenerate.
 
 // The window this page is shown in, or null when it is opened on its own.
 function GetRadWindow()
