@@ -1186,7 +1186,7 @@ public partial class WebMail_Open : WebMail_Page
             button1.SkinID = "Reply";
             button1.Text = Resources.Translation.GeneralLblSvrReplyFormat;
             button1.ToolTip = Resources.Translation.GeneralLblSvrReplyKey;
-            button1.NavigateUrl = "compose.aspx?type=Reply&eml=" + Server.UrlEncode(emlFile);
+            button1.NavigateUrl = "Compose.aspx?type=Reply&eml=" + Server.UrlEncode(emlFile);
             RadToolBar1.Items.Add(button1);
             
             #endregion
@@ -1197,7 +1197,7 @@ public partial class WebMail_Open : WebMail_Page
             button2.SkinID = "ReplyToAll";
             button2.Text = Resources.Translation.GeneralLblSvrReplyToAllFormat;
             button2.ToolTip = Resources.Translation.GeneralLblSvrReplyToAllKey;
-            button2.NavigateUrl = "compose.aspx?type=Reply to All&eml=" + Server.UrlEncode(emlFile);
+            button2.NavigateUrl = "Compose.aspx?type=Reply to All&eml=" + Server.UrlEncode(emlFile);
             RadToolBar1.Items.Add(button2);
             
             #endregion
@@ -1212,13 +1212,13 @@ public partial class WebMail_Open : WebMail_Page
             button3_1.AccessKey = "F";
             button3_1.Text = Resources.Translation.GeneralLblSvrForwardFormat;
             button3_1.ToolTip = Resources.Translation.GeneralLblSvrForwardKey;
-            button3_1.NavigateUrl = "compose.aspx?type=Forward&eml=" + Server.UrlEncode(emlFile);
+            button3_1.NavigateUrl = "Compose.aspx?type=Forward&eml=" + Server.UrlEncode(emlFile);
             button3.Buttons.Add(button3_1);
             
             RadToolBarButton button3_2 = new RadToolBarButton("ForwardAttach");
             button3_2.Text = Resources.Translation.GeneralLblSvrForwardAsAttachment;
             button3_2.ToolTip = Resources.Translation.GeneralLblSvrForwardAsAttachment;
-            button3_2.NavigateUrl = "compose.aspx?type=Forward As Attachment&eml=" + Server.UrlEncode(emlFile);
+            button3_2.NavigateUrl = "Compose.aspx?type=Forward As Attachment&eml=" + Server.UrlEncode(emlFile);
             button3.Buttons.Add(button3_2);
             
             #endregion
@@ -1291,7 +1291,7 @@ public partial class WebMail_Open : WebMail_Page
             button1.Text = Resources.Translation.GeneralLblSvrReplyFormat;
             button1.ToolTip = Resources.Translation.GeneralLblSvrReplyKey;
             button1.Value = "<u>R</u>eply";
-            button1.NavigateUrl = "compose.aspx?type=Reply&id=" + mailID + "&fpath=" + mailFolder;
+            button1.NavigateUrl = "Compose.aspx?type=Reply&id=" + mailID + "&fpath=" + mailFolder;
             RadToolBar1.Items.Add(button1);
             
             #endregion
@@ -1303,7 +1303,7 @@ public partial class WebMail_Open : WebMail_Page
             button2.Text = Resources.Translation.GeneralLblSvrReplyToAllFormat;
             button2.Value = "Reply to Al<u>l</u>";
             button2.ToolTip = Resources.Translation.GeneralLblSvrReplyToAllKey;
-            button2.NavigateUrl = "compose.aspx?type=Reply to All&id=" + mailID + "&fpath=" + mailFolder;
+            button2.NavigateUrl = "Compose.aspx?type=Reply to All&id=" + mailID + "&fpath=" + mailFolder;
             RadToolBar1.Items.Add(button2);
             
             #endregion
@@ -1320,14 +1320,14 @@ public partial class WebMail_Open : WebMail_Page
             button3_1.Text = Resources.Translation.GeneralLblSvrForwardFormat;
             button3_1.ToolTip = Resources.Translation.GeneralLblSvrForwardKey;
             button3_1.Value = "<u>F</u>orward";
-            button3_1.NavigateUrl = "compose.aspx?type=Forward&id=" + mailID + "&fpath=" + mailFolder;
+            button3_1.NavigateUrl = "Compose.aspx?type=Forward&id=" + mailID + "&fpath=" + mailFolder;
             button3.Buttons.Add(button3_1);
             
             RadToolBarButton button3_2 = new RadToolBarButton("ForwardAttach");
             button3_2.Text = Resources.Translation.GeneralLblSvrForwardAsAttachment;
             button3_2.ToolTip = Resources.Translation.GeneralLblSvrForwardAsAttachment;
             button3_2.Value = "Forward As Attachment";
-            button3_2.NavigateUrl = "compose.aspx?type=Forward As Attachment&id=" + mailID + "&fpath=" + mailFolder;
+            button3_2.NavigateUrl = "Compose.aspx?type=Forward As Attachment&id=" + mailID + "&fpath=" + mailFolder;
             button3.Buttons.Add(button3_2);
             
             #endregion

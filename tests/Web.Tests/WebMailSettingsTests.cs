@@ -97,6 +97,31 @@ namespace Web.Tests
         }
     
         [Fact]
+        public void PasswordIsChangedOnTheUserInfoPage()
+        {
+            // A user of its own, so that the others sign in as before.
+            TorlaNorDomainXML domain = (TorlaNorDomainXML)m_site.Service.ConfigMgr.GetDomain("mail.test");
+            TorlaNorUser dave = new TorlaNorUser("dave");
+            dave.Password = "daves";
+            dave.FirstName = "Dave";
+            domain.AddUser(dave);
+            domain.Save();
+            CookieContainer daves = new CookieContainer();
+            m_site.SignIn("dave@mail.test", "daves", daves);
+
+            // The toolbar's Save (Misc.js) posts the form back with the AJAX manager's "SaveCurrent";
+            // the account name box is disabled, so the browser does not post it.
+            const string page = "WebMail/Setting/UserInfo.aspx", save = "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent&txtfnm=Dave&txtmnm=&txtlnm=";
+            string mismatch = m_site.Post(page, save + "&txtpwd=n3wpass&txtcpwd=other", daves);
+            Assert.Contains("Password and cofirm must match.", mismatch);
+            Assert.DoesNotContain("ShowError('Updated')", mismatch);
+            Assert.Contains("ShowError('Updated')", m_site.Post(page, save + "&txtpwd=n3wpass&txtcpwd=n3wpass", daves));
+
+            Assert.Equal("{\"d\":false}", m_site.SignIn("dave@mail.test", "daves", new CookieContainer()));
+            Assert.Contains("WebMail/Default.aspx", m_site.SignIn("dave@mail.test", "n3wpass", new CookieContainer()));
+        }
+
+        [Fact]
         public void WhitelistEntryIsAddedAndSaved()
         {
             // The list page keeps its entries in the session; its insert dialog adds to them, and the

@@ -92,7 +92,14 @@ namespace Web.Tests
 
             CookieContainer bobs = new CookieContainer();
             m_site.SignIn("bob@mail.test", "bobs", bobs);
-            WaitForGrid(bobs, "Composed on the site");
+            string grid = WaitForGrid(bobs, "Composed on the site");
+
+            // Bob's reply (the reading window's Reply) puts "Re: " before the subject.
+            string id = Regex.Match(grid, "keys:\\{\"ID\":\"([^\"]*)\",\"Unread\":\"[^\"]*\",\"FolderPath\":\"Inbox\"\\}").Groups[1].Value;
+            string reply;
+            using (HttpWebResponse r = m_site.Get("WebMail/Compose.aspx?type=Reply&id=" + id + "&fpath=Inbox", bobs))
+                reply = SiteFixture.Text(m_site.Get(r.Headers["Location"].TrimStart('/'), bobs));
+            Assert.Contains("value=\"Re: Composed on the site\"", reply);
         }
 
         [Fact]

@@ -5,6 +5,33 @@
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
     <title><%= GetGlobalResourceObject("Translation", "GeneralLblSvrWebMail") %></title>
+    <script type="text/javascript">
+    // A setting's override button (Misc.js stool1_ClientButtonClicked) enables or disables its editor.
+    function EnableInputs(id, item) { var r = $get(id).getElementsByTagName("input"); for (var i = 0; i < r.length; i++) r[i].disabled = !item.get_isChecked(); }
+    function EnableSettinggen1(toolbar, item) { EnableInputs("RadioInitOption", item); }
+    function EnableSettinggen2(toolbar, item) { $find("DropDownTimezone").set_enabled(item.get_isChecked()); }
+    function EnableSettinggen3(toolbar, item) { $find("DropDownTheme").set_enabled(item.get_isChecked()); }
+    function EnableSettinggen4(toolbar, item) { $find("DropDownLanguage").set_enabled(item.get_isChecked()); }
+    function EnableSettingread1(toolbar, item) { $find("DropDownPageCount").set_enabled(item.get_isChecked()); }
+    function EnableSettingread2(toolbar, item) { $find("DropDownSortFolder").set_enabled(item.get_isChecked()); }
+    function EnableSettingread3(toolbar, item) { $find("DropDownSortDir").set_enabled(item.get_isChecked()); }
+    function EnableSettingread4(toolbar, item) { $find("DropDownCheckMailFreq").set_enabled(item.get_isChecked()); }
+    function EnableSettingread5(toolbar, item) { EnableInputs("RadioAlertOption", item); }
+    function EnableSettingread6(toolbar, item) { EnableInputs("RadioPaneOption", item); }
+    function EnableSettingread7(toolbar, item) { $get("chkautopre").disabled = !item.get_isChecked(); }
+    function EnableSettingread8(toolbar, item) { $get("chkplaintext").disabled = !item.get_isChecked(); }
+    function EnableSettingread9(toolbar, item) { $get("chkdispimg").disabled = !item.get_isChecked(); }
+    function EnableSettingread10(toolbar, item) { $get("chkdisptxt").disabled = !item.get_isChecked(); }
+    function EnableSettingsend3(toolbar, item) { $get("chksendoption1").disabled = !item.get_isChecked(); }
+    function EnableSettingsend4(toolbar, item) { $get("chksendoption2").disabled = !item.get_isChecked(); }
+    function EnableSettingcomp2(toolbar, item) { EnableInputs("RadioFormatOption", item); }
+    function EnableSettingcomp3(toolbar, item) { EnableInputs("RadioFwdOption", item); }
+    function EnableSettingcomp4(toolbar, item) { $get("chkincmsg").disabled = !item.get_isChecked(); }
+    function EnableSettingcomp5(toolbar, item) { $find("txtautosave").set_enabled(item.get_isChecked()); }
+    function EnableSettingrr1(toolbar, item) { EnableInputs("RadioActionOption", item); }
+    function EnableSettingrr2(toolbar, item) { $get("chkreqreceipt").disabled = !item.get_isChecked(); }
+    function EnableSettingmisc1(toolbar, item) { EnableInputs("RadioDeleteOption", item); }
+    </script>
 </head>
 <body class="admin">
     <form id="form1" runat="server">

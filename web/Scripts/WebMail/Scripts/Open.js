@@ -20,9 +20,10 @@ function GetParam()
     return "domain=" + encodeURIComponent(query.get("domain")) + "&acc=" + encodeURIComponent(query.get("acc"));
 }
 
-// Reply and forward open the compose page on this mail.
-function ComposeFrom(type)
+// Reply and forward open the compose page on this mail; the reading window does not follow the button's link.
+function ComposeFrom(type, args)
 {
+    args.get_domEvent().preventDefault();
     var query = new URLSearchParams(location.search);
     var param = GetParam();
     window.open("Compose.aspx?type=" + encodeURIComponent(type) + "&id=" + encodeURIComponent(query.get("id"))
@@ -43,13 +44,13 @@ function RadToolBar1_ClientButtonClicked(sender, args)
     var value = args.get_item().get_value();
     var manager = $find(RadAjaxManager1);
     if (value == "<u>R</u>eply")
-        ComposeFrom("reply");
+        ComposeFrom("reply", args);
     else if (value == "Reply to Al<u>l</u>")
-        ComposeFrom("reply to all");
+        ComposeFrom("reply to all", args);
     else if (value == "<u>F</u>orward")
-        ComposeFrom("forward");
+        ComposeFrom("forward", args);
     else if (value == "Forward As Attachment")
-        ComposeFrom("forward as attachment");
+        ComposeFrom("forward as attachment", args);
     else if (value == "Delete")
         manager.ajaxRequest("DeleteMail");
     else if (value == "Previous" || value == "Next")
