@@ -76,14 +76,16 @@
             if (IDs != "")
                 IDs += "~~~";
                 
-            IDs += $find("<%= RadGrid1.ClientID %>").get_masterTableView().get_dataItems()[index].getDataKeyValue("Index");
+            IDs += rows[index].getDataKeyValue("Index");
         }
 
 	    if (confirm(AreYouSure + "" + IDs))
-	        $find("<%= RadAjaxManager1.ClientID %>").ajaxRequest("Rebind");
+	        $find("<%= RadAjaxManager1.ClientID %>").ajaxRequest("Delete");
+	}
 
-	    else
-	        $find("<%= RadAjaxManager1.ClientID %>").ajaxRequest("RebindAndNavigate");
+	function refreshGrid(arg)
+	{
+		$find("<%= RadAjaxManager1.ClientID %>").ajaxRequest(arg == "navigateToInserted" ? "RebindAndNavigate" : "Rebind");
 	}
 
 	function RebindGrid()
@@ -110,6 +112,14 @@
 		ShowEditForm(true, $find("<%= RadGrid1.ClientID %>").get_masterTableView().get_dataItems()[eventArgs.get_itemIndexHierarchical()].getDataKeyValue("Index"));
 	}
 
+	function RadContextMenu1_ClientItemClicked(sender, eventArgs)
+	{
+		if (eventArgs.get_item().get_value() == "Delete")
+			CheckSelectedItems();
+		else
+			ShowEditForm(true, $find("<%= RadGrid1.ClientID %>").get_masterTableView().get_dataItems()[document.getElementById("radGridClickedRowIndex").value].getDataKeyValue("Index"));
+	}
+
 	function RadGrid1_MasterTableViewCreated(sender, eventArgs)
 	{
 		var c1 = $find("<%= sinfo1.ToolbarID %>").get_items().getItem(6).get_isChecked();
@@ -120,7 +130,10 @@
 		var lck3 = $find("<%= sinfo3.ToolbarID %>").get_items().getItem(1).get_isChecked();
 		var c4 = $find("<%= sinfo4.ToolbarID %>").get_items().getItem(6).get_isChecked();
 		var lck4 = $find("<%= sinfo4.ToolbarID %>").get_items().getItem(1).get_isChecked();
+	}
 
+	function stoolmain_ClientButtonClicked(sender, eventArgs)
+	{
 		var txt = eventArgs.get_item().get_value();
 		var grid = $find("<%= RadGrid1.ClientID %>");
 	    var index = document.getElementById("radGridClickedRowIndex").value;
@@ -129,8 +142,21 @@
 
 	    switch (txt) 
 	    {
+	        case "Save" :
+	            $find("<%= RadAjaxManager1.ClientID %>").ajaxRequest("SaveCurrent1");
+	            break;
 	        case "Add New" :
-	            $find("<%= RadAjaxManager1.ClientID %>").ajaxRequest("Apply");
+	            if ($get("<%= chklocked.ClientID %>").value != "locked")
+	                window.radopen("InsertSSLConfig.aspx?type=imap", "SSLConfigDialog");
+	            break;
+	        case "Edit" :
+	            if (mst.get_selectedItems().length == 0)
+	                alert(PleaseSelect);
+	            else
+	                ShowEditForm(true, mst.get_selectedItems()[0].getDataKeyValue("Index"));
+	            break;
+	        case "Delete" :
+	            CheckSelectedItems();
 	            break;
 	        default :
 	            if ($get("<%= chklocked.ClientID %>").value == "locked")
