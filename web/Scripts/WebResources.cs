@@ -5,6 +5,7 @@ using System.Web.UI;
 [assembly: WebResource("Scripts.Scripts.Misc.js", "text/javascript")]
 [assembly: WebResource("Scripts.Scripts.Shortcut.js", "text/javascript")]
 [assembly: WebResource("Scripts.Scripts.Utility.js", "text/javascript")]
+[assembly: WebResource("Scripts.Scripts.jquery.min.js", "text/javascript")]
 [assembly: WebResource("Scripts.WebAdmin.Alias.Scripts.EditAlias.js", "text/javascript")]
 [assembly: WebResource("Scripts.WebAdmin.Alias.Scripts.InsertAlias.js", "text/javascript")]
 [assembly: WebResource("Scripts.WebAdmin.Alias.Scripts.LookupUser.js", "text/javascript")]

@@ -3,6 +3,9 @@
 // client IDs and the Java* texts. Delete, move and mark go through MailService.asmx (the master page's
 // ServiceReference); the grid is then read again through the AJAX manager ("ReloadTreeAndGrid,index").
 
+// Default.aspx calls jQuery 1.x as jq110 (Scripts.Scripts.jquery.min.js, jQuery 1.11.3 from npm: 1.10 is not served).
+var jq110 = jQuery.noConflict(true);
+
 // The impersonation part of the page's query ("domain=..&acc=.."), or "" for the signed-in user.
 function GetParam()
 {
