@@ -10,6 +10,19 @@
     {
         radalert(message);
     }
+
+    // A saved rename of the domain chosen in the shell's tree (Default.js, the top window of the tree's pane, of
+    // the grid's dialog, or of the grid that opened this window) is shown there: the same domain, so its chosen
+    // user and group policy stay.
+    function Renamed(domain, newName)
+    {
+        var shell = window.opener ? window.opener.top : window.top;
+        if (shell.chosen && shell.chosen.Domains == domain)
+        {
+            shell.chosen.Domains = newName;
+            shell.SetNodeText("Domains", newName);
+        }
+    }
     </script>
 </head>
 <body>

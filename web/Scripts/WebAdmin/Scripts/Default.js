@@ -57,3 +57,11 @@ function SetNodeText(value, text) {
     if (node)
         node.set_text(node.get_attributes().getAttribute("nodetxt") + (text ? " (" + text + ")" : ""));
 }
+
+// The grids call this (window.parent.SetNodeDeleted) with the rows they delete and the data key that names them:
+// the chosen one among them is chosen no more (none is shown, its pages no longer offered).
+function SetNodeDeleted(value, items, key) {
+    for (var i = 0; i < items.length; i++)
+        if (items[i].getDataKeyValue(key) == chosen[value])
+            SetNodeText(value, "");
+}

@@ -34,7 +34,13 @@ function DoCommand(value, newWindow)
             radalert(JavaRecordPleaseSelectRecord);
             return;
         }
-        radconfirm(JavaRecordAreYouSure, function (ok) { if (ok) $find(RadAjaxManager1).ajaxRequest("Delete"); }, 330, 130, null, JavaRecordConfirm);
+        radconfirm(JavaRecordAreYouSure, function (ok)
+        {
+            if (ok && window.parent.SetNodeDeleted)
+                window.parent.SetNodeDeleted("Domains", $find(RadGrid1).get_masterTableView().get_selectedItems(), "DomainName");
+            if (ok)
+                $find(RadAjaxManager1).ajaxRequest("Delete");
+        }, 330, 130, null, JavaRecordConfirm);
         return;
     }
 

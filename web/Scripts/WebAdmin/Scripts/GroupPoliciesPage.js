@@ -57,7 +57,13 @@ function DoCommand(value, newWindow)
     else if (value == "Do not delete sub group policy" || value == "Delete sub group policy")
     {
         var arg = value == "Delete sub group policy" ? "DeleteWithChild" : "Delete";
-        radconfirm(JavaRecordAreYouSure, function (ok) { if (ok) $find(RadAjaxManager1).ajaxRequest(arg); }, 330, 130, null, JavaRecordConfirm);
+        radconfirm(JavaRecordAreYouSure, function (ok)
+        {
+            if (ok && window.parent.SetNodeDeleted)
+                window.parent.SetNodeDeleted("Group Policies", items, "GroupPolicyName");
+            if (ok)
+                $find(RadAjaxManager1).ajaxRequest(arg);
+        }, 330, 130, null, JavaRecordConfirm);
     }
 }
 

@@ -50,7 +50,13 @@ function stoolmain_ClientButtonClicked(sender, args)
         window.location.href = "User/EditPersonalInfo.aspx" + query + "&accName=" + encodeURIComponent(items[0].getDataKeyValue("AccountName"));
     }
     else if (value == "Delete")
-        radconfirm(JavaRecordAreYouSure, function (ok) { if (ok) $find(RadAjaxManager1).ajaxRequest("Delete"); }, 330, 130, null, JavaRecordConfirm);
+        radconfirm(JavaRecordAreYouSure, function (ok)
+        {
+            if (ok && window.parent.SetNodeDeleted)
+                window.parent.SetNodeDeleted("Users", items, "AccountName");
+            if (ok)
+                $find(RadAjaxManager1).ajaxRequest("Delete");
+        }, 330, 130, null, JavaRecordConfirm);
 }
 
 // Called by the dialogs (CloseAndRebind) once they have saved: the grid is read again.
