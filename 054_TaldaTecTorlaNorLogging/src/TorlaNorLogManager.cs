@@ -266,11 +266,15 @@ namespace TaldaTec.TorlaNor.Logging
                     //generate a ticket id and create a new ticket                    
                     if (string.IsNullOrEmpty(ticketID))
                     {
-                        // A ticket id is generated only when the caller gave none, and it is
-                        // unique per domain and log type for the current day.
-                        int nextID = GetNextTicketID(logType, domain);
-                        ticketID = nextID.ToString();
-                        key = string.Format("{0},{1},{2}", domain, logType, ticketID).ToLower();
+                        // A ticket id is generated only when the caller gave none. Ids that open
+                        // tickets of the same domain and log type hold (ids callers gave, as the
+                        // SMTP server's jobs do) are skipped.
+                        do
+                        {
+                            ticketID = GetNextTicketID(logType, domain).ToString();
+                            key = string.Format("{0},{1},{2}", domain, logType, ticketID).ToLower();
+                        }
+                        while (m_openTickets.ContainsKey(key));
                     }
 
 

@@ -274,10 +274,11 @@ namespace TaldaTec.TorlaNor.Logging
         {
             if (!ticketClosed)
             {
-                // The flag is set before the manager is told, so a second Close call made while
-                // CloseTicket runs returns at once and the ticket is never closed twice.
-                ticketClosed = true;
+                // Each client of a shared ticket (NoOfClientsOfThisTicket) closes it once and
+                // ends its transaction. The flag is set by the last client's close, so a Close
+                // after that (the finalizer's) does nothing.
                 m_logManager.CloseTicket(m_domain, m_logType, m_ticketID);
+                ticketClosed = m_noOfClientsOfThisTicket == 0;
 
                 if (m_tracker != null)
                 {

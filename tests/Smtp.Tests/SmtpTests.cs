@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Text;
 using MailKit;
 using MailKit.Net.Smtp;
@@ -78,6 +79,23 @@ namespace Smtp.Tests
             string relayed = m_fixture.WaitForSinkMessage("relayed out");
             Assert.NotNull(relayed);
             Assert.StartsWith("bob@remote.test", relayed);
+        }
+
+        [Fact]
+        public void ComposedMailAfterAMailToLocalAndRemoteRecipientsIsDelivered()
+        {
+            Send(Address("alice"), Address("frank") + ", bob@remote.test", "local and remote", "both", Address("alice"), "alice-secret");
+            Assert.NotNull(m_fixture.WaitForMail("frank", "Inbox", "local and remote"));
+            Assert.NotNull(m_fixture.WaitForSinkMessage("local and remote"));
+
+            // Queued as WebMail's Compose queues it (DeliverToLocalRecipients): no log ticket id.
+            string id = TorlaNorUtils.GenerateUniqueID();
+            string queue = Path.Combine(m_fixture.Root, "smtpqueue", "new");
+            File.WriteAllText(Path.Combine(queue, "LIN" + id + ".DAT"), "From: " + Address("alice") + "\r\nTo: " + Address("frank") + "\r\nSubject: composed after\r\n\r\nhello\r\n");
+            new TorlaNorSMTPJob(Address("alice"), new List<string> { Address("frank") }, 2, string.Empty, DateTime.MinValue, true, IPAddress.Loopback, Address("alice")).SaveJobFile(id, queue);
+            Assert.NotNull(m_fixture.WaitForMail("frank", "Inbox", "composed after"));
+            string bad = Path.Combine(m_fixture.Root, "smtpqueue", "bad");
+            Assert.False(Directory.Exists(bad) && Directory.EnumerateFileSystemEntries(bad).Any());
         }
 
         [Fact]

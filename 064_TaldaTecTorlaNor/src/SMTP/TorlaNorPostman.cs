@@ -121,6 +121,8 @@ namespace TaldaTec.TorlaNor.SMTP
                 m_queueManager.m_totalMailsBeingProcessedInKB -= sizeInKB;
                 if (m_logTicket != null)
                     m_logTicket.Close();
+                // The ticket was this job's: the postman's next job must not log through it.
+                m_logTicket = null;
                 m_queueManager.RegisterAvailablePostman(this, local);
             }
         }
