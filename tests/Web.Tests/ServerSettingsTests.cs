@@ -65,6 +65,16 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void SmtpRelayChoiceIsSavedAndKept()
+        {
+            // "Any body" ticked for external mails: the page's Uncheck11 clears the other two choices' hidden fields.
+            string path = "WebAdmin/Setting/SMTPSecurity.aspx";
+            Assert.Contains("ShowError(\"Updated\")", Save(path, "chkls13=on&chkls11_hiddeninp=&chkls12_hiddeninp=&chkls13_hiddeninp=checked"));
+            Assert.Equal(4, m_site.Service.ConfigMgr.Settings.GetSettingField<int>("SMTP Security Relay External Mails For").EffectiveValue);
+            Assert.Matches("id=\"chkls11\" type=\"checkbox\" onclick=\"[^\"]*\" />[\\s\\S]*id=\"chkls13\"[^>]*checked=\"checked\"", Get(path));
+        }
+
+        [Fact]
         public void Pop3PortChangeIsSaved()
         {
             Assert.Contains("ShowError(\"Updated\")", Save("WebAdmin/Setting/POP3Server.aspx", "txtport=1110"));
