@@ -76,6 +76,10 @@ public class WebAdmin_Domain_Setting_MsgTracking : CommonPage, IRequiresSessionS
     
     protected void Page_Load(object sender, EventArgs e)
     {
+        // the style radios are rendered disabled while the style is inherited and enabled in the browser by its override: read their choice all the same
+        this.Page.RegisterRequiresPostBack(this.opt1);
+        this.Page.RegisterRequiresPostBack(this.opt2);
+        this.Page.RegisterRequiresPostBack(this.opt3);
         if (this.IsPostBack == false)
         {
             this.opt1.Attributes.Add("onclick", "CheckTrackStyle()");

@@ -58,6 +58,19 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void DomainMessageTrackingChosenOnTheFirstVisitIsSavedAndKept()
+        {
+            string page = "WebAdmin/Domain/Setting/MsgTracking.aspx?domain=web.example";
+            Assert.Contains("ShowError(\"Updated\")", Post(page, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent1&chken_hiddeninp=checked&select_style=opt3&txtfolder=Tracked"
+                + Toolbar(1, true, false) + Toolbar(7, true, false) + Toolbar(8, true, false)));
+            TorlaNorSettingsDomainLevel settings = m_site.Service.ConfigMgr.GetDomain("web.example").Settings;
+            Assert.True(settings.GetSettingField<bool>("Msg Tracking Enabled").EffectiveValue);
+            Assert.Equal(2, settings.GetSettingField<byte>("Msg Tracking Style").EffectiveValue);
+            Assert.Equal("Tracked", settings.GetSettingField<string>("Msg Tracking Custom Folder").EffectiveValue);
+            Assert.Contains("id=\"opt3\" type=\"radio\" name=\"select_style\" value=\"opt3\" checked=\"checked\"", Get(page));
+        }
+
+        [Fact]
         public void GroupPolicyQuotaIsSavedAtItsLevel()
         {
             AddUser("mail.test", "dora", "doras");
