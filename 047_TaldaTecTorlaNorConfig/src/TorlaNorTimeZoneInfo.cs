@@ -18,14 +18,16 @@ namespace TaldaTec.TorlaNor.Config
         }
 
         /// <summary>
-        /// The machine's time zones, in the system's order.
+        /// The machine's time zones, the first of each display name, in the system's order (Mono
+        /// lists several hundred under a few dozen names; the settings keep the position in a byte).
         /// </summary>
         public static List<TorlaNorTimeZoneInfo> GetTimeZones()
         {
             List<TorlaNorTimeZoneInfo> zones = new List<TorlaNorTimeZoneInfo>();
             foreach (TimeZoneInfo zone in TimeZoneInfo.GetSystemTimeZones())
             {
-                zones.Add(new TorlaNorTimeZoneInfo(zone));
+                if (!zones.Exists(delegate(TorlaNorTimeZoneInfo z) { return z.DisplayName == zone.DisplayName; }))
+                    zones.Add(new TorlaNorTimeZoneInfo(zone));
             }
             return zones;
         }

@@ -2074,8 +2074,8 @@ namespace TaldaTec.TorlaNor.Migration
 
             byte currentIndex = 0;
 
-            // The index is kept as a byte, so only the first 256 zones can be chosen (Linux lists
-            // several hundred; a byte counter would never reach the end of the list).
+            // The index is kept as a byte, so only the first 256 zones can be chosen (a byte counter
+            // would never reach the end of a longer list; GetTimeZones lists each display name once).
             for (int i = 0; i < xTimeZoneList.Count && i <= byte.MaxValue; i++)
             {
                 currentIndex = (byte)i;

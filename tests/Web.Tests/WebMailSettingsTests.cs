@@ -97,6 +97,19 @@ namespace Web.Tests
         }
     
         [Fact]
+        public void TimeZoneFromTheEndOfTheListIsSavedAndKept()
+        {
+            // The general tab (index 0), its time zone overridden here; the setting keeps the position in a byte.
+            // (The page answers by reloading the window: its theme, Lite, is not the skin, Default.)
+            List<TorlaNorTimeZoneInfo> zones = TorlaNorTimeZoneInfo.GetTimeZones();
+            TorlaNorTimeZoneInfo last = zones[zones.Count - 1];
+            Post("WebMail/Setting/Webmail.aspx", "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent&RadTabStrip1%24index=0"
+                + "&sinfogen2%24stool1%24checked=1%2C0%2C0&DropDownTimezone=" + Uri.EscapeDataString(last.DisplayName) + "&DropDownTimezone%24value=" + Uri.EscapeDataString(last.StandardName));
+            Assert.Equal(zones.Count - 1, m_site.Service.ConfigMgr.GetUser(SiteFixture.MailUser).Settings.GetSettingField<byte>("Webmail Gen TimeZone").EffectiveValue);
+            Assert.Contains("id=\"DropDownTimezone_Input\" value=\"" + last.DisplayName + "\"", SiteFixture.Text(m_site.Get("WebMail/Setting/Webmail.aspx", m_cookies)));
+        }
+
+        [Fact]
         public void PasswordIsChangedOnTheUserInfoPage()
         {
             // A user of its own, so that the others sign in as before.

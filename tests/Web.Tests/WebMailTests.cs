@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Net;
 using System.Net.Mail;
 using System.Text.RegularExpressions;
@@ -66,7 +65,7 @@ namespace Web.Tests
             TorlaNorSettings settings = m_site.Service.ConfigMgr.GetUser(SiteFixture.MailUser).Settings;
             TorlaNorSettingField<byte> zone = settings.GetSettingField<byte>("Webmail Gen TimeZone");
             zone.OverridingOrInheriting = true;
-            zone.SettingValue = (byte)TimeZoneInfo.GetSystemTimeZones().ToList().FindIndex(z => z.BaseUtcOffset == TimeZoneInfo.Local.BaseUtcOffset);
+            zone.SettingValue = (byte)TorlaNorTimeZoneInfo.GetTimeZones().FindIndex(z => z.DisplayName == TorlaNorTimeZoneInfo.CurrentTimeZone.DisplayName);
             settings.Save();
             WaitForGrid(m_cookies, "Quarterly numbers");
             WaitForGrid(m_cookies, "Lunch plans");
@@ -94,12 +93,13 @@ namespace Web.Tests
             m_site.SignIn("bob@mail.test", "bobs", bobs);
             string grid = WaitForGrid(bobs, "Composed on the site");
 
-            // Bob's reply (the reading window's Reply) puts "Re: " before the subject.
+            // Bob's reply (the reading window's Reply) puts "Re: " before the subject, and "From: " and the sender above the quote.
             string id = Regex.Match(grid, "keys:\\{\"ID\":\"([^\"]*)\",\"Unread\":\"[^\"]*\",\"FolderPath\":\"Inbox\"\\}").Groups[1].Value;
             string reply;
             using (HttpWebResponse r = m_site.Get("WebMail/Compose.aspx?type=Reply&id=" + id + "&fpath=Inbox", bobs))
                 reply = SiteFixture.Text(m_site.Get(r.Headers["Location"].TrimStart('/'), bobs));
             Assert.Contains("value=\"Re: Composed on the site\"", reply);
+            Assert.Contains("From: " + SiteFixture.MailUser + "<br />Sent: ", WebUtility.HtmlDecode(reply));
         }
 
         [Fact]

@@ -8,7 +8,7 @@
 </head>
 <body class="admin">
     <form id="form1" runat="server">
-    <telerik:RadScriptManager ID="scm" runat="server" />
+    <telerik:RadScriptManager ID="scm" runat="server"><Scripts><asp:ScriptReference Assembly="Scripts" Name="Scripts.Scripts.Misc.js" /></Scripts></telerik:RadScriptManager>
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
     <telerik:RadAjaxLoadingPanel ID="RadAjaxLoadingPanel1" runat="server" />
     <telerik:RadWindowManager ID="Singleton" runat="server" />
@@ -111,7 +111,7 @@
     <asp:Image ID="immisc1" runat="server" />
     <asp:Image ID="imrr1" runat="server" />
     <asp:Image ID="imrr2" runat="server" />
-    <telerik:RadToolBar ID="stoolmain" runat="server" />
+    <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked"><Items><telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" /></Items></telerik:RadToolBar>
     <telerik:RadToolTip ID="ttcomp3" runat="server" />
     <telerik:RadToolTip ID="ttcomp4" runat="server" />
     <telerik:RadToolTip ID="ttcomp5" runat="server" />
