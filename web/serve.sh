@@ -21,6 +21,8 @@ mkdir -p "$run"
 # (PrecompiledApp.config, bin/*.compiled). The first-run wizard's own texts are precompiled the same
 # way: Mono compiles resource folders with warnings as errors, which the bin's copies of System.Memory
 # and System.Threading.Tasks.Extensions (types mscorlib has too) turn into errors.
+# (A page whose map was dropped for its markup must not keep a stale copy in bin.)
+rm -f "$site"/bin/*.compiled
 cp "$site"/precompiled/*.compiled "$site/bin/"
 resgen "$site/InstallWizard/App_LocalResources/Default.aspx.resx" "$run/Default.aspx.resources" >/dev/null
 al -out:"$site/bin/App_LocalResources.installwizard.dll" -embed:"$run/Default.aspx.resources,Default.aspx.resources"

@@ -28,6 +28,13 @@ public partial class WebAdmin_User_Setting_MsgTracking : CommonPage
                 this.Page.User.Identity.Name, dname)) Response.Redirect("~/Logout.aspx", true);
             SetData();
         }
+        else if (Request.Form[opt1.GroupName] != null)
+        {
+            // The style radios, disabled when the page was made (style inherited), load no posted choice themselves.
+            opt1.Checked = Request.Form[opt1.GroupName] == opt1.ID;
+            opt2.Checked = Request.Form[opt1.GroupName] == opt2.ID;
+            opt3.Checked = Request.Form[opt1.GroupName] == opt3.ID;
+        }
     }
     void SetData()
     {

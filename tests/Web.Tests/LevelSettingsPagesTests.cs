@@ -34,7 +34,7 @@ namespace Web.Tests
                 "Domain/Setting/Signature.aspx" + domain, "Domain/Setting/Webmail.aspx" + domain, "Domain/Setting/Blacklist.aspx" + domain,
                 "Domain/Setting/Whitelist.aspx" + domain, "Domain/Setting/MsgTracking.aspx" + domain, "Domain/Setting/Antispam.aspx" + domain,
                 "Domain/Setting/Antivirus.aspx" + domain, "Domain/Setting/Permission.aspx" + domain, "Domain/Setting/Tnef.aspx" + domain,
-                "Domain/Setting/EditMsgRule.aspx" + domain + "&index=0",
+                "Domain/Setting/LDAPServer.aspx" + domain, "Domain/Setting/EditMsgRule.aspx" + domain + "&index=0",
                 "Group/Setting/MsgTracking.aspx" + group, "Group/Setting/Permission.aspx" + group, "Group/Setting/Tnef.aspx" + group,
                 "Group/Setting/EditMsgRule.aspx" + group + "&index=0",
                 "User/Setting/Webmail.aspx" + user, "User/Setting/Whitelist.aspx" + user, "User/Setting/InsertWhitelist.aspx" + user,

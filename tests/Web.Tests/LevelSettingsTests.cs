@@ -69,6 +69,16 @@ namespace Web.Tests
             Assert.Equal(0, m_site.Service.ConfigMgr.GetDomain("mail.test").Settings.GetSettingField<int, TorlaNorSettingFieldMaximumLimitInt>("MailBox Quota").EffectiveValue);
         }
 
+        [Fact]
+        public void GroupPolicyTrackingStyleChosenAsItsOverrideIsTurnedOnIsSaved()
+        {
+            Post("WebAdmin/Group/InsertGroupPolicy.aspx?domain=web.example", "cmdsave=Save&txtgpname=trackers&txtdesc=Trackers&cbgp=");
+            // The style radios were disabled when the page was made (style inherited): the browser posts the group's choice.
+            Assert.Contains("ShowError(\"Updated\")", Post("WebAdmin/Group/Setting/MsgTracking.aspx?domain=web.example&gpName=trackers",
+                "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent1&select_style=opt3" + Toolbar(7, true, false)));
+            Assert.Equal(2, m_site.Service.ConfigMgr.GetDomain("web.example").GetGroupPolicy("trackers").Settings.GetSettingField<byte>("Msg Tracking Style").EffectiveValue);
+        }
+
         /// <summary>A mail user of a domain of its own (the pages take top-level domains of 2 to 4 letters).</summary>
         private void AddUser(string domainName, string account, string password)
         {

@@ -11,6 +11,15 @@
     {
         changed = true;
     }
+    // A setting's override button (Misc.js stool1_ClientButtonClicked) enables or disables its editor's inputs.
+    function EnableInputs(name, item) { var els = document.getElementsByName(name); for (var i = 0; i < els.length; i++) els[i].disabled = !item.get_isChecked(); }
+    function EnableSetting1(toolbar, item) { EnableInputs("RadioAutoReply", item); }
+    function EnableSetting2(toolbar, item) { EnableInputs("chkreplyoption1", item); }
+    function EnableSetting3(toolbar, item) { EnableInputs("RadioAutoReplyFreq", item); }
+    function EnableSetting4(toolbar, item) { EnableInputs("txtsubject", item); }
+    function EnableSetting5(toolbar, item) { EnableInputs("RadDatePicker1", item); }
+    function EnableSetting6(toolbar, item) { EnableInputs("RadDatePicker2", item); }
+    function EnableSetting7(toolbar, item) { $find("RadEditor1").enableEditing(item.get_isChecked()); }
     </script>
 </head>
 <body class="admin">

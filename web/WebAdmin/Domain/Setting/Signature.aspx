@@ -5,6 +5,12 @@
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
     <title></title>
+    <script type="text/javascript">
+    // A setting's override button (Misc.js stool1_ClientButtonClicked) enables or disables its editor.
+    function EnableSetting1(toolbar, item) { $get("chken").disabled = !item.get_isChecked(); }
+    function EnableSetting3(toolbar, item) { $get("txt").disabled = !item.get_isChecked(); }
+    function EnableSetting2(toolbar, item) { $find("RadEditor1").enableEditing(item.get_isChecked()); }
+    </script>
 </head>
 <body class="admin">
     <form id="form1" runat="server">

@@ -5,6 +5,21 @@
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
     <title></title>
+    <script type="text/javascript">
+    // A setting's override button (Misc.js stool1_ClientButtonClicked) enables or disables its editor's inputs;
+    // the folder is edited only for the custom folder style (the server adds CheckTrackStyle to the style choice).
+    // The style radios are not disabled again: a style group that posts nothing fails Mono's event validation.
+    function EnableInputs(name, item) { var els = document.getElementsByName(name); for (var i = 0; i < els.length; i++) els[i].disabled = !item.get_isChecked(); }
+    function EnableSetting1(toolbar, item) { EnableInputs("chken", item); }
+    function EnableSetting2(toolbar, item) { EnableInputs("txtsend", item); }
+    function EnableSetting3(toolbar, item) { EnableInputs("chkinint", item); }
+    function EnableSetting4(toolbar, item) { EnableInputs("chkinext", item); }
+    function EnableSetting5(toolbar, item) { EnableInputs("chkoutint", item); }
+    function EnableSetting6(toolbar, item) { EnableInputs("chkoutext", item); }
+    function EnableSetting7(toolbar, item) { if (item.get_isChecked()) EnableInputs("select_style", item); }
+    function EnableSetting8(toolbar, item) { $get("txtfolder").disabled = !item.get_isChecked() || !$get("opt3").checked; }
+    function CheckTrackStyle() { changed = true; EnableSetting8(null, $find("sinfo8_stool1").get_items().getItem(0)); }
+    </script>
 </head>
 <body class="admin">
     <form id="form1" runat="server">
@@ -31,9 +46,9 @@
     <span id="lblopt1" runat="server"></span>
     <span id="lblopt2" runat="server"></span>
     <span id="lblopt3" runat="server"></span>
-    <asp:RadioButton ID="opt1" runat="server" />
-    <asp:RadioButton ID="opt2" runat="server" />
-    <asp:RadioButton ID="opt3" runat="server" />
+    <asp:RadioButton ID="opt1" runat="server" GroupName="select_style" />
+    <asp:RadioButton ID="opt2" runat="server" GroupName="select_style" />
+    <asp:RadioButton ID="opt3" runat="server" GroupName="select_style" />
     <web:webadmin_control_settinginfo_ascx ID="sinfo1" runat="server" />
     <web:webadmin_control_settinginfo_ascx ID="sinfo2" runat="server" />
     <web:webadmin_control_settinginfo_ascx ID="sinfo3" runat="server" />

@@ -5,6 +5,16 @@
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
     <title></title>
+    <script type="text/javascript">
+    // A setting's override button (Misc.js stool1_ClientButtonClicked) enables or disables its editor's inputs.
+    function EnableInputs(name, item) { var els = document.getElementsByName(name); for (var i = 0; i < els.length; i++) els[i].disabled = !item.get_isChecked(); }
+    function EnableSetting1(toolbar, item) { EnableInputs("Radio1", item); }
+    function EnableSetting2(toolbar, item) { EnableInputs("chktnefinc1", item); }
+    function EnableSetting3(toolbar, item) { EnableInputs("Radio2", item); }
+    function EnableSetting4(toolbar, item) { EnableInputs("chktnefout1", item); }
+    function EnableSetting5(toolbar, item) { EnableInputs("Radio3", item); }
+    function EnableSetting6(toolbar, item) { EnableInputs("chktnefout2", item); }
+    </script>
 </head>
 <body class="admin">
     <form id="form1" runat="server">
