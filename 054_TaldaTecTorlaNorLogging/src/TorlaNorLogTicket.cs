@@ -265,20 +265,17 @@ namespace TaldaTec.TorlaNor.Logging
             }
         }
 
-        bool ticketClosed = false;
-
         /// <summary>
         /// Closes the ticket and deallocates all resources relating to this ticket.
         /// </summary>
         public void Close()
         {
-            if (!ticketClosed)
+            // Each client of a shared ticket (NoOfClientsOfThisTicket, counted down by the manager
+            // under its lock) closes it once and ends its transaction; once the last one has, a
+            // Close (the finalizer's) does nothing.
+            if (m_noOfClientsOfThisTicket > 0)
             {
-                // Each client of a shared ticket (NoOfClientsOfThisTicket) closes it once and
-                // ends its transaction. The flag is set by the last client's close, so a Close
-                // after that (the finalizer's) does nothing.
                 m_logManager.CloseTicket(m_domain, m_logType, m_ticketID);
-                ticketClosed = m_noOfClientsOfThisTicket == 0;
 
                 if (m_tracker != null)
                 {
