@@ -94,6 +94,7 @@ public partial class WebAdmin_Domain_EditDomain : CommonPage
         {
             string domain = txtdmname.Text.Trim();
             RadAjaxManager1.ResponseScripts.Add("Renamed('" + HttpUtility.JavaScriptStringEncode(ViewState["domain"].ToString()) + "', '" + HttpUtility.JavaScriptStringEncode(domain) + "');");
+            ViewState["domain"] = domain; // a later Save on this page renames the renamed domain
             // The rename can leave the signed-in account outside the new domain, so the user is
             // asked to log in again.
             if (!WebAdmin_Utility.IsValidUser(Page.User.Identity.Name, domain))

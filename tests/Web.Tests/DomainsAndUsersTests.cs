@@ -26,7 +26,7 @@ namespace Web.Tests
             m_site.SignIn("admin", SiteFixture.AdminPassword, m_cookies);
         }
 
-        private string Post(string path, string fields) { return m_site.Post(path, fields, m_cookies); }
+        private string Post(string path, string fields, string page = null) { return m_site.Post(path, fields, m_cookies, page); }
 
         private string DeleteRow(string path, string key) { return m_site.DeleteRow(path, key, m_cookies); }
 
@@ -39,8 +39,12 @@ namespace Web.Tests
             Assert.Null(m_site.Service.ConfigMgr.GetDomain("four.example"));
 
             Assert.Contains("Domain required name", Post("WebAdmin/Domain/EditDomain.aspx?domain=two.example", "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=Save&txtdmname="));
-            Assert.Contains("ShowError('Domain updated')", Post("WebAdmin/Domain/EditDomain.aspx?domain=two.example", "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=Save&txtdmname=renamed.example"));
+            string renamed = Post("WebAdmin/Domain/EditDomain.aspx?domain=two.example", "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=Save&txtdmname=renamed2.example");
+            Assert.Contains("ShowError('Domain updated')", renamed);
+            // A second Save on the page renames the renamed domain.
+            Assert.Contains("ShowError('Domain updated')", Post("WebAdmin/Domain/EditDomain.aspx?domain=two.example", "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=Save&txtdmname=renamed.example", renamed));
             Assert.Null(m_site.Service.ConfigMgr.GetDomain("two.example"));
+            Assert.Null(m_site.Service.ConfigMgr.GetDomain("renamed2.example"));
             Assert.NotNull(m_site.Service.ConfigMgr.GetDomain("renamed.example"));
 
             string list = DeleteRow("WebAdmin/DomainsPage.aspx", "renamed.example");
