@@ -62,8 +62,11 @@ namespace Web.Tests
         [Fact]
         public void AutoreplyAnswersTheSender()
         {
-            // The settings window (its header built in code) opens with the autoreply page in its pane.
-            Assert.Contains("Setting/Autoreply.aspx", SiteFixture.Text(m_site.Get("WebMail/Setting.aspx", m_cookies)));
+            // The settings window (its header built in code) opens with the autoreply page in its pane,
+            // its control IDs given to script (not shown as text).
+            string settings = SiteFixture.Text(m_site.Get("WebMail/Setting.aspx", m_cookies));
+            Assert.Contains("Setting/Autoreply.aspx", settings);
+            Assert.Matches("<script[^>]*>\\s*RadSplitter1 = \"", settings);
             // Status, subject and message are taken over from the domain (each one's override toggle,
             // which the page's script answers by enabling the subject box and the editor; the editor
             // posts its content URI-encoded).

@@ -1,7 +1,7 @@
 // Scripts.WebMail.Scripts.Setting.js: the script of the same name that the pages reference (the original is not in the repository).
 // Setting.aspx shows the page of the chosen settings node in RadPane2's frame; mail and contact nodes post back
-// (RadTreeViewSideNav_NodeClick goes to the mail or contacts page). Its script block is lost with its markup, so
-// the controls are found by the IDs the server renders inside the master page's cphContent.
+// (RadTreeViewSideNav_NodeClick goes to the mail or contacts page). The controls are found by the IDs the server
+// renders inside the master page's cphContent.
 
 // The impersonation part of the page's query ("domain=..&acc=.."), or "" for the signed-in user.
 function GetParam()
