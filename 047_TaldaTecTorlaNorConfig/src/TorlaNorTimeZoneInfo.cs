@@ -24,9 +24,10 @@ namespace TaldaTec.TorlaNor.Config
         public static List<TorlaNorTimeZoneInfo> GetTimeZones()
         {
             List<TorlaNorTimeZoneInfo> zones = new List<TorlaNorTimeZoneInfo>();
+            HashSet<string> names = new HashSet<string>();
             foreach (TimeZoneInfo zone in TimeZoneInfo.GetSystemTimeZones())
             {
-                if (!zones.Exists(delegate(TorlaNorTimeZoneInfo z) { return z.DisplayName == zone.DisplayName; }))
+                if (names.Add(zone.DisplayName))
                     zones.Add(new TorlaNorTimeZoneInfo(zone));
             }
             return zones;
