@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Xml;
 using TaldaTec.TorlaNor.Config;
@@ -77,5 +78,18 @@ public class ConfigManagerTests
             cm.DeleteDomain("d2.test");
             cm.DeleteDomain("d3.test");
         }
+    }
+
+    [Fact]
+    public void EveryZoneHasATimeZoneItemWithItsWinterAndSummerOffsets()
+    {
+        // The settings keep a position in GetTimeZones(): each system zone's times must be in an item, told apart by its text.
+        List<TorlaNorTimeZoneInfo> zones = TorlaNorTimeZoneInfo.GetTimeZones();
+        DateTime january = new DateTime(DateTime.UtcNow.Year, 1, 1, 12, 0, 0, DateTimeKind.Utc), july = january.AddMonths(6);
+        foreach (TimeZoneInfo zone in TimeZoneInfo.GetSystemTimeZones())
+            Assert.True(zones.Exists(z => z.ConvertFrom(january) == TimeZoneInfo.ConvertTime(january, zone) && z.ConvertFrom(july) == TimeZoneInfo.ConvertTime(july, zone)), zone.Id);
+        Assert.Equal(zones.Count, new HashSet<string>(zones.ConvertAll(z => z.DisplayName)).Count);
+        Assert.True(zones.Count <= 256);
+        Assert.Equal(DateTime.Now, TorlaNorTimeZoneInfo.CurrentTimeZone.ConvertFrom(DateTime.UtcNow), TimeSpan.FromSeconds(5));
     }
 }
