@@ -288,42 +288,7 @@ public partial class WebAdmin_Group_Setting_MsgTracking : CommonPage
             else if (opt2.Checked) tmpStyle = (int)MessageTrackingStlye.SeparateFolders;
             else if (opt3.Checked) tmpStyle = (int)MessageTrackingStlye.CustomFolder;
             this.ChangeSetting<byte>(mpstyle, sinfo7, tmpStyle, 1);
-            if (tmpStyle != (int)MessageTrackingStlye.CustomFolder)
-                this.ChangeSetting<string>(mpfolder, sinfo8, GetFolderValue(mpfolder), "");
-            else
-            {
-                if (sinfo8.ApplyChecked && !mpfolder.Locked)
-                {
-                    if (sinfo8.DefaultChecked)
-                        mpfolder.SetDefault("");
-                    else
-                    {
-                        if(!string.IsNullOrEmpty(txtfolder.Text))
-                        if (Utility.IsValidLocalFolder(txtfolder.Text))
-                        {
-                            mpfolder.SettingValue = txtfolder.Text;
-                            mpfolder.OverridingOrInheriting = sinfo8.OverridingOrInheriting;
-                            mpfolder.Visible = sinfo8.visible;
-                        }
-                    }
-                }
-                sinfo8.DoLocking<string>(mpfolder);
-                if (sinfo8.ApplyChecked && !mpfolder.Locked)
-                {
-                    if (sinfo8.DefaultChecked)
-                        mpfolder.SetDefault("");
-                    else
-                    {
-                        if (!string.IsNullOrEmpty(txtfolder.Text))
-                        if (Utility.IsValidLocalFolder(txtfolder.Text))
-                        {
-                            mpfolder.SettingValue = txtfolder.Text;
-                            mpfolder.OverridingOrInheriting = sinfo8.OverridingOrInheriting;
-                            mpfolder.Visible = sinfo8.visible;
-                        }
-                    }
-                }
-            }
+            this.ChangeSetting<string>(mpfolder, sinfo8, GetFolderValue(mpfolder), "");
             bool result = gp.Settings.Save();
             if (result)
             {

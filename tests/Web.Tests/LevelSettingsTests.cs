@@ -92,6 +92,16 @@ namespace Web.Tests
             Assert.Equal(2, m_site.Service.ConfigMgr.GetDomain("web.example").GetGroupPolicy("trackers").Settings.GetSettingField<byte>("Msg Tracking Style").EffectiveValue);
         }
 
+        [Fact]
+        public void GroupPolicyCustomTrackingFolderIsSavedAndKept()
+        {
+            Post("WebAdmin/Group/InsertGroupPolicy.aspx?domain=web.example", "cmdsave=Save&txtgpname=folders&txtdesc=Folders&cbgp=");
+            string page = "WebAdmin/Group/Setting/MsgTracking.aspx?domain=web.example&gpName=folders";
+            Assert.Contains("ShowError(\"Updated\")", Post(page, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent1&select_style=opt3&txtfolder=Group+Tracked"
+                + Toolbar(7, true, false) + Toolbar(8, true, false)));
+            Assert.Contains("value=\"Group Tracked\"", Get(page));
+        }
+
         /// <summary>A mail user of a domain of its own (the pages take top-level domains of 2 to 4 letters).</summary>
         private void AddUser(string domainName, string account, string password)
         {

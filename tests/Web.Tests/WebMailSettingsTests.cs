@@ -113,6 +113,13 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void WebmailPageNamesTheInitialPageItems()
+        {
+            // The general tab's choices read as the page's class writes them (GeneralLblSvrInbox), not as their values.
+            Assert.Contains("<label for=\"RadioInitOption_1\">Inbox</label>", SiteFixture.Text(m_site.Get("WebMail/Setting/Webmail.aspx", m_cookies)));
+        }
+
+        [Fact]
         public void PasswordIsChangedOnTheUserInfoPage()
         {
             // A user of its own, so that the others sign in as before.

@@ -34,7 +34,7 @@
 <body class="admin">
     <form id="form1" runat="server">
     <telerik:RadScriptManager ID="scm" runat="server"><Scripts><asp:ScriptReference Assembly="Scripts" Name="Scripts.Scripts.Misc.js" /></Scripts></telerik:RadScriptManager>
-    <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked"><Items><telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" /></Items></telerik:RadToolBar>
+    <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked"><Items><telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" ToolTip="<%$ Resources:Translation, SmtpPgSaveSystemSecurity %>" /></Items></telerik:RadToolBar>
     <div><%= GetGlobalResourceObject("Translation", "SmtpPgRelayExternalMails") %></div>
     <div><input type="checkbox" id="chkls11" runat="server" onclick="Uncheck12(this);" /> <label id="lblchkls11" runat="server" for="chkls11"><%= GetGlobalResourceObject("Translation", "SmtpPgTrustedIPAddress") %></label>
         <a href="javascript:;" onclick="OpenTrustedIP();return false;"><%= GetGlobalResourceObject("Translation", "GeneralLblSvrView") %></a></div>

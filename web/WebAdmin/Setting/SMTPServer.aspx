@@ -6,7 +6,7 @@
 <head runat="server">
     <title><%= GetGlobalResourceObject("Translation", "SmtpPgLblSvrServerSetting") %></title>
     <script type="text/javascript">
-    // Save saves the page; Add New opens the SSL binding dialog, a row's double click its edit dialog, Delete removes the selected bindings (a locked list only saves).
+    // Save saves the page; Add New opens the SSL binding dialog, Edit (or a row's double click) the selected binding's edit dialog, Delete removes the selected bindings, Refresh rebinds them (a locked list only saves).
     function stoolmain_ClientButtonClicked(sender, args)
     {
         var value = args.get_item().get_value();
@@ -19,8 +19,18 @@
             return;
         else if (value == "Add New")
             radopen("InsertSSLConfig.aspx?type=smtp", "SSLConfigDialog");
+        else if (value == "Edit")
+        {
+            var rows = $find("RadGrid1").get_masterTableView().get_selectedItems();
+            if (rows.length == 0)
+                alert('<%= GetGlobalResourceObject("Translation", "JavaSSLPleaseSelectConfiguration") %>');
+            else
+                radopen("EditSSLConfig.aspx?index=" + rows[0].getDataKeyValue("Index") + "&type=smtp", "SSLConfigDialog");
+        }
         else if (value == "Delete")
             $find("RadAjaxManager1").ajaxRequest("Delete");
+        else if (value == "Refresh")
+            $find("RadAjaxManager1").ajaxRequest("RebindGrid");
     }
 
     function RadGrid1_RowDblClick(sender, args)
@@ -41,9 +51,11 @@
     <telerik:RadScriptManager ID="scm" runat="server"><Scripts><asp:ScriptReference Assembly="Scripts" Name="Scripts.Scripts.Misc.js" /></Scripts></telerik:RadScriptManager>
     <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked">
         <Items>
-            <telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" />
-            <telerik:RadToolBarButton Value="Add New" Text="<%$ Resources:Translation, GeneralLblSvrAddNew %>" />
-            <telerik:RadToolBarButton Value="Delete" Text="<%$ Resources:Translation, GeneralLblSvrDelete %>" />
+            <telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" ToolTip="<%$ Resources:Translation, SmtpPgLblSaveSystemSMTP %>" />
+            <telerik:RadToolBarButton Value="Add New" Text="<%$ Resources:Translation, GeneralLblSvrAddNew %>" ToolTip="<%$ Resources:Translation, CertificatePgAddNewSSLConfiguration %>" />
+            <telerik:RadToolBarButton Value="Edit" Text="<%$ Resources:Translation, GeneralLblSvrEdit %>" ToolTip="<%$ Resources:Translation, CertificatePgEditSSLConfiguration %>" />
+            <telerik:RadToolBarButton Value="Delete" Text="<%$ Resources:Translation, GeneralLblSvrDelete %>" ToolTip="<%$ Resources:Translation, CertificatePgDeleteSSLConfiguration %>" />
+            <telerik:RadToolBarButton Value="Refresh" Text="<%$ Resources:Translation, GeneralLblSvrRefresh %>" ToolTip="<%$ Resources:Translation, CertificatePgRefreshSSLConfiguration %>" />
         </Items>
     </telerik:RadToolBar>
     <div><%= GetGlobalResourceObject("Translation", "GeneralLblSvrServerMode") %> <telerik:RadComboBox ID="DropDownServerMode" runat="server" /></div>
@@ -67,12 +79,16 @@
                 <telerik:GridBoundColumn DataField="IPAddress" UniqueName="IPAddress" HeaderText="<%$ Resources:Translation, GeneralLblSvrIPAddress %>" />
                 <telerik:GridBoundColumn DataField="Port" UniqueName="Port" HeaderText="<%$ Resources:Translation, GeneralLblSvrPort %>" />
                 <telerik:GridBoundColumn DataField="Certificate" UniqueName="Certificate" HeaderText="<%$ Resources:Translation, GeneralLblSvrCertificate %>" />
+                <telerik:GridBoundColumn DataField="Index" UniqueName="Index" Visible="false" HeaderText="<%$ Resources:Translation, GeneralLblSvrIndex %>" />
             </Columns>
         </MasterTableView>
     </telerik:RadGrid>
     <web:webadmin_control_settinginfo_ascx ID="sinfo5" runat="server" />
     <input type="hidden" id="chklocked" runat="server" />
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
+    <telerik:RadWindowManager ID="Singleton" runat="server"><Windows>
+        <telerik:RadWindow ID="SSLConfigDialog" runat="server" Height="300px" Width="500px" ReloadOnShow="true" Modal="true" VisibleStatusbar="false" Title="<%$ Resources:Translation, CertificateSSLConfigurationDialog %>" />
+    </Windows></telerik:RadWindowManager>
     </form>
 </body>
 </html>

@@ -4,7 +4,7 @@
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
-    <title></title>
+    <title><%= GetGlobalResourceObject("Translation", "WebMailPgLblSvrSetting") %></title>
 </head>
 <body class="admin">
     <form id="form1" runat="server">
@@ -12,116 +12,138 @@
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
     <telerik:RadAjaxLoadingPanel ID="RadAjaxLoadingPanel1" runat="server" />
     <telerik:RadWindowManager ID="Singleton" runat="server" />
-    <input type="hidden" id="ScriptScriptMisc_JavaGeneralSettingIfYouContinue" runat="server" />
-    <telerik:RadComboBox ID="DropDownCheckMailFreq" runat="server" />
-    <telerik:RadComboBox ID="DropDownLanguage" runat="server" />
-    <telerik:RadComboBox ID="DropDownPageCount" runat="server" />
-    <telerik:RadComboBox ID="DropDownSortDir" runat="server" />
-    <telerik:RadComboBox ID="DropDownSortFolder" runat="server" />
-    <telerik:RadComboBox ID="DropDownTheme" runat="server" />
-    <telerik:RadComboBox ID="DropDownTimezone" runat="server" />
-    <telerik:RadPageView ID="PageViewReading" runat="server" />
-    <telerik:RadPageView ID="PageViewSending" runat="server" />
+    <input type="hidden" id="ScriptScriptMisc_JavaGeneralSettingIfYouContinue" runat="server" value="<%$ Resources:Translation, JavaGeneralSettingIfYouContinue %>" />
+    <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked"><Items><telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" ToolTip="<%$ Resources:Translation, WebMailSystemSave %>" /></Items></telerik:RadToolBar>
+    <telerik:RadTabStrip ID="RadTabStrip1" runat="server" MultiPageID="RadMultiPage1" SelectedIndex="0">
+        <Tabs>
+            <telerik:RadTab Value="General" Text="<%$ Resources:Translation, GeneralLblSvrGeneral %>" />
+            <telerik:RadTab Value="Reading" Text="<%$ Resources:Translation, GeneralLblSvrReading %>" />
+            <telerik:RadTab Value="Sending" Text="<%$ Resources:Translation, GeneralLblSvrSending %>" />
+            <telerik:RadTab Value="Composing" Text="<%$ Resources:Translation, GeneralLblSvrComposing %>" />
+            <telerik:RadTab Value="Miscellaneous" Text="<%$ Resources:Translation, GeneralLblSvrMiscellaneous %>" />
+        </Tabs>
+    </telerik:RadTabStrip>
+    <telerik:RadMultiPage ID="RadMultiPage1" runat="server" SelectedIndex="0">
+        <telerik:RadPageView ID="PageViewGeneral" runat="server">
+        <span class="formlabel1"><%= GetGlobalResourceObject("Translation", "WebMailInitialPageWhen") %></span>
+        <asp:RadioButtonList ID="RadioInitOption" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:Translation, GeneralLblSvrSummary %>" /><asp:ListItem Value="2" Text="<%$ Resources:Translation, GeneralLblSvrInbox %>" /></asp:RadioButtonList>
+        <asp:Image ID="imgen1" runat="server" />
+        <web:webadmin_control_settinginfo_ascx ID="sinfogen1" runat="server" />
+        <span class="formlabel"><%= GetGlobalResourceObject("Translation", "GeneralLblSvrTimeZone") %></span>
+        <telerik:RadComboBox ID="DropDownTimezone" runat="server" />
+        <asp:Image ID="imgen2" runat="server" />
+        <web:webadmin_control_settinginfo_ascx ID="sinfogen2" runat="server" />
+        <span class="formlabel"><%= GetGlobalResourceObject("Translation", "GeneralLblSvrTheme") %></span>
+        <telerik:RadComboBox ID="DropDownTheme" runat="server" />
+        <asp:Image ID="imgen3" runat="server" />
+        <web:webadmin_control_settinginfo_ascx ID="sinfogen3" runat="server" />
+        <span class="formlabel"><%= GetGlobalResourceObject("Translation", "GeneralLblLanguage") %></span>
+        <telerik:RadComboBox ID="DropDownLanguage" runat="server" />
+        <asp:Image ID="imgen4" runat="server" />
+        <web:webadmin_control_settinginfo_ascx ID="sinfogen4" runat="server" />
+        <telerik:RadToolTip ID="ttgen1" runat="server" />
+        <telerik:RadToolTip ID="ttgen2" runat="server" />
+        <telerik:RadToolTip ID="ttgen3" runat="server" />
+        <telerik:RadToolTip ID="ttgen4" runat="server" />
+        </telerik:RadPageView>
+        <telerik:RadPageView ID="PageViewReading" runat="server">
+        <span class="formlabel"><%= GetGlobalResourceObject("Translation", "WebMailPgLblNumberOfMessage") %></span>
+        <telerik:RadComboBox ID="DropDownPageCount" runat="server"><Items><telerik:RadComboBoxItem Text="10" Value="10" /><telerik:RadComboBoxItem Text="20" Value="20" /><telerik:RadComboBoxItem Text="25" Value="25" /><telerik:RadComboBoxItem Text="50" Value="50" /><telerik:RadComboBoxItem Text="100" Value="100" /></Items></telerik:RadComboBox>
+        <web:webadmin_control_settinginfo_ascx ID="sinforead1" runat="server" />
+        <span class="formlabel"><%= GetGlobalResourceObject("Translation", "WebMailPgLblAutomaticallySortFolderBy") %></span>
+        <telerik:RadComboBox ID="DropDownSortFolder" runat="server"><Items><telerik:RadComboBoxItem Value="1" Text="<%$ Resources:Translation, GeneralLblSvrPriority %>" /><telerik:RadComboBoxItem Value="2" Text="<%$ Resources:Translation, GeneralLblSvrAttachment %>" /><telerik:RadComboBoxItem Value="3" Text="<%$ Resources:Translation, GeneralLblSvrFlag %>" /><telerik:RadComboBoxItem Value="4" Text="<%$ Resources:Translation, GeneralLblSvrFrom %>" /><telerik:RadComboBoxItem Value="5" Text="<%$ Resources:Translation, GeneralLblSvrSubject %>" /><telerik:RadComboBoxItem Value="6" Text="<%$ Resources:Translation, GeneralLblSvrReceived %>" /><telerik:RadComboBoxItem Value="7" Text="<%$ Resources:Translation, GeneralLblSvrSize %>" /><telerik:RadComboBoxItem Value="8" Text="<%$ Resources:Translation, GeneralLblSvrSent %>" /><telerik:RadComboBoxItem Value="9" Text="<%$ Resources:Translation, GeneralLblSvrTo %>" /></Items></telerik:RadComboBox>
+        <web:webadmin_control_settinginfo_ascx ID="sinforead2" runat="server" />
+        <span class="formlabel"><%= GetGlobalResourceObject("Translation", "GeneralLblSvrSortFolder") %></span>
+        <telerik:RadComboBox ID="DropDownSortDir" runat="server"><Items><telerik:RadComboBoxItem Value="Descending" Text="<%$ Resources:Translation, GeneralLblSvrSortDescending %>" /><telerik:RadComboBoxItem Value="Ascending" Text="<%$ Resources:Translation, GeneralLblSvrSortAscending %>" /></Items></telerik:RadComboBox>
+        <web:webadmin_control_settinginfo_ascx ID="sinforead3" runat="server" />
+        <span class="formlabel"><%= GetGlobalResourceObject("Translation", "WebMailPgLblCheckForNewMail") %></span>
+        <telerik:RadComboBox ID="DropDownCheckMailFreq" runat="server"><Items><telerik:RadComboBoxItem Text="1" Value="1" /><telerik:RadComboBoxItem Text="5" Value="5" /><telerik:RadComboBoxItem Text="10" Value="10" /><telerik:RadComboBoxItem Text="15" Value="15" /><telerik:RadComboBoxItem Text="30" Value="30" /></Items></telerik:RadComboBox>
+        <span class="normal-text"><%= GetGlobalResourceObject("Translation", "GeneralLblSvrMinutes") %></span>
+        <web:webadmin_control_settinginfo_ascx ID="sinforead4" runat="server" />
+        <span class="formlabel1"><%= GetGlobalResourceObject("Translation", "WebMailNotifyArrivalOfNewMessage") %></span>
+        <asp:RadioButtonList ID="RadioAlertOption" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:Translation, WebMailPopUpAlert %>" /><asp:ListItem Value="2" Text="<%$ Resources:Translation, WebMailSoundAlert %>" /><asp:ListItem Value="3" Text="<%$ Resources:Translation, GeneralLblSvrBoth %>" /><asp:ListItem Value="4" Text="<%$ Resources:Translation, GeneralLblSvrNone %>" /></asp:RadioButtonList>
+        <web:webadmin_control_settinginfo_ascx ID="sinforead5" runat="server" />
+        <span class="formlabel1"><%= GetGlobalResourceObject("Translation", "WebMailPgLblPreviewPaneLocation") %></span>
+        <asp:RadioButtonList ID="RadioPaneOption" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:Translation, GeneralLblSvrRight %>" /><asp:ListItem Value="2" Text="<%$ Resources:Translation, GeneralLblSvrBottom %>" /><asp:ListItem Value="3" Text="<%$ Resources:Translation, GeneralLblSvrHide %>" /></asp:RadioButtonList>
+        <web:webadmin_control_settinginfo_ascx ID="sinforead6" runat="server" />
+        <input type="checkbox" id="chkautopre" runat="server" onclick="ToggleCheck(this)" /><label id="lblchkautopre" runat="server" for="chkautopre"><%= GetGlobalResourceObject("Translation", "WebMailPgAutomaticallyPreViewEmailsInPane") %></label>
+        <input type="hidden" id="chkautopre_hiddeninp" runat="server" />
+        <web:webadmin_control_settinginfo_ascx ID="sinforead7" runat="server" />
+        <input type="checkbox" id="chkplaintext" runat="server" onclick="ToggleCheck(this)" /><label id="lblchkplaintext" runat="server" for="chkplaintext"><%= GetGlobalResourceObject("Translation", "WebMailReadAllMessagesInPlainText") %></label>
+        <input type="hidden" id="chkplaintext_hiddeninp" runat="server" />
+        <web:webadmin_control_settinginfo_ascx ID="sinforead8" runat="server" />
+        <input type="checkbox" id="chkdispimg" runat="server" onclick="ToggleCheck(this)" /><label id="lblchkdispimg" runat="server" for="chkdispimg"><%= GetGlobalResourceObject("Translation", "WebMailAutomaticallyDisplayImageAttach") %></label>
+        <input type="hidden" id="chkdispimg_hiddeninp" runat="server" />
+        <web:webadmin_control_settinginfo_ascx ID="sinforead9" runat="server" />
+        <input type="checkbox" id="chkdisptxt" runat="server" onclick="ToggleCheck(this)" /><label id="lblchkdisptxt" runat="server" for="chkdisptxt"><%= GetGlobalResourceObject("Translation", "WebMailAutomaticallyDisplayTextAttach") %></label>
+        <input type="hidden" id="chkdisptxt_hiddeninp" runat="server" />
+        <web:webadmin_control_settinginfo_ascx ID="sinforead10" runat="server" />
+        <telerik:RadToolTip ID="ttread1" runat="server" />
+        <telerik:RadToolTip ID="ttread2" runat="server" />
+        <telerik:RadToolTip ID="ttread3" runat="server" />
+        <telerik:RadToolTip ID="ttread4" runat="server" />
+        <telerik:RadToolTip ID="ttread5" runat="server" />
+        <telerik:RadToolTip ID="ttread6" runat="server" />
+        <telerik:RadToolTip ID="ttread7" runat="server" />
+        <telerik:RadToolTip ID="ttread8" runat="server" />
+        <telerik:RadToolTip ID="ttread9" runat="server" />
+        <telerik:RadToolTip ID="ttread10" runat="server" />
+        </telerik:RadPageView>
+        <telerik:RadPageView ID="PageViewSending" runat="server">
+        <input type="checkbox" id="chksendoption1" runat="server" onclick="ToggleCheck(this)" /><label id="lblchksendopt1" runat="server" for="chksendoption1"><%= GetGlobalResourceObject("Translation", "WebMailSaveCopyOfSentMessage") %></label>
+        <asp:Image ID="imsend1" runat="server" />
+        <input type="hidden" id="chksendoption1_hiddeninp" runat="server" />
+        <web:webadmin_control_settinginfo_ascx ID="sinfosend1" runat="server" />
+        <input type="checkbox" id="chksendoption2" runat="server" onclick="ToggleCheck(this)" /><label id="lblchksendopt2" runat="server" for="chksendoption2"><%= GetGlobalResourceObject("Translation", "WebMailAutomaticallyAddPeopleIReply") %></label>
+        <asp:Image ID="imsend2" runat="server" />
+        <input type="hidden" id="chksendoption2_hiddeninp" runat="server" />
+        <web:webadmin_control_settinginfo_ascx ID="sinfosend2" runat="server" />
+        <telerik:RadToolTip ID="ttsend1" runat="server" />
+        <telerik:RadToolTip ID="ttsend2" runat="server" />
+        </telerik:RadPageView>
+        <telerik:RadPageView ID="PageViewComposing" runat="server">
+        <span class="formlabel1"><%= GetGlobalResourceObject("Translation", "WebMailComposeMailIn") %></span>
+        <asp:RadioButtonList ID="RadioFormatOption" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:Translation, WebMailPlainText %>" /><asp:ListItem Value="2" Text="<%$ Resources:Translation, GeneralLblSvrHtml %>" /></asp:RadioButtonList>
+        <asp:Image ID="imcomp2" runat="server" />
+        <web:webadmin_control_settinginfo_ascx ID="sinfocomp2" runat="server" />
+        <span class="formlabel1"><%= GetGlobalResourceObject("Translation", "WebMailWhenForwardingInclude") %></span>
+        <asp:RadioButtonList ID="RadioFwdOption" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:Translation, WebMailAnAttachment %>" /><asp:ListItem Value="2" Text="<%$ Resources:Translation, WebMailInline %>" /></asp:RadioButtonList>
+        <asp:Image ID="imcomp3" runat="server" />
+        <web:webadmin_control_settinginfo_ascx ID="sinfocomp3" runat="server" />
+        <input type="checkbox" id="chkincmsg" runat="server" onclick="ToggleCheck(this)" /><label id="lblchkincmsg" runat="server" for="chkincmsg"><%= GetGlobalResourceObject("Translation", "WebMailIncludeOriginal") %></label>
+        <asp:Image ID="imcomp4" runat="server" />
+        <input type="hidden" id="chkincmsg_hiddeninp" runat="server" />
+        <web:webadmin_control_settinginfo_ascx ID="sinfocomp4" runat="server" />
+        <div class="normal-text"><%= GetGlobalResourceObject("Translation", "WebMailAutomaticallySaveMessage") %>
+        <telerik:RadNumericTextBox ID="txtautosave" runat="server" /><%= GetGlobalResourceObject("Translation", "GeneralLblSvrMins") %>
+        <asp:Image ID="imcomp5" runat="server" /></div>
+        <web:webadmin_control_settinginfo_ascx ID="sinfocomp5" runat="server" />
+        <telerik:RadToolTip ID="ttcomp2" runat="server" />
+        <telerik:RadToolTip ID="ttcomp3" runat="server" />
+        <telerik:RadToolTip ID="ttcomp4" runat="server" />
+        <telerik:RadToolTip ID="ttcomp5" runat="server" />
+        </telerik:RadPageView>
+        <telerik:RadPageView ID="PageViewMiscellaneous" runat="server">
+        <span class="formlabel"><%= GetGlobalResourceObject("Translation", "WebMailUponReceivingRequest") %></span>
+        <asp:RadioButtonList ID="RadioActionOption" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:Translation, WebMailNeverSendAReadReceipt %>" /><asp:ListItem Value="2" Text="<%$ Resources:Translation, WebMailPromptBeforeRelying %>" /><asp:ListItem Value="3" Text="<%$ Resources:Translation, WebMailAlwaysSendARead %>" /></asp:RadioButtonList>
+        <asp:Image ID="imrr1" runat="server" />
+        <web:webadmin_control_settinginfo_ascx ID="sinforr1" runat="server" />
+        <input type="checkbox" id="chkreqreceipt" runat="server" onclick="ToggleCheck(this)" /><label id="lblchkreqreceipt" runat="server" for="chkreqreceipt"><%= GetGlobalResourceObject("Translation", "WebMailRequestForReadReceipt") %></label>
+        <asp:Image ID="imrr2" runat="server" />
+        <input type="hidden" id="chkreqreceipt_hiddeninp" runat="server" />
+        <web:webadmin_control_settinginfo_ascx ID="sinforr2" runat="server" />
+        <span class="formlabel"><%= GetGlobalResourceObject("Translation", "WebMailWhenDeleteingMail") %></span>
+        <asp:RadioButtonList ID="RadioDeleteOption" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:Translation, WebMailSentItToFolder %>" /><asp:ListItem Value="2" Text="<%$ Resources:Translation, WebMailDeleteItPermanently %>" /></asp:RadioButtonList>
+        <asp:Image ID="immisc1" runat="server" />
+        <web:webadmin_control_settinginfo_ascx ID="sinfomisc1" runat="server" />
+        <telerik:RadToolTip ID="ttrr1" runat="server" />
+        <telerik:RadToolTip ID="ttrr2" runat="server" />
+        <telerik:RadToolTip ID="ttmisc1" runat="server" />
+        </telerik:RadPageView>
+    </telerik:RadMultiPage>
     <telerik:RadFormDecorator ID="RadFormDecorator1" runat="server" />
     <telerik:RadScriptBlock ID="RadScriptBlock1" runat="server" />
     <telerik:RadStyleSheetManager ID="RadStyleSheetManager1" runat="server" />
-    <telerik:RadTabStrip ID="RadTabStrip1" runat="server" />
-    <asp:RadioButtonList ID="RadioActionOption" runat="server" />
-    <asp:RadioButtonList ID="RadioAlertOption" runat="server" />
-    <asp:RadioButtonList ID="RadioDeleteOption" runat="server" />
-    <asp:RadioButtonList ID="RadioFormatOption" runat="server" />
-    <asp:RadioButtonList ID="RadioFwdOption" runat="server" />
-    <asp:RadioButtonList ID="RadioInitOption" runat="server" />
-    <asp:RadioButtonList ID="RadioPaneOption" runat="server" />
-    <input type="checkbox" id="chkautopre" runat="server" />
-    <input type="hidden" id="chkautopre_hiddeninp" runat="server" />
-    <input type="checkbox" id="chkdispimg" runat="server" />
-    <input type="hidden" id="chkdispimg_hiddeninp" runat="server" />
-    <input type="checkbox" id="chkdisptxt" runat="server" />
-    <input type="hidden" id="chkdisptxt_hiddeninp" runat="server" />
-    <input type="checkbox" id="chkincmsg" runat="server" />
-    <input type="hidden" id="chkincmsg_hiddeninp" runat="server" />
-    <input type="checkbox" id="chkplaintext" runat="server" />
-    <input type="hidden" id="chkplaintext_hiddeninp" runat="server" />
-    <input type="checkbox" id="chkreqreceipt" runat="server" />
-    <input type="hidden" id="chkreqreceipt_hiddeninp" runat="server" />
-    <input type="checkbox" id="chksendoption1" runat="server" />
-    <input type="hidden" id="chksendoption1_hiddeninp" runat="server" />
-    <input type="checkbox" id="chksendoption2" runat="server" />
-    <input type="hidden" id="chksendoption2_hiddeninp" runat="server" />
-    <asp:Image ID="imcomp2" runat="server" />
-    <asp:Image ID="imcomp3" runat="server" />
-    <asp:Image ID="imcomp4" runat="server" />
-    <asp:Image ID="imcomp5" runat="server" />
-    <asp:Image ID="imsend1" runat="server" />
-    <asp:Image ID="imsend2" runat="server" />
-    <span id="lblchkautopre" runat="server"></span>
-    <span id="lblchkdispimg" runat="server"></span>
-    <span id="lblchkdisptxt" runat="server"></span>
-    <span id="lblchkincmsg" runat="server"></span>
-    <span id="lblchkplaintext" runat="server"></span>
-    <span id="lblchkreqreceipt" runat="server"></span>
-    <span id="lblchksendopt1" runat="server"></span>
-    <span id="lblchksendopt2" runat="server"></span>
-    <web:webadmin_control_settinginfo_ascx ID="sinfocomp2" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinfocomp3" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinfocomp4" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinfocomp5" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinfogen1" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinfogen2" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinfogen3" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinfogen4" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinfomisc1" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinforead1" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinforead10" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinforead2" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinforead3" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinforead4" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinforead5" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinforead6" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinforead7" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinforead8" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinforead9" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinforr1" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinforr2" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinfosend1" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinfosend2" runat="server" />
-    <telerik:RadToolTip ID="ttcomp2" runat="server" />
-    <telerik:RadToolTip ID="ttread1" runat="server" />
-    <telerik:RadToolTip ID="ttread10" runat="server" />
-    <telerik:RadToolTip ID="ttread2" runat="server" />
-    <telerik:RadToolTip ID="ttread3" runat="server" />
-    <telerik:RadToolTip ID="ttread4" runat="server" />
-    <telerik:RadToolTip ID="ttread5" runat="server" />
-    <telerik:RadToolTip ID="ttread6" runat="server" />
-    <telerik:RadToolTip ID="ttread7" runat="server" />
-    <telerik:RadToolTip ID="ttread8" runat="server" />
-    <telerik:RadToolTip ID="ttread9" runat="server" />
-    <telerik:RadToolTip ID="ttsend1" runat="server" />
-    <telerik:RadToolTip ID="ttsend2" runat="server" />
-    <telerik:RadNumericTextBox ID="txtautosave" runat="server" />
-    <telerik:RadPageView ID="PageViewComposing" runat="server" />
-    <telerik:RadPageView ID="PageViewGeneral" runat="server" />
-    <telerik:RadPageView ID="PageViewMiscellaneous" runat="server" />
-    <telerik:RadMultiPage ID="RadMultiPage1" runat="server" />
-    <asp:Image ID="imgen1" runat="server" />
-    <asp:Image ID="imgen2" runat="server" />
-    <asp:Image ID="imgen3" runat="server" />
-    <asp:Image ID="imgen4" runat="server" />
-    <asp:Image ID="immisc1" runat="server" />
-    <asp:Image ID="imrr1" runat="server" />
-    <asp:Image ID="imrr2" runat="server" />
-    <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked"><Items><telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" /></Items></telerik:RadToolBar>
-    <telerik:RadToolTip ID="ttcomp3" runat="server" />
-    <telerik:RadToolTip ID="ttcomp4" runat="server" />
-    <telerik:RadToolTip ID="ttcomp5" runat="server" />
-    <telerik:RadToolTip ID="ttgen1" runat="server" />
-    <telerik:RadToolTip ID="ttgen2" runat="server" />
-    <telerik:RadToolTip ID="ttgen3" runat="server" />
-    <telerik:RadToolTip ID="ttgen4" runat="server" />
-    <telerik:RadToolTip ID="ttmisc1" runat="server" />
-    <telerik:RadToolTip ID="ttrr1" runat="server" />
-    <telerik:RadToolTip ID="ttrr2" runat="server" />
     </form>
 </body>
 </html>

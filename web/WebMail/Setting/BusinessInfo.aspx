@@ -14,7 +14,7 @@
     </telerik:RadScriptManager>
     <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked">
         <Items>
-            <telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" />
+            <telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" ToolTip="<%$ Resources:Translation, GeneralLblSvrSave %>" />
         </Items>
     </telerik:RadToolBar>
     <table>
@@ -26,7 +26,8 @@
         <tr><td><%= GetGlobalResourceObject("Translation", "UserPageLblSvrOfficeFax") %></td><td><asp:TextBox ID="txtfax" runat="server" /></td></tr>
         <tr><td><%= GetGlobalResourceObject("Translation", "UserPageLblSvrPageNo") %></td><td><asp:TextBox ID="txtpager" runat="server" /></td></tr>
         <tr><td><%= GetGlobalResourceObject("Translation", "UserPageLblSvrHomeWeb") %></td><td><asp:TextBox ID="txtwebsite" runat="server" /></td></tr>
-        <tr><td><%= GetGlobalResourceObject("Translation", "UserPageLblSvrOfficeAddress") %></td><td><asp:TextBox ID="txtstreet" runat="server" /></td></tr>
+        <tr><td colspan="2"><span class="formlabel-bold"><%= GetGlobalResourceObject("Translation", "UserPageLblSvrOfficeAddress") %></span></td></tr>
+        <tr><td><%= GetGlobalResourceObject("Translation", "UserPageLblSvrHomeStreet") %></td><td><asp:TextBox ID="txtstreet" runat="server" /></td></tr>
         <tr><td><%= GetGlobalResourceObject("Translation", "UserPageLblSvrHomeCity") %></td><td><asp:TextBox ID="txtcity" runat="server" /></td></tr>
         <tr><td><%= GetGlobalResourceObject("Translation", "UserPageLblSvrHomeState") %></td><td><asp:TextBox ID="txtstate" runat="server" /></td></tr>
         <tr><td><%= GetGlobalResourceObject("Translation", "UserPageLblSvrHomePostalCode") %></td><td><asp:TextBox ID="txtpcode" runat="server" /></td></tr>

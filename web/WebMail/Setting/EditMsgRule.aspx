@@ -12,6 +12,7 @@
 <body class="admin">
     <form id="form1" runat="server">
     <telerik:RadScriptManager ID="scm" runat="server" />
+    <span class="formlabel"><%= GetGlobalResourceObject("Translation", "MessageRulePgLblRuleName") %></span>
     <asp:TextBox ID="txtname" runat="server" />
     <asp:CheckBox ID="chkenabled" runat="server" Text="<%$ Resources:Translation, GeneralLblSvrEnabled %>" />
     <telerik:RadComboBox ID="cbpred" runat="server">
@@ -21,11 +22,13 @@
             <telerik:RadComboBoxItem Value="AND" Text="AND" />
         </Items>
     </telerik:RadComboBox>
+    <div><%= GetGlobalResourceObject("Translation", "MessageRulePgLblSelectConditions") %></div>
     <telerik:RadListBox ID="list1" runat="server" />
+    <div><%= GetGlobalResourceObject("Translation", "MessageRulePgLblSelectActions") %></div>
     <telerik:RadListBox ID="list2" runat="server" />
     <input type="hidden" id="selectedcon" runat="server" />
     <input type="hidden" id="selectedact" runat="server" />
-    <asp:Button ID="cmdsave" runat="server" Text="<%$ Resources:Translation, GeneralLblSvrOk %>" OnClientClick="CheckItems()" OnClick="cmdsave_Click" />
+    <asp:Button ID="cmdsave" runat="server" Text="<%$ Resources:Translation, GeneralLblSvrFinish %>" OnClientClick="CheckItems()" OnClick="cmdsave_Click" />
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" />
     </form>
 </body>

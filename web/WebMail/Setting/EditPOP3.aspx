@@ -4,7 +4,7 @@
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
-    <title><%= GetGlobalResourceObject("Translation", "GeneralLblSvrPop3DownLoad") %></title>
+    <title><%= GetGlobalResourceObject("Translation", "Pop3PgLblSvrEditPop3Account") %></title>
     <script type="text/javascript">
     // The server's replies call ShowError and CloseAndRebind; the POP3 downloads page that opened this window
     // reads its grid again. The delete options call CheckDelOption: the days box is for the second one.
@@ -51,41 +51,59 @@
     <telerik:RadScriptBlock ID="RadScriptBlock1" runat="server" />
     <telerik:RadStyleSheetManager ID="RadStyleSheetManager1" runat="server" />
     <telerik:RadFormDecorator ID="RadFormDecorator1" runat="server" />
-    <asp:CheckBox ID="chk1" runat="server" />
-    <asp:Image ID="im1" runat="server" />
+    <table>
+        <tr><td colspan="2" valign="top">
+    <asp:CheckBox ID="chk1" runat="server" Text="<%$ Resources:Translation, Pop3PgLblSvrEnableDownLoadAccount %>" />
+    <asp:Image ID="im1" runat="server" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "UserPgSvrLblUserName") %></span></td><td valign="top">
     <asp:TextBox ID="txtusername" runat="server" />
-    <asp:RequiredFieldValidator ID="usernameRequired" runat="server" ValidationGroup="gu" ControlToValidate="txtusername" />
-    <asp:Image ID="im2" runat="server" />
-    <asp:TextBox ID="txtpwd" runat="server" />
-    <asp:RequiredFieldValidator ID="pwdRequired" runat="server" ValidationGroup="gu" ControlToValidate="txtpwd" />
-    <asp:Image ID="im3" runat="server" />
+    <asp:RequiredFieldValidator ID="usernameRequired" runat="server" ValidationGroup="gu" ControlToValidate="txtusername" ErrorMessage="<%$ Resources:Translation, ExceptionUserNameRequire %>" ToolTip="<%$ Resources:Translation, ExceptionUserNameRequire %>">*</asp:RequiredFieldValidator>
+    <asp:Image ID="im2" runat="server" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "GeneralLblSvrPassword") %></span></td><td valign="top">
+    <asp:TextBox ID="txtpwd" runat="server" TextMode="Password" MaxLength="20" />
+    <asp:RequiredFieldValidator ID="pwdRequired" runat="server" ValidationGroup="gu" ControlToValidate="txtpwd" ErrorMessage="<%$ Resources:Translation, ExceptionPasswordRequired %>" ToolTip="<%$ Resources:Translation, ExceptionPasswordRequired %>">*</asp:RequiredFieldValidator>
+    <asp:Image ID="im3" runat="server" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "GeneralLblSvrServer") %></span></td><td valign="top">
     <asp:TextBox ID="txtserver" runat="server" />
-    <asp:RequiredFieldValidator ID="serverRequired" runat="server" ValidationGroup="gu" ControlToValidate="txtserver" />
-    <asp:Image ID="im4" runat="server" />
+    <asp:RequiredFieldValidator ID="serverRequired" runat="server" ValidationGroup="gu" ControlToValidate="txtserver" ErrorMessage="<%$ Resources:Translation, ExceptionServerRequired %>" ToolTip="<%$ Resources:Translation, ExceptionServerRequired %>">*</asp:RequiredFieldValidator>
+    <asp:Image ID="im4" runat="server" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "GeneralLblSvrPort") %></span></td><td valign="top">
     <telerik:RadNumericTextBox ID="txtport" runat="server" />
-    <asp:Image ID="im5" runat="server" />
-    <asp:CheckBox ID="chk2" runat="server" />
-    <asp:Image ID="im6" runat="server" />
+    <asp:Image ID="im5" runat="server" /></td></tr>
+        <tr><td colspan="2" valign="top">
+    <asp:CheckBox ID="chk2" runat="server" Text="<%$ Resources:Translation, Pop3PgLblSvrConnectUsingSecured %>" />
+    <asp:Image ID="im6" runat="server" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "SmtpPgIgnoreCertError") %></span></td><td valign="top">
     <telerik:RadComboBox ID="DropDownIgnoreCertError" runat="server" />
-    <asp:Image ID="im11" runat="server" />
-    <asp:Image ID="im7" runat="server" />
-    <asp:RadioButton ID="opt1" runat="server" GroupName="select_action" />
-    <span id="lblopt1" runat="server"></span>
-    <asp:RadioButton ID="opt2" runat="server" GroupName="select_action" />
-    <telerik:RadNumericTextBox ID="txtday" runat="server" />
-    <asp:CustomValidator ID="daysRequired" runat="server" ValidationGroup="gu" OnServerValidate="CheckOption" />
-    <asp:Image ID="im10" runat="server" />
-    <asp:RadioButton ID="opt3" runat="server" GroupName="select_action" />
-    <span id="lblopt3" runat="server"></span>
-    <asp:CheckBox ID="chk3" runat="server" />
-    <asp:Image ID="im8" runat="server" />
-    <asp:CheckBox ID="chk4" runat="server" />
-    <asp:Image ID="im12" runat="server" />
-    <asp:Image ID="im9" runat="server" />
-    <asp:TextBox ID="txtdesc" runat="server" />
-    <asp:Button ID="cmdsave" runat="server" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" ValidationGroup="gu" OnClick="cmdsave_Click" />
-    <input type="button" id="cmdcancel" runat="server" value="<%$ Resources:Translation, GeneralLblSvrCancel %>" onclick="CancelEdit();" />
-    <asp:ValidationSummary ID="vs" runat="server" />
+    <asp:Image ID="im11" runat="server" /></td></tr>
+        <tr><td colspan="2" valign="top">
+    <div class="formlabel"><%= GetGlobalResourceObject("Translation", "Pop3PgLblSvrOnceAMessageDownLoad") %>
+    <asp:Image ID="im7" runat="server" /></div></td></tr>
+        <tr><td colspan="2" valign="top"><table>
+            <tr><td valign="top"><asp:RadioButton ID="opt1" runat="server" GroupName="select_action" /></td>
+            <td valign="top"><span id="lblopt1" runat="server"><%= GetGlobalResourceObject("Translation", "Pop3PgLblSvrDeleteIt") %></span></td></tr>
+            <tr style="display: none;"><td valign="top"><asp:RadioButton ID="opt2" runat="server" GroupName="select_action" /></td>
+            <td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "Pop3PgLblSvrDeleteItOnlyAfter") %><telerik:RadNumericTextBox ID="txtday" runat="server" /><asp:CustomValidator ID="daysRequired" runat="server" ValidationGroup="gu" OnServerValidate="CheckOption" ErrorMessage="<%$ Resources:Translation, ExceptionDaysRequired %>" ToolTip="<%$ Resources:Translation, ExceptionDaysRequired %>">*</asp:CustomValidator><%= GetGlobalResourceObject("Translation", "LoginPgLblSvrDays") %></span>
+    <asp:Image ID="im10" runat="server" /></td></tr>
+            <tr><td valign="top"><asp:RadioButton ID="opt3" runat="server" GroupName="select_action" /></td>
+            <td valign="top"><span id="lblopt3" runat="server"><%= GetGlobalResourceObject("Translation", "Pop3PgLblSvrLeaveItOnServer") %></span></td></tr>
+        </table></td></tr>
+        <tr><td colspan="2" valign="top">
+    <asp:CheckBox ID="chk3" runat="server" Text="<%$ Resources:Translation, Pop3PgLblSvrParseHeader %>" />
+    <asp:Image ID="im8" runat="server" /></td></tr>
+        <tr><td colspan="2" valign="top">
+    <asp:CheckBox ID="chk4" runat="server" Text="<%$ Resources:Translation, Pop3PgLblSvrParseDropRecipients %>" />
+    <asp:Image ID="im12" runat="server" /></td></tr>
+        <tr><td colspan="2" valign="top">
+    <div class="formlabel"><%= GetGlobalResourceObject("Translation", "GeneralLblSvrDescription") %>
+    <asp:Image ID="im9" runat="server" /></div>
+    <asp:TextBox ID="txtdesc" runat="server" /></td></tr>
+        <tr><td colspan="2" valign="top">
+    <asp:Button ID="cmdsave" runat="server" Text="<%$ Resources:Translation, GeneralLblSvrOk %>" ValidationGroup="gu" OnClick="cmdsave_Click" />
+    <input type="button" id="cmdcancel" runat="server" value="<%$ Resources:Translation, GeneralLblSvrCancel %>" onclick="CancelEdit();" /></td></tr>
+        <tr><td colspan="2" valign="top">
+    <asp:ValidationSummary ID="vs" runat="server" ValidationGroup="gu" /></td></tr>
+    </table>
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" />
     <telerik:RadWindowManager ID="Singleton" runat="server" />
     <web:webadmin_control_settingdescinfo_ascx ID="sdesc1" runat="server" />

@@ -14,10 +14,10 @@
     <form id="form1" runat="server">
     <telerik:RadScriptManager ID="scm" runat="server"><Scripts><asp:ScriptReference Assembly="Scripts" Name="Scripts.Scripts.Misc.js" /></Scripts></telerik:RadScriptManager>
     <input type="hidden" id="ScriptScriptMisc_JavaGeneralSettingIfYouContinue" runat="server" value="<%$ Resources:Translation, JavaGeneralSettingIfYouContinue %>" />
-    <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked"><Items><telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" /></Items></telerik:RadToolBar>
-    <input type="checkbox" id="chken" runat="server" onclick="ToggleCheck(this)" /><span id="lblchken" runat="server"></span>
+    <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked"><Items><telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" ToolTip="<%$ Resources:Translation, AntiVirusSaveDomain %>" /></Items></telerik:RadToolBar>
+    <div><input type="checkbox" id="chken" runat="server" onclick="ToggleCheck(this)" /><label id="lblchken" runat="server" for="chken"><%= GetGlobalResourceObject("Translation", "AntiVirusEnableAntiVirus") %></label></div>
     <input type="hidden" id="chken_hiddeninp" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinfo1" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo1" runat="server" ToolBarTooltip="<%$ Resources:Translation, GeneralLblSvrDomainApply %>" />
     <asp:CheckBox ID="currStatus" runat="server" Visible="false" />
     <asp:Literal ID="currErr" runat="server" Visible="false" />
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />

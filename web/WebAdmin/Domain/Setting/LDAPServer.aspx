@@ -15,10 +15,10 @@
     <telerik:RadScriptManager ID="scm" runat="server"><Scripts><asp:ScriptReference Assembly="Scripts" Name="Scripts.Scripts.Misc.js" /></Scripts></telerik:RadScriptManager>
     <input type="hidden" id="ScriptScriptMisc_JavaGeneralSettingIfYouContinue" runat="server" value="<%$ Resources:Translation, JavaGeneralSettingIfYouContinue %>" />
     <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked"><Items>
-        <telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" />
+        <telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" ToolTip="<%$ Resources:Translation, LdapPgLblSvrSaveSystemLdapServer %>" />
         <telerik:RadToolBarButton Value="Regenerate" Text="<%$ Resources:Translation, LdapPgLblSvrRegenerate %>" />
     </Items></telerik:RadToolBar>
-    <input type="checkbox" id="chk1" runat="server" onclick="ToggleCheck(this)" /><span id="lblchk1" runat="server"></span>
+    <div><input type="checkbox" id="chk1" runat="server" onclick="ToggleCheck(this)" /><label id="lblchk1" runat="server" for="chk1"><%= GetGlobalResourceObject("Translation", "LdapPgLblSvrPublishPersonal") %></label></div>
     <input type="hidden" id="chk1_hiddeninp" runat="server" />
     <web:webadmin_control_settinginfo_ascx ID="sinfo1" runat="server" />
     <asp:CheckBox ID="currStatus" runat="server" Visible="false" />

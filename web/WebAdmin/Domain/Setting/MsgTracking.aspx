@@ -24,13 +24,15 @@
 <body class="admin">
     <form id="form1" runat="server">
     <telerik:RadScriptManager ID="scm" runat="server"><Scripts><asp:ScriptReference Assembly="Scripts" Name="Scripts.Scripts.Misc.js" /></Scripts></telerik:RadScriptManager>
-    <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked"><Items><telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" /></Items></telerik:RadToolBar>
+    <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked"><Items><telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" ToolTip="<%$ Resources:Translation, MessageTrackingTplSaveDomain %>" /></Items></telerik:RadToolBar>
     <input type="checkbox" id="chken" runat="server" onclick="ToggleCheck(this)" />
     <label id="lblchken" runat="server" for="chken"><%= GetGlobalResourceObject("Translation", "GeneralLblSvrEnabled") %></label>
     <input type="hidden" id="chken_hiddeninp" runat="server" />
     <web:webadmin_control_settinginfo_ascx ID="sinfo1" runat="server" />
+    <span class="formlabel"><%= GetGlobalResourceObject("Translation", "GeneralLbSvrSendTo") %></span>
     <telerik:RadTextBox ID="txtsend" runat="server" />
     <web:webadmin_control_settinginfo_ascx ID="sinfo2" runat="server" />
+    <div class="formlabel"><%= GetGlobalResourceObject("Translation", "GeneralLbSvrTrack") %></div>
     <input type="checkbox" id="chkinint" runat="server" onclick="ToggleCheck(this)" />
     <label id="lblchkinint" runat="server" for="chkinint"><%= GetGlobalResourceObject("Translation", "MessageTrackingLblSvrMailReceivedInternal") %></label>
     <input type="hidden" id="chkinint_hiddeninp" runat="server" />
@@ -47,6 +49,7 @@
     <label id="lblchkoutext" runat="server" for="chkoutext"><%= GetGlobalResourceObject("Translation", "MessageTrackingLblSvrMailSendExternal") %></label>
     <input type="hidden" id="chkoutext_hiddeninp" runat="server" />
     <web:webadmin_control_settinginfo_ascx ID="sinfo6" runat="server" />
+    <div class="formlabel"><%= GetGlobalResourceObject("Translation", "MessageTrackingLblSvrStyle") %></div>
     <asp:RadioButton ID="opt1" runat="server" GroupName="select_style" /><label id="lblopt1" runat="server" for="opt1"><%= GetGlobalResourceObject("Translation", "MessageTrackingLblSvrMailSendToInbox") %></label>
     <asp:RadioButton ID="opt2" runat="server" GroupName="select_style" /><label id="lblopt2" runat="server" for="opt2"><%= GetGlobalResourceObject("Translation", "MessageTrackingLblSvrMailSendMessageTracking") %></label>
     <asp:RadioButton ID="opt3" runat="server" GroupName="select_style" /><label id="lblopt3" runat="server" for="opt3"><%= GetGlobalResourceObject("Translation", "MessageTrackingLblSvrMailToFolder") %></label>

@@ -21,7 +21,7 @@
     <input type="checkbox" id="chken" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chken_hiddeninp" runat="server" />
     <asp:Literal ID="currErr" runat="server" />
-    <asp:CheckBox ID="currStatus" runat="server" />
+    <asp:CheckBox ID="currStatus" runat="server" Visible="false" />
     <span id="lblchken" runat="server"></span>
     <web:webadmin_control_settinginfo_ascx ID="sinfo1" runat="server" />
     <web:webadmin_control_settinginfo_ascx ID="sinfo2" runat="server" />

@@ -66,7 +66,7 @@
     <web:webadmin_control_settinginfo_ascx ID="sinfo1" runat="server" />
     <telerik:RadToolTip ID="ttmain" runat="server" />
     <input type="hidden" id="chklocked" runat="server" />
-    <asp:CheckBox ID="currStatus" runat="server" />
+    <asp:CheckBox ID="currStatus" runat="server" Visible="false" />
     <asp:Literal ID="currErr" runat="server" />
     </form>
 </body>

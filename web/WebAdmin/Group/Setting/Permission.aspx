@@ -40,7 +40,7 @@
     <input type="checkbox" id="chks2" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chks2_hiddeninp" runat="server" />
     <asp:Literal ID="currErr" runat="server" />
-    <asp:CheckBox ID="currStatus" runat="server" />
+    <asp:CheckBox ID="currStatus" runat="server" Visible="false" />
     <web:webadmin_control_settinginfo_ascx ID="sinfo11" runat="server" />
     <web:webadmin_control_settinginfo_ascx ID="sinfo12" runat="server" />
     <web:webadmin_control_settinginfo_ascx ID="sinfo13" runat="server" />

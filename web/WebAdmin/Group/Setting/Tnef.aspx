@@ -41,7 +41,7 @@
     <input type="checkbox" id="chktnefout2" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chktnefout2_hiddeninp" runat="server" />
     <asp:Literal ID="currErr" runat="server" />
-    <asp:CheckBox ID="currStatus" runat="server" />
+    <asp:CheckBox ID="currStatus" runat="server" Visible="false" />
     <span id="lblchktnefinc1" runat="server"></span>
     <span id="lblchktnefout1" runat="server"></span>
     <span id="lblchktnefout2" runat="server"></span>

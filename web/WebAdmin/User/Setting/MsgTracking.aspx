@@ -37,7 +37,7 @@
     <input type="checkbox" id="chkoutint" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chkoutint_hiddeninp" runat="server" />
     <asp:Literal ID="currErr" runat="server" />
-    <asp:CheckBox ID="currStatus" runat="server" />
+    <asp:CheckBox ID="currStatus" runat="server" Visible="false" />
     <span id="lblchken" runat="server"></span>
     <span id="lblchkinext" runat="server"></span>
     <span id="lblchkinint" runat="server"></span>

@@ -68,7 +68,7 @@
         </MasterTableView>
     </telerik:RadGrid>
     <asp:Literal ID="currErr" runat="server" />
-    <asp:CheckBox ID="currStatus" runat="server" />
+    <asp:CheckBox ID="currStatus" runat="server" Visible="false" />
     <web:webadmin_control_settinginfo_ascx ID="sinfo1" runat="server" />
     <input type="hidden" id="chklocked" runat="server" />
     <input type="hidden" id="ScriptScriptMisc_JavaGeneralSettingIfYouContinue" value="<%= GetGlobalResourceObject("Translation", "JavaGeneralSettingIfYouContinue") %>" />

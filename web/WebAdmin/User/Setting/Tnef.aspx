@@ -41,7 +41,7 @@
     <input type="checkbox" id="chktnefout2" runat="server" onclick="ToggleCheck(this)" />
     <input type="hidden" id="chktnefout2_hiddeninp" runat="server" />
     <asp:Literal ID="currErr" runat="server" />
-    <asp:CheckBox ID="currStatus" runat="server" />
+    <asp:CheckBox ID="currStatus" runat="server" Visible="false" />
     <web:webadmin_control_settinginfo_ascx ID="sinfo1" runat="server" />
     <web:webadmin_control_settinginfo_ascx ID="sinfo2" runat="server" />
     <web:webadmin_control_settinginfo_ascx ID="sinfo3" runat="server" />
