@@ -13,8 +13,7 @@
     <telerik:RadScriptBlock ID="RadScriptBlock1" runat="server">
 
         <script type="text/javascript">
-        location.super = "<%=GetGlobalResourceObject("Translation", "ExceptionGroupPolicyUserBelongs") %>';
-    }
+        var ExceptionGroupPolicyUserBelongs = "<%=GetGlobalResourceObject("Translation", "ExceptionGroupPolicyUserBelongs") %>";
     </script>
     </telerik:RadScriptBlock>
 </head>

@@ -1,6 +1,6 @@
 // Scripts.WebAdmin.Group.Scripts.LookupUser.js: the script of the same name that the pages reference (the original is not in the repository).
-// LookupUser.aspx opens in a window of the group policy dialog (its inline script is not served, so the domain span
-// is filled here); a click on a user adds the account to the dialog's members unless it belongs to a group policy.
+// LookupUser.aspx opens in a window of the group policy dialog (its inline script holds only the message text, so the
+// domain span is filled here); a click on a user adds the account to the dialog's members unless it belongs to a group policy.
 
 function pageLoad()
 {
@@ -27,7 +27,7 @@ function InsertItem(accountName, groupPolicy)
 {
     if (groupPolicy != "")
     {
-        radalert("The user belongs to the group policy " + groupPolicy + ".");
+        radalert(ExceptionGroupPolicyUserBelongs + " " + groupPolicy);
         return;
     }
     var wnd = GetRadWindow();
