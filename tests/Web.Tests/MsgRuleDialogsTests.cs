@@ -45,6 +45,31 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void RuleEditedInWebAdminKeepsItsPredicate()
+        {
+            TorlaNorDomainXML domain = (TorlaNorDomainXML)m_site.Service.ConfigMgr.GetDomain("web.example");
+            domain.AddUser(new TorlaNorUser("edna") { Password = "ednas" });
+            domain.Save();
+            string rules = "WebAdmin/User/Setting/MsgRule.aspx?domain=web.example&accName=edna";
+            string insert = "WebAdmin/User/Setting/InsertMsgRule.aspx?domain=web.example&accName=edna";
+            string edit = "WebAdmin/User/Setting/EditMsgRule.aspx?index=0&domain=web.example&accName=edna";
+            string list = SiteFixture.Text(m_site.Get(rules, m_cookies)), dialog = SiteFixture.Text(m_site.Get(insert, m_cookies));
+            const string rule = "cmdsave=OK&txtname=Either&chkenabled=on&cbpred=OR&cbpred%24value=OR&selectedcon=&selectedact=";
+            Assert.Contains("CloseAndRebind()", m_site.Post(insert, rule, m_cookies, dialog));
+            list = m_site.Post(rules, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=ReloadList", m_cookies, list);
+            m_site.Post(rules, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent1&lst1%24i0%24chkenabled=on", m_cookies, list);
+
+            // The edit dialog shows the rule's predicate, and its Finish keeps it.
+            dialog = SiteFixture.Text(m_site.Get(edit, m_cookies));
+            Assert.Contains("id=\"cbpred_Input\" value=\"OR\"", dialog);
+            Assert.Contains("CloseAndRebind()", m_site.Post(edit, rule, m_cookies, dialog));
+            list = m_site.Post(rules, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=ReloadList", m_cookies, list);
+            Assert.Contains("ShowError(\"Updated\")", m_site.Post(rules, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent1&lst1%24i0%24chkenabled=on", m_cookies, list));
+            Assert.Equal(TaldaTec.TorlaNor.MessageRules.MessageRulePredicate.OR, m_site.Service.ConfigMgr.GetUser("edna@web.example").Settings
+                .GetSettingField<System.Collections.Generic.List<TaldaTec.TorlaNor.MessageRules.TorlaNorMessageRule>>("Message Rule User").EffectiveValue[0].Predicate);
+        }
+
+        [Fact]
         public void DateConditionDialogsOpenAndTakeARange()
         {
             Assert.Contains("CloseWindow(16)", m_site.Post("WebAdmin/Control/Message%20Rule/MsgRuleConditionRecvDate.aspx?type=3", "cmdsave=OK&RadDatePicker1=2019-05-01&RadDatePicker2=2019-05-31", m_cookies));

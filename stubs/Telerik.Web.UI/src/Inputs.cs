@@ -867,7 +867,7 @@ namespace Telerik.Web.UI
                 w.RenderEndTag();
             }
             if ((ControlObjectsVisibility & ControlObjectsVisibility.AddButton) != 0)
-                w.Write("<input type=\"button\" value=\"Add\" onclick=\"var d=this.parentNode.firstChild.cloneNode(true);d.firstChild.value='';this.parentNode.insertBefore(d,this);\" />");
+                w.Write("<input type=\"button\" value=\"Add\" onclick=\"var d=this.parentNode.firstElementChild.cloneNode(true);d.firstElementChild.value='';this.parentNode.insertBefore(d,this);\" />");
             w.RenderEndTag();
         }
     }

@@ -14,12 +14,16 @@
     <asp:HiddenField ID="HiddenNameSuffix" runat="server" />
     <asp:HiddenField ID="HiddenNameTitle" runat="server" />
     <asp:HiddenField ID="HiddenID" runat="server" />
-    <%= GetGlobalResourceObject("Translation", "GeneralLblSvrName") %> <telerik:RadTextBox ID="txtfullname" runat="server" />
-    <%= GetGlobalResourceObject("Translation", "ContactPgLblSvrDisplayAs") %> <telerik:RadComboBox ID="cbDisplayAs" runat="server" AllowCustomText="true" />
-    <telerik:RadTextBox ID="txtphoneother" runat="server" />
-    <telerik:RadTextBox ID="txtimaddress" runat="server" />
-    <telerik:RadTextBox ID="txtmobile" runat="server" />
-    <telerik:RadTextBox ID="txtnotes" runat="server" TextMode="MultiLine" />
+    <table>
+        <tr><td colspan="2" valign="top"><div class="formlabel"><%= GetGlobalResourceObject("Translation", "UserPageLblSvrPersonalInfo") %></div></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "GeneralLblSvrName") %></span></td><td valign="top"><telerik:RadTextBox ID="txtfullname" runat="server" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "ContactPgLblSvrDisplayAs") %></span></td><td valign="top"><telerik:RadComboBox ID="cbDisplayAs" runat="server" AllowCustomText="true" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "ContactPgLblSvrOtherPhoneNumber") %></span></td><td valign="top"><telerik:RadTextBox ID="txtphoneother" runat="server" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "ContactPgLblSvrIMAddress") %></span></td><td valign="top"><telerik:RadTextBox ID="txtimaddress" runat="server" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "ContactPgLblSvrMobileNumber") %></span></td><td valign="top"><telerik:RadTextBox ID="txtmobile" runat="server" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "ContactPgLblSvrNotes") %></span></td><td valign="top"><telerik:RadTextBox ID="txtnotes" runat="server" TextMode="MultiLine" /></td></tr>
+        <tr><td colspan="2" valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "ContactPgLblSvrEmailAddress") %></span></td></tr>
+        <tr><td colspan="2" valign="top">
     <telerik:RadGrid ID="RadGrid1" runat="server" AllowPaging="true" AllowCustomPaging="true" AllowMultiRowSelection="true"
         AutoGenerateColumns="false" OnNeedDataSource="RadGrid1_NeedDataSource" OnInsertCommand="RadGrid1_InsertCommand" OnUpdateCommand="RadGrid1_UpdateCommand">
         <MasterTableView CommandItemDisplay="Top" ClientDataKeyNames="StringValue" DataKeyNames="StringValue" EditMode="EditForms">
@@ -42,28 +46,35 @@
             </EditFormSettings>
         </MasterTableView>
     </telerik:RadGrid>
-    <telerik:RadTextBox ID="txtphonehome" runat="server" />
-    <telerik:RadTextBox ID="txtfaxhome" runat="server" />
-    <telerik:RadTextBox ID="txtwebsitepersonal" runat="server" />
-    <telerik:RadTextBox ID="txtstreet" runat="server" />
-    <telerik:RadTextBox ID="txtcity" runat="server" />
-    <telerik:RadTextBox ID="txtstate" runat="server" />
-    <telerik:RadTextBox ID="txtpostalcode" runat="server" />
-    <telerik:RadComboBox ID="cbCountry" runat="server" />
-    <telerik:RadTextBox ID="txtjobtitle" runat="server" />
-    <telerik:RadTextBox ID="txtdept" runat="server" />
-    <telerik:RadTextBox ID="txtoffice" runat="server" />
-    <telerik:RadTextBox ID="txtcompany" runat="server" />
-    <telerik:RadTextBox ID="txtphoneoffice" runat="server" />
-    <telerik:RadTextBox ID="txtfaxoffice" runat="server" />
-    <telerik:RadTextBox ID="txtpager" runat="server" />
-    <telerik:RadTextBox ID="txtwebsitebusiness" runat="server" />
-    <telerik:RadTextBox ID="txtstreetbusiness" runat="server" />
-    <telerik:RadTextBox ID="txtcitybusiness" runat="server" />
-    <telerik:RadTextBox ID="txtstatebusiness" runat="server" />
-    <telerik:RadTextBox ID="txtpostalcodebusiness" runat="server" />
-    <telerik:RadComboBox ID="cbCountryBusiness" runat="server" />
-    <asp:CheckBoxList ID="chkistCategory" runat="server" />
+        </td></tr>
+        <tr><td colspan="2" valign="top"><div class="formlabel"><%= GetGlobalResourceObject("Translation", "UserPageLblSvrHomeInfo") %></div></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "ContactPgLblSvrPhone") %></span></td><td valign="top"><telerik:RadTextBox ID="txtphonehome" runat="server" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "ContactPgLblSvrFax") %></span></td><td valign="top"><telerik:RadTextBox ID="txtfaxhome" runat="server" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "ContactPgLblSvrWebSite") %></span></td><td valign="top"><telerik:RadTextBox ID="txtwebsitepersonal" runat="server" /></td></tr>
+        <tr><td colspan="2" valign="top"><div class="formlabel"><%= GetGlobalResourceObject("Translation", "UserPageLblSvrHomeAddress") %></div></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "ContactPgLblSvrStreet") %></span></td><td valign="top"><telerik:RadTextBox ID="txtstreet" runat="server" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "ContactPgLblSvrCity") %></span></td><td valign="top"><telerik:RadTextBox ID="txtcity" runat="server" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "ContactPgLblSvrState") %></span></td><td valign="top"><telerik:RadTextBox ID="txtstate" runat="server" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "ContactPgLblSvrPostalCode") %></span></td><td valign="top"><telerik:RadTextBox ID="txtpostalcode" runat="server" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "ContactPgLblSvrCountry") %></span></td><td valign="top"><telerik:RadComboBox ID="cbCountry" runat="server" /></td></tr>
+        <tr><td colspan="2" valign="top"><div class="formlabel"><%= GetGlobalResourceObject("Translation", "UserPageLblSvrBusinessInfo") %></div></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "ContactPgLblSvrJobTitle") %></span></td><td valign="top"><telerik:RadTextBox ID="txtjobtitle" runat="server" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "ContactPgLblSvrDept") %></span></td><td valign="top"><telerik:RadTextBox ID="txtdept" runat="server" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "ContactPgLblSvrOffice") %></span></td><td valign="top"><telerik:RadTextBox ID="txtoffice" runat="server" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "ContactPgLblSvrCompany") %></span></td><td valign="top"><telerik:RadTextBox ID="txtcompany" runat="server" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "ContactPgLblSvrPhone") %></span></td><td valign="top"><telerik:RadTextBox ID="txtphoneoffice" runat="server" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "ContactPgLblSvrFax") %></span></td><td valign="top"><telerik:RadTextBox ID="txtfaxoffice" runat="server" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "ContactPgLblSvrPager") %></span></td><td valign="top"><telerik:RadTextBox ID="txtpager" runat="server" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "ContactPgLblSvrWebSite") %></span></td><td valign="top"><telerik:RadTextBox ID="txtwebsitebusiness" runat="server" /></td></tr>
+        <tr><td colspan="2" valign="top"><div class="formlabel"><%= GetGlobalResourceObject("Translation", "ContactPgLblSvrBusinessAddress") %></div></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "ContactPgLblSvrStreet") %></span></td><td valign="top"><telerik:RadTextBox ID="txtstreetbusiness" runat="server" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "ContactPgLblSvrCity") %></span></td><td valign="top"><telerik:RadTextBox ID="txtcitybusiness" runat="server" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "ContactPgLblSvrState") %></span></td><td valign="top"><telerik:RadTextBox ID="txtstatebusiness" runat="server" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "ContactPgLblSvrPostalCode") %></span></td><td valign="top"><telerik:RadTextBox ID="txtpostalcodebusiness" runat="server" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "ContactPgLblSvrCountry") %></span></td><td valign="top"><telerik:RadComboBox ID="cbCountryBusiness" runat="server" /></td></tr>
+        <tr><td colspan="2" valign="top"><div class="formlabel"><%= GetGlobalResourceObject("Translation", "GeneralLblSvrCategories") %></div></td></tr>
+        <tr><td colspan="2" valign="top"><asp:CheckBoxList ID="chkistCategory" runat="server" /></td></tr>
+    </table>
     <input id="cmdsave" type="button" value="<%= GetGlobalResourceObject("Translation", "GeneralLblSvrSave") %>"
         onclick="<%= ClientScript.GetPostBackEventReference(RadAjaxManager1, "Save") %>" />
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />

@@ -8,12 +8,18 @@
 <body class="admin">
     <form id="form1" runat="server">
     <telerik:RadScriptManager ID="scm" runat="server"><Scripts><asp:ScriptReference Assembly="Scripts" Name="Scripts.WebAdmin.Group.Scripts.EditGroupPolicy.js" /></Scripts></telerik:RadScriptManager>
+    <table>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "GroupPgLblSvrGroupPolicyName") %></span></td><td valign="top">
     <telerik:RadTextBox ID="txtgpname" runat="server" />
     <asp:RequiredFieldValidator ID="gpnameRequired" runat="server" ControlToValidate="txtgpname" ValidationGroup="gu"
-        Display="Dynamic" ErrorMessage="<%$ Resources:Translation, ExceptionGroupPolicyRequiredName %>" />
-    <asp:TextBox ID="txtdesc" runat="server" />
-    <telerik:RadComboBox ID="cbgp" runat="server" AllowCustomText="true" EnableLoadOnDemand="true" OnItemsRequested="cbgp_ItemsRequested" />
-    <telerik:RadComboBox ID="cbm" runat="server" AllowCustomText="true" EnableLoadOnDemand="true" OnItemsRequested="cbm_ItemsRequested" OnClientKeyPressing="cbm_ClientKeyPressing" /> <a href="javascript:;" onclick="return OpenLookup();">Lookup</a>
+        Display="Dynamic" ErrorMessage="<%$ Resources:Translation, ExceptionGroupPolicyRequiredName %>" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "GeneralLblSvrDescription") %></span></td><td valign="top">
+    <asp:TextBox ID="txtdesc" runat="server" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "GroupPgLblSvrGroupShouldBeUnder") %></span></td><td valign="top">
+    <telerik:RadComboBox ID="cbgp" runat="server" AllowCustomText="true" EnableLoadOnDemand="true" OnItemsRequested="cbgp_ItemsRequested" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "GeneralLblSvrUsers") %></span></td><td valign="top">
+    <telerik:RadComboBox ID="cbm" runat="server" AllowCustomText="true" EnableLoadOnDemand="true" OnItemsRequested="cbm_ItemsRequested" OnClientKeyPressing="cbm_ClientKeyPressing" /> <a href="javascript:;" onclick="return OpenLookup();"><%= GetGlobalResourceObject("Translation", "GeneralLblSvLookup") %></a></td></tr>
+    </table>
     <telerik:RadGrid ID="RadGrid1" runat="server" AllowPaging="True" AllowSorting="True" AllowCustomPaging="True"
         AllowMultiRowSelection="True" AutoGenerateColumns="False" OnNeedDataSource="RadGrid1_NeedDataSource"
         OnGroupsChanging="RadGrid1_GroupsChanging" OnUpdateCommand="RadGrid1_UpdateCommand">

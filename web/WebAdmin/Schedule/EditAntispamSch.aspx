@@ -4,7 +4,7 @@
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
-    <title></title>
+    <title><%= GetGlobalResourceObject("Translation", "GeneralLblSvrSchedule") %></title>
 </head>
 <body class="admin">
     <form id="form1" runat="server">
@@ -16,24 +16,34 @@
     <telerik:RadScriptBlock ID="RadScriptBlock1" runat="server" />
     <telerik:RadStyleSheetManager ID="RadStyleSheetManager1" runat="server" />
     <telerik:RadFormDecorator ID="RadFormDecorator1" runat="server" />
-    <telerik:RadComboBox ID="DropDownDay" runat="server" />
+    <table>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "GeneralLblDay") %></span></td><td valign="top">
+    <telerik:RadComboBox ID="DropDownDay" runat="server" /></td></tr>
+        <tr><td></td><td valign="top">
     <telerik:RadDatePicker ID="RadDatePicker1" runat="server" />
     <asp:CustomValidator ID="dateRequired" runat="server" />
     <span id="datediv" runat="server"></span>
+    <asp:CustomValidator ID="checkDateValidator" runat="server" OnServerValidate="CheckDate" ErrorMessage="*" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "GeneralLblSvrWhen") %></span></td><td valign="top">
     <asp:RadioButton ID="opt1" runat="server" GroupName="opt" />
-    <telerik:RadMaskedTextBox ID="txtfixedtime" runat="server" Mask="##:##" />
+    <telerik:RadMaskedTextBox ID="txtfixedtime" runat="server" Mask="##:##" /></td></tr>
+        <tr><td></td><td valign="top">
     <asp:RadioButton ID="opt2" runat="server" GroupName="opt" />
     <telerik:RadComboBox ID="DropDownInterval" runat="server" />
+    <span class="formlabel"><%= GetGlobalResourceObject("Translation", "GeneralLblSvrBetween") %></span>
     <telerik:RadMaskedTextBox ID="txtfromtime" runat="server" Mask="##:##" />
+    <span class="formlabel"><%= GetGlobalResourceObject("Translation", "GeneralLblSvMsgAnd") %></span>
     <telerik:RadMaskedTextBox ID="txttotime" runat="server" Mask="##:##" />
     <asp:CustomValidator ID="validateInterval" runat="server" />
-    <asp:CheckBox ID="chk1" runat="server" />
+    <asp:CustomValidator ID="checkIntervalValidator" runat="server" OnServerValidate="CheckInterval" ErrorMessage="*" /></td></tr>
+        <tr><td colspan="2" valign="top">
+    <asp:CheckBox ID="chk1" runat="server" Text="<%$ Resources:Translation, GeneralLbSvrStartImmediately %>" /></td></tr>
+        <tr><td colspan="2" valign="top">
     <asp:Button ID="cmdsave" runat="server" Text="<%$ Resources:Translation, GeneralLblSvrOk %>" OnClick="cmdsave_Click" />
-    <input type="button" id="cmdcancel" runat="server" />
-    <asp:ValidationSummary ID="vs" runat="server" />
+    <input type="button" id="cmdcancel" runat="server" value="<%$ Resources:Translation, GeneralLblSvrCancel %>" onclick="var w = GetRadWindow(); if (w) w.close();" />
+    <asp:ValidationSummary ID="vs" runat="server" /></td></tr>
+    </table>
     <telerik:RadWindowManager ID="Singleton" runat="server" />
-    <asp:CustomValidator ID="checkDateValidator" runat="server" OnServerValidate="CheckDate" ErrorMessage="*" />
-    <asp:CustomValidator ID="checkIntervalValidator" runat="server" OnServerValidate="CheckInterval" ErrorMessage="*" />
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" />
     </form>
 </body>

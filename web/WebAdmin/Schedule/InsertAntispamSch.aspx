@@ -4,7 +4,7 @@
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
-    <title></title>
+    <title><%= GetGlobalResourceObject("Translation", "GeneralLblSvrSchedule") %></title>
 </head>
 <body class="admin">
     <form id="form1" runat="server">
@@ -13,18 +13,28 @@
             <asp:ScriptReference Assembly="Scripts" Name="Scripts.WebAdmin.Schedule.Scripts.InsertBackupSch.js" />
         </Scripts>
     </telerik:RadScriptManager>
-    <telerik:RadComboBox ID="DropDownDay" runat="server" />
+    <table>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "GeneralLblDay") %></span></td><td valign="top">
+    <telerik:RadComboBox ID="DropDownDay" runat="server" /></td></tr>
+        <tr><td></td><td valign="top">
     <telerik:RadDatePicker ID="RadDatePicker1" runat="server" />
+    <asp:CustomValidator ID="checkDateValidator" runat="server" ValidationGroup="gu" OnServerValidate="CheckDate" ErrorMessage="*" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "GeneralLblSvrWhen") %></span></td><td valign="top">
+    <asp:RadioButton ID="opt1" runat="server" GroupName="opt" />
+    <telerik:RadMaskedTextBox ID="txtfixedtime" runat="server" Mask="##:##" /></td></tr>
+        <tr><td></td><td valign="top">
     <asp:RadioButton ID="opt2" runat="server" GroupName="opt" />
     <telerik:RadComboBox ID="DropDownInterval" runat="server" />
-    <asp:CheckBox ID="chk1" runat="server" />
-    <asp:RadioButton ID="opt1" runat="server" GroupName="opt" />
-    <telerik:RadMaskedTextBox ID="txtfixedtime" runat="server" Mask="##:##" />
+    <span class="formlabel"><%= GetGlobalResourceObject("Translation", "GeneralLblSvrBetween") %></span>
     <telerik:RadMaskedTextBox ID="txtfromtime" runat="server" Mask="##:##" />
+    <span class="formlabel"><%= GetGlobalResourceObject("Translation", "GeneralLblSvMsgAnd") %></span>
     <telerik:RadMaskedTextBox ID="txttotime" runat="server" Mask="##:##" />
-    <asp:Button ID="cmdsave" runat="server" ValidationGroup="gu" Text="OK" OnClick="cmdsave_Click" />
-    <asp:CustomValidator ID="checkDateValidator" runat="server" ValidationGroup="gu" OnServerValidate="CheckDate" ErrorMessage="*" />
-    <asp:CustomValidator ID="checkIntervalValidator" runat="server" ValidationGroup="gu" OnServerValidate="CheckInterval" ErrorMessage="*" />
+    <asp:CustomValidator ID="checkIntervalValidator" runat="server" ValidationGroup="gu" OnServerValidate="CheckInterval" ErrorMessage="*" /></td></tr>
+        <tr><td colspan="2" valign="top">
+    <asp:CheckBox ID="chk1" runat="server" Text="<%$ Resources:Translation, GeneralLbSvrStartImmediately %>" /></td></tr>
+        <tr><td colspan="2" valign="top">
+    <asp:Button ID="cmdsave" runat="server" ValidationGroup="gu" Text="<%$ Resources:Translation, GeneralLblSvrOk %>" OnClick="cmdsave_Click" /></td></tr>
+    </table>
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" />
     </form>
 </body>

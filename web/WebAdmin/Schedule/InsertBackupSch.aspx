@@ -12,19 +12,29 @@
             <asp:ScriptReference Assembly="Scripts" Name="Scripts.WebAdmin.Schedule.Scripts.InsertBackupSch.js" />
         </Scripts>
     </telerik:RadScriptManager>
-    <telerik:RadComboBox ID="DropDownDay" runat="server" />
+    <table>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "GeneralLblDay") %></span></td><td valign="top">
+    <telerik:RadComboBox ID="DropDownDay" runat="server" /></td></tr>
+        <tr><td></td><td valign="top">
     <telerik:RadDatePicker ID="RadDatePicker1" runat="server" />
-    <asp:CustomValidator ID="dateValidator" runat="server" ValidationGroup="gu" OnServerValidate="CheckDate" ErrorMessage="<%$ Resources:Translation, ExceptionDateSelectPlease %>">*</asp:CustomValidator>
+    <asp:CustomValidator ID="dateValidator" runat="server" ValidationGroup="gu" OnServerValidate="CheckDate" ErrorMessage="<%$ Resources:Translation, ExceptionDateSelectPlease %>">*</asp:CustomValidator></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "GeneralLblSvrWhen") %></span></td><td valign="top">
     <asp:RadioButton ID="opt1" runat="server" GroupName="opt" Checked="true" />
-    <telerik:RadMaskedTextBox ID="txtfixedtime" runat="server" Mask="##:##" />
+    <telerik:RadMaskedTextBox ID="txtfixedtime" runat="server" Mask="##:##" /></td></tr>
+        <tr><td></td><td valign="top">
     <asp:RadioButton ID="opt2" runat="server" GroupName="opt" />
     <telerik:RadComboBox ID="DropDownInterval" runat="server" />
+    <span class="formlabel"><%= GetGlobalResourceObject("Translation", "GeneralLblSvrBetween") %></span>
     <telerik:RadMaskedTextBox ID="txtfromtime" runat="server" Mask="##:##" />
+    <span class="formlabel"><%= GetGlobalResourceObject("Translation", "GeneralLblSvMsgAnd") %></span>
     <telerik:RadMaskedTextBox ID="txttotime" runat="server" Mask="##:##" />
-    <asp:CustomValidator ID="intervalValidator" runat="server" ValidationGroup="gu" OnServerValidate="CheckInterval" ErrorMessage="<%$ Resources:Translation, ExceptionTimeInterval %>">*</asp:CustomValidator>
-    <asp:CheckBox ID="chk1" runat="server" />
+    <asp:CustomValidator ID="intervalValidator" runat="server" ValidationGroup="gu" OnServerValidate="CheckInterval" ErrorMessage="<%$ Resources:Translation, ExceptionTimeInterval %>">*</asp:CustomValidator></td></tr>
+        <tr><td colspan="2" valign="top">
+    <asp:CheckBox ID="chk1" runat="server" Text="<%$ Resources:Translation, GeneralLbSvrStartImmediately %>" /></td></tr>
+        <tr><td colspan="2" valign="top">
     <asp:Button ID="cmdsave" runat="server" ValidationGroup="gu" Text="<%$ Resources:Translation, GeneralLblSvrOk %>" OnClick="cmdsave_Click" />
-    <asp:ValidationSummary ID="vs" runat="server" ValidationGroup="gu" />
+    <asp:ValidationSummary ID="vs" runat="server" ValidationGroup="gu" /></td></tr>
+    </table>
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" />
     </form>
 </body>

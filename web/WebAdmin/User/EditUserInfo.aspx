@@ -18,19 +18,21 @@
             <telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" />
         </Items>
     </telerik:RadToolBar>
-    <asp:TextBox ID="txtaccname" runat="server" Enabled="false" />
-    <asp:TextBox ID="txtpwd" runat="server" TextMode="Password" />
+    <table>
+        <tr><td><%= GetGlobalResourceObject("Translation", "UserPageLblSvrAccountName") %></td><td><asp:TextBox ID="txtaccname" runat="server" Enabled="false" /></td></tr>
+        <tr><td><%= GetGlobalResourceObject("Translation", "GeneralLblSvrPassword") %></td><td><asp:TextBox ID="txtpwd" runat="server" TextMode="Password" />
     <asp:RequiredFieldValidator ID="pwdRequired" runat="server" ControlToValidate="txtpwd" ValidationGroup="gu"
-        Display="Dynamic" ErrorMessage="<%$ Resources:Translation, ExceptionPasswordRequired %>" />
-    <asp:TextBox ID="txtcpwd" runat="server" TextMode="Password" />
+        Display="Dynamic" ErrorMessage="<%$ Resources:Translation, ExceptionPasswordRequired %>" /></td></tr>
+        <tr><td><%= GetGlobalResourceObject("Translation", "GeneralLblSvrConfirmPass") %></td><td><asp:TextBox ID="txtcpwd" runat="server" TextMode="Password" />
     <asp:CompareValidator ID="validatePwd" runat="server" ControlToCompare="txtpwd" ControlToValidate="txtcpwd" ValidationGroup="gu"
-        Display="Dynamic" ErrorMessage="<%$ Resources:Translation, ExceptionPasswordAndCofirmMustMatch %>" />
-    <asp:TextBox ID="txtfnm" runat="server" />
+        Display="Dynamic" ErrorMessage="<%$ Resources:Translation, ExceptionPasswordAndCofirmMustMatch %>" /></td></tr>
+        <tr><td><%= GetGlobalResourceObject("Translation", "UserPageLblSvrFirstName") %></td><td><asp:TextBox ID="txtfnm" runat="server" />
     <asp:RequiredFieldValidator ID="firstNameRequired" runat="server" ControlToValidate="txtfnm" ValidationGroup="gu"
-        Display="Dynamic" ErrorMessage="<%$ Resources:Translation, ExceptionUserFirstNameRequire %>" />
-    <asp:TextBox ID="txtmnm" runat="server" />
-    <asp:TextBox ID="txtlnm" runat="server" />
-    <telerik:RadComboBox ID="cbpm" runat="server" />
+        Display="Dynamic" ErrorMessage="<%$ Resources:Translation, ExceptionUserFirstNameRequire %>" /></td></tr>
+        <tr><td><%= GetGlobalResourceObject("Translation", "UserPageLblSvrMiddleName") %></td><td><asp:TextBox ID="txtmnm" runat="server" /></td></tr>
+        <tr><td><%= GetGlobalResourceObject("Translation", "UserPageLblSvrLastName") %></td><td><asp:TextBox ID="txtlnm" runat="server" /></td></tr>
+        <tr><td><%= GetGlobalResourceObject("Translation", "UserPageLblSvrPermissionLevel") %></td><td><telerik:RadComboBox ID="cbpm" runat="server" /></td></tr>
+    </table>
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
     </form>
 </body>

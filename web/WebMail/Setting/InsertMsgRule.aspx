@@ -12,8 +12,9 @@
 <body class="admin">
     <form id="form1" runat="server">
     <telerik:RadScriptManager ID="scm" runat="server" />
+    <span class="formlabel"><%= GetGlobalResourceObject("Translation", "MessageRulePgLblRuleName") %></span>
     <asp:TextBox ID="txtname" runat="server" />
-    <asp:CheckBox ID="chkenabled" runat="server" Checked="true" />
+    <asp:CheckBox ID="chkenabled" runat="server" Text="<%$ Resources:Translation, GeneralLblSvrEnabled %>" Checked="true" />
     <telerik:RadComboBox ID="cbpred" runat="server">
         <Items>
             <telerik:RadComboBoxItem Value="NOT" Text="NOT" />
@@ -21,7 +22,9 @@
             <telerik:RadComboBoxItem Value="AND" Text="AND" Selected="true" />
         </Items>
     </telerik:RadComboBox>
+    <div><%= GetGlobalResourceObject("Translation", "MessageRulePgLblSelectConditions") %></div>
     <telerik:RadListBox ID="list1" runat="server" />
+    <div><%= GetGlobalResourceObject("Translation", "MessageRulePgLblSelectActions") %></div>
     <telerik:RadListBox ID="list2" runat="server" />
     <input type="hidden" id="selectedcon" runat="server" />
     <input type="hidden" id="selectedact" runat="server" />

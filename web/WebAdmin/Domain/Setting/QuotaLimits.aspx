@@ -23,27 +23,39 @@
 <body class="admin">
     <form id="form1" runat="server">
     <telerik:RadScriptManager ID="scm" runat="server"><Scripts><asp:ScriptReference Assembly="Scripts" Name="Scripts.Scripts.Misc.js" /></Scripts></telerik:RadScriptManager>
-    <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked"><Items><telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" /></Items></telerik:RadToolBar>
+    <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked"><Items><telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" ToolTip="<%$ Resources:Translation, QuotaPgTlpSaveDomainPermission %>" /></Items></telerik:RadToolBar>
+    <table>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "QuotaPgLblSvrMailbox") %></span></td><td valign="top">
     <telerik:RadNumericTextBox ID="txtmboxsize" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinfo1" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo1" runat="server" ToolBarTooltip="<%$ Resources:Translation, GeneralLblSvrDomainApply %>" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "QuotaPgLblSvrWarningthreshold") %></span></td><td valign="top">
     <telerik:RadNumericTextBox ID="txtwarnth" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinfo2" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo2" runat="server" ToolBarTooltip="<%$ Resources:Translation, GeneralLblSvrDomainApply %>" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "QuotaPgLblSvrIncomingInternalEmailSize") %></span></td><td valign="top">
     <telerik:RadNumericTextBox ID="txtincint" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinfo3" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo3" runat="server" ToolBarTooltip="<%$ Resources:Translation, GeneralLblSvrDomainApply %>" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "QuataPgLblSvrIncomingExternalEmailSize") %></span></td><td valign="top">
     <telerik:RadNumericTextBox ID="txtincext" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinfo4" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo4" runat="server" ToolBarTooltip="<%$ Resources:Translation, GeneralLblSvrDomainApply %>" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "QuataPgLblSvrOutgoingInternalEmailSize") %></span></td><td valign="top">
     <telerik:RadNumericTextBox ID="txtoutint" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinfo5" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo5" runat="server" ToolBarTooltip="<%$ Resources:Translation, GeneralLblSvrDomainApply %>" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "QuataPgLblSvrOutgoingExternalEmailSize") %></span></td><td valign="top">
     <telerik:RadNumericTextBox ID="txtoutext" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinfo6" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo6" runat="server" ToolBarTooltip="<%$ Resources:Translation, GeneralLblSvrDomainApply %>" /></td></tr>
+        <tr style="display: none;"><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "QuotaPgLblSvrDomainMailboxSize") %></span></td><td valign="top">
     <telerik:RadNumericTextBox ID="txtdmmboxsize" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinfo7" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo7" runat="server" ToolBarTooltip="<%$ Resources:Translation, GeneralLblSvrDomainApply %>" /></td></tr>
+        <tr style="display: none;"><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "QuotaPgLblSvrQueueDomainSMTPSize") %></span></td><td valign="top">
     <telerik:RadNumericTextBox ID="txtdmsmtpqsize" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinfo8" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo8" runat="server" ToolBarTooltip="<%$ Resources:Translation, GeneralLblSvrDomainApply %>" /></td></tr>
+        <tr style="display: none;"><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "QuotaPgLblSvrQueueDomainSMTPCount") %></span></td><td valign="top">
     <telerik:RadNumericTextBox ID="txtdmsmtpqcount" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinfo9" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo9" runat="server" ToolBarTooltip="<%$ Resources:Translation, GeneralLblSvrDomainApply %>" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "QuotaPgLblSvrMailboxquotalimit") %></span></td><td valign="top">
     <telerik:RadComboBox ID="DropDownLimitsAction" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinfo10" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo10" runat="server" ToolBarTooltip="<%$ Resources:Translation, GeneralLblSvrDomainApply %>" /></td></tr>
+    </table>
     <asp:CheckBox ID="currStatus" runat="server" Visible="false" />
     <asp:Literal ID="currErr" runat="server" Visible="false" />
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />

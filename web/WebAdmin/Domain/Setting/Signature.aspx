@@ -17,16 +17,17 @@
     <telerik:RadScriptManager ID="scm" runat="server"><Scripts><asp:ScriptReference Assembly="Scripts" Name="Scripts.Scripts.Misc.js" /></Scripts></telerik:RadScriptManager>
     <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked"><Items><telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" /></Items></telerik:RadToolBar>
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
-    <telerik:RadEditor ID="RadEditor1" runat="server" />
-    <input type="checkbox" id="chken" runat="server" onclick="ToggleCheck(this)" />
+    <div><input type="checkbox" id="chken" runat="server" onclick="ToggleCheck(this)" /> <label id="lblchken" runat="server" for="chken"><%= GetGlobalResourceObject("Translation", "GeneralLblSvrEnabled") %></label></div>
     <input type="hidden" id="chken_hiddeninp" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo1" runat="server" />
+    <div class="formlabel"><%= GetGlobalResourceObject("Translation", "SignatureRichTextVersion") %></div>
+    <telerik:RadEditor ID="RadEditor1" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo2" runat="server" />
+    <div class="formlabel"><%= GetGlobalResourceObject("Translation", "SignaturePlainTextVersion") %></div>
+    <textarea id="txt" runat="server"></textarea>
+    <web:webadmin_control_settinginfo_ascx ID="sinfo3" runat="server" />
     <asp:Literal ID="currErr" runat="server" />
     <asp:CheckBox ID="currStatus" runat="server" Visible="false" />
-    <span id="lblchken" runat="server"></span>
-    <web:webadmin_control_settinginfo_ascx ID="sinfo1" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinfo2" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinfo3" runat="server" />
-    <textarea id="txt" runat="server"></textarea>
     </form>
 </body>
 </html>

@@ -34,28 +34,30 @@
             <telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" />
         </Items>
     </telerik:RadToolBar>
+    <div><%= GetGlobalResourceObject("Translation", "AutoReplyPgLblSvrCurrentSetTo") %></div>
     <asp:RadioButtonList ID="RadioAutoReply" runat="server">
         <asp:ListItem Value="0" Text="<%$ Resources:Translation, GeneralLblSvrDisable %>" />
         <asp:ListItem Value="1" Text="<%$ Resources:Translation, AutoReplyPgLblSvrEnabledIndef %>" />
         <asp:ListItem Value="2" Text="<%$ Resources:Translation, GeneralLblSvrEnabled %>" />
     </asp:RadioButtonList>
     <web:webadmin_control_settinginfo_ascx ID="sinfo1" runat="server" />
-    <telerik:RadDatePicker ID="RadDatePicker1" runat="server" />
+    <div><%= GetGlobalResourceObject("Translation", "GeneralLblSvrFrom") %> <telerik:RadDatePicker ID="RadDatePicker1" runat="server" /></div>
     <web:webadmin_control_settinginfo_ascx ID="sinfo5" runat="server" />
-    <telerik:RadDatePicker ID="RadDatePicker2" runat="server" />
+    <div><%= GetGlobalResourceObject("Translation", "GeneralLblSvrTo") %> <telerik:RadDatePicker ID="RadDatePicker2" runat="server" /></div>
     <web:webadmin_control_settinginfo_ascx ID="sinfo6" runat="server" />
-    <input type="checkbox" id="chkreplyoption1" runat="server" onclick="ToggleCheck(this)" />
+    <div><input type="checkbox" id="chkreplyoption1" runat="server" onclick="ToggleCheck(this)" /> <label id="lblchkreplyopt1" runat="server" for="chkreplyoption1"><%= GetGlobalResourceObject("Translation", "AutoReplyPgLblSvrOnlyReplyDirect") %></label></div>
     <input type="hidden" id="chkreplyoption1_hiddeninp" runat="server" />
-    <label id="lblchkreplyopt1" runat="server" for="chkreplyoption1"></label>
     <web:webadmin_control_settinginfo_ascx ID="sinfo2" runat="server" />
+    <div><%= GetGlobalResourceObject("Translation", "AutoReplyPgLblSvrReplyFrequency") %></div>
     <asp:RadioButtonList ID="RadioAutoReplyFreq" runat="server">
         <asp:ListItem Value="0" Text="<%$ Resources:Translation, AutoReplyPgLblSvrEveryTime %>" />
         <asp:ListItem Value="1" Text="<%$ Resources:Translation, AutoReplyPgLblSvrOnceADay %>" />
         <asp:ListItem Value="2" Text="<%$ Resources:Translation, AutoReplyPgLblSvrWholeVacation %>" />
     </asp:RadioButtonList>
     <web:webadmin_control_settinginfo_ascx ID="sinfo3" runat="server" />
-    <telerik:RadTextBox ID="txtsubject" runat="server" />
+    <div><%= GetGlobalResourceObject("Translation", "GeneralLblSvrSubject") %> <telerik:RadTextBox ID="txtsubject" runat="server" /></div>
     <web:webadmin_control_settinginfo_ascx ID="sinfo4" runat="server" />
+    <div><%= GetGlobalResourceObject("Translation", "GeneralLblSvrMessage") %></div>
     <telerik:RadEditor ID="RadEditor1" runat="server" />
     <web:webadmin_control_settinginfo_ascx ID="sinfo7" runat="server" />
     <input type="hidden" id="ScriptScriptMisc_JavaGeneralSettingIfYouContinue" value="<%= GetGlobalResourceObject("Translation", "JavaGeneralSettingIfYouContinue") %>" />

@@ -21,20 +21,29 @@
     <form id="form1" runat="server">
     <telerik:RadScriptManager ID="scm" runat="server"><Scripts><asp:ScriptReference Assembly="Scripts" Name="Scripts.Scripts.Misc.js" /></Scripts></telerik:RadScriptManager>
     <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked"><Items><telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" /></Items></telerik:RadToolBar>
+    <table>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "QuotaPgLblSvrMailbox") %></span></td><td valign="top">
     <telerik:RadNumericTextBox ID="txtmboxsize" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinfo1" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo1" runat="server" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "QuotaPgLblSvrWarningthreshold") %></span></td><td valign="top">
     <telerik:RadNumericTextBox ID="txtwarnth" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinfo2" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo2" runat="server" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "QuotaPgLblSvrIncomingInternalEmailSize") %></span></td><td valign="top">
     <telerik:RadNumericTextBox ID="txtincint" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinfo3" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo3" runat="server" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "QuataPgLblSvrIncomingExternalEmailSize") %></span></td><td valign="top">
     <telerik:RadNumericTextBox ID="txtincext" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinfo4" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo4" runat="server" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "QuataPgLblSvrOutgoingInternalEmailSize") %></span></td><td valign="top">
     <telerik:RadNumericTextBox ID="txtoutint" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinfo5" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo5" runat="server" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "QuataPgLblSvrOutgoingExternalEmailSize") %></span></td><td valign="top">
     <telerik:RadNumericTextBox ID="txtoutext" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinfo6" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo6" runat="server" /></td></tr>
+        <tr><td valign="top"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "QuotaPgLblSvrMailboxquotalimit") %></span></td><td valign="top">
     <telerik:RadComboBox ID="DropDownLimitsAction" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinfo7" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo7" runat="server" /></td></tr>
+    </table>
     <asp:CheckBox ID="currStatus" runat="server" Visible="false" />
     <asp:Literal ID="currErr" runat="server" Visible="false" />
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />

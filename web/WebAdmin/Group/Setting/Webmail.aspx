@@ -41,67 +41,83 @@
     </telerik:RadTabStrip>
     <telerik:RadMultiPage ID="RadMultiPage1" runat="server" SelectedIndex="0">
         <telerik:RadPageView ID="PageViewGeneral" runat="server">
-        <asp:RadioButtonList ID="RadioInitOption" runat="server"><asp:ListItem Value="1" Text="Inbox" /><asp:ListItem Value="2" Text="Default" /></asp:RadioButtonList>
+        <span class="formlabel1"><%= GetGlobalResourceObject("Translation", "WebMailInitialPageWhen") %></span>
+        <asp:RadioButtonList ID="RadioInitOption" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:Translation, GeneralLblSvrSummary %>" /><asp:ListItem Value="2" Text="<%$ Resources:Translation, GeneralLblSvrInbox %>" /></asp:RadioButtonList>
         <web:webadmin_control_settinginfo_ascx ID="sinfogen1" runat="server" />
+        <span class="formlabel"><%= GetGlobalResourceObject("Translation", "GeneralLblSvrTimeZone") %></span>
         <telerik:RadComboBox ID="DropDownTimezone" runat="server" />
         <web:webadmin_control_settinginfo_ascx ID="sinfogen2" runat="server" />
+        <span class="formlabel"><%= GetGlobalResourceObject("Translation", "GeneralLblSvrTheme") %></span>
         <telerik:RadComboBox ID="DropDownTheme" runat="server" />
         <web:webadmin_control_settinginfo_ascx ID="sinfogen3" runat="server" />
+        <span class="formlabel"><%= GetGlobalResourceObject("Translation", "GeneralLblLanguage") %></span>
         <telerik:RadComboBox ID="DropDownLanguage" runat="server" />
         <web:webadmin_control_settinginfo_ascx ID="sinfogen4" runat="server" />
         </telerik:RadPageView>
         <telerik:RadPageView ID="PageViewReading" runat="server">
+        <span class="formlabel"><%= GetGlobalResourceObject("Translation", "WebMailPgLblNumberOfMessage") %></span>
         <telerik:RadComboBox ID="DropDownPageCount" runat="server"><Items><telerik:RadComboBoxItem Text="10" Value="10" /><telerik:RadComboBoxItem Text="20" Value="20" /><telerik:RadComboBoxItem Text="25" Value="25" /><telerik:RadComboBoxItem Text="50" Value="50" /><telerik:RadComboBoxItem Text="100" Value="100" /></Items></telerik:RadComboBox>
         <web:webadmin_control_settinginfo_ascx ID="sinforead1" runat="server" />
-        <telerik:RadComboBox ID="DropDownSortFolder" runat="server"><Items><telerik:RadComboBoxItem Text="1" Value="1" /><telerik:RadComboBoxItem Text="2" Value="2" /><telerik:RadComboBoxItem Text="3" Value="3" /><telerik:RadComboBoxItem Text="4" Value="4" /><telerik:RadComboBoxItem Text="5" Value="5" /><telerik:RadComboBoxItem Text="6" Value="6" /><telerik:RadComboBoxItem Text="7" Value="7" /><telerik:RadComboBoxItem Text="8" Value="8" /><telerik:RadComboBoxItem Text="9" Value="9" /></Items></telerik:RadComboBox>
+        <span class="formlabel"><%= GetGlobalResourceObject("Translation", "WebMailPgLblAutomaticallySortFolderBy") %></span>
+        <telerik:RadComboBox ID="DropDownSortFolder" runat="server"><Items><telerik:RadComboBoxItem Value="1" Text="<%$ Resources:Translation, GeneralLblSvrPriority %>" /><telerik:RadComboBoxItem Value="2" Text="<%$ Resources:Translation, GeneralLblSvrAttachment %>" /><telerik:RadComboBoxItem Value="3" Text="<%$ Resources:Translation, GeneralLblSvrFlag %>" /><telerik:RadComboBoxItem Value="4" Text="<%$ Resources:Translation, GeneralLblSvrFrom %>" /><telerik:RadComboBoxItem Value="5" Text="<%$ Resources:Translation, GeneralLblSvrSubject %>" /><telerik:RadComboBoxItem Value="6" Text="<%$ Resources:Translation, GeneralLblSvrReceived %>" /><telerik:RadComboBoxItem Value="7" Text="<%$ Resources:Translation, GeneralLblSvrSize %>" /><telerik:RadComboBoxItem Value="8" Text="<%$ Resources:Translation, GeneralLblSvrSent %>" /><telerik:RadComboBoxItem Value="9" Text="<%$ Resources:Translation, GeneralLblSvrTo %>" /></Items></telerik:RadComboBox>
         <web:webadmin_control_settinginfo_ascx ID="sinforead2" runat="server" />
-        <telerik:RadComboBox ID="DropDownSortDir" runat="server"><Items><telerik:RadComboBoxItem Text="Descending" Value="Descending" /><telerik:RadComboBoxItem Text="Ascending" Value="Ascending" /></Items></telerik:RadComboBox>
+        <span class="formlabel"><%= GetGlobalResourceObject("Translation", "GeneralLblSvrSortFolder") %></span>
+        <telerik:RadComboBox ID="DropDownSortDir" runat="server"><Items><telerik:RadComboBoxItem Value="Descending" Text="<%$ Resources:Translation, GeneralLblSvrSortDescending %>" /><telerik:RadComboBoxItem Value="Ascending" Text="<%$ Resources:Translation, GeneralLblSvrSortAscending %>" /></Items></telerik:RadComboBox>
         <web:webadmin_control_settinginfo_ascx ID="sinforead3" runat="server" />
+        <span class="formlabel"><%= GetGlobalResourceObject("Translation", "WebMailPgLblCheckForNewMail") %></span>
         <telerik:RadComboBox ID="DropDownCheckMailFreq" runat="server"><Items><telerik:RadComboBoxItem Text="1" Value="1" /><telerik:RadComboBoxItem Text="5" Value="5" /><telerik:RadComboBoxItem Text="10" Value="10" /><telerik:RadComboBoxItem Text="15" Value="15" /><telerik:RadComboBoxItem Text="30" Value="30" /></Items></telerik:RadComboBox>
+        <span class="normal-text"><%= GetGlobalResourceObject("Translation", "GeneralLblSvrMinutes") %></span>
         <web:webadmin_control_settinginfo_ascx ID="sinforead4" runat="server" />
-        <asp:RadioButtonList ID="RadioAlertOption" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="3" /><asp:ListItem Value="4" /></asp:RadioButtonList>
+        <span class="formlabel1"><%= GetGlobalResourceObject("Translation", "WebMailNotifyArrivalOfNewMessage") %></span>
+        <asp:RadioButtonList ID="RadioAlertOption" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:Translation, WebMailPopUpAlert %>" /><asp:ListItem Value="2" Text="<%$ Resources:Translation, WebMailSoundAlert %>" /><asp:ListItem Value="3" Text="<%$ Resources:Translation, GeneralLblSvrBoth %>" /><asp:ListItem Value="4" Text="<%$ Resources:Translation, GeneralLblSvrNone %>" /></asp:RadioButtonList>
         <web:webadmin_control_settinginfo_ascx ID="sinforead5" runat="server" />
-        <asp:RadioButtonList ID="RadioPaneOption" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="3" /></asp:RadioButtonList>
+        <span class="formlabel1"><%= GetGlobalResourceObject("Translation", "WebMailPgLblPreviewPaneLocation") %></span>
+        <asp:RadioButtonList ID="RadioPaneOption" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:Translation, GeneralLblSvrRight %>" /><asp:ListItem Value="2" Text="<%$ Resources:Translation, GeneralLblSvrBottom %>" /><asp:ListItem Value="3" Text="<%$ Resources:Translation, GeneralLblSvrHide %>" /></asp:RadioButtonList>
         <web:webadmin_control_settinginfo_ascx ID="sinforead6" runat="server" />
-        <input type="checkbox" id="chkautopre" runat="server" onclick="ToggleCheck(this)" /><span id="lblchkautopre" runat="server"></span>
+        <input type="checkbox" id="chkautopre" runat="server" onclick="ToggleCheck(this)" /><label id="lblchkautopre" runat="server" for="chkautopre"><%= GetGlobalResourceObject("Translation", "WebMailPgAutomaticallyPreViewEmailsInPane") %></label>
         <input type="hidden" id="chkautopre_hiddeninp" runat="server" />
         <web:webadmin_control_settinginfo_ascx ID="sinforead7" runat="server" />
-        <input type="checkbox" id="chkplaintext" runat="server" onclick="ToggleCheck(this)" /><span id="lblchkplaintext" runat="server"></span>
+        <input type="checkbox" id="chkplaintext" runat="server" onclick="ToggleCheck(this)" /><label id="lblchkplaintext" runat="server" for="chkplaintext"><%= GetGlobalResourceObject("Translation", "WebMailReadAllMessagesInPlainText") %></label>
         <input type="hidden" id="chkplaintext_hiddeninp" runat="server" />
         <web:webadmin_control_settinginfo_ascx ID="sinforead8" runat="server" />
-        <input type="checkbox" id="chkdispimg" runat="server" onclick="ToggleCheck(this)" /><span id="lblchkdispimg" runat="server"></span>
+        <input type="checkbox" id="chkdispimg" runat="server" onclick="ToggleCheck(this)" /><label id="lblchkdispimg" runat="server" for="chkdispimg"><%= GetGlobalResourceObject("Translation", "WebMailAutomaticallyDisplayImageAttach") %></label>
         <input type="hidden" id="chkdispimg_hiddeninp" runat="server" />
         <web:webadmin_control_settinginfo_ascx ID="sinforead9" runat="server" />
-        <input type="checkbox" id="chkdisptxt" runat="server" onclick="ToggleCheck(this)" /><span id="lblchkdisptxt" runat="server"></span>
+        <input type="checkbox" id="chkdisptxt" runat="server" onclick="ToggleCheck(this)" /><label id="lblchkdisptxt" runat="server" for="chkdisptxt"><%= GetGlobalResourceObject("Translation", "WebMailAutomaticallyDisplayTextAttach") %></label>
         <input type="hidden" id="chkdisptxt_hiddeninp" runat="server" />
         <web:webadmin_control_settinginfo_ascx ID="sinforead10" runat="server" />
         </telerik:RadPageView>
         <telerik:RadPageView ID="PageViewSending" runat="server">
-        <input type="checkbox" id="chksendoption1" runat="server" onclick="ToggleCheck(this)" /><span id="lblchksendopt1" runat="server"></span>
+        <input type="checkbox" id="chksendoption1" runat="server" onclick="ToggleCheck(this)" /><label id="lblchksendopt1" runat="server" for="chksendoption1"><%= GetGlobalResourceObject("Translation", "WebMailSaveCopyOfSentMessage") %></label>
         <input type="hidden" id="chksendoption1_hiddeninp" runat="server" />
         <web:webadmin_control_settinginfo_ascx ID="sinfosend1" runat="server" />
-        <input type="checkbox" id="chksendoption2" runat="server" onclick="ToggleCheck(this)" /><span id="lblchksendopt2" runat="server"></span>
+        <input type="checkbox" id="chksendoption2" runat="server" onclick="ToggleCheck(this)" /><label id="lblchksendopt2" runat="server" for="chksendoption2"><%= GetGlobalResourceObject("Translation", "WebMailAutomaticallyAddPeopleIReply") %></label>
         <input type="hidden" id="chksendoption2_hiddeninp" runat="server" />
         <web:webadmin_control_settinginfo_ascx ID="sinfosend2" runat="server" />
         </telerik:RadPageView>
         <telerik:RadPageView ID="PageViewComposing" runat="server">
-        <asp:RadioButtonList ID="RadioFormatOption" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="2" /></asp:RadioButtonList>
+        <span class="formlabel1"><%= GetGlobalResourceObject("Translation", "WebMailComposeMailIn") %></span>
+        <asp:RadioButtonList ID="RadioFormatOption" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:Translation, WebMailPlainText %>" /><asp:ListItem Value="2" Text="<%$ Resources:Translation, GeneralLblSvrHtml %>" /></asp:RadioButtonList>
         <web:webadmin_control_settinginfo_ascx ID="sinfocomp2" runat="server" />
-        <asp:RadioButtonList ID="RadioFwdOption" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="2" /></asp:RadioButtonList>
+        <span class="formlabel1"><%= GetGlobalResourceObject("Translation", "WebMailWhenForwardingInclude") %></span>
+        <asp:RadioButtonList ID="RadioFwdOption" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:Translation, WebMailAnAttachment %>" /><asp:ListItem Value="2" Text="<%$ Resources:Translation, WebMailInline %>" /></asp:RadioButtonList>
         <web:webadmin_control_settinginfo_ascx ID="sinfocomp3" runat="server" />
-        <input type="checkbox" id="chkincmsg" runat="server" onclick="ToggleCheck(this)" /><span id="lblchkincmsg" runat="server"></span>
+        <input type="checkbox" id="chkincmsg" runat="server" onclick="ToggleCheck(this)" /><label id="lblchkincmsg" runat="server" for="chkincmsg"><%= GetGlobalResourceObject("Translation", "WebMailIncludeOriginal") %></label>
         <input type="hidden" id="chkincmsg_hiddeninp" runat="server" />
         <web:webadmin_control_settinginfo_ascx ID="sinfocomp4" runat="server" />
-        <telerik:RadNumericTextBox ID="txtautosave" runat="server" />
+        <div class="normal-text"><%= GetGlobalResourceObject("Translation", "WebMailAutomaticallySaveMessage") %>
+        <telerik:RadNumericTextBox ID="txtautosave" runat="server" /><%= GetGlobalResourceObject("Translation", "GeneralLblSvrMins") %></div>
         <web:webadmin_control_settinginfo_ascx ID="sinfocomp5" runat="server" />
         </telerik:RadPageView>
         <telerik:RadPageView ID="PageViewMiscellaneous" runat="server">
-        <asp:RadioButtonList ID="RadioActionOption" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="2" /><asp:ListItem Value="3" /></asp:RadioButtonList>
+        <span class="formlabel"><%= GetGlobalResourceObject("Translation", "WebMailUponReceivingRequest") %></span>
+        <asp:RadioButtonList ID="RadioActionOption" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:Translation, WebMailNeverSendAReadReceipt %>" /><asp:ListItem Value="2" Text="<%$ Resources:Translation, WebMailPromptBeforeRelying %>" /><asp:ListItem Value="3" Text="<%$ Resources:Translation, WebMailAlwaysSendARead %>" /></asp:RadioButtonList>
         <web:webadmin_control_settinginfo_ascx ID="sinforr1" runat="server" />
-        <input type="checkbox" id="chkreqreceipt" runat="server" onclick="ToggleCheck(this)" /><span id="lblchkreqreceipt" runat="server"></span>
+        <input type="checkbox" id="chkreqreceipt" runat="server" onclick="ToggleCheck(this)" /><label id="lblchkreqreceipt" runat="server" for="chkreqreceipt"><%= GetGlobalResourceObject("Translation", "WebMailRequestForReadReceipt") %></label>
         <input type="hidden" id="chkreqreceipt_hiddeninp" runat="server" />
         <web:webadmin_control_settinginfo_ascx ID="sinforr2" runat="server" />
-        <asp:RadioButtonList ID="RadioDeleteOption" runat="server"><asp:ListItem Value="1" /><asp:ListItem Value="2" /></asp:RadioButtonList>
+        <span class="formlabel"><%= GetGlobalResourceObject("Translation", "WebMailWhenDeleteingMail") %></span>
+        <asp:RadioButtonList ID="RadioDeleteOption" runat="server"><asp:ListItem Value="1" Text="<%$ Resources:Translation, WebMailSentItToFolder %>" /><asp:ListItem Value="2" Text="<%$ Resources:Translation, WebMailDeleteItPermanently %>" /></asp:RadioButtonList>
         <web:webadmin_control_settinginfo_ascx ID="sinfomisc1" runat="server" />
         </telerik:RadPageView>
     </telerik:RadMultiPage>
