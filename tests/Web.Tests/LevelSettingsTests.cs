@@ -102,6 +102,15 @@ namespace Web.Tests
             Assert.Contains("value=\"Group Tracked\"", Get(page));
         }
 
+        [Fact]
+        public void SystemTrackingStyleIsOneChoiceOfItsRadiosSavedAndKept()
+        {
+            string page = "WebAdmin/Setting/MsgTracking.aspx";
+            Assert.Contains("ShowError(\"Updated\")", Post(page, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent1&select_style=opt3&txtfolder=System+Tracked"));
+            Assert.Equal(2, m_site.Service.ConfigMgr.Settings.GetSettingField<byte>("Msg Tracking Style").EffectiveValue);
+            Assert.Contains("id=\"opt3\" type=\"radio\" name=\"select_style\" value=\"opt3\" checked=\"checked\"", Get(page));
+        }
+
         /// <summary>A mail user of a domain of its own (the pages take top-level domains of 2 to 4 letters).</summary>
         private void AddUser(string domainName, string account, string password)
         {

@@ -4,7 +4,7 @@
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
-    <title></title>
+    <title><%= GetGlobalResourceObject("Translation", "GeneralLblSvrMessageTracking") %></title>
     <script type="text/javascript">
     // A setting's override button (Misc.js stool1_ClientButtonClicked) enables or disables its editor's inputs;
     // the folder is edited only for the custom folder style (the server adds CheckTrackStyle to the style choice).
@@ -24,41 +24,41 @@
 <body class="admin">
     <form id="form1" runat="server">
     <telerik:RadScriptManager ID="scm" runat="server"><Scripts><asp:ScriptReference Assembly="Scripts" Name="Scripts.Scripts.Misc.js" /></Scripts></telerik:RadScriptManager>
-    <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked"><Items><telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" /></Items></telerik:RadToolBar>
+    <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked"><Items><telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" ToolTip="<%$ Resources:Translation, MessageTrackingTplSaveGroup %>" /></Items></telerik:RadToolBar>
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
-    <input type="checkbox" id="chken" runat="server" onclick="ToggleCheck(this)" />
-    <input type="hidden" id="chken_hiddeninp" runat="server" />
-    <input type="checkbox" id="chkinext" runat="server" onclick="ToggleCheck(this)" />
-    <input type="hidden" id="chkinext_hiddeninp" runat="server" />
-    <input type="checkbox" id="chkinint" runat="server" onclick="ToggleCheck(this)" />
-    <input type="hidden" id="chkinint_hiddeninp" runat="server" />
-    <input type="checkbox" id="chkoutext" runat="server" onclick="ToggleCheck(this)" />
-    <input type="hidden" id="chkoutext_hiddeninp" runat="server" />
-    <input type="checkbox" id="chkoutint" runat="server" onclick="ToggleCheck(this)" />
-    <input type="hidden" id="chkoutint_hiddeninp" runat="server" />
     <asp:Literal ID="currErr" runat="server" />
     <asp:CheckBox ID="currStatus" runat="server" Visible="false" />
-    <span id="lblchken" runat="server"></span>
-    <span id="lblchkinext" runat="server"></span>
-    <span id="lblchkinint" runat="server"></span>
-    <span id="lblchkoutext" runat="server"></span>
-    <span id="lblchkoutint" runat="server"></span>
-    <span id="lblopt1" runat="server"></span>
-    <span id="lblopt2" runat="server"></span>
-    <span id="lblopt3" runat="server"></span>
-    <asp:RadioButton ID="opt1" runat="server" GroupName="select_style" />
-    <asp:RadioButton ID="opt2" runat="server" GroupName="select_style" />
-    <asp:RadioButton ID="opt3" runat="server" GroupName="select_style" />
+    <input type="checkbox" id="chken" runat="server" onclick="ToggleCheck(this)" />
+    <label id="lblchken" runat="server" for="chken"><%= GetGlobalResourceObject("Translation", "GeneralLblSvrEnabled") %></label>
+    <input type="hidden" id="chken_hiddeninp" runat="server" />
     <web:webadmin_control_settinginfo_ascx ID="sinfo1" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinfo2" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinfo3" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinfo4" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinfo5" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinfo6" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinfo7" runat="server" />
-    <web:webadmin_control_settinginfo_ascx ID="sinfo8" runat="server" />
-    <asp:TextBox ID="txtfolder" runat="server" />
+    <span class="formlabel"><%= GetGlobalResourceObject("Translation", "GeneralLbSvrSendTo") %></span>
     <asp:TextBox ID="txtsend" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo2" runat="server" />
+    <div class="formlabel"><%= GetGlobalResourceObject("Translation", "GeneralLbSvrTrack") %></div>
+    <input type="checkbox" id="chkinint" runat="server" onclick="ToggleCheck(this)" />
+    <label id="lblchkinint" runat="server" for="chkinint"><%= GetGlobalResourceObject("Translation", "MessageTrackingLblSvrMailReceivedInternal") %></label>
+    <input type="hidden" id="chkinint_hiddeninp" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo3" runat="server" />
+    <input type="checkbox" id="chkinext" runat="server" onclick="ToggleCheck(this)" />
+    <label id="lblchkinext" runat="server" for="chkinext"><%= GetGlobalResourceObject("Translation", "MessageTrackingLblSvrMailReceivedExternal") %></label>
+    <input type="hidden" id="chkinext_hiddeninp" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo4" runat="server" />
+    <input type="checkbox" id="chkoutint" runat="server" onclick="ToggleCheck(this)" />
+    <label id="lblchkoutint" runat="server" for="chkoutint"><%= GetGlobalResourceObject("Translation", "MessageTrackingLblSvrMailSentInternal") %></label>
+    <input type="hidden" id="chkoutint_hiddeninp" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo5" runat="server" />
+    <input type="checkbox" id="chkoutext" runat="server" onclick="ToggleCheck(this)" />
+    <label id="lblchkoutext" runat="server" for="chkoutext"><%= GetGlobalResourceObject("Translation", "MessageTrackingLblSvrMailSendExternal") %></label>
+    <input type="hidden" id="chkoutext_hiddeninp" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo6" runat="server" />
+    <div class="formlabel"><%= GetGlobalResourceObject("Translation", "MessageTrackingLblSvrStyle") %></div>
+    <asp:RadioButton ID="opt1" runat="server" GroupName="select_style" /><label id="lblopt1" runat="server" for="opt1"><%= GetGlobalResourceObject("Translation", "MessageTrackingLblSvrMailSendToInbox") %></label>
+    <asp:RadioButton ID="opt2" runat="server" GroupName="select_style" /><label id="lblopt2" runat="server" for="opt2"><%= GetGlobalResourceObject("Translation", "MessageTrackingLblSvrMailSendMessageTracking") %></label>
+    <asp:RadioButton ID="opt3" runat="server" GroupName="select_style" /><label id="lblopt3" runat="server" for="opt3"><%= GetGlobalResourceObject("Translation", "MessageTrackingLblSvrMailToFolder") %></label>
+    <web:webadmin_control_settinginfo_ascx ID="sinfo7" runat="server" />
+    <asp:TextBox ID="txtfolder" runat="server" />
+    <web:webadmin_control_settinginfo_ascx ID="sinfo8" runat="server" />
     </form>
 </body>
 </html>

@@ -17,30 +17,36 @@
 <body class="admin">
     <form id="form1" runat="server">
     <telerik:RadScriptManager ID="scm" runat="server"><Scripts><asp:ScriptReference Assembly="Scripts" Name="Scripts.Scripts.Misc.js" /></Scripts></telerik:RadScriptManager>
-    <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked"><Items><telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" /></Items></telerik:RadToolBar>
+    <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked"><Items><telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" ToolTip="<%$ Resources:Translation, PermissionPgTlpSaveUserPermission %>" /></Items></telerik:RadToolBar>
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
+    <div class="formlabel"><%= GetGlobalResourceObject("Translation", "PermissionPgLblSvrSending") %></div>
     <asp:RadioButtonList ID="RadioSendingOption" runat="server">
         <asp:ListItem Value="0" Text="<%$ Resources:Translation, GeneralLblSvrNone %>" />
         <asp:ListItem Value="1" Text="<%$ Resources:Translation, PermissionPgLblSvrInternalRecipient %>" />
         <asp:ListItem Value="2" Text="<%$ Resources:Translation, PermissionPgLblSvrExternalRecipient %>" />
         <asp:ListItem Value="3" Text="<%$ Resources:Translation, GeneralLblSvrBoth %>" />
     </asp:RadioButtonList>
-    <input type="checkbox" id="chks1" runat="server" onclick="ToggleCheck(this)" />
+    <div class="formlabel"><%= GetGlobalResourceObject("Translation", "PermissionPgLblAdvanced") %></div>
+    <span class="formlabel"><%= GetGlobalResourceObject("Translation", "PermissionPgLblAllowUserSend") %></span>
+    <input type="checkbox" id="chks1" runat="server" onclick="ToggleCheck(this)" /><label for="chks1"><%= GetGlobalResourceObject("Translation", "PermissionPgLblLocalDomain") %></label>
     <input type="hidden" id="chks1_hiddeninp" runat="server" />
-    <input type="checkbox" id="chks2" runat="server" onclick="ToggleCheck(this); $find('txtsendopt').set_enabled(this.checked)" />
+    <input type="checkbox" id="chks2" runat="server" onclick="ToggleCheck(this); $find('txtsendopt').set_enabled(this.checked)" /><label for="chks2"><%= GetGlobalResourceObject("Translation", "PermissionPgLblFollowingAddress") %></label>
     <input type="hidden" id="chks2_hiddeninp" runat="server" />
     <web:webadmin_control_settinginfo_ascx ID="sinfo11" runat="server" />
     <telerik:RadTextBox ID="txtsendopt" runat="server" TextMode="MultiLine" />
     <web:webadmin_control_settinginfo_ascx ID="sinfo13" runat="server" />
+    <div class="formlabel"><%= GetGlobalResourceObject("Translation", "PermissionPgLblSvrReceiving") %></div>
     <asp:RadioButtonList ID="RadioReceivingOption" runat="server">
         <asp:ListItem Value="0" Text="<%$ Resources:Translation, GeneralLblSvrNone %>" />
         <asp:ListItem Value="1" Text="<%$ Resources:Translation, PermissionPgLblSvrInternalSender %>" />
         <asp:ListItem Value="2" Text="<%$ Resources:Translation, PermissionPgLblSvrExternalSender %>" />
         <asp:ListItem Value="3" Text="<%$ Resources:Translation, GeneralLblSvrBoth %>" />
     </asp:RadioButtonList>
-    <input type="checkbox" id="chkr1" runat="server" onclick="ToggleCheck(this)" />
+    <div class="formlabel"><%= GetGlobalResourceObject("Translation", "PermissionPgLblAdvanced") %></div>
+    <span class="formlabel"><%= GetGlobalResourceObject("Translation", "PermissionPgLblAllowUserReceive") %></span>
+    <input type="checkbox" id="chkr1" runat="server" onclick="ToggleCheck(this)" /><label for="chkr1"><%= GetGlobalResourceObject("Translation", "PermissionPgLblLocalDomain") %></label>
     <input type="hidden" id="chkr1_hiddeninp" runat="server" />
-    <input type="checkbox" id="chkr2" runat="server" onclick="ToggleCheck(this); $find('txtrecvopt').set_enabled(this.checked)" />
+    <input type="checkbox" id="chkr2" runat="server" onclick="ToggleCheck(this); $find('txtrecvopt').set_enabled(this.checked)" /><label for="chkr2"><%= GetGlobalResourceObject("Translation", "PermissionPgLblFollowingAddress") %></label>
     <input type="hidden" id="chkr2_hiddeninp" runat="server" />
     <web:webadmin_control_settinginfo_ascx ID="sinfo12" runat="server" />
     <telerik:RadTextBox ID="txtrecvopt" runat="server" TextMode="MultiLine" />
