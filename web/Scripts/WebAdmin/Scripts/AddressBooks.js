@@ -2,7 +2,7 @@
 // AddressBooks.aspx: the tree of the domain's address book folders and the global address book's groups, the
 // grids of the node clicked (RadGrid3: the folder's contacts and lists) and the contact and list dialogs.
 // The controls are found by the ids the server renders; the hidden fields txtnodeval/txtnodecat/txtnodelevel
-// tell the server which node is shown, txtnodeview which view of the global address book.
+// tell the server which node is shown, txtnodeview which view of the global address book; the Java* texts are the page's.
 
 function Field(id)
 {
@@ -58,7 +58,7 @@ function tv_ClientContextMenuItemClicked(sender, args)
     else if (value == "Rename")
         node.startEdit();
     else if (value == "DeleteFolder")
-        radconfirm("Are you sure?", function (ok) { if (ok) AjaxRequest((group ? "DeleteGroup|" : "DeleteFolder|") + node.get_value()); });
+        radconfirm(JavaRecordAreYouSure, function (ok) { if (ok) AjaxRequest((group ? "DeleteGroup|" : "DeleteFolder|") + node.get_value()); });
 }
 
 // Called by the server once it has added a folder or group: its node is opened for the name.
@@ -75,7 +75,7 @@ function GetSelectedItem()
     var items = $find("RadGrid3").get_masterTableView().get_selectedItems();
     if (items.length == 0)
     {
-        radalert("Please select a record.");
+        radalert(JavaRecordPleaseSelectRecord);
         return null;
     }
     return items[0];
@@ -97,7 +97,7 @@ function DeleteItem()
 {
     if (GetSelectedItem() == null)
         return;
-    radconfirm("Are you sure?", function (ok) { if (ok) AjaxRequest("DeleteContact"); });
+    radconfirm(JavaRecordAreYouSure, function (ok) { if (ok) AjaxRequest("DeleteContact"); });
 }
 
 function stoolmain_ClientButtonClicked(sender, args)
@@ -119,7 +119,7 @@ function stoolmain_ClientButtonClicked(sender, args)
         AjaxRequest("Rebind" + value);
     }
     else if (value == "DeleteUsersAliases")
-        radconfirm("Are you sure?", function (ok) { if (ok) AjaxRequest("DeleteUsersAliases"); });
+        radconfirm(JavaRecordAreYouSure, function (ok) { if (ok) AjaxRequest("DeleteUsersAliases"); });
     else if (value == "ImportCSV" || value == "ImportVCARD")
         radopen("Domain/ContactImport.aspx" + FolderQuery() + "&type=" + (value == "ImportCSV" ? "csv" : "vcf"), "ImportDialog");
     else if (value == "ExpContactCsv")

@@ -1,18 +1,7 @@
 // Scripts.WebAdmin.Scripts.GroupPoliciesPage.js: the script of the same name that the pages reference (the original is not in the repository).
-// GroupPoliciesPage (a generated page whose inline script is not served, so the controls are found by their IDs
-// and the texts are set here); the group policy dialogs open in the GroupPolicyDialog window. A group policy
+// The page's pageLoad sets stoolmain, RadGrid1, RadAjaxManager1 and RadContextMenu1 to the controls' client IDs
+// and the Java* texts; the group policy dialogs open in the GroupPolicyDialog window. A group policy
 // chosen here (its row) is told to the shell, whose tree then opens the group's pages for it.
-
-function pageLoad()
-{
-    stoolmain = "stoolmain";
-    RadGrid1 = "RadGrid1";
-    RadAjaxManager1 = "RadAjaxManager1";
-    RadContextMenu1 = "RadContextMenu1";
-    JavaRecordAreYouSure = "Are you sure?";
-    JavaRecordConfirm = "Confirm";
-    JavaRecordPleaseSelectRecord = "Please select a record.";
-}
 
 // The domain the page was opened for (its query string).
 function GetDomain()
