@@ -2,7 +2,7 @@
 // Schedule/POP3Download.aspx (the POP3 download schedule rules) and the antispam update, antispam purge and antivirus
 // update schedule pages (their generated pages' own script is lost). Its toolbar saves the rules (RadAjaxManager1_AjaxRequest
 // "SaveCurrent1"), opens the page's Insert...Sch dialog and, for the selected rule, its Edit...Sch dialog in the
-// ...ScheduleDialog window, deletes the selected rules and reads them again from the setting; the row menu edits and
+// page's schedule dialog window, deletes the selected rules and reads them again from the setting; the row menu edits and
 // deletes, a double click edits, the Delete key deletes; the dialog's CloseAndRebind calls refreshGrid; the server's
 // ResponseScripts call ShowError (Misc.js). A locked setting (chklocked "locked") does nothing.
 
@@ -11,6 +11,8 @@ var scheduleName = location.pathname.replace(/^.*\/|(Download)?\.aspx$/gi, "");
 // in EditAntivirusSch (type 1), and no dialog adds one.
 var scheduleDialog = { AntispamUpdate: "AntispamSch.aspx?type=1&", AntispamPurge: "AntispamSch.aspx?type=2&",
     AntivirusUpdate: "AntivirusSch.aspx?type=1&" }[scheduleName] || scheduleName + "Sch.aspx?";
+// The backup and POP3 pages name their dialog window after the schedule; the antispam and antivirus pages' is ScheduleDialog.
+var scheduleWindow = scheduleDialog.indexOf("type=") > 0 ? "ScheduleDialog" : scheduleName + "ScheduleDialog";
 
 function stoolmain_ClientButtonClicked(sender, args)
 {
@@ -23,7 +25,7 @@ function stoolmain_ClientButtonClicked(sender, args)
         $find("RadAjaxManager1").ajaxRequest("SaveCurrent1");
     }
     else if (value == "Add New" && scheduleName != "AntivirusUpdate")
-        radopen("Insert" + scheduleDialog, scheduleName + "ScheduleDialog");
+        radopen("Insert" + scheduleDialog, scheduleWindow);
     else if (value == "Edit")
         EditSelected();
     else if (value == "Delete")
@@ -40,7 +42,7 @@ function EditSelected()
         radalert("Please select a record");
         return;
     }
-    radopen("Edit" + scheduleDialog + "index=" + rows[0].getDataKeyValue("Index"), scheduleName + "ScheduleDialog");
+    radopen("Edit" + scheduleDialog + "index=" + rows[0].getDataKeyValue("Index"), scheduleWindow);
 }
 
 function DeleteSelected()
