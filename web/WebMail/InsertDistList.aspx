@@ -40,11 +40,19 @@
 <body class="admin">
     <form id="form1" runat="server">
     <telerik:RadScriptManager ID="scm" runat="server" />
+    <table>
+        <tr><td><span class="formlabel"><%= GetGlobalResourceObject("Translation", "GeneralLblSvrName") %></span></td><td>
     <asp:TextBox ID="txtname" runat="server" />
-    <asp:RequiredFieldValidator ID="nameRequired" runat="server" ControlToValidate="txtname" ValidationGroup="gu" Text="*" />
-    <asp:TextBox ID="txtname1" runat="server" />
-    <asp:TextBox ID="txtemail1" runat="server" />
-    <asp:Button ID="cmdsaveadd" runat="server" Text="<%$ Resources:Translation, GeneralLblSvrAdd %>" OnClick="cmdsaveadd_Click" />
+    <asp:RequiredFieldValidator ID="nameRequired" runat="server" ControlToValidate="txtname" ValidationGroup="gu" Text="*"
+        ErrorMessage="<%$ Resources:Translation, ExceptionNameIsRequired %>" ToolTip="<%$ Resources:Translation, ExceptionNameIsRequired %>" /></td></tr>
+        <tr><td colspan="2"><span class="formlabel"><%= GetGlobalResourceObject("Translation", "GeneralLblSvrMembers") %></span></td></tr>
+        <tr><td><span class="formlabel"><%= GetGlobalResourceObject("Translation", "GeneralLblSvrName") %></span></td><td>
+    <asp:TextBox ID="txtname1" runat="server" /></td></tr>
+        <tr><td><span class="formlabel"><%= GetGlobalResourceObject("Translation", "GeneralLblSvEmailAddress") %></span></td><td>
+    <asp:TextBox ID="txtemail1" runat="server" /></td></tr>
+        <tr><td></td><td>
+    <asp:Button ID="cmdsaveadd" runat="server" Text="<%$ Resources:Translation, GeneralLblSvrAdd %>" OnClick="cmdsaveadd_Click" /></td></tr>
+    </table>
     <telerik:RadGrid ID="RadGrid1" runat="server" AllowPaging="True" AllowCustomPaging="True" AllowMultiRowSelection="True"
         AutoGenerateColumns="False" OnNeedDataSource="RadGrid1_NeedDataSource" OnUpdateCommand="RadGrid1_UpdateCommand">
         <ClientSettings>

@@ -30,16 +30,31 @@
     </telerik:RadToolBar>
     <div id="maincontainer" runat="server">
         <uc1:SettingInfo ID="sinfo1" runat="server" />
+        <div>
         <input id="chkforward" type="checkbox" runat="server" onclick="ToggleCheck(this); ForwardClicked(this)" /><span id="lblchkforward" runat="server"><%= GetGlobalResourceObject("Translation", "GeneralLblSvrEnabled") %></span>
         <input id="chkforward_hiddeninp" type="hidden" runat="server" />
-        <asp2:webadmin_control_settingdescinfo_ascx ID="sdesc1" runat="server" />
+        <asp:Image ID="im1" runat="server" SkinID="Info" /></div>
+        <telerik:RadToolTip ID="tt1" runat="server" TargetControlID="im1" ShowEvent="OnClick" Position="TopCenter" RelativeTo="Element"
+            Animation="None" IsClientID="False" ShowCallout="False" HideEvent="LeaveToolTip">
+            <asp2:webadmin_control_settingdescinfo_ascx ID="sdesc1" runat="server" />
+        </telerik:RadToolTip>
+        <div>
         <telerik:RadTextBox ID="txtforward" runat="server" />
         <asp:CustomValidator ID="cvemail" runat="server" ValidationGroup="gu" OnServerValidate="ValidateEmail" Display="Dynamic" Text="*" />
         <asp:CustomValidator ID="cvemails" runat="server" ValidationGroup="gu" OnServerValidate="ValidateEmails" Display="Dynamic" Text="*" />
-        <asp2:webadmin_control_settingdescinfo_ascx ID="sdesc2" runat="server" />
+        <asp:Image ID="im2" runat="server" SkinID="Info" /></div>
+        <telerik:RadToolTip ID="tt2" runat="server" TargetControlID="im2" ShowEvent="OnClick" Position="TopCenter" RelativeTo="Element"
+            Animation="None" IsClientID="False" ShowCallout="False" HideEvent="LeaveToolTip">
+            <asp2:webadmin_control_settingdescinfo_ascx ID="sdesc2" runat="server" />
+        </telerik:RadToolTip>
+        <div>
         <input id="chkleavecopy" type="checkbox" runat="server" onclick="ToggleCheck(this)" /><span id="lblchkleavecopy" runat="server"></span>
         <input id="chkleavecopy_hiddeninp" type="hidden" runat="server" />
-        <asp2:webadmin_control_settingdescinfo_ascx ID="sdesc3" runat="server" />
+        <asp:Image ID="im3" runat="server" SkinID="Info" /></div>
+        <telerik:RadToolTip ID="tt3" runat="server" TargetControlID="im3" ShowEvent="OnClick" Position="TopCenter" RelativeTo="Element"
+            Animation="None" IsClientID="False" ShowCallout="False" HideEvent="LeaveToolTip">
+            <asp2:webadmin_control_settingdescinfo_ascx ID="sdesc3" runat="server" />
+        </telerik:RadToolTip>
     </div>
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
     </form>

@@ -12,10 +12,12 @@
             <asp:ScriptReference Assembly="Scripts" Name="Scripts.Scripts.Misc.js" />
         </Scripts>
     </telerik:RadScriptManager>
-    <asp:TextBox ID="txtimaddr" runat="server" />
-    <asp:TextBox ID="txtmobile" runat="server" />
-    <asp:TextBox ID="txtphone" runat="server" />
-    <asp:TextBox ID="txtnotes" runat="server" TextMode="MultiLine" />
+    <table>
+        <tr><td><%= GetGlobalResourceObject("Translation", "UserPageLblSvrInstantAddress") %></td><td><asp:TextBox ID="txtimaddr" runat="server" /></td></tr>
+        <tr><td><%= GetGlobalResourceObject("Translation", "UserPageLblSvrMobileNo") %></td><td><asp:TextBox ID="txtmobile" runat="server" /></td></tr>
+        <tr><td><%= GetGlobalResourceObject("Translation", "UserPageLblSvrOfficePhone") %></td><td><asp:TextBox ID="txtphone" runat="server" /></td></tr>
+        <tr><td><%= GetGlobalResourceObject("Translation", "UserPageLblSvrAdditionalNote") %></td><td><asp:TextBox ID="txtnotes" runat="server" TextMode="MultiLine" /></td></tr>
+    </table>
     <input id="cmdsave" type="button" value="<%= GetGlobalResourceObject("Translation", "GeneralLblSvrSave") %>"
         onclick="<%= ClientScript.GetPostBackEventReference(RadAjaxManager1, "Save") %>" />
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
