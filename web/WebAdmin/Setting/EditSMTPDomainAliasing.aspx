@@ -4,7 +4,7 @@
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
-    <title></title>
+    <title><%= GetGlobalResourceObject("Translation", "SmtpPgEditDomainAliasing") %></title>
     <script type="text/javascript">
     // The server's replies call ShowError and CloseAndRebind (the dialog opens in a window of SMTPDomainAliasing.aspx).
     function GetRadWindow()
@@ -52,22 +52,22 @@
     <telerik:RadScriptBlock ID="RadScriptBlock1" runat="server" />
     <telerik:RadStyleSheetManager ID="RadStyleSheetManager1" runat="server" />
     <telerik:RadFormDecorator ID="RadFormDecorator1" runat="server" />
-    <asp:TextBox ID="txtdmname" runat="server" />
-    <asp:RequiredFieldValidator ID="dmnameRequired" runat="server" ControlToValidate="txtdmname" />
-    <asp:Image ID="im1" runat="server" />
-    <asp:TextBox ID="txtalias" runat="server" />
-    <asp:Image ID="im2" runat="server" />
-    <telerik:RadGrid ID="RadGrid1" runat="server" OnNeedDataSource="RadGrid1_NeedDataSource" OnItemCommand="RadGrid1_ItemCommand" OnUpdateCommand="RadGrid1_UpdateCommand" />
+    <div><%= GetGlobalResourceObject("Translation", "GeneralLblSvrDomain") %> <asp:TextBox ID="txtdmname" runat="server" />
+    <asp:RequiredFieldValidator ID="dmnameRequired" runat="server" ControlToValidate="txtdmname" ErrorMessage="<%$ Resources:Translation, ExceptionDomainRequiredName %>" ToolTip="<%$ Resources:Translation, ExceptionDomainRequiredName %>">*</asp:RequiredFieldValidator>
+    <asp:Image ID="im1" runat="server" SkinID="Info" /></div>
+    <div><%= GetGlobalResourceObject("Translation", "GeneralLblSvr_Alias") %> <asp:TextBox ID="txtalias" runat="server" />
+    <asp:Image ID="im2" runat="server" SkinID="Info" /></div>
+    <telerik:RadGrid ID="RadGrid1" runat="server" AutoGenerateColumns="False" OnNeedDataSource="RadGrid1_NeedDataSource" OnItemCommand="RadGrid1_ItemCommand" OnUpdateCommand="RadGrid1_UpdateCommand">
+        <MasterTableView><Columns><telerik:GridBoundColumn DataField="StringValue" UniqueName="StringValue" HeaderText="<%$ Resources:Translation, GeneralLblSvrAlias %>" /></Columns></MasterTableView>
+    </telerik:RadGrid>
     <asp:Button ID="cmdsave" runat="server" ValidationGroup="gu" Text="<%$ Resources:Translation, GeneralLblSvrOk %>" OnClick="cmdsave_Click" />
     <input type="button" id="cmdcancel" runat="server" />
     <asp:ValidationSummary ID="vs" runat="server" />
     <telerik:RadAjaxLoadingPanel ID="RadAjaxLoadingPanel1" runat="server" />
     <telerik:RadWindowManager ID="Singleton" runat="server" />
     <telerik:RadContextMenu ID="RadContextMenu1" runat="server" />
-    <uc1:webadmin_control_settingdescinfo_ascx ID="sdesc1" runat="server" />
-    <telerik:RadToolTip ID="tt1" runat="server" />
-    <uc1:webadmin_control_settingdescinfo_ascx ID="sdesc2" runat="server" />
-    <telerik:RadToolTip ID="tt2" runat="server" />
+    <telerik:RadToolTip ID="tt1" runat="server" TargetControlID="im1" ShowEvent="OnClick" HideEvent="LeaveToolTip"><uc1:webadmin_control_settingdescinfo_ascx ID="sdesc1" runat="server" /></telerik:RadToolTip>
+    <telerik:RadToolTip ID="tt2" runat="server" TargetControlID="im2" ShowEvent="OnClick" HideEvent="LeaveToolTip"><uc1:webadmin_control_settingdescinfo_ascx ID="sdesc2" runat="server" /></telerik:RadToolTip>
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
     </form>
 </body>

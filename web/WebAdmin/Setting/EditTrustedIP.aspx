@@ -4,7 +4,7 @@
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
-    <title></title>
+    <title><%= GetGlobalResourceObject("Translation", "TrustedIPEditTrustedIp") %></title>
     <script type="text/javascript">
     // The dialog opens in the TrustedIPDialog window of TrustedIP.aspx; the server's ResponseScripts call
     // ShowError and CloseAndRebind.
@@ -41,10 +41,10 @@
     <telerik:RadScriptBlock ID="RadScriptBlock1" runat="server" />
     <telerik:RadStyleSheetManager ID="RadStyleSheetManager1" runat="server" />
     <telerik:RadFormDecorator ID="RadFormDecorator1" runat="server" />
-    <asp:TextBox ID="txtip" runat="server" />
-    <asp:RequiredFieldValidator ID="ipRequired" runat="server" ControlToValidate="txtip" />
+    <div><%= GetGlobalResourceObject("Translation", "GeneralLblSvrIPAddress") %> <asp:TextBox ID="txtip" runat="server" />
+    <asp:RequiredFieldValidator ID="ipRequired" runat="server" ControlToValidate="txtip" ErrorMessage="<%$ Resources:Translation, ExceptionIpAddressRequired %>" ToolTip="<%$ Resources:Translation, ExceptionIpAddressRequired %>">*</asp:RequiredFieldValidator></div>
     <asp:Label ID="lblinfo" runat="server" />
-    <asp:Button ID="cmdsave" runat="server" OnClick="cmdsave_Click" />
+    <asp:Button ID="cmdsave" runat="server" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" OnClick="cmdsave_Click" />
     <input type="button" id="cmdcancel" runat="server" />
     <asp:ValidationSummary ID="vs" runat="server" />
     <telerik:RadAjaxLoadingPanel ID="RadAjaxLoadingPanel1" runat="server" />

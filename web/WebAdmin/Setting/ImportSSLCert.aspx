@@ -13,7 +13,7 @@
         </Scripts>
     </telerik:RadScriptManager>
     <telerik:RadUpload ID="RadUpload1" runat="server" AllowedFileExtensions=".pfx" />
-    <asp:TextBox ID="txtpwd" runat="server" TextMode="Password" />
+    <div><%= GetGlobalResourceObject("Translation", "GeneralLblSvrPassword") %> <asp:TextBox ID="txtpwd" runat="server" TextMode="Password" /></div>
     <asp:Button ID="btnUpload" runat="server" Text="<%$ Resources:Translation, GeneralLblSvrOk %>" OnClick="btnUpload_Click" />
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" />
     </form>

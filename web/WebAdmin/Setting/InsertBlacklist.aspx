@@ -44,7 +44,7 @@
     <form id="form1" runat="server">
     <telerik:RadScriptManager ID="scm" runat="server" />
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" />
-    <telerik:RadTextBox ID="txt" runat="server" />
+    <div><%= GetGlobalResourceObject("Translation", "GeneralLblSvrBlackList") %> <telerik:RadTextBox ID="txt" runat="server" /></div>
     <asp:Button ID="cmdsave" runat="server" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" OnClick="cmdsave_Click" />
     <input type="button" id="cmdcancel" value="<%= GetGlobalResourceObject("Translation", "GeneralLblSvrCancel") %>" onclick="CancelEdit();" />
     </form>

@@ -37,10 +37,11 @@
 <body class="admin">
     <form id="form1" runat="server">
     <telerik:RadScriptManager ID="scm" runat="server" />
-    <%= GetGlobalResourceObject("Translation", "GeneralLblSvrDomain") %>
+    <div><%= GetGlobalResourceObject("Translation", "GeneralLblSvrDomain") %>
     <asp:TextBox ID="txtdmname" runat="server" />
-    <asp:RequiredFieldValidator ID="dmnameRequired" runat="server" ValidationGroup="gu" ControlToValidate="txtdmname" ErrorMessage="<%$ Resources:Translation, ExceptionDomainRequiredName %>">*</asp:RequiredFieldValidator>
-    <asp:RadioButton ID="opt1" runat="server" GroupName="opt" />
+    <asp:RequiredFieldValidator ID="dmnameRequired" runat="server" ValidationGroup="gu" ControlToValidate="txtdmname" ErrorMessage="<%$ Resources:Translation, ExceptionDomainRequiredName %>">*</asp:RequiredFieldValidator> <asp:Image ID="im1" runat="server" SkinID="Info" /></div>
+    <div><%= GetGlobalResourceObject("Translation", "GeneralLblSvrRelaying") %> <asp:Image ID="im2" runat="server" SkinID="Info" /></div>
+    <div><asp:RadioButton ID="opt1" runat="server" GroupName="opt" Text="<%$ Resources:Translation, SmtpPgRouteToTheFollowingIP %>" /> <asp:Image ID="im3" runat="server" SkinID="Info" /></div>
     <telerik:RadGrid ID="RadGrid1" runat="server" AllowPaging="True" AllowCustomPaging="True" AutoGenerateColumns="False"
         OnNeedDataSource="RadGrid1_NeedDataSource" OnItemDataBound="RadGrid1_ItemDataBound" OnItemCommand="RadGrid1_ItemCommand"
         OnInsertCommand="RadGrid1_InsertCommand" OnUpdateCommand="RadGrid1_UpdateCommand">
@@ -51,7 +52,7 @@
             </Columns>
         </MasterTableView>
     </telerik:RadGrid>
-    <asp:RadioButton ID="opt2" runat="server" GroupName="opt" />
+    <div><asp:RadioButton ID="opt2" runat="server" GroupName="opt" Text="<%$ Resources:Translation, SmtpPgReSolveMxRecordDNS %>" /> <asp:Image ID="im4" runat="server" SkinID="Info" /></div>
     <telerik:RadGrid ID="RadGrid2" runat="server" AllowPaging="True" AllowCustomPaging="True" AutoGenerateColumns="False"
         OnNeedDataSource="RadGrid2_NeedDataSource" OnInsertCommand="RadGrid2_InsertCommand" OnUpdateCommand="RadGrid2_UpdateCommand">
         <MasterTableView DataKeyNames="StringValue" ClientDataKeyNames="StringValue">
@@ -65,10 +66,10 @@
     <input type="hidden" id="authtypeedit" runat="server" />
     <input type="hidden" id="ignorecerterror1edit" runat="server" />
     <input type="hidden" id="ignorecerterror2edit" runat="server" />
-    <sdesc:webadmin_control_settingdescinfo_ascx ID="sdesc1" runat="server" />
-    <sdesc:webadmin_control_settingdescinfo_ascx ID="sdesc2" runat="server" />
-    <sdesc:webadmin_control_settingdescinfo_ascx ID="sdesc3" runat="server" />
-    <sdesc:webadmin_control_settingdescinfo_ascx ID="sdesc4" runat="server" />
+    <telerik:RadToolTip ID="tt1" runat="server" TargetControlID="im1" ShowEvent="OnClick" HideEvent="LeaveToolTip"><sdesc:webadmin_control_settingdescinfo_ascx ID="sdesc1" runat="server" /></telerik:RadToolTip>
+    <telerik:RadToolTip ID="tt2" runat="server" TargetControlID="im2" ShowEvent="OnClick" HideEvent="LeaveToolTip"><sdesc:webadmin_control_settingdescinfo_ascx ID="sdesc2" runat="server" /></telerik:RadToolTip>
+    <telerik:RadToolTip ID="tt3" runat="server" TargetControlID="im3" ShowEvent="OnClick" HideEvent="LeaveToolTip"><sdesc:webadmin_control_settingdescinfo_ascx ID="sdesc3" runat="server" /></telerik:RadToolTip>
+    <telerik:RadToolTip ID="tt4" runat="server" TargetControlID="im4" ShowEvent="OnClick" HideEvent="LeaveToolTip"><sdesc:webadmin_control_settingdescinfo_ascx ID="sdesc4" runat="server" /></telerik:RadToolTip>
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
     </form>
 </body>

@@ -35,7 +35,7 @@
 <body>
     <form id="form1" runat="server">
     <telerik:RadScriptManager ID="scm" runat="server" />
-    <telerik:RadTextBox ID="txt" runat="server" />
+    <div><%= GetGlobalResourceObject("Translation", "GeneralLblSvrWhiteList") %> <telerik:RadTextBox ID="txt" runat="server" /></div>
     <asp:Button ID="cmdsave" runat="server" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" OnClick="cmdsave_Click" />
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" />
     </form>

@@ -4,16 +4,16 @@
 <!DOCTYPE html PUBLIC "-//W3C//DTD XHTML 1.0 Transitional//EN" "http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd">
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
-    <title></title>
+    <title><%= GetGlobalResourceObject("Translation", "StoragePgLblEngineSetting") %></title>
 </head>
 <body class="admin">
     <form id="form1" runat="server">
     <telerik:RadScriptManager ID="scm" runat="server"><Scripts><asp:ScriptReference Assembly="Scripts" Name="Scripts.Scripts.Misc.js" /></Scripts></telerik:RadScriptManager>
-    <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked"><Items><telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" /></Items></telerik:RadToolBar>
+    <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked"><Items><telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" ToolTip="<%$ Resources:Translation, StoragePgSaveSystemStorageEngine %>" /></Items></telerik:RadToolBar>
+    <div><%= GetGlobalResourceObject("Translation", "GeneralLblSvrPort") %> <telerik:RadNumericTextBox ID="txtport" runat="server" /></div>
     <uc1:webadmin_control_settinginfo_ascx ID="sinfo1" runat="server" />
+    <div><%= GetGlobalResourceObject("Translation", "GeneralLblSvrPath") %> <telerik:RadTextBox ID="txtpath" runat="server" /></div>
     <uc1:webadmin_control_settinginfo_ascx ID="sinfo2" runat="server" />
-    <telerik:RadTextBox ID="txtpath" runat="server" />
-    <telerik:RadNumericTextBox ID="txtport" runat="server" />
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" OnAjaxRequest="RadAjaxManager1_AjaxRequest" />
     </form>
 </body>
