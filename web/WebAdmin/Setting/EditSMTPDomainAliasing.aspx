@@ -61,7 +61,7 @@
         <MasterTableView><Columns><telerik:GridBoundColumn DataField="StringValue" UniqueName="StringValue" HeaderText="<%$ Resources:Translation, GeneralLblSvrAlias %>" /></Columns></MasterTableView>
     </telerik:RadGrid>
     <asp:Button ID="cmdsave" runat="server" ValidationGroup="gu" Text="<%$ Resources:Translation, GeneralLblSvrOk %>" OnClick="cmdsave_Click" />
-    <input type="button" id="cmdcancel" runat="server" />
+    <input type="button" id="cmdcancel" runat="server" value="<%$ Resources:Translation, GeneralLblSvrCancel %>" onclick="var w = GetRadWindow(); if (w) w.close();" />
     <asp:ValidationSummary ID="vs" runat="server" />
     <telerik:RadAjaxLoadingPanel ID="RadAjaxLoadingPanel1" runat="server" />
     <telerik:RadWindowManager ID="Singleton" runat="server" />

@@ -45,7 +45,7 @@
     <asp:RequiredFieldValidator ID="ipRequired" runat="server" ControlToValidate="txtip" ErrorMessage="<%$ Resources:Translation, ExceptionIpAddressRequired %>" ToolTip="<%$ Resources:Translation, ExceptionIpAddressRequired %>">*</asp:RequiredFieldValidator></div>
     <asp:Label ID="lblinfo" runat="server" />
     <asp:Button ID="cmdsave" runat="server" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" OnClick="cmdsave_Click" />
-    <input type="button" id="cmdcancel" runat="server" />
+    <input type="button" id="cmdcancel" runat="server" value="<%$ Resources:Translation, GeneralLblSvrCancel %>" onclick="var w = GetRadWindow(); if (w) w.close();" />
     <asp:ValidationSummary ID="vs" runat="server" />
     <telerik:RadAjaxLoadingPanel ID="RadAjaxLoadingPanel1" runat="server" />
     <telerik:RadWindowManager ID="Singleton" runat="server" />

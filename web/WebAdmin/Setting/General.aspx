@@ -10,8 +10,8 @@
     <form id="form1" runat="server">
     <telerik:RadScriptManager ID="scm" runat="server"><Scripts><asp:ScriptReference Assembly="Scripts" Name="Scripts.Scripts.Misc.js" /></Scripts></telerik:RadScriptManager>
     <telerik:RadToolBar ID="stoolmain" runat="server" OnClientButtonClicked="stoolmain_ClientButtonClicked"><Items><telerik:RadToolBarButton Value="Save" Text="<%$ Resources:Translation, GeneralLblSvrSave %>" /></Items></telerik:RadToolBar>
-    <div><%= GetGlobalResourceObject("Translation", "GeneralLblSvrPassword") %> <asp:TextBox ID="txtpwd" runat="server" /></div>
-    <div><%= GetGlobalResourceObject("Translation", "DomainPgLblSvrAdministratorConfirm") %> <asp:TextBox ID="txtcpwd" runat="server" />
+    <div><%= GetGlobalResourceObject("Translation", "GeneralLblSvrPassword") %> <asp:TextBox ID="txtpwd" runat="server" TextMode="Password" /></div>
+    <div><%= GetGlobalResourceObject("Translation", "DomainPgLblSvrAdministratorConfirm") %> <asp:TextBox ID="txtcpwd" runat="server" TextMode="Password" />
         <asp:CustomValidator ID="validatePasswordValidator" runat="server" ValidationGroup="gu" OnServerValidate="ValidatePassword" ErrorMessage="<%$ Resources:Translation, ExceptionPasswordAndCofirmMustMatch %>" /></div>
     <uc1:webadmin_control_settinginfo_ascx ID="sinfo1" runat="server" />
     <div><%= GetGlobalResourceObject("Translation", "DomainPgLblSvrDefaultDomain") %> <telerik:RadComboBox ID="cbdom" runat="server" /></div>

@@ -16,7 +16,7 @@
     <asp:Image ID="im1" runat="server" /></div>
     <uc1:webadmin_control_settinginfo_ascx ID="sinfo1" runat="server" />
     <telerik:RadToolTip ID="tt1" runat="server" />
-    <div><%= GetGlobalResourceObject("Translation", "SmtpPgVeriryUserList") %> <telerik:RadTextBox ID="txtuserls" runat="server" />
+    <div><%= GetGlobalResourceObject("Translation", "SmtpPgVeriryUserList") %> <telerik:RadTextBox ID="txtuserls" runat="server" TextMode="MultiLine" />
     <asp:Image ID="im2" runat="server" /></div>
     <uc1:webadmin_control_settinginfo_ascx ID="sinfo2" runat="server" />
     <telerik:RadToolTip ID="tt2" runat="server" />

@@ -102,9 +102,7 @@
 	        if ($get("<%= chklocked.ClientID %>").value == "locked")
                 return false;
 
-	        var tr = eventArgs.get_item().get_element().parentNode.parentNode;
-	        var cell = tr.cells[3];
-	        var val = cell.innerHTML;
+	        var val = eventArgs.get_item().getDataKeyValue("StringValue");
 
 	        ShowEditForm(true, val);
 	    }
@@ -126,16 +124,16 @@
 				break;
 
 			case "Edit":
-	            if (index || index == 0)
+	            if (index)
 	            {
-                    ShowEditForm(grid);
+                    ShowEditForm(true, mst.get_dataItems()[index].getDataKeyValue("StringValue"));
                     break;
 	            }
 	            else
 	            {
 		            if( mst.get_selectedItems().length == 1 )
 		            {
-					    ShowEditForm(grid);
+					    ShowEditForm(true, mst.get_selectedItems()[0].getDataKeyValue("StringValue"));
 					    break;
 				    }
 		            else
@@ -163,6 +161,24 @@
 	            window.radopen("InsertTrustedIP.aspx", "TrustedIPDialog");
 	            break;
 		}
+	}
+
+	// The row menu edits or deletes the row it was opened on.
+	function RadContextMenu1_ClientItemClicked(sender, args)
+	{
+	    var mst = $find("<%= RadGrid1.ClientID %>").get_masterTableView();
+	    var row = mst.get_dataItems()[document.getElementById("radGridClickedRowIndex").value];
+
+	    if (args.get_item().get_value() == "Edit")
+	        ShowEditForm(true, row.getDataKeyValue("StringValue"));
+
+	    else
+	    {
+	        mst.clearSelectedItems();
+	        mst.selectItem(row);
+	        if (CheckSelectedItems())
+	            $find("<%= RadAjaxManager1.ClientID %>").ajaxRequest("Delete");
+	    }
 	}
 
 	function CheckLocked(toolbar)
