@@ -22,7 +22,7 @@
             try
             {
                 if (document.getElementById(DropDownNameTitle) != null)
-                top.window.opener.document.getElementById(QueryStringValue('DropDownNameTitle')).value = document.getElementById(DropDownNameTitle).value
+                top.window.opener.document.getElementById(QueryStringValue('DropDownNameTitle')).value = $find(DropDownNameTitle).get_text()
                 if (document.getElementById(txtNameFirst) != null)
                 top.window.opener.document.getElementById(QueryStringValue('txtNameFirst')).value = document.getElementById(txtNameFirst).value
                 if (document.getElementById(txtNameMiddle) != null)
@@ -30,7 +30,7 @@
                 if (document.getElementById(txtNameLast) != null)
                 top.window.opener.document.getElementById(QueryStringValue('txtNameLast')).value = document.getElementById(txtNameLast).value
                 if (document.getElementById(DropDownNameSuffix) != null)
-                top.window.opener.document.getElementById(QueryStringValue('DropDownNameSuffix')).value = document.getElementById(DropDownNameSuffix).value
+                top.window.opener.document.getElementById(QueryStringValue('DropDownNameSuffix')).value = $find(DropDownNameSuffix).get_text()
             }
             catch(ex){}
             try{top.window.opener.focus();}catch(ex){}

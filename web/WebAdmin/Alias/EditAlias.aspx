@@ -8,6 +8,8 @@
     <title><%= GetGlobalResourceObject("Translation", "AliasPgLblSvrTitleEditAlias") %></title>
     <telerik:RadScriptBlock ID="RadScriptBlock1" runat="server">
     <script type="text/javascript">
+    function InitControlIds()
+    {
         txtalsname = "<%= txtalsname.ClientID %>";
         txtdesc = "<%= txtdesc.ClientID %>";
         cbm = "<%= cbm.ClientID %>";
@@ -15,6 +17,7 @@
         RadAjaxManager1 = "<%= RadAjaxManager1.ClientID %>";
         RadContextMenu1 = "<%= RadContextMenu1.ClientID %>";
         SetResourceText();
+    }
 
 	function SetResourceText()
     {

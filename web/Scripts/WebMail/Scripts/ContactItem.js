@@ -68,3 +68,68 @@ function txt_KeyPress(e)
     e.preventDefault();
     $get(e.target.id.replace(/txtemail$/, "cmdsavem")).click();
 }
+
+// The Full name button opens FullName.aspx in a browser window with the name parts; its OK (UpdateParent) writes them
+// back into the hidden name fields whose IDs it is given (DropDownNameTitle, txtNameFirst, ... in the query string).
+function OpenWindow()
+{
+    var fields = { DropDownNameTitle: HiddenNameTitle, txtNameFirst: HiddenNameFirst, txtNameMiddle: HiddenNameMiddle,
+        txtNameLast: HiddenNameLast, DropDownNameSuffix: HiddenNameSuffix };
+    var query = [];
+    for (var name in fields)
+        query.push(name + "=" + encodeURIComponent(fields[name]) + "&" + name.replace(/^(DropDown|txt)/, "") + "="
+            + encodeURIComponent($get(fields[name]).value));
+    window.open("FullName.aspx?" + query.join("&"), "FullName", "width=450,height=250,resizable=yes");
+}
+
+// Go opens the personal or business web site typed in a new browser window.
+function OpenWebsite(type)
+{
+    var url = $find(type == "Business" ? txtwebsitebusiness : "txtwebsitepersonal").get_value();
+    if (url == "")
+        return;
+    window.open(/^\w+:/.test(url) ? url : "http://" + url);
+}
+
+// Get map opens a map search of the home or business address in a new browser window (OpenStreetMap's search page).
+function OpenMap(type)
+{
+    var ids = type == "Business" ? [txtstreetbusiness, txtcitybusiness, txtstatebusiness, txtpostalcodebusiness, cbCountryBusiness]
+        : [txtstreet, txtcity, txtstate, txtpostalcode, cbCountry];
+    var parts = [];
+    for (var i = 0; i < ids.length; i++)
+    {
+        var text = i < 4 ? $find(ids[i]).get_value() : $find(ids[i]).get_text();
+        if (text != "")
+            parts.push(text.replace(/\s*[\r\n]+\s*/g, ", "));
+    }
+    if (parts.length > 0)
+        window.open("https://www.openstreetmap.org/search?query=" + encodeURIComponent(parts.join(", ")));
+}
+
+function RadGrid1_RowContextMenu(sender, args)
+{
+    var view = sender.get_masterTableView();
+    view.clearSelectedItems();
+    view.selectItem(args.get_item());
+    $find(RadContextMenu1).show(args.get_domEvent());
+}
+
+// An address is edited in its row.
+function RadGrid1_RowDblClick(sender, args)
+{
+    sender.get_masterTableView().editItem(args.get_item());
+}
+
+// The row menu edits the address in its row or deletes the selected addresses (RadAjaxManager1 "Delete").
+function RadContextMenu1_ClientItemClicked(sender, args)
+{
+    var view = $find(RadGrid1).get_masterTableView();
+    var items = view.get_selectedItems();
+    if (items.length == 0)
+        return;
+    if (args.get_item().get_value() == "Edit")
+        view.editItem(items[0]);
+    else if (args.get_item().get_value() == "Delete")
+        radconfirm(JavaRecordAreYouSure, function (ok) { if (ok) $find(RadAjaxManager1).ajaxRequest("Delete"); }, 330, 130, null, JavaRecordConfirm);
+}

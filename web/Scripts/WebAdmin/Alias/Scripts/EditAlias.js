@@ -1,17 +1,11 @@
 // Scripts.WebAdmin.Alias.Scripts.EditAlias.js: the script of the same name that the pages reference (the original is not in the repository).
-// EditAlias.aspx (its inline script is not served, so the controls are found by their IDs and the texts are set here) opens in a window of the aliases page. Members are added through the combo box and
+// EditAlias.aspx opens in a window of the aliases page; its head script's InitControlIds sets the controls' IDs and texts. Members are added through the combo box and
 // the Add button or the LookupUser window (AJAX request with the address), deleted through the row menu
 // (AJAX request "Delete"); the server's ResponseScripts call ShowError, CancelEditMode and CloseAndRebind.
 
 function pageLoad()
 {
-    cbm = "cbm";
-    RadGrid1 = "RadGrid1";
-    RadAjaxManager1 = "RadAjaxManager1";
-    RadContextMenu1 = "RadContextMenu1";
-    JavaRecordAreYouSure = "Are you sure?";
-    JavaRecordConfirm = "Confirm";
-    JavaRecordPleaseSelectRecord = "Please select a record.";
+    InitControlIds();
 }
 
 // The domain the page was opened for (its query string).

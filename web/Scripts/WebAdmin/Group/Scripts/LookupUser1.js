@@ -1,6 +1,6 @@
 // Scripts.WebAdmin.Group.Scripts.LookupUser1.js: the script of the same name that the pages reference (the original is not in the repository).
-// LookupUser1.aspx opens in a window of the group policy dialog for a member's edit form (its inline script is not
-// served, so the domain span is filled here); a click on a user puts the account into the form's combo box (cbem,
+// LookupUser1.aspx opens in a window of the group policy dialog for a member's edit form (its inline script holds only
+// the message text, so the domain span is filled here); a click on a user puts the account into the form's combo box (cbem,
 // its ID within the grid's) and closes the window, unless the user belongs to a group policy.
 
 function pageLoad()
@@ -28,7 +28,7 @@ function InsertEditItem(accountName, groupPolicy)
 {
     if (groupPolicy != "")
     {
-        radalert("The user belongs to the group policy " + groupPolicy + ".");
+        radalert(ExceptionGroupPolicyUserBelongs + " " + groupPolicy);
         return;
     }
     var wnd = GetRadWindow();
