@@ -90,6 +90,13 @@ function stoolmain_ClientButtonClicked(sender, args)
     DoCommand(args.get_item().get_value(), false);
 }
 
+// The Delete key deletes the selected domains, as the toolbar's Delete does (not while a filter box is typed in).
+function RadGrid1_KeyDown(e)
+{
+    if (e.keyCode == 46 && e.target.tagName != "INPUT")
+        DoCommand("Delete", false);
+}
+
 function RadContextMenu1_ClientItemClicked(sender, args)
 {
     var item = args.get_item();

@@ -81,6 +81,13 @@ function RadContextMenu1_ClientItemClicked(sender, args)
         $find(RadGrid1).get_masterTableView().editItem(items[0]);
 }
 
+// The Delete key deletes the selected members, as the row menu does (not while a box of the edit form is typed in).
+function RadGrid1_KeyDown(e)
+{
+    if (e.keyCode == 46 && e.target.tagName != "INPUT" && $find(RadGrid1).get_masterTableView().get_selectedItems().length > 0)
+        radconfirm(JavaRecordAreYouSure, function (ok) { if (ok) $find(RadAjaxManager1).ajaxRequest("Delete"); }, 330, 130, null, JavaRecordConfirm);
+}
+
 // The edit form was saved or found nothing to change: the grid leaves edit mode.
 function CancelEditMode()
 {

@@ -129,4 +129,13 @@ function RadContextMenu1_ClientItemClicked(sender, args)
         return;
     if (args.get_item().get_value() == "Edit")
         view.editItem(items[0]);
+    else
+        $find(RadAjaxManager1).ajaxRequest("Delete");
+}
+
+// The Delete key deletes the selected members (not while a box of the edit form is typed in).
+function RadGrid1_KeyDown(e)
+{
+    if (e.keyCode == 46 && e.target.tagName != "INPUT")
+        $find(RadAjaxManager1).ajaxRequest("Delete");
 }
