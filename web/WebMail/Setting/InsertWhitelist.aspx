@@ -36,7 +36,7 @@
 <body class="admin">
     <form id="form1" runat="server">
     <telerik:RadScriptManager ID="scm" runat="server" />
-    <telerik:RadTextBox ID="txt" runat="server" />
+    <%= GetGlobalResourceObject("Translation", "GeneralLblSvrWhiteList") %> <telerik:RadTextBox ID="txt" runat="server" />
     <asp:Button ID="cmdsave" runat="server" Text="<%$ Resources:Translation, GeneralLblSvrOk %>" OnClick="cmdsave_Click" />
     <telerik:RadAjaxManager ID="RadAjaxManager1" runat="server" />
     </form>
