@@ -32,3 +32,29 @@ if (typeof CloseAndReloadParent != "function")
         if (opener.refreshGrid)
             opener.refreshGrid("");
     };
+
+// The contact dialogs (WebMail ContactItem.aspx, WebAdmin Domain/InsertContact.aspx): their web site and address boxes.
+// Go opens the personal or business web site typed in a new browser window.
+function OpenWebsite(type)
+{
+    var url = $find(type == "Business" ? txtwebsitebusiness : "txtwebsitepersonal").get_value();
+    if (url == "")
+        return;
+    window.open(/^\w+:/.test(url) ? url : "http://" + url);
+}
+
+// Get map opens a map search of the home or business address in a new browser window (OpenStreetMap's search page).
+function OpenMap(type)
+{
+    var ids = type == "Business" ? [txtstreetbusiness, txtcitybusiness, txtstatebusiness, txtpostalcodebusiness, cbCountryBusiness]
+        : [txtstreet, txtcity, txtstate, txtpostalcode, cbCountry];
+    var parts = [];
+    for (var i = 0; i < ids.length; i++)
+    {
+        var text = i < 4 ? $find(ids[i]).get_value() : $find(ids[i]).get_text();
+        if (text != "")
+            parts.push(text.replace(/\s*[\r\n]+\s*/g, ", "));
+    }
+    if (parts.length > 0)
+        window.open("https://www.openstreetmap.org/search?query=" + encodeURIComponent(parts.join(", ")));
+}
