@@ -45,7 +45,11 @@ namespace TaldaTec.TorlaNor.Config
         /// </summary>
         public static TorlaNorTimeZoneInfo CurrentTimeZone
         {
-            get { return GetTimeZones().Find(z => Offsets(z.m_zone) == Offsets(TimeZoneInfo.Local)); }
+            get
+            {
+                string local = Offsets(TimeZoneInfo.Local);
+                return GetTimeZones().Find(z => Offsets(z.m_zone) == local);
+            }
         }
 
         /// <summary>
