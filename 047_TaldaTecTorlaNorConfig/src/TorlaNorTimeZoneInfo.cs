@@ -18,37 +18,60 @@ namespace TaldaTec.TorlaNor.Config
         }
 
         /// <summary>
-        /// The machine's time zones, the first of each pair of UTC offsets on 1 January and on 1 July
-        /// of this year, in the system's order (Mono lists several hundred zones; the settings keep
-        /// the position in a byte), so every zone's times, winter and summer, have an item.
+        /// The machine's time zones, the first of each base offset and last adjustment rule (the
+        /// rule Mono derives from the zone's data for its current and coming years), in the
+        /// system's order (Mono lists several hundred zones; the settings keep the position in a
+        /// byte), so every zone's times have an item, and the list is the same at any date.
         /// </summary>
         public static List<TorlaNorTimeZoneInfo> GetTimeZones()
         {
             List<TorlaNorTimeZoneInfo> zones = new List<TorlaNorTimeZoneInfo>();
-            HashSet<string> offsets = new HashSet<string>();
             foreach (TimeZoneInfo zone in TimeZoneInfo.GetSystemTimeZones())
             {
-                if (offsets.Add(Offsets(zone)))
+                if (!zones.Exists(z => SameRules(z.m_zone, zone)))
                     zones.Add(new TorlaNorTimeZoneInfo(zone));
             }
             return zones;
         }
 
-        private static string Offsets(TimeZoneInfo zone)
+        private static bool SameRules(TimeZoneInfo a, TimeZoneInfo b)
         {
-            int year = DateTime.UtcNow.Year;
-            return zone.GetUtcOffset(new DateTime(year, 1, 1, 0, 0, 0, DateTimeKind.Utc)) + " " + zone.GetUtcOffset(new DateTime(year, 7, 1, 0, 0, 0, DateTimeKind.Utc));
+            TimeZoneInfo.AdjustmentRule rule = LastRule(a), other = LastRule(b);
+            return a.BaseUtcOffset == b.BaseUtcOffset && (rule == null ? other == null : rule.Equals(other));
+        }
+
+        private static TimeZoneInfo.AdjustmentRule LastRule(TimeZoneInfo zone)
+        {
+            TimeZoneInfo.AdjustmentRule[] rules = zone.GetAdjustmentRules();
+            return rules.Length == 0 ? null : rules[rules.Length - 1];
         }
 
         /// <summary>
-        /// The item of GetTimeZones() with the machine zone's offsets.
+        /// Whether the two zones have the same offsets on the first day of each month of the
+        /// coming year.
+        /// </summary>
+        private static bool SameOffsets(TimeZoneInfo a, TimeZoneInfo b)
+        {
+            DateTime month = DateTime.UtcNow.Date.AddDays(1 - DateTime.UtcNow.Day);
+            for (int i = 1; i <= 12; i++)
+            {
+                if (a.GetUtcOffset(month.AddMonths(i)) != b.GetUtcOffset(month.AddMonths(i)))
+                    return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// The item of GetTimeZones() with the machine zone's offset and rule, else (a zone the
+        /// system doesn't list, such as Etc/UTC) one with its offsets over the coming year.
         /// </summary>
         public static TorlaNorTimeZoneInfo CurrentTimeZone
         {
             get
             {
-                string local = Offsets(TimeZoneInfo.Local);
-                return GetTimeZones().Find(z => Offsets(z.m_zone) == local);
+                TimeZoneInfo local = TimeZoneInfo.Local;
+                List<TorlaNorTimeZoneInfo> zones = GetTimeZones();
+                return zones.Find(z => SameRules(z.m_zone, local)) ?? zones.Find(z => SameOffsets(z.m_zone, local));
             }
         }
 

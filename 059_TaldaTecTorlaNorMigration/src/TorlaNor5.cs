@@ -2075,7 +2075,8 @@ namespace TaldaTec.TorlaNor.Migration
             byte currentIndex = 0;
 
             // The index is kept as a byte, so only the first 256 zones can be chosen (a byte counter
-            // would never reach the end of a longer list; GetTimeZones lists each display name once).
+            // would never reach the end of a longer list; GetTimeZones lists one zone of each base
+            // offset and adjustment rule, fewer than that).
             for (int i = 0; i < xTimeZoneList.Count && i <= byte.MaxValue; i++)
             {
                 currentIndex = (byte)i;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Xml;
 using TaldaTec.TorlaNor.Config;
 using Xunit;
@@ -81,13 +82,13 @@ public class ConfigManagerTests
     }
 
     [Fact]
-    public void EveryZoneHasATimeZoneItemWithItsWinterAndSummerOffsets()
+    public void EveryZoneHasATimeZoneItemWithItsOffsetsOverTheComingYear()
     {
         // The settings keep a position in GetTimeZones(): each system zone's times must be in an item, told apart by its text.
         List<TorlaNorTimeZoneInfo> zones = TorlaNorTimeZoneInfo.GetTimeZones();
-        DateTime january = new DateTime(DateTime.UtcNow.Year, 1, 1, 12, 0, 0, DateTimeKind.Utc), july = january.AddMonths(6);
+        DateTime month = new DateTime(DateTime.UtcNow.Year, DateTime.UtcNow.Month, 1, 0, 0, 0, DateTimeKind.Utc);
         foreach (TimeZoneInfo zone in TimeZoneInfo.GetSystemTimeZones())
-            Assert.True(zones.Exists(z => z.ConvertFrom(january) == TimeZoneInfo.ConvertTime(january, zone) && z.ConvertFrom(july) == TimeZoneInfo.ConvertTime(july, zone)), zone.Id);
+            Assert.True(zones.Exists(z => Enumerable.Range(1, 12).All(i => z.ConvertFrom(month.AddMonths(i)) == TimeZoneInfo.ConvertTime(month.AddMonths(i), zone))), zone.Id);
         Assert.Equal(zones.Count, new HashSet<string>(zones.ConvertAll(z => z.DisplayName)).Count);
         Assert.True(zones.Count <= 256);
         Assert.Equal(DateTime.Now, TorlaNorTimeZoneInfo.CurrentTimeZone.ConvertFrom(DateTime.UtcNow), TimeSpan.FromSeconds(5));
