@@ -46,6 +46,14 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void AntispamPageListsItsUpdateScheduleRule()
+        {
+            TorlaNorScheduleRule rule = m_site.Service.ConfigMgr.Settings.GetSettingField<TorlaNorScheduleRuleCollection>("Antispam Update Schedule").EffectiveValue.Rules[0];
+            string page = SiteFixture.Text(m_site.Get("WebAdmin/Setting/Antispam.aspx", m_cookies));
+            Assert.Contains("When minute " + rule.Interval / 60, page);
+        }
+
+        [Fact]
         public void SmtpDomainAliasingRuleIsSavedAndItsDomainTakenOnce()
         {
             string path = "WebAdmin/Setting/SMTPDomainAliasing.aspx", dialog = "WebAdmin/Setting/InsertSMTPDomainAliasing.aspx";

@@ -47,7 +47,18 @@
     <web:webadmin_control_settinginfo_ascx ID="sinfo6" runat="server" />
     <telerik:RadToolTip ID="tt6" runat="server" />
     <div class="formlabel"><%= GetGlobalResourceObject("Translation", "AntispamLblSvrUpdateSchedule") %> <asp:Image ID="im7" runat="server" /></div>
-    <telerik:RadGrid ID="RadGrid1" runat="server" OnDataBound="RadGrid1_DataBound" OnGroupsChanging="RadGrid1_GroupsChanging" />
+    <telerik:RadGrid ID="RadGrid1" runat="server" AllowPaging="True" AllowCustomPaging="True" AllowMultiRowSelection="True"
+        AutoGenerateColumns="False" OnNeedDataSource="RadGrid1_NeedDataSource" OnDataBound="RadGrid1_DataBound" OnGroupsChanging="RadGrid1_GroupsChanging">
+        <ClientSettings><Selecting AllowRowSelect="True" /></ClientSettings>
+        <MasterTableView DataKeyNames="Index" ClientDataKeyNames="Index">
+            <Columns>
+                <telerik:GridBoundColumn DataField="Day" UniqueName="Day" HeaderText="<%$ Resources:Translation, GeneralLblDay %>" />
+                <telerik:GridBoundColumn DataField="When" UniqueName="When" HeaderText="<%$ Resources:Translation, GeneralLblSvrWhen %>" />
+                <telerik:GridBoundColumn DataField="Between" UniqueName="Between" HeaderText="<%$ Resources:Translation, GeneralLblSvrBetween %>" />
+                <telerik:GridBoundColumn DataField="Index" UniqueName="Index" Visible="false" HeaderText="<%$ Resources:Translation, GeneralLblSvrIndex %>" />
+            </Columns>
+        </MasterTableView>
+    </telerik:RadGrid>
     <web:webadmin_control_settinginfo_ascx ID="sinfo7" runat="server" />
     <telerik:RadToolTip ID="tt7" runat="server" />
         </telerik:RadPageView>
@@ -71,7 +82,18 @@
     <web:webadmin_control_settinginfo_ascx ID="sinfo13" runat="server" />
     <telerik:RadToolTip ID="tt13" runat="server" />
     <div class="formlabel"><%= GetGlobalResourceObject("Translation", "AntispamLblSvrPurgeSchedule") %> <asp:Image ID="im11" runat="server" /></div>
-    <telerik:RadGrid ID="RadGrid2" runat="server" OnDataBound="RadGrid2_DataBound" OnGroupsChanging="RadGrid2_GroupsChanging" />
+    <telerik:RadGrid ID="RadGrid2" runat="server" AllowPaging="True" AllowCustomPaging="True" AllowMultiRowSelection="True"
+        AutoGenerateColumns="False" OnNeedDataSource="RadGrid2_NeedDataSource" OnDataBound="RadGrid2_DataBound" OnGroupsChanging="RadGrid2_GroupsChanging">
+        <ClientSettings><Selecting AllowRowSelect="True" /></ClientSettings>
+        <MasterTableView DataKeyNames="Index" ClientDataKeyNames="Index">
+            <Columns>
+                <telerik:GridBoundColumn DataField="Day" UniqueName="Day" HeaderText="<%$ Resources:Translation, GeneralLblDay %>" />
+                <telerik:GridBoundColumn DataField="When" UniqueName="When" HeaderText="<%$ Resources:Translation, GeneralLblSvrWhen %>" />
+                <telerik:GridBoundColumn DataField="Between" UniqueName="Between" HeaderText="<%$ Resources:Translation, GeneralLblSvrBetween %>" />
+                <telerik:GridBoundColumn DataField="Index" UniqueName="Index" Visible="false" HeaderText="<%$ Resources:Translation, GeneralLblSvrIndex %>" />
+            </Columns>
+        </MasterTableView>
+    </telerik:RadGrid>
     <web:webadmin_control_settinginfo_ascx ID="sinfo11" runat="server" />
     <telerik:RadToolTip ID="tt11" runat="server" />
         </telerik:RadPageView>
