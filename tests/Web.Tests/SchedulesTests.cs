@@ -6,7 +6,7 @@ using Xunit;
 namespace Web.Tests
 {
     /// <summary>
-    /// WebAdmin's POP3 download schedule through the served site.
+    /// WebAdmin's POP3 download and antivirus update schedules through the served site.
     /// </summary>
     public class SchedulesTests : IClassFixture<SiteFixture>
     {
@@ -36,6 +36,20 @@ namespace Web.Tests
             Assert.Contains("ShowError(\"Updated\")", Ajax(path, page, "SaveCurrent1"));
             Assert.Equal(before + 1, rules());
             Assert.Equal(before + 1, m_site.Service.ConfigMgr.Settings.GetSettingField<TorlaNorScheduleRuleCollection>("Schedule POP3 Download").EffectiveValue.Rules.Count);
+        }
+
+        [Fact]
+        public void AntivirusUpdateRuleIsAddedThroughItsDialog()
+        {
+            string path = "WebAdmin/Schedule/AntivirusUpdate.aspx";
+            string page = SiteFixture.Text(m_site.Get(path, m_cookies));
+            Func<int> rules = () => m_site.Service.ConfigMgr.Settings.GetSettingField<TorlaNorScheduleRuleCollection>("AV Update Scheduled Task").EffectiveValue.Rules.Count;
+            int before = rules();
+            Assert.Contains("CloseAndRebind", m_site.Post("WebAdmin/Schedule/InsertAntivirusSch.aspx?type=1", "cmdsave=OK&opt=opt1&txtfixedtime=05%3A25", m_cookies));
+            page = Ajax(path, page, "RebindAndNavigate");
+            Assert.Contains("05:25", page);
+            Assert.Contains("ShowError(\"Updated\")", Ajax(path, page, "SaveCurrent1"));
+            Assert.Equal(before + 1, rules());
         }
     }
 }

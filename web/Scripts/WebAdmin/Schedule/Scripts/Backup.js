@@ -7,8 +7,8 @@
 // ResponseScripts call ShowError (Misc.js). A locked setting (chklocked "locked") does nothing.
 
 var scheduleName = location.pathname.replace(/^.*\/|(Download)?\.aspx$/gi, "");
-// The antispam update and purge rules share the Antispam dialogs (type 1 and 2); the antivirus update rules are edited
-// in EditAntivirusSch (type 1), and no dialog adds one.
+// The antispam update and purge rules share the Antispam dialogs (type 1 and 2); the antivirus update rules are added
+// and edited in InsertAntivirusSch and EditAntivirusSch (type 1).
 var scheduleDialog = { AntispamUpdate: "AntispamSch.aspx?type=1&", AntispamPurge: "AntispamSch.aspx?type=2&",
     AntivirusUpdate: "AntivirusSch.aspx?type=1&" }[scheduleName] || scheduleName + "Sch.aspx?";
 // The backup and POP3 pages name their dialog window after the schedule; the antispam and antivirus pages' is ScheduleDialog.
@@ -24,7 +24,7 @@ function stoolmain_ClientButtonClicked(sender, args)
         changed = false;
         $find("RadAjaxManager1").ajaxRequest("SaveCurrent1");
     }
-    else if (value == "Add New" && scheduleName != "AntivirusUpdate")
+    else if (value == "Add New")
         radopen("Insert" + scheduleDialog, scheduleWindow);
     else if (value == "Edit")
         EditSelected();

@@ -1,6 +1,6 @@
 // Scripts.WebAdmin.Schedule.Scripts.InsertBackupSch.js: the script of Schedule/InsertBackupSch.aspx, opened in
 // the BackupScheduleDialog window of Schedule/Backup.aspx (and of InsertPOP3Sch.aspx, in POP3Download.aspx's POP3ScheduleDialog; of the antispam and antivirus
-// schedules' InsertAntispamSch, EditAntispamSch and EditAntivirusSch). The type options call CheckTypeOption; the server's
+// schedules' InsertAntispamSch, EditAntispamSch, InsertAntivirusSch and EditAntivirusSch). The type options call CheckTypeOption; the server's
 // ResponseScripts call ShowError and CloseAndRebind.
 
 // The window this page is shown in, or null when it is opened on its own.
