@@ -58,6 +58,23 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void SystemQuotaDefaultIsInheritedByADomain()
+        {
+            const string save = "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent1&txtmboxsize=";
+            Assert.Contains("ShowError(\"Updated\")", Post("WebAdmin/Setting/QuotaLimits.aspx", save + "40960"));
+            try
+            {
+                m_site.Service.ConfigMgr.AddDomain(new TorlaNorDomainXML("quota.test"));
+                Assert.Equal(40960, m_site.Service.ConfigMgr.GetDomain("quota.test").Settings.GetSettingField<int, TorlaNorSettingFieldMaximumLimitInt>("MailBox Quota").EffectiveValue);
+            }
+            finally
+            {
+                // The class's other mail users and domains take no system quota.
+                Post("WebAdmin/Setting/QuotaLimits.aspx", save + "0");
+            }
+        }
+
+        [Fact]
         public void DomainMessageTrackingChosenOnTheFirstVisitIsSavedAndKept()
         {
             string page = "WebAdmin/Domain/Setting/MsgTracking.aspx?domain=web.example";
