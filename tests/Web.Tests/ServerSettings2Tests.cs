@@ -52,6 +52,24 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void SmtpRelayRouteAddedThroughTheDialogsGridIsSaved()
+        {
+            string path = "WebAdmin/Setting/SMTPRelay.aspx", dialog = "WebAdmin/Setting/InsertSMTPRelay.aspx", rule = "txtdmname=route.example&opt=opt1";
+            string page = Get(path);
+            string form = m_site.Post(dialog, "__EVENTTARGET=RadGrid1%24cmd%24insertlink&" + rule, m_cookies);
+            form = m_site.Post(dialog, "RadGrid1%24ins%24cmdsaveedit=Ok&RadGrid1%24ins%24txthostedit=127.0.0.1&RadGrid1%24ins%24txtport1edit=2525&" + rule, m_cookies, form);
+            Assert.Contains("CloseAndRebind", m_site.Post(dialog, "cmdsave=OK&" + rule, m_cookies, form));
+            Assert.Contains("ShowError(\"Updated\")", Ajax(path, page, "SaveCurrent1"));
+
+            Dictionary<string, object> route = ((TorlaNorSettingField<List<TorlaNorSettingField<Dictionary<string, object>>>>)m_site.Service.ConfigMgr.Settings
+                .GetSettingField<List<TorlaNorSettingField<Dictionary<string, object>>>>("SMTP Relay").EffectiveValue
+                .Find(r => ((TorlaNorSettingField<string>)r.EffectiveValue["SMTP Relay Domain"]).EffectiveValue == "route.example")
+                .EffectiveValue["SMTP Relay Route To List"]).EffectiveValue[0].EffectiveValue;
+            Assert.Equal("127.0.0.1", ((TorlaNorSettingField<string>)route["SMTP Relay Route To Remote Host"]).EffectiveValue);
+            Assert.Equal(2525, ((TorlaNorSettingField<ushort>)route["SMTP Relay Route To Remote Port"]).EffectiveValue);
+        }
+
+        [Fact]
         public void TrustedIPGivenTwiceShowsThePageMessage()
         {
             Get("WebAdmin/Setting/TrustedIP.aspx");
