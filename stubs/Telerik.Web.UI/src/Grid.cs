@@ -729,6 +729,7 @@ namespace Telerik.Web.UI
             if (!Height.IsEmpty) { w.AddStyleAttribute(HtmlTextWriterStyle.Height, Height.ToString()); w.AddStyleAttribute(HtmlTextWriterStyle.Overflow, "auto"); }
             foreach (string k in Attributes.Keys) w.AddAttribute(k, Attributes[k]);
             if (TabIndex != 0) w.AddAttribute(HtmlTextWriterAttribute.Tabindex, TabIndex.ToString());
+            else if (ClientSettings.AllowKeyboardNavigation) w.AddAttribute(HtmlTextWriterAttribute.Tabindex, "0"); // focusable: a click on a row focuses the grid, whose key handlers then get the keys
             if (!Enabled) w.AddAttribute(HtmlTextWriterAttribute.Disabled, "disabled");
             w.RenderBeginTag(HtmlTextWriterTag.Div);
             w.AddAttribute(HtmlTextWriterAttribute.Type, "hidden");
