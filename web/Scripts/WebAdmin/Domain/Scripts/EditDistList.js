@@ -105,5 +105,11 @@ function RadContextMenu1_ClientItemClicked(sender, args)
     if (args.get_item().get_value() == "Edit")
         view.editItem(items[0]);
     else
-        $find("RadAjaxManager1").ajaxRequest("Delete");
+        DeleteMembers();
+}
+
+// The selected members are deleted after the page's confirm.
+function DeleteMembers()
+{
+    radconfirm(JavaRecordAreYouSure, function (ok) { if (ok) $find("RadAjaxManager1").ajaxRequest("Delete"); }, 330, 130, null, JavaRecordConfirm);
 }

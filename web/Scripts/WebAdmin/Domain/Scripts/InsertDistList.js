@@ -130,12 +130,18 @@ function RadContextMenu1_ClientItemClicked(sender, args)
     if (args.get_item().get_value() == "Edit")
         view.editItem(items[0]);
     else
-        $find(RadAjaxManager1).ajaxRequest("Delete");
+        DeleteMembers();
 }
 
-// The Delete key deletes the selected members (not while a box of the edit form is typed in).
+// The selected members are deleted after the page's confirm.
+function DeleteMembers()
+{
+    radconfirm(JavaRecordAreYouSure, function (ok) { if (ok) $find(RadAjaxManager1).ajaxRequest("Delete"); }, 330, 130, null, JavaRecordConfirm);
+}
+
+// The Delete key deletes the selected members after the confirm (not while a box of the edit form is typed in).
 function RadGrid1_KeyDown(e)
 {
     if (e.keyCode == 46 && e.target.tagName != "INPUT")
-        $find(RadAjaxManager1).ajaxRequest("Delete");
+        DeleteMembers();
 }
