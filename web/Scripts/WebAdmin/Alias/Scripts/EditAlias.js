@@ -40,9 +40,10 @@ function InsertMember(email)
 
 function cmdadd_click()
 {
-    var combo = $find(cbm);
-    InsertMember(combo.get_text());
+    // The box is emptied before the request posts the page, so the page comes back with it empty.
+    var combo = $find(cbm), email = combo.get_text();
     combo.set_text("");
+    InsertMember(email);
 }
 
 function OpenLookup()
@@ -56,6 +57,12 @@ function OpenEditLookup(member)
 {
     radopen("LookupUser1.aspx?domain=" + encodeURIComponent(GetDomain()), "LookupDialog");
     return false;
+}
+
+// A member is edited in its row.
+function RadGrid1_RowDblClick(sender, args)
+{
+    sender.get_masterTableView().editItem(args.get_item());
 }
 
 function RadGrid1_RowContextMenu(sender, args)
