@@ -204,6 +204,7 @@
         </MasterTableView>
     </telerik:RadGrid>
     <asp:Button ID="cmdsave" runat="server" ValidationGroup="gu" Text="<%$ Resources:Translation, GeneralLblSvrOk %>" OnClick="cmdsave_Click" />
+    <input type="button" id="cmdcancel" runat="server" value="<%$ Resources:Translation, GeneralLblSvrCancel %>" onclick="var w = GetRadWindow(); if (w) w.close();" />
     <asp:ValidationSummary ID="vs" runat="server" ValidationGroup="gu" />
     <input type="hidden" id="authtypeedit" runat="server" />
     <input type="hidden" id="ignorecerterror1edit" runat="server" />
