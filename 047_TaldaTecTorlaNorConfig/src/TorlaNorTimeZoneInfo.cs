@@ -11,10 +11,13 @@ namespace TaldaTec.TorlaNor.Config
     public class TorlaNorTimeZoneInfo
     {
         private TimeZoneInfo m_zone;
+        private TimeZoneInfo.AdjustmentRule m_rule;
 
         private TorlaNorTimeZoneInfo(TimeZoneInfo zone)
         {
             m_zone = zone;
+            TimeZoneInfo.AdjustmentRule[] rules = zone.GetAdjustmentRules();
+            m_rule = rules.Length == 0 ? null : rules[rules.Length - 1];
         }
 
         /// <summary>
@@ -28,22 +31,16 @@ namespace TaldaTec.TorlaNor.Config
             List<TorlaNorTimeZoneInfo> zones = new List<TorlaNorTimeZoneInfo>();
             foreach (TimeZoneInfo zone in TimeZoneInfo.GetSystemTimeZones())
             {
-                if (!zones.Exists(z => SameRules(z.m_zone, zone)))
-                    zones.Add(new TorlaNorTimeZoneInfo(zone));
+                TorlaNorTimeZoneInfo item = new TorlaNorTimeZoneInfo(zone);
+                if (!zones.Exists(z => z.SameRules(item)))
+                    zones.Add(item);
             }
             return zones;
         }
 
-        private static bool SameRules(TimeZoneInfo a, TimeZoneInfo b)
+        private bool SameRules(TorlaNorTimeZoneInfo other)
         {
-            TimeZoneInfo.AdjustmentRule rule = LastRule(a), other = LastRule(b);
-            return a.BaseUtcOffset == b.BaseUtcOffset && (rule == null ? other == null : rule.Equals(other));
-        }
-
-        private static TimeZoneInfo.AdjustmentRule LastRule(TimeZoneInfo zone)
-        {
-            TimeZoneInfo.AdjustmentRule[] rules = zone.GetAdjustmentRules();
-            return rules.Length == 0 ? null : rules[rules.Length - 1];
+            return m_zone.BaseUtcOffset == other.m_zone.BaseUtcOffset && (m_rule == null ? other.m_rule == null : m_rule.Equals(other.m_rule));
         }
 
         /// <summary>
@@ -69,9 +66,9 @@ namespace TaldaTec.TorlaNor.Config
         {
             get
             {
-                TimeZoneInfo local = TimeZoneInfo.Local;
+                TorlaNorTimeZoneInfo local = new TorlaNorTimeZoneInfo(TimeZoneInfo.Local);
                 List<TorlaNorTimeZoneInfo> zones = GetTimeZones();
-                return zones.Find(z => SameRules(z.m_zone, local)) ?? zones.Find(z => SameOffsets(z.m_zone, local));
+                return zones.Find(z => z.SameRules(local)) ?? zones.Find(z => SameOffsets(z.m_zone, local.m_zone));
             }
         }
 
