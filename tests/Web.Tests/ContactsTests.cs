@@ -103,6 +103,36 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void MailUserEditsADistributionList()
+        {
+            // A list saved by the New › Distribution list dialog: Team, with Ann and Bob (each also kept as a contact).
+            Get(Contacts);
+            const string insert = "WebMail/InsertDistList.aspx";
+            string page = Post(Get(insert), insert, "txtname1=Ann&txtemail1=ann%40team.org&cmdsaveadd=Add");
+            page = Post(page, insert, "txtname1=Bob&txtemail1=bob%40team.org&cmdsaveadd=Add");
+            Post(page, insert, "txtname=Team&cmdsave=Save");
+
+            // The contacts grid gives a list's row its image in the IsContact key; its edit page shows its members.
+            Func<string> edit = () => "WebMail/EditDistList.aspx?id=" + Regex.Match(Get(Contacts), "keys:\\{\"ID\":\"([^\"]*)\",\"IsContact\":\"[^\"]+\"").Groups[1].Value;
+            string path = edit();
+            page = Get(path);
+            Assert.Contains("value=\"Team\"", page);
+            Assert.Contains("bob@team.org", page);
+
+            // Cara is added, Bob (the second row) deleted, and the list saved: it is read back as saved.
+            page = Post(page, path, "txtname1=Cara&txtemail1=cara%40team.org&cmdsaveadd=Add");
+            page = Post(page, path, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=Delete&RadGrid1%24selected=1");
+            Assert.Contains("CloseAndRebind('navigateToInserted')", Post(page, path, "txtname=Team&cmdsave=Save"));
+            page = Get(edit());
+            Assert.Contains("ann@team.org", page);
+            Assert.Contains("cara@team.org", page);
+            Assert.DoesNotContain("bob@team.org", page);
+
+            // The list and its three member contacts are deleted.
+            Assert.Empty(ContactIds(Post(Get(Contacts), Contacts, ContactsCommand + "DeleteContact&ctl00%24cphContent%24RadGrid1%24selected=0%2C1%2C2%2C3")));
+        }
+
+        [Fact]
         public void MailUserChangesPersonalInfo()
         {
             const string page = "WebMail/Setting/PersonalInfo.aspx";

@@ -13,6 +13,16 @@ function OpenContact(id)
     OpenDialog("ContactItem.aspx" + (id ? "?id=" + encodeURIComponent(id) : ""), "ContactItem");
 }
 
+// Opens a row of the grid: a distribution list (its IsContact key holds the list image) in EditDistList.aspx,
+// a contact in ContactItem.aspx.
+function OpenItem(item)
+{
+    if (item.getDataKeyValue("IsContact"))
+        OpenDialog("EditDistList.aspx?id=" + encodeURIComponent(item.getDataKeyValue("ID")), "EditDistList");
+    else
+        OpenContact(item.getDataKeyValue("ID"));
+}
+
 // A dialog of this page in a centred window.
 function OpenDialog(url, name)
 {
@@ -21,7 +31,7 @@ function OpenDialog(url, name)
     wnd.center();
 }
 
-// The id of the grid's first selected row, or null (with a message) if none is selected.
+// The grid's first selected row, or null (with a message) if none is selected.
 function GetSelectedContact()
 {
     var items = $find(RadGrid1).get_masterTableView().get_selectedItems();
@@ -30,7 +40,7 @@ function GetSelectedContact()
         radalert(JavaMsgPleaseChoosRecord);
         return null;
     }
-    return items[0].getDataKeyValue("ID");
+    return items[0];
 }
 
 function DeleteContacts()
@@ -91,9 +101,9 @@ function mainToolBar_ClientButtonClicking(sender, args)
         $find(findpanel).show();
     else if (value == "Edit")
     {
-        var id = GetSelectedContact();
-        if (id != null)
-            OpenContact(id);
+        var item = GetSelectedContact();
+        if (item != null)
+            OpenItem(item);
     }
     else if (value == "Dele<u>t</u>e")
         DeleteContacts();
@@ -113,9 +123,9 @@ function RadContextMenu1_ClientItemClicked(sender, args)
     var value = args.get_item().get_value();
     if (value == "OpenContact")
     {
-        var id = GetSelectedContact();
-        if (id != null)
-            OpenContact(id);
+        var item = GetSelectedContact();
+        if (item != null)
+            OpenItem(item);
     }
     else if (value == "DeleteContact")
         DeleteContacts();
@@ -134,7 +144,7 @@ function RadGrid1_RowContextMenu(sender, args)
 
 function RadGrid1_RowDblClick(sender, args)
 {
-    OpenContact(args.get_item().getDataKeyValue("ID"));
+    OpenItem(args.get_item());
 }
 
 // The grid's Delete key deletes the selected contacts, as the toolbar does.
