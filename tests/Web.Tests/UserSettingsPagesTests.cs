@@ -5,8 +5,8 @@ using Xunit;
 namespace Web.Tests
 {
     /// <summary>
-    /// WebAdmin's user-level QuotaLimits and Autoreply pages (User/Setting, the user in the query
-    /// string): a page is fetched and its form posted back as the browser does, and the result read
+    /// WebAdmin's user-level QuotaLimits and Autoreply pages (User/Setting) and home info page, the user
+    /// in the query string: a page is fetched and its form posted back as the browser does, and the result read
     /// from the service over remoting or from mail delivered by SMTP.
     /// </summary>
     public class UserSettingsPagesTests : IClassFixture<SiteFixture>
@@ -39,6 +39,16 @@ namespace Web.Tests
 
             m_site.Post(page, Save + "&txtmboxsize=1024" + Toolbar(1, true, true), m_cookies, html);
             Assert.Equal(51200, m_site.Service.ConfigMgr.GetUser(SiteFixture.MailUser).Settings.GetSettingField<int, TorlaNorSettingFieldMaximumLimitInt>("MailBox Quota").EffectiveValue);
+        }
+
+        [Fact]
+        public void UserHomeInfoSavedOnItsPageIsKept()
+        {
+            const string page = "WebAdmin/User/EditHomeInfo.aspx?domain=web.example&accName=alice";
+            Assert.Contains("ShowError(\"User home info updated\")", m_site.Post(page, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=Save&txtstreet=1+Elm+Street&txtcity=Springfield&txtphone=555-0100", m_cookies));
+
+            Assert.Equal("Springfield", m_site.Service.ConfigMgr.GetUser(SiteFixture.MailUser).HomeInfo.Address.City);
+            Assert.Contains("value=\"1 Elm Street\"", SiteFixture.Text(m_site.Get(page, m_cookies)));
         }
 
         [Fact]
