@@ -75,6 +75,9 @@ public partial class WebAdmin_Default : CommonPage {
             // Clearing the link turns the node into a plain caption showing the user's own domain.
             domainListNode.NavigateUrl = null;
             domainListNode.Text = String.Format(global::Resources.Translation.GeneralLblSvrDomains0, domain);
+            // Default.js opens the tree's pages for this domain, the node showing it as when one is chosen.
+            domainListNode.Attributes["nodetxt"] = global::Resources.Translation.GeneralLblSvrDomains;
+            domainListNode.Attributes["chosen"] = domain;
           }
         }
       }

@@ -71,5 +71,16 @@ namespace Web.Tests
             Assert.Equal((byte)1, domain.GetGroupPolicy("staff").Settings.GetSettingField<byte>("Permission Sending").EffectiveValue);
             Assert.NotEqual((byte)1, domain.GetGroupPolicy("sales").Settings.GetSettingField<byte>("Permission Sending").EffectiveValue);
         }
+
+        [Fact]
+        public void DomainAdministratorsTreeNamesAndChoosesHisDomain()
+        {
+            m_site.Post("WebAdmin/User/InsertUser.aspx?domain=chosen.test",
+                "cmdsave=Save&txtaccname=boss&txtpwd=pw1&txtcpwd=pw1&txtfnm=Boss&txtmnm=&txtlnm=&cbpm=Domain+administrator&cbpm%24value=DomainAdmin", m_cookies);
+            CookieContainer boss = new CookieContainer();
+            m_site.SignIn("boss@chosen.test", "pw1", boss);
+            Assert.Contains("{value:\"Domains\",text:\"Domains (chosen.test)\",enabled:true,visible:true,attributes:{\"nodetxt\":\"Domains\",\"help\":\"40\",\"chosen\":\"chosen.test\"}",
+                SiteFixture.Text(m_site.Get("WebAdmin/Default.aspx", boss)));
+        }
     }
 }

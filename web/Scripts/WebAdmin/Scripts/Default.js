@@ -31,6 +31,8 @@ window.addEventListener("load", function () {
     var page = /[#&]page=([^&]+)/.exec(window.location.hash);
     if (page)
         LoadPage(decodeURIComponent(page[1]));
+    // A domain administrator's Domains node names his domain (Default.aspx.cs): it is the chosen one.
+    chosen.Domains = $find(RadTreeView1).findNodeByValue("Domains").get_attributes().getAttribute("chosen");
 });
 
 // The settings pages call this (window.parent.SetSelectedNode) once loaded: the tree shows the node of
