@@ -26,11 +26,11 @@
 		ExceptionEmailAddress = '<%= GetGlobalResourceObject("Translation", "ExceptionEmailAddress") %>';
 	}
 
-	// Delete (not in a text box) removes the selected members, as the row menu's Delete does.
+	// Delete (not in a text box) removes the selected members after the confirm, as the row menu's Delete does.
 	function RadGrid1_KeyDown(e)
 	{
 		if (e.keyCode == 46 && e.target.tagName != "INPUT")
-			$find(RadAjaxManager1).ajaxRequest("Delete");
+			DeleteMembers();
 	}
 
 	window.onunload = function()
