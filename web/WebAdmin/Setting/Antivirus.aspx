@@ -7,8 +7,8 @@
     <title><%= GetGlobalResourceObject("Translation", "AntiVirusTitleSvrSetting") %></title>
     <telerik:RadScriptBlock ID="RadScriptBlock1" runat="server">
     <script type="text/javascript">
-    // The update schedule's rules: the toolbar's Edit, Delete and Refresh, the row menu, a double click and the Delete key;
-    // a rule is edited in Schedule/EditAntivirusSch (no dialog adds one). The rules are kept with Save.
+    // The update schedule's rules: the toolbar's Add new, Edit, Delete and Refresh, the row menu, a double click and the Delete key;
+    // a rule is added in Schedule/InsertAntivirusSch and edited in Schedule/EditAntivirusSch. The rules are kept with Save.
     function RadGrid1_RowContextMenu(sender, eventArgs)
     {
         if ($get("<%= chklocked1.ClientID %>").value == "locked")
@@ -62,10 +62,10 @@
             radopen("../Schedule/EditAntivirusSch.aspx?type=1&index=" + items[0].getDataKeyValue("Index"), "ScheduleDialog");
     }
 
-    // The Edit dialog's CloseAndRebind: the grid shows the edited rule.
+    // The dialogs' CloseAndRebind: the grid shows the added or edited rule.
     function refreshGrid(arg)
     {
-        $find("<%= RadAjaxManager1.ClientID %>").ajaxRequest("Rebind1");
+        $find("<%= RadAjaxManager1.ClientID %>").ajaxRequest(arg == "navigateToInserted" ? "RebindAndNavigate1" : "Rebind1");
     }
 
     function stoolmain_ClientButtonClicked(sender, eventArgs)
@@ -75,6 +75,10 @@
             case "Save":
                 changed = false;
                 $find("<%= RadAjaxManager1.ClientID %>").ajaxRequest("SaveCurrent1");
+                break;
+            case "Add new Antivirus Update Schedule Task":
+                if ($get("<%= chklocked1.ClientID %>").value != "locked")
+                    radopen("../Schedule/InsertAntivirusSch.aspx?type=1", "ScheduleDialog");
                 break;
             case "Edit Antivirus Update Schedule Task":
                 ShowEditForm();
