@@ -12,7 +12,7 @@ namespace Web.Tests
 {
     /// <summary>
     /// More of WebAdmin's server setting pages through the served site: SMTP relay rules, a form's
-    /// check of a bad value, schedules, server status, the IMAP port and certificates.
+    /// check of a bad value, a quota below its box's minimum, schedules, server status, the IMAP port and certificates.
     /// </summary>
     public class ServerSettings2Tests : IClassFixture<SiteFixture>
     {
@@ -116,6 +116,13 @@ namespace Web.Tests
             string path = "WebAdmin/Setting/IMAPServer.aspx";
             Assert.Contains("ShowError(\"Updated\")", m_site.Post(path, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent1&txtport=1143", m_cookies));
             Assert.Equal(new ushort[] { 1143 }, m_site.Service.ConfigMgr.Settings.GetSettingField<List<ushort>>("IMAP Server Port").EffectiveValue);
+        }
+
+        [Fact]
+        public void SystemMailboxQuotaBelowItsMinValueIsStoredAsTheMinValue()
+        {
+            Assert.Contains("ShowError(\"Updated\")", m_site.Post("WebAdmin/Setting/QuotaLimits.aspx", "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent1&txtmboxsize=-5", m_cookies));
+            Assert.Equal(0, m_site.Service.ConfigMgr.Settings.GetSettingField<int, TorlaNorSettingFieldMaximumLimitInt>("MailBox Quota").EffectiveValue);
         }
 
         [Fact]

@@ -54,10 +54,13 @@ namespace Telerik.Web.UI
             // A browser posts only enabled fields: a field rendered disabled that comes back was
             // enabled by client script (enable()), as the client state tells the real control.
             string v = postCollection[UniqueID];
-            if (v == null || ReadOnly || v == Text) return false;
+            if (v == null || ReadOnly || (v = PostedText(v)) == Text) return false;
             Text = v;
             return true;
         }
+
+        /// <summary>The posted text as the control keeps it.</summary>
+        protected virtual string PostedText(string v) { return v; }
 
         void IPostBackDataHandler.RaisePostDataChangedEvent() { TextChanged?.Invoke(this, EventArgs.Empty); }
 
@@ -103,7 +106,7 @@ namespace Telerik.Web.UI
 
     public class RadTextBox : RadInputControl { }
 
-    /// <summary>Number input: Value is the text read as a number (empty: null).</summary>
+    /// <summary>Number input: Value is the text read as a number (empty: null), kept within MinValue and MaxValue when posted.</summary>
     public class RadNumericTextBox : RadTextBox
     {
         public NumericType Type { get; set; }
@@ -118,6 +121,14 @@ namespace Telerik.Web.UI
         }
 
         protected override void AddInputAttributes(HtmlTextWriter w) { w.AddAttribute("inputmode", "decimal"); }
+
+        /// <summary>A posted number below MinValue or above MaxValue is brought to the nearer bound.</summary>
+        protected override string PostedText(string v)
+        {
+            double d;
+            return double.TryParse(v, NumberStyles.Any, CultureInfo.InvariantCulture, out d) && (d < MinValue || d > MaxValue)
+                ? Math.Min(Math.Max(d, MinValue), MaxValue).ToString(CultureInfo.InvariantCulture) : v;
+        }
     }
 
     /// <summary>
