@@ -6,7 +6,7 @@
     <title><%= GetGlobalResourceObject("Translation", "UserPageLblTitleEditBusInfo") %></title>
     <telerik:RadScriptBlock ID="RadScriptBlock1" runat="server">
     <script type="text/javascript">
-    // The toolbar, ShowError and txt_KeyPress are EditPersonalInfo.aspx's (its script): Save is the AJAX request "Save".
+    // The toolbar, ShowError, txt_KeyPress and InitNode are EditPersonalInfo.aspx's (its script): Save is the AJAX request "Save".
     var RadAjaxManager1;
     var ScriptScriptMisc_JavaGeneralSettingIfYouContinue;
 
@@ -14,8 +14,7 @@
     {
         RadAjaxManager1 = "<%= RadAjaxManager1.ClientID %>";
         ScriptScriptMisc_JavaGeneralSettingIfYouContinue = "<%= ScriptScriptMisc_JavaGeneralSettingIfYouContinue.ClientID %>";
-        if (window.parent && window.parent != window && window.parent.SetSelectedNode)
-            window.parent.SetSelectedNode("Business Info");
+        InitNode("Business Info");
     }
     </script>
     </telerik:RadScriptBlock>

@@ -2,10 +2,11 @@
 // EditPersonalInfo.aspx (WebAdmin frame); its pageLoad sets RadAjaxManager1 and calls InitNode. Save is the AJAX
 // request "Save", whose reply calls ShowError; the other toolbar items open the user's other pages.
 
-function InitNode()
+// The tree shows the page's node as selected (EditBusinessInfo and EditHomeInfo name theirs).
+function InitNode(node)
 {
     if (window.parent && window.parent != window && window.parent.SetSelectedNode)
-        window.parent.SetSelectedNode("Personal Info");
+        window.parent.SetSelectedNode(node || "Personal Info");
 }
 
 function ShowError(message)
