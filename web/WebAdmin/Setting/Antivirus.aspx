@@ -29,7 +29,7 @@
 
     function RadGrid1_KeyDown(event)
     {
-        if (event.keyCode == 46)
+        if (event.keyCode == 46 && event.target.tagName != "INPUT")
             CheckSelectedItems1();
     }
 
@@ -191,7 +191,7 @@
             <telerik:RadGrid ID="RadGrid1" runat="server" AllowPaging="True" AllowCustomPaging="True" AllowMultiRowSelection="True" AllowSorting="True"
                 AllowFilteringByColumn="True" AutoGenerateColumns="False" onkeydown="RadGrid1_KeyDown(event)"
                 OnNeedDataSource="RadGrid1_NeedDataSource" OnDataBound="RadGrid1_DataBound" OnGroupsChanging="RadGrid1_GroupsChanging">
-                <ClientSettings><Selecting AllowRowSelect="True" /><ClientEvents OnRowContextMenu="RadGrid1_RowContextMenu" OnRowDblClick="RadGrid1_RowDblClick" /></ClientSettings>
+                <ClientSettings AllowKeyboardNavigation="True"><Selecting AllowRowSelect="True" /><ClientEvents OnRowContextMenu="RadGrid1_RowContextMenu" OnRowDblClick="RadGrid1_RowDblClick" /></ClientSettings>
                 <MasterTableView DataKeyNames="Index" ClientDataKeyNames="Index">
                     <Columns>
                         <telerik:GridBoundColumn DataField="Day" UniqueName="Day" HeaderText="<%$ Resources:Translation, GeneralLblDay %>" />

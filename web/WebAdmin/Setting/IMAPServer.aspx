@@ -44,9 +44,8 @@
 	        eventArgs.returnValue = false;
 	    }
 
-        if (evt.keyCode == 46)
+        if (eventArgs.keyCode == 46)
 	    {
-	        RadGrid1.get_masterTableView().selectItem( RadGrid1.get_masterTableView().get_dataItems()[document.getElementById("radGridClickedRowIndex").value].get_element(), true);
 			$find("<%= RadAjaxManager1.ClientID %>").ajaxRequest("Delete");
 		}
     }

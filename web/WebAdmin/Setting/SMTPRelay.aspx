@@ -10,7 +10,7 @@
     // The toolbar, row menu, double click and dialogs are SMTPRelay.js's.
     function RadGrid1_KeyDown(event)
     {
-        if (event.keyCode == 46 && $get("chklocked").value != "locked")
+        if (event.keyCode == 46 && event.target.tagName != "INPUT" && $get("chklocked").value != "locked")
             DeleteSelected();
     }
 
@@ -48,7 +48,7 @@
     <telerik:RadGrid ID="RadGrid1" runat="server" AllowPaging="True" AllowCustomPaging="True" AllowMultiRowSelection="True" AllowSorting="True"
         AllowFilteringByColumn="True" AutoGenerateColumns="False" onkeydown="RadGrid1_KeyDown(event)"
         OnNeedDataSource="RadGrid1_NeedDataSource" OnDataBound="RadGrid1_DataBound" OnGroupsChanging="RadGrid1_GroupsChanging">
-        <ClientSettings><Selecting AllowRowSelect="True" /><ClientEvents OnRowContextMenu="RadGrid1_RowContextMenu" OnRowDblClick="RadGrid1_RowDblClick" /></ClientSettings>
+        <ClientSettings AllowKeyboardNavigation="True"><Selecting AllowRowSelect="True" /><ClientEvents OnRowContextMenu="RadGrid1_RowContextMenu" OnRowDblClick="RadGrid1_RowDblClick" /></ClientSettings>
         <MasterTableView DataKeyNames="DomainName" ClientDataKeyNames="DomainName">
             <Columns>
                 <telerik:GridBoundColumn DataField="DomainName" UniqueName="DomainName" HeaderText="<%$ Resources:Translation, DomainPgLblSvrDomaiName %>" />

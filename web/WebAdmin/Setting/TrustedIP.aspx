@@ -41,7 +41,7 @@
 
     function RadGrid1_KeyDown(event)
     {
-        if (event.keyCode == 46)
+        if (event.keyCode == 46 && event.target.tagName != "INPUT")
         {
             $find("<%= RadAjaxManager1.ClientID %>").ajaxRequest("Delete");
 	    }

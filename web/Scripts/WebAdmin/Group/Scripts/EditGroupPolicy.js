@@ -114,10 +114,10 @@ function cmdsavem_ClientClick()
 {
 }
 
-// Delete removes the selected members.
+// Delete removes the selected members (not while a box of the edit form is typed in).
 function RadGrid1_KeyDown(e)
 {
-    if (e.keyCode == 46)
+    if (e.keyCode == 46 && e.target.tagName != "INPUT")
         DeleteMembers();
 }
 

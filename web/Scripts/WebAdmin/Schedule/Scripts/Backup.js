@@ -87,9 +87,10 @@ function RadGrid1_RowContextMenu(sender, args)
     $find("RadContextMenu1").show(args.get_domEvent());
 }
 
+// The Delete key deletes the selected rules (not while a filter box is typed in).
 function RadGrid1_KeyDown(event)
 {
-    if (event.keyCode == 46 && $get("chklocked").value != "locked")
+    if (event.keyCode == 46 && event.target.tagName != "INPUT" && $get("chklocked").value != "locked")
         DeleteSelected();
 }
 

@@ -37,7 +37,7 @@ function DeleteSelected()
 // The grid's Delete key deletes the selected rows.
 function RadGrid1_KeyDown(e)
 {
-    if (e.keyCode == 46 && $get("chklocked").value != "locked")
+    if (e.keyCode == 46 && e.target.tagName != "INPUT" && $get("chklocked").value != "locked")
         DeleteSelected();
 }
 
