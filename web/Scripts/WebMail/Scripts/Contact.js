@@ -118,6 +118,14 @@ function mainToolBar_ClientButtonClicking(sender, args)
     args.set_cancel(true);
 }
 
+// A new mail to the row: Compose (type "emailcontact") puts the contact's addresses in To, or a list as
+// "name <mail@distribution.list>", which it expands into the members when sending.
+function EmailContact(item)
+{
+    window.open("Compose.aspx?type=emailcontact&id=" + encodeURIComponent(item.getDataKeyValue("ID")), "_blank",
+        "location=0,status=1,toolbar=0,scrollbars=yes,resizable=yes,width=790,height=670");
+}
+
 function RadContextMenu1_ClientItemClicked(sender, args)
 {
     var value = args.get_item().get_value();
@@ -126,6 +134,12 @@ function RadContextMenu1_ClientItemClicked(sender, args)
         var item = GetSelectedContact();
         if (item != null)
             OpenItem(item);
+    }
+    else if (value == "EmailContact")
+    {
+        var item = GetSelectedContact();
+        if (item != null)
+            EmailContact(item);
     }
     else if (value == "DeleteContact")
         DeleteContacts();
