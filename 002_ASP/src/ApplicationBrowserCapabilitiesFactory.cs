@@ -146,9 +146,9 @@ namespace ASP {
             string s0 = browserCaps[string.Empty];
             bool match;
             System.Web.Configuration.RegexWorker worker = new System.Web.Configuration.RegexWorker(browserCaps);
-            // The pattern is kept exactly as given; its match decides whether the browser is
+            // The match of this pattern decides whether the browser is
             // marked as iPhoneSafari.
-            match = worker.ProcessRegex(s0, @"\bMobile/(?'iphone'\B+)");
+            match = worker.ProcessRegex(s0, @"\bMobile/(?'iphone'\S+)");
             if (!match) {
                 return false;
             }
