@@ -118,17 +118,21 @@ public class WebMail_DataExtract {
         dr["Flagged"] = tmpmsg.Flagged ? 1 : 0;
         dr["HasAttachments"] = HasAttachments ? 1 : 0;
         if (columns["From"] != null) {
-            dr["From"] = getEmailAddressFrom(tmpmsg);
+            dr["From"] = strFrom ?? getEmailAddressFrom(tmpmsg);
         }
         if (columns["To"] != null) {
-            dr["To"] = WebMail_Common_Mail.getEmailAddressTo(tmpmsg.To, false);
+            dr["To"] = strTo ?? WebMail_Common_Mail.getEmailAddressTo(tmpmsg.To, false);
         }
         dr["Subject"] = strSubject;
-        if (columns["ReceiveDateTime"] != null) {
-            dr["ReceiveDateTime"] = WebAdmin_Setting.GetDateTimeIn(tmpmsg.ReceiveDateTime, timezoneIndex);
-        }
-        if (columns["SendDateTime"] != null) {
-            dr["SendDateTime"] = WebAdmin_Setting.GetDateTimeIn(tmpmsg.SendDateTime, timezoneIndex);
+        try {
+            if (columns["ReceiveDateTime"] != null) {
+                dr["ReceiveDateTime"] = WebAdmin_Setting.GetDateTimeIn(tmpmsg.ReceiveDateTime, timezoneIndex);
+            }
+            if (columns["SendDateTime"] != null) {
+                dr["SendDateTime"] = WebAdmin_Setting.GetDateTimeIn(tmpmsg.SendDateTime, timezoneIndex);
+            }
+        } catch (Exception) {
+            if (strFrom == null) throw;
         }
         dr["Size"] = tmpmsg.Size;
         // Stored URL-encoded. For example, "Sent Items" becomes "Sent+Items".
