@@ -93,6 +93,7 @@ public class Global : System.Web.HttpApplication
                 HttpException httpException = exc as HttpException;
                 if (httpException.GetHttpCode() == 404)
                 {
+                    Server.ClearError();
                     this.ShowError404();
                     return;
                 }
@@ -126,6 +127,10 @@ public class Global : System.Web.HttpApplication
                 Server.ClearError();
                 ShowGeneralError();
             }
+        }
+        catch (System.Threading.ThreadAbortException)
+        {
+            throw;
         }
         catch (Exception)
         {
