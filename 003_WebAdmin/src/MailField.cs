@@ -44,7 +44,7 @@ public class WebMail_MailField
     /// Splits on "||" and trims surrounding whitespace, so "a || b" gives "a" and "b".
     /// </summary>
     private static Regex m_regexSummarySeparator = new Regex(@"\s*\|\|\s*", RegexOptions.Compiled);
-    private static Regex m_regexCommaSeparator = new Regex(@"\s*,\s*", RegexOptions.Compiled);
+    private static Regex m_regexCommaSeparator = new Regex(@"\s*,\s*(?=(?:[^""]*""[^""]*"")*[^""]*$)", RegexOptions.Compiled);
     #endregion
 
     #region Private Member
