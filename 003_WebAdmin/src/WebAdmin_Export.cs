@@ -89,7 +89,7 @@ public class WebAdmin_Export
                     dr["GivenName"] = PersonalInfo.Name.NameFull.Trim();
                     lsEmails = PersonalInfo.Emails;
                     // Only the first email address is exported.
-                    dr["MailAddress"] = string.IsNullOrEmpty(lsEmails[0].Trim()) ? "" : lsEmails[0].Trim();
+                    dr["MailAddress"] = (lsEmails.Count == 0 || string.IsNullOrEmpty(lsEmails[0].Trim())) ? "" : lsEmails[0].Trim();
 
                 }
                 else
@@ -353,7 +353,7 @@ public class WebAdmin_Export
             {
                 semail = semail.Replace(",", "\\,");
             }
-            semail = semail + "<" + lstEmail[0] + ">";
+            semail = semail + "<" + (lstEmail.Count > 0 ? lstEmail[0] : "") + ">";
             if (iIndex != (ContactList.Count - 1))
             {
                 StrFinalMemers = StrFinalMemers + semail + ",";
