@@ -481,8 +481,8 @@ public class WebAdmin_ImportCsv
             inv = _Strfolder.Split('/');
             if (inv.Length == 1)
             {
-                // The test is "> 0", so a forbidden char at position 0 of a segment is not caught.
-                if (inv[0].IndexOfAny(invalidpath) > 0)
+                // Any forbidden char in the segment, including at position 0, is caught.
+                if (inv[0].IndexOfAny(invalidpath) >= 0)
                 {
                     nomatch = false;
                 }
@@ -492,7 +492,7 @@ public class WebAdmin_ImportCsv
                 int j = 0;
                 for (; j < inv.Length; j++)
                 {
-                    if (inv[j].IndexOfAny(invalidpath) > 0) 
+                    if (inv[j].IndexOfAny(invalidpath) >= 0) 
                     {
                         nomatch = false;
                         break;
