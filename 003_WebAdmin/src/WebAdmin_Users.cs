@@ -426,6 +426,11 @@ public static class WebAdmin_Users
             if (user == null)
                 throw new Exception(Translation.ExceptionUserNotFound);
 
+            //Backup the info (when save unsuccessful)
+            u_firstName = user.FirstName;
+            u_middleName = user.MiddleName;
+            u_lastName = user.LastName;
+
             if (canSetPermission)
             {
                 // The old level is kept only when permissions may change, because RestoreUserInfo
@@ -442,11 +447,6 @@ public static class WebAdmin_Users
                     }
                 }
             }
-
-            //Backup the info (when save unsuccessful)
-            u_firstName = user.FirstName;
-            u_middleName = user.MiddleName;
-            u_lastName = user.LastName;
 
             if (!string.IsNullOrEmpty(str[0]) && str[0] != "**********")
                 user.Password = str[0];
