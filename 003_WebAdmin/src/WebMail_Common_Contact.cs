@@ -210,15 +210,15 @@ public class WebMail_Common_Contact
     }
 
     /// <summary>
-    /// Looks the folder up by node text and deletes it only when it is not permanent. A lookup
-    /// returning null throws here.
+    /// Looks the folder up by node value (its path) and deletes it only when it is not permanent. A
+    /// lookup returning null throws here.
     /// </summary>
     public static void DeleteTreeFolder(TorlaNorUser objAccount, RadTreeNode curNode)
     {
-        ITorlaNorFolder curFolder = objAccount.GetFolder<TorlaNorContactBase>(curNode.Text);
+        ITorlaNorFolder curFolder = objAccount.GetFolder<TorlaNorContactBase>(curNode.Value);
         if (!curFolder.IsPermanent)
         {
-            objAccount.DeleteFolder<TorlaNorContactBase>(curNode.Text);
+            objAccount.DeleteFolder<TorlaNorContactBase>(curNode.Value);
         }
     }
 
@@ -803,10 +803,10 @@ public class WebMail_Common_Contact
     {
         string address = "";
         address = WebMail_CommonFunctions.replaceString(address, Street, "");
-        address = WebMail_CommonFunctions.replaceString(address, PostalCode, "/n/r");
+        address = WebMail_CommonFunctions.replaceString(address, PostalCode, "\r\n");
         address = WebMail_CommonFunctions.replaceString(address, City, " ");
         address = WebMail_CommonFunctions.replaceString(address, State, " ");
-        address = WebMail_CommonFunctions.replaceString(address, Country, "/n/r");
+        address = WebMail_CommonFunctions.replaceString(address, Country, "\r\n");
         return address;
     }
 
