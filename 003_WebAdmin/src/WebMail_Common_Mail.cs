@@ -87,10 +87,10 @@ public class WebMail_Common_Mail
     }
     public static void DeleteTreeFolder(TorlaNorUser objAccount, RadTreeNode curNode)
     {
-        ITorlaNorFolder obj = objAccount.GetFolder<TorlaNorMailBase>(curNode.Text);
+        ITorlaNorFolder obj = objAccount.GetFolder<TorlaNorMailBase>(curNode.Value);
         if (!obj.IsPermanent)
         {
-            objAccount.DeleteFolder<TorlaNorMailBase>(curNode.Text);
+            objAccount.DeleteFolder<TorlaNorMailBase>(curNode.Value);
         }
     }
     private static string GetLinkFromAddress(string address, string param)
@@ -114,7 +114,7 @@ public class WebMail_Common_Mail
         {
             u = string.Format("window.open('Compose.aspx?{0}&to={1}&', '_blank', '{2}');return false;", param, HttpContext.Current.Server.UrlEncode(address), w);
         }
-        string s2 = string.Format("<a href=\"javascript:;\" onclick=\"{0}\" class=\"hyperlink-open\">{1}</a>", u, address);
+        string s2 = string.Format("<a href=\"javascript:;\" onclick=\"{0}\" class=\"hyperlink-open\">{1}</a>", u, HttpUtility.HtmlEncode(address));
         return s2;
     }
     public static string getEmailAddressFrom(TorlaNorMailAddress from)
@@ -127,7 +127,7 @@ public class WebMail_Common_Mail
 
         string address = convertToLink ? GetLinkFromAddress(from.Address, param) : from.Address;
         if (!string.IsNullOrEmpty(from.DisplayName))
-            return string.Format("{0} &lt;{1}&gt;", from.DisplayName, address);        
+            return string.Format("{0} &lt;{1}&gt;", HttpUtility.HtmlEncode(from.DisplayName), address);        
         else
             return address;
     }
@@ -145,7 +145,7 @@ public class WebMail_Common_Mail
             {
                 if (replace)
                 {
-                    sTo = arrTo[i].DisplayName + " &lt;" + address + "&gt;";
+                    sTo = HttpUtility.HtmlEncode(arrTo[i].DisplayName) + " &lt;" + address + "&gt;";
                 }
                 else
                 {
@@ -192,7 +192,7 @@ public class WebMail_Common_Mail
             {
                 if (replace)
                 {
-                    sTo = arrTo[i].DisplayName + " &#060;" + address + "&#062;";
+                    sTo = HttpUtility.HtmlEncode(arrTo[i].DisplayName) + " &#060;" + address + "&#062;";
                 }
                 else
                 {
