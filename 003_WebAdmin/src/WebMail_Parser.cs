@@ -111,7 +111,7 @@ public class WebMail_Parser
             catch (Exception ex)
             {
                 // Has Error
-                strReturn[ii] = new string[] { ex.Message, ex.Source };
+                strReturn[Math.Min(ii, strReturn.Length - 1)] = new string[] { ex.Message, ex.Source };
             }
         }
 
