@@ -263,7 +263,7 @@ public partial class WebAdmin_Group_Setting_MsgRule : CommonPage
         }
         else if (e.Offset > 1)
         {
-            for (int n = 0; n < e.Items.Count; n++)
+            for (int n = e.Items.Count - 1; n >= 0; n--)
             {
                 int i = e.Items[n].Index;
                 TorlaNorMessageRule item = list[i];
@@ -378,8 +378,8 @@ public partial class WebAdmin_Group_Setting_MsgRule : CommonPage
     }
 
     /// <summary>
-    /// Reloads the session copy from the stored policy and discards unsaved edits. The old list is
-    /// emptied before it is replaced.
+    /// Reloads the session copy from the stored policy and discards unsaved edits. The old session
+    /// entry is reset before it is replaced.
     /// </summary>
     private void RefreshData()
     {
@@ -397,7 +397,7 @@ public partial class WebAdmin_Group_Setting_MsgRule : CommonPage
         if (Session["GroupMsgRules"] != null)
         {
             List<TorlaNorMessageRule> ls0 = Session["GroupMsgRules"] as List<TorlaNorMessageRule>;
-            ls0.Clear();
+            Session["GroupMsgRules"] = null;
         }
 
         List<TorlaNorMessageRule> copy = new List<TorlaNorMessageRule>(se.EffectiveValue);
@@ -462,7 +462,7 @@ public partial class WebAdmin_Group_Setting_MsgRule : CommonPage
         }
         catch (Exception ex)
         {
-            RestoreSetting(se, locked, visible, lockedby, tmp);
+            RestoreSetting(se, locked, visible, lockedby, new List<TorlaNorMessageRule>(tmp));
 
             currStatus.Checked = false;
             currErr.Text = ex.Message;
@@ -512,7 +512,7 @@ public partial class WebAdmin_Group_Setting_MsgRule : CommonPage
         }
         catch (Exception)
         {
-            RestoreSetting(se, locked, visible, lockedby, tmp);
+            RestoreSetting(se, locked, visible, lockedby, new List<TorlaNorMessageRule>(tmp));
         }
         finally
         {
@@ -555,7 +555,7 @@ public partial class WebAdmin_Group_Setting_MsgRule : CommonPage
         }
         catch (Exception)
         {
-            RestoreSetting(se, locked, visible, lockedby, tmp);
+            RestoreSetting(se, locked, visible, lockedby, new List<TorlaNorMessageRule>(tmp));
         }
         finally
         {
