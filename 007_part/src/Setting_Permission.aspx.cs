@@ -685,6 +685,7 @@ public partial class WebAdmin_Group_Setting_Permission : CommonPage, IRequiresSe
                 RadAjaxManager1.ResponseScripts.Add("ShowMsgInLookup(\"" + Translation.ErrMsgUpdatedFailed + "\");");
             }
         }
+        currStatus.Checked = false;
     }
     /// <summary>
     /// Saves each comma-separated group name, then reports the current group's result together with
