@@ -173,6 +173,7 @@ public partial class WebMail_Setting_MsgRule : Page
 	protected void lst1_SelectedIndexChanged(object sender, RadListBoxEventArgs e)
 	{
 		ShowInfo();
+		lst1SelectedItem = lst1.SelectedIndex;
 		if (immain.Visible == false)
 		{
 			lst1_ShowInfo(lst1SelectedItem);
@@ -261,6 +262,7 @@ public partial class WebMail_Setting_MsgRule : Page
         {
             oldselected = "";
         }
+        lst1SelectedItem = -1;
 		ReadFilters();
         //reselect item
         int i = 0;
@@ -276,6 +278,7 @@ public partial class WebMail_Setting_MsgRule : Page
                 break;
             }
         }
+        lst1.SelectedIndex = lst1SelectedItem;
         changed = false;
 	}
 	protected void Page_PreRender(object sender, EventArgs e)
