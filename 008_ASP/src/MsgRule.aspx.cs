@@ -278,7 +278,7 @@ public partial class WebMail_Setting_MsgRule : WebMail_Page
         }
         else if (e.Offset > 1)
         {
-            for (int i = 0; i < e.Items.Count; i++)
+            for (int i = e.Items.Count - 1; i >= 0; i--)
             {
                 int index = e.Items[i].Index;
                 TorlaNorMessageRule rule = tmp[index];
