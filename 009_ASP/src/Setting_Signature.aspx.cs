@@ -103,7 +103,7 @@ public partial class WebAdmin_Domain_Setting_Signature : CommonPage {
                 RadEditor1.EditModes = EditModes.All;
                 sinfo2.EnableInheriting = true;
                 sinfo2.EnableVisible = true;
-                sinfo2.EnableApply = isdomainadmin;
+                sinfo2.EnableApply = !isdomainadmin;
                 sinfo2.EnableSetToDefault = true;
                 return;
             case "DisableEditor":
