@@ -80,7 +80,7 @@ public partial class WebAdmin_Domain_Setting_Webmail : System.Web.UI.Page
             htSettings["rdbtnlstCsetMethod"] = rdbtnlstCsetMethod.SelectedValue;
 
             //Check value
-            if (rdbtnlstCsetMethod.SelectedValue == "chcek")
+            if (rdbtnlstCsetMethod.SelectedValue == "1")
             {
                 string strRegValue = "";
                 string strRegOriValue = "";
