@@ -212,7 +212,7 @@ public partial class WebAdmin_Domain_Setting_Webmail : WebAdminPageBase
 		if(WMConfig.EnableFunction("htmleditor"))
 		{
 			foreach(string support in WMConfig.SupportedHTMLEditor)
-				ddlPreferedEditor.Items.Add(new RadComboBoxItem("",support));
+				ddlPreferedEditor.Items.Add(new RadComboBoxItem(support,support));
 			ddlPreferedEditor.Visible = true;
 		}
 		else
@@ -222,7 +222,7 @@ public partial class WebAdmin_Domain_Setting_Webmail : WebAdminPageBase
 		//************************ replytoforward (start)
 
 		foreach(ReplyToForwardOption option in Enum.GetValues(typeof(ReplyToForwardOption)))
-			ddlDefReplytoForward.Items.Add(new RadComboBoxItem("",option.ToString()));
+			ddlDefReplytoForward.Items.Add(new RadComboBoxItem(option.ToString(),option.ToString()));
 
 		//************************* replytoforward (end)
 	}
