@@ -197,6 +197,7 @@ public partial class WebAdmin_Setting_InsertSMTPDomainAliasing : CommonPage, Sys
             case "Clear":
                 // Clear session aliases.
                 (Session["SMTPDARuleAliases"] as List<string>).Clear();
+                RadGrid1.MasterTableView.CurrentPageIndex = 0;
                 RadGrid1.Rebind();
                 break;
             case "Save":
