@@ -608,6 +608,7 @@ public partial class WebMail_Default : WebMail_Page
             SetHasAttachments(dt, e);
             SetSize(dt, e);
             SetReceiveDateTime(dt, e);
+            SetSubject(dt, e);
 
             // Folders whose path starts with Sent Items or Drafts show recipients, and all other
             // folders show senders. With the preview pane at the side, the subject goes under the
@@ -1864,6 +1865,17 @@ public partial class WebMail_Default : WebMail_Page
         {
             e.Item.Cells[colid].Text = String.Format("<nobr>{0:h':'mm tt}</nobr>", temp);
         }
+    }
+
+    private void SetSubject(DataTable dt, GridItemEventArgs e)
+    {
+        int colid = dt.Columns.IndexOf("Subject");
+        if (colid < 0)
+        {
+            return;
+        }
+        colid = colid + 2;
+        e.Item.Cells[colid].Text = String.Format("<nobr>{0}</nobr>", HttpUtility.HtmlEncode(DataBinder.Eval(e.Item.DataItem, "Subject", "{0}")));
     }
 
     private string GetFrom(object dataItem)
