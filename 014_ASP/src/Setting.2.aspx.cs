@@ -32,8 +32,8 @@ public partial class WebMail_Setting : System.Web.UI.Page
     protected void RadTreeViewSideNav_NodeEdit(object sender, RadTreeViewEditEventArgs e)
     {
         if(e.Node.Value != "1")
-            e.Node.Text.Replace(e.Node.Text, e.Node.Text);
+            e.Node.Text = e.Text;
         else
-            e.Node.Text.Replace(e.Node.Text, HttpContext.Current.Session["translation"].ToString() + "/" + e.Node.Text);
+            e.Node.Text = HttpContext.Current.Session["translation"].ToString() + "/" + e.Text;
     }
 }
