@@ -57,9 +57,12 @@ public partial class WebAdmin_Default : AuthenticatedPageBase
                 // Takes the first row of the list as the working domain. The script written next
                 // reloads the page so that the controls are built again from the session value set
                 // here.
-                Session["WorkingDomain"] = ((DataRow)dsData.Tables[0].Rows[0])["domain_name"].ToString();
-                //force refresh
-                Response.Write("<script type='text/javascript'>window.location.href = window.location.href;</script>");
+                if (dsData != null && dsData.Tables.Count > 0 && dsData.Tables[0].Rows.Count > 0)
+                {
+                    Session["WorkingDomain"] = ((DataRow)dsData.Tables[0].Rows[0])["domain_name"].ToString();
+                    //force refresh
+                    Response.Write("<script type='text/javascript'>window.location.href = window.location.href;</script>");
+                }
             }
             else
             {
