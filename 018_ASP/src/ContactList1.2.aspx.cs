@@ -33,7 +33,8 @@ public partial class WebMail_ContactList1 : Page
         }
         catch (Exception ex)
         {
-            notes.Text = ex.ToString();
+            System.Diagnostics.Trace.TraceError(ex.ToString());
+            notes.Text = "An error occurred while loading the page.";
         }
 
     }
