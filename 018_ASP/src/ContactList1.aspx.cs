@@ -30,7 +30,7 @@ public partial class WebMail_ContactList1 : WebMail_Page
                 Exception ex = WebMail_Session.GetSessionRefType<Exception>(LastError, strimp);
                 if (ex != null)
                 {
-                    strmessage = strmessage + "<br />" + ex.ToString();
+                    strmessage = strmessage + "<br />" + HttpUtility.HtmlEncode(ex.Message);
                     // The stored exception is cleared after it is shown, so the next load doesn't
                     // show it again.
                     WebMail_Session.SetSessionRefType<Exception>(LastError, null, strimp);
