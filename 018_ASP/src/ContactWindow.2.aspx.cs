@@ -360,10 +360,9 @@ using muxServices;
                 }
                 else
                 {
-                    // Once the grid has items, only an initial-load rebind reloads the contacts.
-                    // Other rebinds reuse the data source already set on this request.
-                    if(e.RebindReason == GridRebindReason.InitialLoad)
-                       PopulateContacts();
+                    // Once the grid has items, every rebind still reloads the contacts, because
+                    // the data source is not kept between requests.
+                    PopulateContacts();
 
                 }
             }
@@ -438,7 +437,7 @@ using muxServices;
 
                 int count;
                 // When no "List" table came back, Tables["List"] is null and reading Rows throws.
-                // The catch then creates an empty table with the four string columns.
+                // The catch then creates an empty table with five string columns, Department last.
                 try
                 {
                     count = ds.Tables["List"].Rows.Count;
@@ -450,6 +449,7 @@ using muxServices;
                     ds.Tables["List"].Columns.Add("EmailAddress", typeof (string));
                     ds.Tables["List"].Columns.Add("UID", typeof (string));
                     ds.Tables["List"].Columns.Add("IsContact", typeof (string));
+                    ds.Tables["List"].Columns.Add("Department", typeof (string));
 
                 }
 
@@ -1210,6 +1210,7 @@ using muxServices;
         private void SearchContacts()
         {
             Rectangle rec = global::Singleton.Recc;
+            DataSet dsSource = ds;
            
             ds = new DataSet();
             ds.Tables.Add("List");
@@ -1222,8 +1223,9 @@ using muxServices;
             {
                 // Only runs when filters are set. Otherwise the table stays empty, and the
                 // no-results alert below is shown.
+                ds.Tables["List"].Columns.Add("Department");
                 if (mFilter.Count > 0)
-                    GetContactsSearchResult(GetContactList(), ds);
+                    GetContactsSearchResult(GetContactList(), dsSource);
 
                 if (cb1.SelectedValue == "EContact")
                 {
