@@ -85,11 +85,16 @@ public partial class WebMail_ContactWindow : WebMail_Page
         else if (_currentCategory == WebMail_Common_Contact.DomainFolder)
         {
             
-            TorlaNorDomainXML domain = WebAdmin_DomainXML.GetDomain(_currentValue);
+            if (!InitUser()) return;
+            TorlaNorDomainXML domain = objAccount.Domain.DomainName.Equals(_currentValue, StringComparison.OrdinalIgnoreCase) ? WebAdmin_DomainXML.GetDomain(_currentValue) : null;
             if (domain != null)
             {
                 contacts = WebMail_Common_Contact.GetAllContactsAndDistListFromFolder(domain, _currentGroup, "\"\"");
             }
+        }
+        else if (!InitUser() || !objAccount.Domain.DomainName.Equals(_currentValue, StringComparison.OrdinalIgnoreCase))
+        {
+            contacts = null; // users, aliases and groups of the user's own domain only, the one the tree shows
         }
         else if (_currentCategory == WebMail_Common_Contact.DomainList || _currentCategory == WebMail_Common_Contact.GlobalAddressBook)
         {
