@@ -74,6 +74,10 @@ public class DraftHandler : IHttpHandler, IReadOnlySessionState, IRequiresSessio
 
             string cacheRoot = WebMail_Utility.GetAttachmentPath(false);
             string idMapFile = cacheRoot + folderID + ".draft";
+            if (folderID.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
+            {
+                return mailids;
+            }
             
             try
             {
