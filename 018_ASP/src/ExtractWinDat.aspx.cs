@@ -118,7 +118,7 @@ public partial class WebMail_ExtractWinDat : WebMail_Page
             catch (Exception ex)
             {
                 HideStatus();
-                Response.Write("Error : " + ex.Message);
+                Response.Write("Error : " + Server.HtmlEncode(ex.Message));
             }
         }
     }
