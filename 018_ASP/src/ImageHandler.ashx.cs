@@ -41,6 +41,10 @@ public class ImageHandler : IHttpHandler, IReadOnlySessionState, IRequiresSessio
         if (!string.IsNullOrEmpty(domain) && !string.IsNullOrEmpty(account))
         {
             username = string.Format("{0}@{1}", account, domain);
+            if (!string.Equals(username, context.User.Identity.Name, StringComparison.OrdinalIgnoreCase) && !WebAdmin_Utility.IsValidUser(context.User.Identity.Name, domain))
+            {
+                return;
+            }
             query = string.Format("domain={0}&acc={1}", domain, account);
         }
 
