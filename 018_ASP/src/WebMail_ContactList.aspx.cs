@@ -88,7 +88,7 @@ public partial class WebMail_ContactList : WebMail_Page
         {
             // The sender is listed only when the address book does not already hold it; otherwise
             // an empty list is stored so an earlier list is not shown again.
-            if (!WebMail_Common_Contact.IsInContactList(objAccount, objContact.Name, objContact.Email))
+            if ((objAccount != null || InitUser()) && !WebMail_Common_Contact.IsInContactList(objAccount, objContact.Name, objContact.Email))
             {
                 list.Add(objContact);
                 WebMail_Session.SetSessionRefType<List<WebMail_ContactObjectList>>(TempContactList, list, strImpersonate);
