@@ -434,8 +434,10 @@ public class WebMail_EditDistList : WebMail_Page, System.Web.SessionState.IRequi
         switch (e.Argument)
         {
             case "Clear":
-                // Clear does not check the session list for null first, unlike the other handlers.
-                WebMail_Session.GetSessionRefType<List<WebMail_ContactObjectList>>(DistMembers, GetImpersonateParam()).Clear();
+                // Clear checks the session list for null first, like the other handlers.
+                List<WebMail_ContactObjectList> clearMembers = WebMail_Session.GetSessionRefType<List<WebMail_ContactObjectList>>(DistMembers, GetImpersonateParam());
+                if (clearMembers != null)
+                    clearMembers.Clear();
                 RadGrid1.Rebind();
                 break;
 
