@@ -48,7 +48,7 @@ using static WebAdmin_Config;
             {
                 context.Response.Clear();
                 context.Response.ContentType = "text/html";
-                context.Response.Write(WebAdmin_Utility.FormatMessage(exc.ToString()));
+                context.Response.Write(WebAdmin_Utility.FormatMessage("The document could not be displayed."));
             }
         }
   }
