@@ -229,7 +229,10 @@ public partial class WebMail_ContactImport1 : System.Web.UI.Page
                     }
                 }
 
-				emailHeadersList = new string[emailHeadersList.Length];
+				if (isvalidEmail >= 26)
+				{
+					emailHeadersList = new string[emailHeadersList.Length];
+				}
 
 				// currently we are actuall doing a cleanup, and then a reset of the headers.
 
@@ -237,7 +240,7 @@ public partial class WebMail_ContactImport1 : System.Web.UI.Page
                 {
                     // in this case we've been unable to find a valid matchup for a proper email header, so we make them up.
                     // but we must be consistant with our naming and number scheme.
-                    for (int j = 0; j < emailHeadersList.Length; j++)
+                    for (int j = 0; j < 1; j++)
                     {
                         for (int k = 0; k < line.Length; k++)
                         {
