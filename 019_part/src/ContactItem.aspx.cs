@@ -152,6 +152,7 @@ public partial class WebMail_ContactItem : WebMail_Page
     {
         if (torlaNorHomeInfo == null)
         {
+            WebMail_Common_Contact.LoadCountry(cbCountry, "");
             return;
         }
         
@@ -161,6 +162,7 @@ public partial class WebMail_ContactItem : WebMail_Page
 
         if (torlaNorHomeInfo.Address == null)
         {
+            WebMail_Common_Contact.LoadCountry(cbCountry, "");
             return;
         }
         txtstreet.Text = torlaNorHomeInfo.Address.Street;
@@ -175,6 +177,7 @@ public partial class WebMail_ContactItem : WebMail_Page
     {
         if (torlaNorBusinessInfo == null)
         {
+            WebMail_Common_Contact.LoadCountry(cbCountryBusiness, "");
             return;
         }
 
@@ -189,6 +192,7 @@ public partial class WebMail_ContactItem : WebMail_Page
 
         if (torlaNorBusinessInfo.Address == null)
         {
+            WebMail_Common_Contact.LoadCountry(cbCountryBusiness, "");
             return;
         }
         txtstreetbusiness.Text = torlaNorBusinessInfo.Address.Street;
