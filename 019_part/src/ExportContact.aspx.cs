@@ -637,22 +637,20 @@ public partial class WebMail_ExportContact : WebMail_Page, System.Web.SessionSta
                     if (contact.BusinessInfo != null)
                     {
 
-                        // Every business field here depends on a business address being present. A
-                        // contact with business info but no address exports all of these columns
-                        // empty.
+                        // Only the address columns depend on a business address being present.
+                        work_telephone = WebAdmin_Utility.FormatStringForCSV(contact.BusinessInfo.Phone);
+                        company = WebAdmin_Utility.FormatStringForCSV(contact.BusinessInfo.Company);
+                        job_title = WebAdmin_Utility.FormatStringForCSV(contact.BusinessInfo.JobTitle);
+                        work_fax = WebAdmin_Utility.FormatStringForCSV(contact.BusinessInfo.Fax);
+                        pager = WebAdmin_Utility.FormatStringForCSV(contact.BusinessInfo.Pager);
+                        work_web_page = WebAdmin_Utility.FormatStringForCSV(contact.BusinessInfo.Website);
                         if (contact.BusinessInfo.Address != null)
                         {
-                            work_telephone = WebAdmin_Utility.FormatStringForCSV(contact.BusinessInfo.Phone);
-                            company = WebAdmin_Utility.FormatStringForCSV(contact.BusinessInfo.Company);
                             work_city = WebAdmin_Utility.FormatStringForCSV(contact.BusinessInfo.Address.City);
                             work_state = WebAdmin_Utility.FormatStringForCSV(contact.BusinessInfo.Address.State);
                             office_address = WebAdmin_Utility.FormatStringForCSV(contact.BusinessInfo.Address.Street);
                             work_zip_code = WebAdmin_Utility.FormatStringForCSV(contact.BusinessInfo.Address.PostalCode);
                             work_country = WebAdmin_Utility.FormatStringForCSV(contact.BusinessInfo.Address.Country);
-                            job_title = WebAdmin_Utility.FormatStringForCSV(contact.BusinessInfo.JobTitle);
-                            work_fax = WebAdmin_Utility.FormatStringForCSV(contact.BusinessInfo.Fax);
-                            pager = WebAdmin_Utility.FormatStringForCSV(contact.BusinessInfo.Pager);
-                            work_web_page = WebAdmin_Utility.FormatStringForCSV(contact.BusinessInfo.Website);
                         }
 
                     }
@@ -772,12 +770,14 @@ public partial class WebMail_ExportContact : WebMail_Page, System.Web.SessionSta
                 {
                     if (contact.PersonalInfo != null)
                     {
-                        // This assumes PersonalInfo.Name is set. A null Name throws, and the catch
-                        // below drops the whole contact row.
-                        firstName = WebAdmin_Utility.FormatStringForCSV(contact.PersonalInfo.Name.NameFirst);
-                        lastName = WebAdmin_Utility.FormatStringForCSV(contact.PersonalInfo.Name.NameLast);
-                        // The middle name is written to the Nickname column.
-                        nickName = WebAdmin_Utility.FormatStringForCSV(contact.PersonalInfo.Name.NameMiddle);
+                        // The name columns are filled only when PersonalInfo.Name is set.
+                        if (contact.PersonalInfo.Name != null)
+                        {
+                            firstName = WebAdmin_Utility.FormatStringForCSV(contact.PersonalInfo.Name.NameFirst);
+                            lastName = WebAdmin_Utility.FormatStringForCSV(contact.PersonalInfo.Name.NameLast);
+                            // The middle name is written to the Nickname column.
+                            nickName = WebAdmin_Utility.FormatStringForCSV(contact.PersonalInfo.Name.NameMiddle);
+                        }
                         if (contact.PersonalInfo.Notes != null)
                         {
                             if (!System.String.IsNullOrEmpty(contact.PersonalInfo.Notes))
@@ -810,10 +810,9 @@ public partial class WebMail_ExportContact : WebMail_Page, System.Web.SessionSta
                             home_zipcode = WebAdmin_Utility.FormatStringForCSV(contact.HomeInfo.Address.PostalCode);
                             home_country = WebAdmin_Utility.FormatStringForCSV(contact.HomeInfo.Address.Country);
                         }
-                        // These values are written as they are, without FormatStringForCSV.
-                        home_phone = contact.HomeInfo.Phone;
-                        fax_number = contact.HomeInfo.Fax;
-                        web_page2 = contact.HomeInfo.Website;
+                        home_phone = WebAdmin_Utility.FormatStringForCSV(contact.HomeInfo.Phone);
+                        fax_number = WebAdmin_Utility.FormatStringForCSV(contact.HomeInfo.Fax);
+                        web_page2 = WebAdmin_Utility.FormatStringForCSV(contact.HomeInfo.Website);
                     }
                     if (contact.BusinessInfo != null)
                     {
@@ -825,13 +824,12 @@ public partial class WebMail_ExportContact : WebMail_Page, System.Web.SessionSta
                             work_zipcode = WebAdmin_Utility.FormatStringForCSV(contact.BusinessInfo.Address.PostalCode);
                             work_country = WebAdmin_Utility.FormatStringForCSV(contact.BusinessInfo.Address.Country);
                         }
-                        // These values are written as they are, without FormatStringForCSV.
-                        work_phone = contact.BusinessInfo.Phone;
-                        pager_number = contact.BusinessInfo.Pager;
-                        job_title = contact.BusinessInfo.JobTitle;
-                        department = contact.BusinessInfo.Department;
-                        organization = contact.BusinessInfo.Company;
-                        web_page = contact.BusinessInfo.Website;
+                        work_phone = WebAdmin_Utility.FormatStringForCSV(contact.BusinessInfo.Phone);
+                        pager_number = WebAdmin_Utility.FormatStringForCSV(contact.BusinessInfo.Pager);
+                        job_title = WebAdmin_Utility.FormatStringForCSV(contact.BusinessInfo.JobTitle);
+                        department = WebAdmin_Utility.FormatStringForCSV(contact.BusinessInfo.Department);
+                        organization = WebAdmin_Utility.FormatStringForCSV(contact.BusinessInfo.Company);
+                        web_page = WebAdmin_Utility.FormatStringForCSV(contact.BusinessInfo.Website);
                     }
                     sw.Write(firstName + ",");
                     sw.Write(lastName + ",");
