@@ -260,6 +260,15 @@ public partial class WebMail_Open : System.Web.UI.Page
 		// For compression file
 		ZipFile zipFile = att.EntryZipFile(att.filename);
 
+        foreach (ZipEntry entry in zipFile)
+        {
+            if (entry.IsFile)
+                htAttachList.Add(htAttachList.Count, HttpUtility.HtmlEncode(entry.Name));
+        }
+        fields = new string[htAttachList.Count];
+        for (int i = 0; i < fields.Length; i++)
+            fields[i] = (string)htAttachList[i];
+
         if (fields.Length < 6)
         {
             for (int i = 0; i < fields.Length; i++)
