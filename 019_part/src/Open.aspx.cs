@@ -559,7 +559,7 @@ public partial class WebMail_Open : WebMail_Page
                     #endregion
                 }
 
-                strScript1 = "=\"ImageHandler.ashx?id=" + HttpUtility.HtmlAttributeEncode(mailID) + "&idx=" + idx + "&dr=1\"";
+                strScript1 = "=\"ImageHandler.ashx?id=" + HttpUtility.HtmlAttributeEncode(mailID) + "&fpath=" + HttpUtility.HtmlAttributeEncode(strFolder) + "&idx=" + idx + "&dr=1" + (string.IsNullOrEmpty(strImpersonate) ? "" : "&" + HttpUtility.HtmlAttributeEncode(strImpersonate)) + "\"";
                 lblBody.Text = ReplaceContentID(attachment, lblBody.Text, strScript1);
                 return;
             }
