@@ -182,6 +182,7 @@ public class WebMail_InsertDistList : WebMail_Page, System.Web.SessionState.IReq
                     // call is needed.
                     List<WebMail_ContactObjectList> tmp = WebMail_Session.GetSessionRefType<List<WebMail_ContactObjectList>>(DistMembers, GetImpersonateParam());
                     tmp.Clear();
+                    RadGrid1.MasterTableView.CurrentPageIndex = 0;
                     RadGrid1.Rebind();
                     break;
                 case "Save":
