@@ -111,6 +111,7 @@ public partial class WebMail_InsertDistList : System.Web.UI.Page
         {
             sErrorStatus.Append(Convert.ToString(Convert.ToString(GetGlobalResourceObject("Translation", "GeneralLblSvMsgAddName"))) + " '" + HttpUtility.HtmlEncode(Convert.ToString(txtname.Text).Trim()) + "'.<br>");
             int uid = iUID;
+            bool bNewList = iUID == 0;
             // InsertDistributionList is called only for a new list; it fills uid by reference, and
             // iUID keeps whatever it returned even when the insert reports failure.
             if (iUID == 0 && WebMailServer.InsertDistributionList(txtname.Text, ref uid) == false)
@@ -125,7 +126,7 @@ public partial class WebMail_InsertDistList : System.Web.UI.Page
                 TextBox name = (TextBox)item.FindControl("txtname2");
                 TextBox email = (TextBox)item.FindControl("txtemail2");
                 sErrorStatus.Append(Convert.ToString(Convert.ToString(GetGlobalResourceObject("Translation", "GeneralLblSvMsgAddMember"))) + " '" + HttpUtility.HtmlEncode(Convert.ToString(name.Text).Trim()) + "', " + Convert.ToString(GetGlobalResourceObject("Translation", "GeneralLblSvMsgAnd")) + " email '" + HttpUtility.HtmlEncode(Convert.ToString(email.Text.Trim())) + "'.<br>");
-                if (WebMailServer.InsertDistListItems(iUID, name.Text, email.Text) == false)
+                if (bNewList && WebMailServer.InsertDistListItems(iUID, name.Text, email.Text) == false)
                 {
                     return;
                 }
