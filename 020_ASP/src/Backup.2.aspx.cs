@@ -21,9 +21,9 @@ public partial class WebAdmin_Schedule_Backup : System.Web.UI.Page
     {
         if ((Session["Login"] == null) || (Session.IsNewSession))
         {
-            // The false argument lets the rest of the page run after the redirect, so the Context
-            // items below are still added for a session that is not logged in.
-            Response.Redirect("../Logout.aspx?state=inactive", false);
+            // The true argument ends the request at the redirect, so the rest of the page does not
+            // run for a session that is not logged in.
+            Response.Redirect("../Logout.aspx?state=inactive", true);
         }
 
         // Hashtable.Add throws if the key already exists in Context.Items for this request.
