@@ -162,6 +162,9 @@ public class WebAdmin_Schedule_EditAntispamSch : CommonPage, IRequiresSessionSta
 
     protected void cmdsave_Click(object sender, EventArgs e)
     {
+        if (!Page.IsValid)
+            return;
+
         if (ViewState["index"] == null)
         {
             RadAjaxManager1.ResponseScripts.Add("ShowError('" + Resources.Translation.ExceptionRuleNotFound + "');");
