@@ -144,6 +144,12 @@ public partial class WebAdmin_Schedule_EditAntivirusSch : CommonPage
     /// </summary>
     protected void cmdsave_Click(object sender, EventArgs e)
     {
+        // validators report their own messages
+        if (!Page.IsValid)
+        {
+            return;
+        }
+
         // verify required index exists
         if (ViewState["index"] == null)
         {
