@@ -100,6 +100,9 @@ public partial class WebAdmin_Schedule_EditPOP3Sch : CommonPage
 
     protected void cmdsave_Click(object sender, EventArgs e)
     {
+        if (!this.IsValid)
+            return;
+
         // Without the index no rule can be found, so the error is shown and nothing is saved.
         if (this.ViewState["index"] == null)
         {
