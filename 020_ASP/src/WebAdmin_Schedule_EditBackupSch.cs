@@ -116,6 +116,9 @@ public class WebAdmin_Schedule_EditBackupSch : CommonPage, System.Web.SessionSta
     /// missing, Day has already been set to OneOffDay.
     /// </summary>
     protected void cmdsave_Click(object sender, System.EventArgs e) {
+        if ((this.IsValid == false)) {
+            return;
+        }
         if ((this.ViewState["index"] == null)) {
             this.RadAjaxManager1.ResponseScripts.Add(string.Concat("ShowError(\'", Resources.Translation.ExceptionRuleNotFound, "\');"));
             return;
