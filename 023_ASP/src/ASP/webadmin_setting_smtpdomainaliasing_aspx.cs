@@ -90,7 +90,7 @@ namespace ASP {
         // (if you click on a row, to become the selected one, and then you click right outside
         // of the row - the context menu will popup, but the row will remain selected), so we
         // select the row too to make this really clear.
-        eventArgs.get_tableView().selectItem(eventArgs.get_itemHierarchicalIndex());
+        eventArgs.get_tableView().selectItem(eventArgs.get_itemIndexHierarchical());
 
         // Show the RadContextMenu on the mouse position
         menu.show(evt);
