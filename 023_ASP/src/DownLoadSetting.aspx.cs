@@ -63,12 +63,12 @@ public partial class WebAdmin_Setting_POP3Download : System.Web.UI.Page
 		// Lock flags are read on every request, postbacks included, so the info icons track the
 		// current lock state even when the field values are not reloaded.
 		int lc1 = EvraniaAS.DALlayer.cIP.GetMgntLock("Pop3MaxdownloadLock");
-		int lc2 = EvraniaAS.DALlayer.cIP.GetMgntLock("Pop3DuplicateMessageLock");
-		int lc3 = EvraniaAS.DALlayer.cIP.GetMgntLock("Pop3ConnectionRetryLock");
-		int lc4 = EvraniaAS.DALlayer.cIP.GetMgntLock("Pop3RetryTimeLock");
-		int lc5 = EvraniaAS.DALlayer.cIP.GetMgntLock("Pop3TimeOutLock");
-		int lc6 = EvraniaAS.DALlayer.cIP.GetMgntLock("Pop3ConstantFTPFileLock");
-		int lc7 = EvraniaAS.DALlayer.cIP.GetMgntLock("Pop3NoMessageperDtnLock");
+		int lc2 = EvraniaAS.DALlayer.cIP.GetMgntLock("Pop3ConnectionRetryLock");
+		int lc3 = EvraniaAS.DALlayer.cIP.GetMgntLock("Pop3RetryTimeLock");
+		int lc4 = EvraniaAS.DALlayer.cIP.GetMgntLock("Pop3TimeOutLock");
+		int lc5 = EvraniaAS.DALlayer.cIP.GetMgntLock("Pop3ConstantFTPFileLock");
+		int lc6 = EvraniaAS.DALlayer.cIP.GetMgntLock("Pop3NoMessageperDtnLock");
+		int lc7 = EvraniaAS.DALlayer.cIP.GetMgntLock("Pop3DuplicateMessageLock");
 
         // Every setting passes the same 6 and 1; only the icon and the lock flag differ between
         // rows.
