@@ -64,8 +64,8 @@ public partial class WebAdmin_Setting_POP3Server : System.Web.UI.Page
                 break;
 
             case "RebindAndNavigate":
-                // Set before Rebind so the grid is bound in insert mode.
-                RadGrid1.MasterTableView.IsItemInserted = true;
+                // Set before Rebind so the grid is bound on its last page.
+                RadGrid1.MasterTableView.CurrentPageIndex = RadGrid1.MasterTableView.PageCount - 1;
                 RadGrid1.Rebind();
                 break;
 
