@@ -93,8 +93,8 @@ public partial class WebAdmin_Setting_EditSMTPRelay : CommonPage
             List<TorlaNorSettingField<Dictionary<string, object>>> templist1 = new List<TorlaNorSettingField<Dictionary<string, object>>>(routetolist.EffectiveValue.Count);
             // The grids edit these copies, not the lists inside the session relay entry. Adds and
             // deletes therefore stay out of the stored entry until SaveData copies them across.
-            // The entries themselves are shared, so editing a host row in place also changes the
-            // object held by the relay entry.
+            // The entries themselves are shared, so a host row edit builds a new entry instead of
+            // changing the object held by the relay entry.
             templist1.AddRange(routetolist.EffectiveValue);
             List<string> templist2 = new List<string>(dnslist.EffectiveValue.Count);
             templist2.AddRange(dnslist.EffectiveValue);
@@ -634,8 +634,11 @@ public partial class WebAdmin_Setting_EditSMTPRelay : CommonPage
                     throw new Exception(Resources.Translation.ExceptionHostNameIpAddressAlreadyExist);
                 }
             }
-            // The row is updated in place, so the working list keeps its order and length.
-            TorlaNorSettingField<Dictionary<string, object>> config = list[match];
+            // The row is replaced at its index, so the working list keeps its order and length.
+            TorlaNorConfigManager mngr = WebAdmin_Config.ConfigManager;
+            if (mngr == null) throw new Exception(Resources.Translation.ExceptionConfigureNotFound);
+            TorlaNorSettingField<Dictionary<string, object>> config = mngr.Settings.GetSMTPRelayRouteToRemote();
+            CopyRouteToRemoteValues(list[match], config);
             TorlaNorSettingField<string> h = config.EffectiveValue["SMTP Relay Route To Remote Host"] as TorlaNorSettingField<string>;
             TorlaNorSettingField<ushort> p1 = config.EffectiveValue["SMTP Relay Route To Remote Port"] as TorlaNorSettingField<ushort>;
             TorlaNorSettingField<byte> a = config.EffectiveValue["SMTP Relay Route To Remote Auth Type"] as TorlaNorSettingField<byte>;
@@ -667,6 +670,7 @@ public partial class WebAdmin_Setting_EditSMTPRelay : CommonPage
 
             // No rebind happens here. The grid closes the edit form after the update, and a rebind
             // at this point would make the edit item point to a wrong index.
+            list[match] = config;
             ViewState["changed1"] = true; // do not call rebind in the edit event; or will cause item refer to a wrong index;
         }
         catch (Exception ex)
@@ -675,6 +679,21 @@ public partial class WebAdmin_Setting_EditSMTPRelay : CommonPage
         }
     }
 
+
+    private static void CopyRouteToRemoteValues(TorlaNorSettingField<Dictionary<string, object>> from, TorlaNorSettingField<Dictionary<string, object>> to)
+    {
+        // The fields are remoting proxies, so each value is copied through its typed field.
+        Dictionary<string, object> dest = to.EffectiveValue;
+        foreach (KeyValuePair<string, object> kv in from.EffectiveValue)
+        {
+            object target;
+            if (kv.Value == null || !dest.TryGetValue(kv.Key, out target) || target == null) continue;
+            if (kv.Value is TorlaNorSettingField<string>) ((TorlaNorSettingField<string>)target).SettingValue = ((TorlaNorSettingField<string>)kv.Value).SettingValue;
+            else if (kv.Value is TorlaNorSettingField<ushort>) ((TorlaNorSettingField<ushort>)target).SettingValue = ((TorlaNorSettingField<ushort>)kv.Value).SettingValue;
+            else if (kv.Value is TorlaNorSettingField<byte>) ((TorlaNorSettingField<byte>)target).SettingValue = ((TorlaNorSettingField<byte>)kv.Value).SettingValue;
+            else if (kv.Value is TorlaNorSettingField<bool>) ((TorlaNorSettingField<bool>)target).SettingValue = ((TorlaNorSettingField<bool>)kv.Value).SettingValue;
+        }
+    }
 
     #endregion
     #region grid 2 for smtp relay remote DNS
