@@ -27,7 +27,7 @@ public partial class WebAdmin_User_Setting_Webmail : System.Web.UI.Page
 
     /// <summary>
     /// For each data row, ticks and locks the checkbox of the default account so it cannot be
-    /// changed here, and makes the account name link trigger its own client-side click.
+    /// changed here, and lets the account name link post back normally when clicked.
     /// </summary>
     protected void grdviewMailAccount_ItemDataBound(object sender, GridItemEventArgs e)
     {
@@ -45,7 +45,7 @@ public partial class WebAdmin_User_Setting_Webmail : System.Web.UI.Page
             }
 
             DataRowView dr = (DataRowView)e.Item.DataItem;
-            ((LinkButton)e.Item.FindControl("LinkAccountname")).Attributes.Add("onclick", "jQuery('#' + '" + grdviewMailAccount.MasterTableView.FindItemByKeyValue("account_id", dr["account_id"]).FindControl("LinkAccountname").ClientID + "').click(); return false;");
+            ((LinkButton)e.Item.FindControl("LinkAccountname")).Attributes.Add("onclick", "return true;");
         }
     }
     #endregion DelegateHandlersAndEvents
