@@ -87,10 +87,10 @@ public partial class WebAdmin_ServerStatus_SearchLogs : System.Web.UI.Page
                 string tString = "";
                 tString += "<search>";
                 tString += "   <option>" + RadioOption.SelectedIndex + "</option>";
-                // Both pickers are read through .Value, so either one left without a date throws
-                // here. The "DoSearch" branch fills in defaults first; this branch does not.
-                tString += "   <searchfor>" + RadDatePicker1.SelectedDate.Value.ToString("dd/MM/yyyy") + "</searchfor>";
-                tString += "   <rangeto>" + RadDatePicker2.SelectedDate.Value.ToString("dd/MM/yyyy") + "</rangeto>";
+                // A picker left without a date is written as an empty value. The "DoSearch"
+                // branch fills in defaults first; this branch does not.
+                tString += "   <searchfor>" + (RadDatePicker1.SelectedDate.HasValue ? RadDatePicker1.SelectedDate.Value.ToString("dd/MM/yyyy") : "") + "</searchfor>";
+                tString += "   <rangeto>" + (RadDatePicker2.SelectedDate.HasValue ? RadDatePicker2.SelectedDate.Value.ToString("dd/MM/yyyy") : "") + "</rangeto>";
                 tString += "</search>";
 
                 Session["searchOption"] = tString;
@@ -187,9 +187,9 @@ public partial class WebAdmin_ServerStatus_SearchLogs : System.Web.UI.Page
     protected void RadioOption_SelectedIndexChanged(object sender, EventArgs e)
     {
         RadGrid1.Rebind();
-        // Index 2 enables the address fields, index 1 the date range, and any other index disables
+        // Index 0 enables the address fields, index 1 the date range, and any other index disables
         // both and clears their values.
-        if (RadioOption.SelectedIndex == 2)
+        if (RadioOption.SelectedIndex == 0)
         {
             RadDatePicker1.Enabled = false;
             RadDatePicker2.Enabled = false;
