@@ -263,7 +263,7 @@ public partial class WebAdmin_ServerStatus_SearchLogs
         picker.ApplyStyleSheetSkin(this);
         picker.ID = id;
         picker.MinDate = new DateTime(2008, 1, 1);
-        picker.MaxDate = new DateTime(2020, 12, 31);
+        picker.MaxDate = DateTime.MaxValue.Date;
         picker.DateInput.DateFormat = "d/M/yyyy";
         return picker;
     }
