@@ -272,12 +272,13 @@ public partial class WebAdmin_Domain_ContactImportStatus : System.Web.UI.Page,Sy
                 string[] arrOrganization = VCf.Organization.Split(';');
                 try
                 {
-                    // Company and department are only set when the organization value splits into
-                    // at least two parts on ';'. A single value with no ';' is left out entirely.
-                    if (arrOrganization != null && arrOrganization.Length >= 2)
+                    // Company is set from the first part of the organization value split on ';',
+                    // and department from the second part when there is one.
+                    if (arrOrganization != null && arrOrganization.Length >= 1)
                     {
                         objWork.Company = arrOrganization[0];
-                        objWork.Department = arrOrganization[1];
+                        if (arrOrganization.Length >= 2)
+                            objWork.Department = arrOrganization[1];
                     }
                 }
                 catch (Exception) { }
