@@ -89,9 +89,9 @@ public partial class WebAdmin_Domain_EditDistList : CommonPage
             Session["DomainDistMembers"] = ret;
             RadGrid1.Rebind();
         }
-        catch (Exception)
+        catch (Exception ex)
         {
-
+            RadAjaxManager1.ResponseScripts.Add(string.Format("ShowError(\"{0}\");", WebAdmin_Utility.FormatMessage(ex.Message)));
         }
     }
 
@@ -123,7 +123,7 @@ public partial class WebAdmin_Domain_EditDistList : CommonPage
         int PageSize = RadGrid1.PageSize;
         int delta = ResultListCount - CurrentPageIndex * PageSize;
         int times = delta / PageSize;
-        int countInPage = times > 0 ? PageSize : delta;
+        int countInPage = times > 0 ? PageSize : Math.Max(delta, 0);
 
         if (ShouldApplySortFilterOrGroup())
         {
@@ -375,13 +375,6 @@ public partial class WebAdmin_Domain_EditDistList : CommonPage
 
             TorlaNorDistList mylist = GetDistributionList();
 
-            bool result = objFolder.DeleteItem(id);
-
-            if (!result)
-                throw new Exception(Resources.Translation.ExceptionDistDeleteFailed);
-
-            WebAdmin_AddressBook.DeleteDistributionListInLDAP(objFolder, (TorlaNorDomainBase)obj, mylist);
-
             List<string> contactIndex = new List<string>();
             contactIndex.Add(id);
 
@@ -392,6 +385,16 @@ public partial class WebAdmin_Domain_EditDistList : CommonPage
                 string itemid = objFolder.AddItem(dist);
                 if (!String.IsNullOrEmpty(itemid))
                 {
+                    bool result = objFolder.DeleteItem(id);
+
+                    if (!result)
+                    {
+                        objFolder.DeleteItem(itemid);
+                        throw new Exception(Resources.Translation.ExceptionDistDeleteFailed);
+                    }
+
+                    WebAdmin_AddressBook.DeleteDistributionListInLDAP(objFolder, (TorlaNorDomainBase)obj, mylist);
+
                     WebMail_DistList.AssociateMembers(dist, itemid, objFolder);
                     WebAdmin_AddressBook.AddDistributionListToLDAP(objFolder, (TorlaNorDomainBase)obj, dist);
 
