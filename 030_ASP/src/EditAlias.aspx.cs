@@ -23,6 +23,7 @@ public partial class WebAdmin_Alias_EditAlias : CommonPage, System.Web.SessionSt
 
             ViewState["domain"] = domain;
             ViewState["aliasName"] = aliasName;
+            ViewState["membersKey"] = Guid.NewGuid().ToString("N");
             // Starts false so a save without member edits tells EditAlias the member list was not
             // touched; every add, rename or delete sets it true.
             ViewState["changed"] = false;
@@ -33,8 +34,13 @@ public partial class WebAdmin_Alias_EditAlias : CommonPage, System.Web.SessionSt
         }
     }
 
+    private string MembersKey
+    {
+        get { return "Members_" + ViewState["membersKey"]; }
+    }
+
     /// <summary>
-    /// Loads the alias fields and copies its members into Session["Members"], which all later grid
+    /// Loads the alias fields and copies its members into this page's session list, which all later grid
     /// edits work on until Save writes it back.
     /// </summary>
     private void SetData()
@@ -60,7 +66,7 @@ public partial class WebAdmin_Alias_EditAlias : CommonPage, System.Web.SessionSt
         // list the alias returned.
         List<string> members = new List<string>(alias.GetMembers().Count);
         members.AddRange(alias.GetMembers());
-        Session["Members"] = members;
+        Session[MembersKey] = members;
         RadGrid1.Rebind();
     }
 
@@ -75,20 +81,24 @@ public partial class WebAdmin_Alias_EditAlias : CommonPage, System.Web.SessionSt
     /// </summary>
     protected void RadGrid1_NeedDataSource(object source, GridNeedDataSourceEventArgs e)
     {
-        if (Session["Members"] == null)
+        if (Session[MembersKey] == null)
         {
             RadGrid1.DataSource = new List<WebAdmin_StringWrapper>();
             return;
         }
-        List<string> memberses = Session["Members"] as List<string>;
+        List<string> memberses = Session[MembersKey] as List<string>;
         // Sorting in place reorders the session list itself, so later IndexOf and page offsets
         // refer to this sorted order.
         memberses.Sort();
         int count = memberses.Count;
         int pageindex = RadGrid1.CurrentPageIndex;
         int pagesize = RadGrid1.PageSize;
-        // If the page index points past the end, temp goes negative and the capacity passed to the
-        // new list is negative, which List rejects with an exception.
+        // If the page index points past the end, it is moved back to the last page that has rows.
+        if (pageindex > 0 && pageindex * pagesize >= count)
+        {
+            pageindex = (count > 0) ? (count - 1) / pagesize : 0;
+            RadGrid1.CurrentPageIndex = pageindex;
+        }
         int temp = count - (pageindex * pagesize);
         int index = temp / pagesize;
         int max = (index > 0) ? pagesize : temp;
@@ -126,7 +136,7 @@ public partial class WebAdmin_Alias_EditAlias : CommonPage, System.Web.SessionSt
     /// </summary>
     protected void RadGrid1_ItemCommand(object source, GridCommandEventArgs e)
     {
-        if (e.CommandName != "RebindGrid" || Session["Members"] == null)
+        if (e.CommandName != "RebindGrid" || Session[MembersKey] == null)
         {
             return;
         }
@@ -182,7 +192,7 @@ public partial class WebAdmin_Alias_EditAlias : CommonPage, System.Web.SessionSt
         }
 
         // Check session
-        if (Session["Members"] == null)
+        if (Session[MembersKey] == null)
         {
             return;
         }
@@ -191,7 +201,7 @@ public partial class WebAdmin_Alias_EditAlias : CommonPage, System.Web.SessionSt
             // The pattern is not anchored, so any text that contains an address-like substring
             // passes.
             Regex rx = new Regex(@"\w+([-+.']\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*");
-            List<string> members = (List<string>)Session["Members"];
+            List<string> members = (List<string>)Session[MembersKey];
             GridItem oldRow = RadGrid1.EditItems[0];
             // The old address is read from the row's data key, not its text, so it is the value
             // that was bound before editing.
@@ -225,7 +235,7 @@ public partial class WebAdmin_Alias_EditAlias : CommonPage, System.Web.SessionSt
                 throw new Exception(Resources.Translation.ExceptionEmailAddressAlredayExist);
             }
             members[index] = email;
-            Session["Members"] = members;
+            Session[MembersKey] = members;
             ViewState["changed"] = true;
         }
         catch (Exception ex)
@@ -370,7 +380,7 @@ public partial class WebAdmin_Alias_EditAlias : CommonPage, System.Web.SessionSt
     /// </summary>
     private void ChangeMember(string s)
     {
-        if (Session["Members"] == null)
+        if (Session[MembersKey] == null)
         {
             return;
         }
@@ -391,7 +401,7 @@ public partial class WebAdmin_Alias_EditAlias : CommonPage, System.Web.SessionSt
                 return;
             }
 
-            List<string> memberses = Session["Members"] as List<string>;
+            List<string> memberses = Session[MembersKey] as List<string>;
             // IndexOf is case-sensitive while the duplicate check below ignores case.
             int index = memberses.IndexOf(oldemail);
             if (index < 0)
@@ -407,7 +417,7 @@ public partial class WebAdmin_Alias_EditAlias : CommonPage, System.Web.SessionSt
                 return;
             }
             memberses[index] = newemail;
-            Session["Members"] = memberses;
+            Session[MembersKey] = memberses;
             ViewState["changed"] = true;
             RadAjaxManager1.ResponseScripts.Add("CancelEditMode();");
 
@@ -441,7 +451,7 @@ public partial class WebAdmin_Alias_EditAlias : CommonPage, System.Web.SessionSt
         bool succ = WebAdmin_Alias.EditAlias
             (ViewState["domain"].ToString(),
              ViewState["aliasName"].ToString(),
-             Session["Members"],
+             Session[MembersKey],
              (bool)ViewState["changed"],
              chkvi.Checked,
              txtdesc.Text.Trim(),
@@ -468,12 +478,12 @@ public partial class WebAdmin_Alias_EditAlias : CommonPage, System.Web.SessionSt
     /// </summary>
     private void DeleteMember()
     {
-        if (Session["Members"] == null)
+        if (Session[MembersKey] == null)
         {
             return;
         }
         int tobeDeg = 0;
-        List<string> member = Session["Members"] as List<string>;
+        List<string> member = Session[MembersKey] as List<string>;
         for (int i = 0; i < RadGrid1.SelectedItems.Count; i++)
         {
             GridItem row = RadGrid1.SelectedItems[i];
@@ -500,7 +510,7 @@ public partial class WebAdmin_Alias_EditAlias : CommonPage, System.Web.SessionSt
                 }
             }
 
-            Session["Members"] = member;
+            Session[MembersKey] = member;
             ViewState["changed"] = true;
             RadGrid1.Rebind();
         }
@@ -512,7 +522,7 @@ public partial class WebAdmin_Alias_EditAlias : CommonPage, System.Web.SessionSt
     /// </summary>
     private void InsertMember(string s)
     {
-        List<string> memberses = Session["Members"] == null ? new List<string>() : Session["Members"] as List<string>;
+        List<string> memberses = Session[MembersKey] == null ? new List<string>() : Session[MembersKey] as List<string>;
         bool isexisted = memberses.Exists(em => (em != null && em.Equals(s, StringComparison.OrdinalIgnoreCase)));
         if (isexisted)
         {
@@ -528,7 +538,7 @@ public partial class WebAdmin_Alias_EditAlias : CommonPage, System.Web.SessionSt
             RadGrid1.MasterTableView.CurrentPageIndex += 1;
         }
 
-        Session["Members"] = memberses;
+        Session[MembersKey] = memberses;
         ViewState["changed"] = true;
         RadGrid1.Rebind();
 
@@ -553,7 +563,7 @@ public partial class WebAdmin_Alias_EditAlias : CommonPage, System.Web.SessionSt
 
         List<string> members = new List<string>(alias.GetMembers().Count);
         members.AddRange(alias.GetMembers());
-        Session["Members"] = members;
+        Session[MembersKey] = members;
         ViewState["changed"] = false;
     }
 }
