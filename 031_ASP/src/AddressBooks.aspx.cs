@@ -578,7 +578,7 @@ public partial class WebAdmin_AddressBooks : CommonPage
 
             if (ShouldApplySortFilterOrGroup1())
             {
-                if (RadGrid1.MasterTableView.SortExpressions.Count > 0)
+                if (RadGrid1.MasterTableView.SortExpressions.Count > 0 && RadGrid1.MasterTableView.FilterExpression == "")
                 {
                     TorlaNorUser.SortBy sortBy;
                     SortingDirection sortDirection;
@@ -594,8 +594,8 @@ public partial class WebAdmin_AddressBooks : CommonPage
                         objUserList = WebAdmin_GroupHierarchy.LoadUsersSortBy(ViewState["domain"].ToString(), txtnodeval.Value, curPage, pageSize, out itemCount, sortBy, sortDirection);
                     }
 
-                    // Sorting is done by the loader for a single page, so custom paging stays on
-                    // with the total from itemCount.
+                    // With no filter, sorting is done by the loader for a single page, so custom
+                    // paging stays on with the total from itemCount.
                     RadGrid1.VirtualItemCount = itemCount;
                     RadGrid1.AllowCustomPaging = true;
                     RadGrid1.DataSource = objUserList;
@@ -754,7 +754,8 @@ public partial class WebAdmin_AddressBooks : CommonPage
 
             if (ShouldApplySortFilterOrGroup2())
             {
-                if (RadGrid2.MasterTableView.SortExpressions.Count > 0)
+                if (RadGrid2.MasterTableView.SortExpressions.Count > 0 && RadGrid2.MasterTableView.FilterExpression == "" &&
+                    RadGrid2.MasterTableView.GroupByExpressions.Count == 0 && !isGrouping2)
                 {
                     TorlaNorAlias.SortBy sortBy;
                     SortingDirection sortDirection;
@@ -1943,6 +1944,7 @@ public partial class WebAdmin_AddressBooks : CommonPage
                         node.Remove();
                         if (txtnodecat.Value != WebMail_Common_Contact.DomainFolder)
                         {
+                            RadGrid4.Visible = false;
                             RadGrid2.Visible = false;
                             RadGrid3.Visible = false;
                             RadGrid1.Visible = true;
@@ -1968,6 +1970,9 @@ public partial class WebAdmin_AddressBooks : CommonPage
                     }
                     else
                     {
+                        // The first child has no previous sibling, so the next sibling takes the
+                        // selection.
+                        nodePrev = nodePrev ?? node.Next;
                         if (nodePrev != null)
                         {
                             nodePrev.Selected = true;
@@ -1976,6 +1981,7 @@ public partial class WebAdmin_AddressBooks : CommonPage
                             node.Remove();
                             if (txtnodecat.Value != WebMail_Common_Contact.DomainFolder)
                             {
+                                RadGrid4.Visible = false;
                                 RadGrid2.Visible = false;
                                 RadGrid3.Visible = false;
                                 RadGrid1.Visible = true;
@@ -2011,6 +2017,7 @@ public partial class WebAdmin_AddressBooks : CommonPage
                         node.Remove();
                         if (txtnodecat.Value != WebMail_Common_Contact.DomainFolder)
                         {
+                            RadGrid4.Visible = false;
                             RadGrid2.Visible = false;
                             RadGrid3.Visible = false;
                             RadGrid1.Visible = true;
