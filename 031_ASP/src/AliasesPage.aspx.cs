@@ -54,9 +54,11 @@ public partial class WebAdmin_AliasesPage : CommonPage, System.Web.SessionState.
 
         if (ShouldApplySortFilterOrGroup())
         {
-            // A sort is pushed to the server load, so the grid still pages by VirtualItemCount;
+            // A sort with no filter or grouping is pushed to the server load, so the grid still pages by VirtualItemCount;
             // only the first sort expression is used.
-            if (RadGrid1.MasterTableView.SortExpressions.Count > 0)
+            if ((RadGrid1.MasterTableView.SortExpressions.Count > 0) &&
+                (RadGrid1.MasterTableView.FilterExpression == "") &&
+                (RadGrid1.MasterTableView.GroupByExpressions.Count == 0) && !isGrouping)
             {
                 WebAdmin_Alias.GetSortData(RadGrid1.MasterTableView.SortExpressions[0], out sorting, out direction);
                 aliases = WebAdmin_Alias.LoadAliasesSortBy(ViewState["domain"].ToString(), currentPage, pageSize, out totalCount, sorting, direction);
@@ -111,8 +113,8 @@ public partial class WebAdmin_AliasesPage : CommonPage, System.Web.SessionState.
         // Grouping expressions are not added yet when NeedDataSource fires, so this flag makes the
         // next load fetch the full list.
         isGrouping = true;
-        // Grouping from a page past the first keeps the paged load.
-        if ((e.Action == GridGroupsChangingAction.Group) && (RadGrid1.CurrentPageIndex > 0))
+        // Ungrouping from a page past the first keeps the paged load.
+        if ((e.Action == GridGroupsChangingAction.Ungroup) && (RadGrid1.CurrentPageIndex > 0))
         {
             isGrouping = false;
         }
