@@ -294,7 +294,7 @@ public partial class WebAdmin_ImportUserStatus : System.Web.UI.Page
 				}
 
 				if (canSetPermission && user.PermissionLevel != newLevel && !user.SetPermissionLevel(identity, newLevel))
-					throw new Exception(Resources.Translation.ExceptionImpUser_FailedLevelAdd);
+					throw new WebAdmin_Import_Exception(Resources.Translation.ExceptionImpUser_FailedLevelAdd);
 
 				bool save = domain.Save();
 				if (!save)
@@ -304,7 +304,7 @@ public partial class WebAdmin_ImportUserStatus : System.Web.UI.Page
 
 				if (!user.SaveInfo())
 				{
-					throw new Exception(Resources.Translation.ExceptionImpUser_FailedInforAdd);
+					throw new WebAdmin_Import_Exception(Resources.Translation.ExceptionImpUser_FailedInforAdd);
 				}
 
 				WebAdmin_Users.AddUserToLDAP(user);
