@@ -38,10 +38,10 @@ public partial class WebAdmin_UsersPage : CommonPage
     #region LoadData
 
     /// <summary>
-    /// Plain paging fetches one page from the store with custom paging; sorting uses a server-side
-    /// page as well, but only the first sort expression is used. Filtering or grouping without a
-    /// sort loads every user and lets the grid page in memory, because those operations need the
-    /// full set.
+    /// Plain paging fetches one page from the store with custom paging; a sort with no filter or
+    /// grouping uses a server-side page as well, but only the first sort expression is used.
+    /// Filtering or grouping loads every user and lets the grid page in memory, because those
+    /// operations need the full set.
     /// </summary>
     void LoadData()
     {
@@ -54,7 +54,8 @@ public partial class WebAdmin_UsersPage : CommonPage
 
         if (ShouldApplySortFilterOrGroup())
         {
-            if (RadGrid1.MasterTableView.SortExpressions.Count > 0)
+            if (RadGrid1.MasterTableView.SortExpressions.Count > 0 && RadGrid1.MasterTableView.FilterExpression == "" &&
+                RadGrid1.MasterTableView.GroupByExpressions.Count == 0 && !isGrouping)
             {
                 TorlaNorUser.SortBy by;
                 SortingDirection Direction;
@@ -113,13 +114,13 @@ public partial class WebAdmin_UsersPage : CommonPage
     #region RadGrid_GroupingLogic
 
     /// <summary>
-    /// Grouping from a later page is not flagged, so data loads by plain paging unless group or
-    /// sort expressions already exist.
+    /// Grouping is flagged from any page, so the full set of users is loaded for grouping; an
+    /// ungroup from a later page keeps the paged load.
     /// </summary>
     protected void RadGrid1_GroupsChanging(object source, Telerik.Web.UI.GridGroupsChangingEventArgs e)
     {
         isGrouping = true;
-        if (e.Action == GridGroupsChangingAction.Group)
+        if (e.Action == GridGroupsChangingAction.Ungroup)
         {
             if (RadGrid1.CurrentPageIndex > 0)
             {
