@@ -86,11 +86,11 @@ public class WebAdmin_User_Setting_LookupUser : CommonPage
         int offset = RadGrid1.CurrentPageIndex;
         int items = RadGrid1.PageSize;
 
-        // Sorting asks the loader for one sorted page, but a filter alone falls back to loading
-        // every user so the grid filters and pages in memory.
+        // Sorting alone asks the loader for one sorted page, but a filter falls back to loading
+        // every user so the grid filters, sorts and pages in memory.
         if (ShouldApplySortFilterOrGroup())
         {
-            if (RadGrid1.MasterTableView.SortExpressions.Count > 0)
+            if (RadGrid1.MasterTableView.SortExpressions.Count > 0 && RadGrid1.MasterTableView.FilterExpression == "")
             {
                 TorlaNorUser.SortBy sortby;
                 SortingDirection sortingdir;
