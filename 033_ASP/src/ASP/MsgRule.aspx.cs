@@ -390,6 +390,10 @@ namespace ASP {
             if (string.IsNullOrEmpty(dom)) {
                 return false;
             }
+            bool isdomainadmin;
+            if ((WebAdmin_Utility.IsValidUser(this.Page.User.Identity.Name, dom, out isdomainadmin) == false)) {
+                return false;
+            }
             TorlaNorDomainXML d = WebAdmin_DomainXML.GetDomain(dom);
             if ((d == null)) {
                 return false;
@@ -424,6 +428,10 @@ namespace ASP {
         
         private bool SaveMsgRules(TorlaNorDomainBase dom) {
             if ((dom == null)) {
+                return false;
+            }
+            bool isdomainadmin;
+            if ((WebAdmin_Utility.IsValidUser(this.Page.User.Identity.Name, dom.DomainName, out isdomainadmin) == false)) {
                 return false;
             }
             TorlaNorDomainXML d = (dom as TorlaNorDomainXML);
@@ -667,7 +675,7 @@ namespace ASP {
                     }
                     else {
                         if ((e.Offset > 1)) {
-                            for (int i = 0; (i < e.Items.Count); i++) {
+                            for (int i = (e.Items.Count - 1); (i >= 0); i--) {
                                 int intindex = e.Items[i].Index;
                                 TorlaNorMessageRule rulesrc = ls[intindex];
                                 ls.RemoveAt(intindex);
