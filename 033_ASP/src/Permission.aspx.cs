@@ -269,6 +269,12 @@ public partial class WebAdmin_Domain_Setting_Permission : CommonPage
             return false;
         }
 
+        bool isdomadmin;
+        if (!WebAdmin_Utility.IsValidUser(Page.User.Identity.Name, dom, out isdomadmin))
+        {
+            return false;
+        }
+
         TorlaNorDomainXML d = WebAdmin_DomainXML.GetDomain(dom);
         if (d == null)
         {
@@ -347,6 +353,11 @@ public partial class WebAdmin_Domain_Setting_Permission : CommonPage
     private bool SavePermission(TorlaNorDomainBase dom)
     {
         if (dom == null)
+        {
+            return false;
+        }
+        bool isdomadmin;
+        if (!WebAdmin_Utility.IsValidUser(Page.User.Identity.Name, dom.DomainName, out isdomadmin))
         {
             return false;
         }
