@@ -389,6 +389,8 @@ public class WebAdmin_Domain_Setting_MsgTracking : CommonPage, IRequiresSessionS
     {
         // if it is not found, return false
         if (String.IsNullOrEmpty(dom)) return false;
+        bool isadmin;
+        if (WebAdmin_Utility.IsValidUser(Page.User.Identity.Name, dom, out isadmin) == false) return false;
 
         // read in the domain
         TorlaNorDomainXML d = WebAdmin_DomainXML.GetDomain(dom);
@@ -492,6 +494,8 @@ public class WebAdmin_Domain_Setting_MsgTracking : CommonPage, IRequiresSessionS
     private bool SaveMessageTracking(TorlaNorDomainBase dom)
     {
         if (dom == null) return false;
+        bool isadmin;
+        if (WebAdmin_Utility.IsValidUser(Page.User.Identity.Name, dom.DomainName, out isadmin) == false) return false;
 
         TorlaNorDomainXML d = dom as TorlaNorDomainXML;
 
