@@ -84,7 +84,7 @@ public partial class WebAdmin_Domain_Setting_Whitelist : CommonPage
         //默认分页呈现
         int testcount = (totalCount - crtPgIndex * pagecount);
         int testpage = testcount / pagecount;
-        int c = testpage > 0 ? pagecount : testcount;
+        int c = testpage > 0 ? pagecount : Math.Max(testcount, 0);
 
         if (ShouldApplySortFilterOrGroup())
         {
@@ -203,6 +203,12 @@ public partial class WebAdmin_Domain_Setting_Whitelist : CommonPage
                 }
             default:
                 {
+                    if (ViewState["isdomainadmin"] is bool && (bool)ViewState["isdomainadmin"]
+                        && e.Argument != "SaveCurrent1" && e.Argument != "SaveCurrent2")
+                    {
+                        return;
+                    }
+
                     if (e.Argument.Contains(","))
                     {
                         SaveSelectedWhitelistAjax(e.Argument);
