@@ -59,7 +59,7 @@ public partial class WebAdmin_Setting_Blacklist : CommonPage
         int data_source_count = bwDb.Count;
         int page_size = RadGrid1.CurrentPageIndex;
         int page_number = RadGrid1.PageSize;
-        int remain_item_count = data_source_count - (page_size * page_number);
+        int remain_item_count = Math.Max(0, data_source_count - (page_size * page_number));
         int remain_page_count = remain_item_count / page_number;
         int item_per_page = remain_page_count > 0 ? page_number : remain_item_count;
 
