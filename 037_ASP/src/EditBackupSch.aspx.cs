@@ -129,6 +129,9 @@ public class WebAdmin_Setting_EditBackupSch : CommonPage
     /// </summary>
     protected void cmdsave_Click(object sender, EventArgs e)
     {
+        if (!Page.IsValid)
+            return;
+
         if(ViewState["index"] == null)
         {
             RadAjaxManager1.ResponseScripts.Add("ShowError('" + Translation.ExceptionRuleNotFound + "');");
