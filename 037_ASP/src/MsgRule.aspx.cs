@@ -372,7 +372,7 @@ public partial class WebAdmin_Setting_MsgRule : CommonPage
         }
         else if (e.Offset > 1)
         {
-            for (int i = 0; i < e.Items.Count; i++)
+            for (int i = e.Items.Count - 1; i >= 0; i--)
             {
                 int index = e.Items[i].Index;
 
