@@ -170,7 +170,7 @@ public partial class WebAdmin_Setting_Certificate : System.Web.UI.Page
     
         protected void RadAjaxManager1_AjaxRequest(object sender, AjaxRequestEventArgs e)
     {
-        if (e.Argument == "Delete")
+        if (e.Argument == "Delete" && RadToolBar1.Items.FindItemByValue("Delete").Enabled)
         {
             Delete();
             RadAjaxMgr.Enabled = true;  
