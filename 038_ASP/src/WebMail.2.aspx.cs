@@ -253,6 +253,7 @@ public partial class WebAdmin_Setting_Webmail : AdminBasedPage
                                             }
                                         }
 
+                                        string oidprefix = oid;
                                         if (_orgid != "1")
                                         {
                                             oid += ".2." + _orgid;
@@ -263,11 +264,12 @@ public partial class WebAdmin_Setting_Webmail : AdminBasedPage
                                             string[] orgna = hidOrg.Value.Split(',');
                                             for (int k = 0; k < orgna.Length; k++)
                                             {
+                                                string orgoid = oidprefix;
                                                 if (orgna[k] != "1")
                                                 {
-                                                    oid = "4.2." + orgna[k];
+                                                    orgoid = oidprefix + ".2." + orgna[k];
                                                 }
-                                                UserStatistics.UpdateUserSessionTimeout(oid, ddl.SelectedItem.Value);
+                                                UserStatistics.UpdateUserSessionTimeout(orgoid, ddl.SelectedItem.Value);
                                             }
                                         }
                                         else
@@ -290,6 +292,7 @@ public partial class WebAdmin_Setting_Webmail : AdminBasedPage
         }
         catch (Exception exp)
         {
+            ErrorMessage.SetErrorMessage(lblinfo, exp.Message, ErrorMessage.MessageType.Error);
         }
     }
     #endregion
