@@ -219,20 +219,20 @@ public partial class WebAdmin_Setting_SMTPServer : CommonPage
                 RadGrid1.Enabled = false;
                 chklocked.Value = "locked";
 
-                sinfo4.EnableInheriting = false;
-                sinfo4.EnableVisible = false;
-                sinfo4.EnableApply = false;
-                sinfo4.EnableSetToDefault = false;
+                sinfo5.EnableInheriting = false;
+                sinfo5.EnableVisible = false;
+                sinfo5.EnableApply = false;
+                sinfo5.EnableSetToDefault = false;
                 break;
 
             case "EnableGrid":
                 RadGrid1.Enabled = true;
                 chklocked.Value = "";
 
-                sinfo4.EnableInheriting = false;
-                sinfo4.EnableVisible = true;
-                sinfo4.EnableApply = false;
-                sinfo4.EnableSetToDefault = true;
+                sinfo5.EnableInheriting = false;
+                sinfo5.EnableVisible = true;
+                sinfo5.EnableApply = false;
+                sinfo5.EnableSetToDefault = true;
                 break;
 
             case "Rebind":
