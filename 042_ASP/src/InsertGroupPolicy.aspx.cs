@@ -14,6 +14,18 @@ using T = Resources.Translation;
 
 public partial class WebAdmin_Group_InsertGroupPolicy : CommonPage
 {
+    private string UsersKey
+    {
+        get
+        {
+            if (ViewState["usersKey"] == null)
+            {
+                ViewState["usersKey"] = "Users_" + Guid.NewGuid().ToString("N");
+            }
+            return ViewState["usersKey"].ToString();
+        }
+    }
+
     #region Page Load
     protected void Page_Load(object sender, EventArgs e)
     {
@@ -22,7 +34,7 @@ public partial class WebAdmin_Group_InsertGroupPolicy : CommonPage
             string domainname = Request.QueryString["domain"];
             ViewState["domain"] = domainname;
             List<TorlaNorUser> users = new List<TorlaNorUser>();
-            Session["Users"] = users;
+            Session[UsersKey] = users;
 
             TransalationTool.Transalate_Grid(RadGrid1, GetCurrentCulture());
 
@@ -41,13 +53,13 @@ public partial class WebAdmin_Group_InsertGroupPolicy : CommonPage
     #region RadGrid
     protected void RadGrid1_NeedDataSource(object source, GridNeedDataSourceEventArgs e)
     {
-        if (Session["Users"] == null)
+        if (Session[UsersKey] == null)
         {
             RadGrid1.DataSource = new List<TorlaNorUser>();
             return;
         }
 
-        List<TorlaNorUser> users = Session["Users"] as List<TorlaNorUser>;
+        List<TorlaNorUser> users = Session[UsersKey] as List<TorlaNorUser>;
 
         int allItemRows = users.Count;
 
@@ -130,7 +142,8 @@ public partial class WebAdmin_Group_InsertGroupPolicy : CommonPage
         switch (e.Argument)
         {
             case "Clear":
-                (Session["Users"] as List<TorlaNorUser>).Clear();
+                (Session[UsersKey] as List<TorlaNorUser>).Clear();
+                RadGrid1.MasterTableView.CurrentPageIndex = 0;
                 RadGrid1.Rebind();
                 break;
             case "Save":
@@ -157,14 +170,14 @@ public partial class WebAdmin_Group_InsertGroupPolicy : CommonPage
             return;
         }
 
-        if (Session["Users"] == null || ViewState["domain"] == null)
+        if (Session[UsersKey] == null || ViewState["domain"] == null)
         {
             return;
         }
 
         try
         {
-            List<TorlaNorUser> users = Session["Users"] as List<TorlaNorUser>;
+            List<TorlaNorUser> users = Session[UsersKey] as List<TorlaNorUser>;
             GridItem item = RadGrid1.EditItems[0];
             // The row's original account name comes from the grid data key, not from the edit
             // form, so it still points at the list entry being replaced.
@@ -227,7 +240,7 @@ public partial class WebAdmin_Group_InsertGroupPolicy : CommonPage
 
             // The new user takes the old one's index, so the row order stays the same.
             users[oldIndex] = item22;
-            Session["Users"] = users;
+            Session[UsersKey] = users;
 
         }
         catch (Exception ex)
@@ -441,7 +454,7 @@ public partial class WebAdmin_Group_InsertGroupPolicy : CommonPage
     /// </summary>
     private void ChangeUser(string s)
     {
-        if (Session["Users"] == null || ViewState["domain"] == null)
+        if (Session[UsersKey] == null || ViewState["domain"] == null)
         {
             return;
         }
@@ -459,7 +472,7 @@ public partial class WebAdmin_Group_InsertGroupPolicy : CommonPage
                 return;
             }
 
-            List<TorlaNorUser> users = Session["Users"] as List<TorlaNorUser>;
+            List<TorlaNorUser> users = Session[UsersKey] as List<TorlaNorUser>;
             int oldIndex = users.FindIndex(x => x != null && !string.IsNullOrEmpty(x.AccountName) && olduser.Equals(x.AccountName, StringComparison.OrdinalIgnoreCase));
             if (oldIndex < 0)
             {
@@ -504,7 +517,7 @@ public partial class WebAdmin_Group_InsertGroupPolicy : CommonPage
             // The list is replaced in place and the grid rebound only after every check passes, so
             // a refusal leaves the members unchanged.
             users[oldIndex] = user;
-            Session["Users"] = users;
+            Session[UsersKey] = users;
 
             RadAjaxManager1.ResponseScripts.Add("CancelEditMode();");
             RadGrid1.Rebind();
@@ -529,7 +542,7 @@ public partial class WebAdmin_Group_InsertGroupPolicy : CommonPage
         string error;
         bool f;
 
-        List<TorlaNorUser> users = Session["Users"] == null ? null : Session["Users"] as List<TorlaNorUser>;
+        List<TorlaNorUser> users = Session[UsersKey] == null ? null : Session[UsersKey] as List<TorlaNorUser>;
 
         // With no copy-from policy picked, the overload without a source policy is called.
         if (string.IsNullOrEmpty(cbgp.Text))
@@ -569,13 +582,13 @@ public partial class WebAdmin_Group_InsertGroupPolicy : CommonPage
 
     private void DeleteUser()
     {
-        if (Session["Users"] == null)
+        if (Session[UsersKey] == null)
         {
             return;
         }
 
         int del_count = 0;
-        List<TorlaNorUser> users = Session["Users"] as List<TorlaNorUser>;
+        List<TorlaNorUser> users = Session[UsersKey] as List<TorlaNorUser>;
         for (int i = 0; i < RadGrid1.SelectedItems.Count; i++)
         {
             GridItem currentItem = RadGrid1.SelectedItems[i];
@@ -603,7 +616,7 @@ public partial class WebAdmin_Group_InsertGroupPolicy : CommonPage
                     RadGrid1.MasterTableView.CurrentPageIndex = 0;
                 }
             }
-            Session["Users"] = users;
+            Session[UsersKey] = users;
             RadGrid1.Rebind();
         }
     }
@@ -638,7 +651,7 @@ public partial class WebAdmin_Group_InsertGroupPolicy : CommonPage
         }
 
         //  already in group
-        List<TorlaNorUser> users = Session["Users"] == null ? new List<TorlaNorUser>() : Session["Users"] as List<TorlaNorUser>;
+        List<TorlaNorUser> users = Session[UsersKey] == null ? new List<TorlaNorUser>() : Session[UsersKey] as List<TorlaNorUser>;
         if (users.Exists(x => x != null && !string.IsNullOrEmpty(x.AccountName) && user.AccountName.Equals(x.AccountName, StringComparison.OrdinalIgnoreCase)))
         {
             RadAjaxManager1.ResponseScripts.Add("ShowError('" + T.ExceptionUserAlreadyExist + "');");
@@ -652,7 +665,7 @@ public partial class WebAdmin_Group_InsertGroupPolicy : CommonPage
         {
             RadGrid1.MasterTableView.CurrentPageIndex += 1;
         }
-        Session["Users"] = users;
+        Session[UsersKey] = users;
         RadGrid1.Rebind();
     }
     #endregion
