@@ -85,6 +85,7 @@ public partial class WebAdmin_Group_LookupGroup : CommonPage, IRequiresSessionSt
             // Start 0 with page size -1 is used to request every user rather than one page. This
             // runs once per grid row, so cost grows with rows times users.
             users = WebAdmin_Users.LoadUsers(this.ViewState["domain"].ToString(), 0, -1, out count);
+            StringBuilder result = new StringBuilder();
             foreach (TorlaNorUser user in users)
             {
                 // The aliases are built for every user, even those that don't match the policy,
@@ -123,28 +124,32 @@ public partial class WebAdmin_Group_LookupGroup : CommonPage, IRequiresSessionSt
                     }
                     // Output shapes: "account", "account<br>aliases", "account, description", or
                     // "account, description<br>aliases".
+                    string entry;
                     if ((String.IsNullOrEmpty(user.Description)) && (sb.Length == 0))
                     {
-                        return HttpUtility.HtmlEncode(user.DomainAccount);
+                        entry = HttpUtility.HtmlEncode(user.DomainAccount);
                     }
                     else
                     {
                         if (String.IsNullOrEmpty(user.Description))
-                            return HttpUtility.HtmlEncode(user.DomainAccount) + "<br>" + sb.ToString();
+                            entry = HttpUtility.HtmlEncode(user.DomainAccount) + "<br>" + sb.ToString();
                         else
                         {
                             if (sb.Length == 0)
-                                return HttpUtility.HtmlEncode(user.DomainAccount) + ", " +
+                                entry = HttpUtility.HtmlEncode(user.DomainAccount) + ", " +
                                     HttpUtility.HtmlEncode(user.Description);
                             else
-                                return HttpUtility.HtmlEncode(user.DomainAccount) + ", " +
+                                entry = HttpUtility.HtmlEncode(user.DomainAccount) + ", " +
                                     HttpUtility.HtmlEncode(user.Description) +
                                     "<br>" + sb.ToString();
                         }
                     }
+                    if (result.Length > 0)
+                        result.Append("<br>");
+                    result.Append(entry);
                 }
             }
-            return null;
+            return result.Length == 0 ? null : result.ToString();
         }
         catch (Exception)
         {
