@@ -43,9 +43,9 @@ public partial class WebAdmin_Group_LookupUser1 : CommonPage
         List<Config.TorlaNorUser> users;
         if (ShouldApplySortFilterOrGroup())
         {
-            // With a sort, paging is still done by the loader for the requested page and order,
+            // With a sort and no filter, paging is still done by the loader for the requested page and order,
             // and the grid uses the total it returns.
-            if (RadGrid1.MasterTableView.SortExpressions.Count > 0)
+            if (RadGrid1.MasterTableView.SortExpressions.Count > 0 && RadGrid1.MasterTableView.FilterExpression == "")
             {
                 Config.TorlaNorUser.SortBy sortBy = default(Config.TorlaNorUser.SortBy);
                 Config.SortingDirection sortingdir = default(Config.SortingDirection);
@@ -59,7 +59,7 @@ public partial class WebAdmin_Group_LookupUser1 : CommonPage
             }
             else
             {
-                // A filter with no sort loads the whole domain so the grid can filter and page it.
+                // A filter loads the whole domain so the grid can filter, sort and page it.
                 users = WebAdmin_Users.LoadUsers(ViewState["domain"].ToString());
                 RadGrid1.VirtualItemCount = users.Count;
                 RadGrid1.AllowCustomPaging = false;
