@@ -15,9 +15,21 @@ public partial class WebAdmin_Group_EditGroupPolicy : CommonPage
 {
     private bool isGrouping;
 
+    private string UsersKey
+    {
+        get
+        {
+            if (ViewState["usersKey"] == null)
+            {
+                ViewState["usersKey"] = "Users_" + Guid.NewGuid().ToString("N");
+            }
+            return ViewState["usersKey"].ToString();
+        }
+    }
+
     /// <summary>
     /// On first load, captures domain and group name and resets the "changed" flag. Member edits
-    /// are kept in Session["Users"] until SaveData runs.
+    /// are kept in the session, under a key held by this page, until SaveData runs.
     /// </summary>
     protected void Page_Load(object sender, EventArgs e)
     {
@@ -62,7 +74,7 @@ public partial class WebAdmin_Group_EditGroupPolicy : CommonPage
         // list returned by gp.GetUsers().
         List<TorlaNorUser> users = new List<TorlaNorUser>(gp.GetUsers().Count);
         users.AddRange(gp.GetUsers());
-        Session["Users"] = users;
+        Session[UsersKey] = users;
 
         RadGrid1.Rebind();
     }
@@ -73,13 +85,13 @@ public partial class WebAdmin_Group_EditGroupPolicy : CommonPage
     /// </summary>
     protected void RadGrid1_NeedDataSource(object source, GridNeedDataSourceEventArgs e)
     {
-        if (Session["Users"] == null)
+        if (Session[UsersKey] == null)
         {
             RadGrid1.DataSource = new List<TorlaNorUser>();
             return;
         }
 
-        List<TorlaNorUser> users = Session["Users"] as List<TorlaNorUser>;
+        List<TorlaNorUser> users = Session[UsersKey] as List<TorlaNorUser>;
         int num_tot = users.Count;
         int num = RadGrid1.CurrentPageIndex;
         int count = RadGrid1.PageSize;
@@ -109,9 +121,10 @@ public partial class WebAdmin_Group_EditGroupPolicy : CommonPage
     protected void RadGrid1_ItemCommand(object source, GridCommandEventArgs e)
     {
         // Throws away unsaved edits and reloads the members from the stored group policy.
-        if (e.CommandName == "RebindGrid" && Session["Users"] != null)
+        if (e.CommandName == "RebindGrid" && Session[UsersKey] != null)
         { 
             GetLatestUsers();
+            RadGrid1.MasterTableView.CurrentPageIndex = 0;
             RadGrid1.Rebind();
         }
     }
@@ -176,14 +189,14 @@ public partial class WebAdmin_Group_EditGroupPolicy : CommonPage
             return;
         }
 
-        if (Session["Users"] == null || ViewState["domain"] == null)
+        if (Session[UsersKey] == null || ViewState["domain"] == null)
         {
             return;
         }
 
         try
         {
-            List<TorlaNorUser> users = Session["Users"] as List<TorlaNorUser>;
+            List<TorlaNorUser> users = Session[UsersKey] as List<TorlaNorUser>;
             GridItem item = RadGrid1.EditItems[0];
             string olduser = item.OwnerTableView.DataKeyValues[item.ItemIndex]["AccountName"].ToString();
             // Account names are matched ignoring case, here and in every duplicate check below.
@@ -239,7 +252,7 @@ public partial class WebAdmin_Group_EditGroupPolicy : CommonPage
 
             users[index] = newusr;
 
-            Session["Users"] = users;
+            Session[UsersKey] = users;
             ViewState["changed"] = true;
         }
         catch (Exception ex)
@@ -391,7 +404,7 @@ public partial class WebAdmin_Group_EditGroupPolicy : CommonPage
     /// </summary>
     private void ChangeUser(string s)
     {
-        if (Session["Users"] == null || ViewState["domain"] == null)
+        if (Session[UsersKey] == null || ViewState["domain"] == null)
         {
             return;
         }
@@ -414,7 +427,7 @@ public partial class WebAdmin_Group_EditGroupPolicy : CommonPage
             return;
         }
 
-        List<TorlaNorUser> users = Session["Users"] as List<TorlaNorUser>;
+        List<TorlaNorUser> users = Session[UsersKey] as List<TorlaNorUser>;
         int index = users.FindIndex(e => e != null && !string.IsNullOrEmpty(e.AccountName) && olduser.Equals(e.AccountName, StringComparison.OrdinalIgnoreCase));
 
         if (index < 0)
@@ -454,7 +467,7 @@ public partial class WebAdmin_Group_EditGroupPolicy : CommonPage
 
         // Replaces the member at its position, so the grid order stays the same.
         users[index] = newusr;
-        Session["Users"] = users;
+        Session[UsersKey] = users;
         ViewState["changed"] = true;
         RadAjaxManager1.ResponseScripts.Add("CancelEditMode();");
 
@@ -487,7 +500,7 @@ public partial class WebAdmin_Group_EditGroupPolicy : CommonPage
         }
 
         string err;
-        bool status = WebAdmin_Group.EditGroupPolicy(ViewState["domain"].ToString(), ViewState["gpName"].ToString(), Session["Users"], (bool)ViewState["changed"], txtdesc.Text.Trim(), out err);
+        bool status = WebAdmin_Group.EditGroupPolicy(ViewState["domain"].ToString(), ViewState["gpName"].ToString(), Session[UsersKey], (bool)ViewState["changed"], txtdesc.Text.Trim(), out err);
 
         if (!status && !string.IsNullOrEmpty(err))
         {
@@ -522,12 +535,12 @@ public partial class WebAdmin_Group_EditGroupPolicy : CommonPage
     {
         int count = 0;
 
-        if (Session["Users"] == null)
+        if (Session[UsersKey] == null)
         {
             return;
         }
 
-        List<TorlaNorUser> users = Session["Users"] as List<TorlaNorUser>;
+        List<TorlaNorUser> users = Session[UsersKey] as List<TorlaNorUser>;
 
         foreach (GridItem item in RadGrid1.SelectedItems)
         {  
@@ -557,7 +570,7 @@ public partial class WebAdmin_Group_EditGroupPolicy : CommonPage
                 }                
             }
 
-            Session["Users"] = users;
+            Session[UsersKey] = users;
             ViewState["changed"] = true;
 
             RadGrid1.Rebind();
@@ -593,7 +606,7 @@ public partial class WebAdmin_Group_EditGroupPolicy : CommonPage
             return;
         }
         
-        List<TorlaNorUser> users = Session["Users"] == null ? new List<TorlaNorUser>() : Session["Users"] as List<TorlaNorUser>;
+        List<TorlaNorUser> users = Session[UsersKey] == null ? new List<TorlaNorUser>() : Session[UsersKey] as List<TorlaNorUser>;
 
         if (users.Exists(e => e != null && !string.IsNullOrEmpty(e.AccountName) && user.AccountName.Equals(e.AccountName, StringComparison.OrdinalIgnoreCase)))
         {
@@ -610,7 +623,7 @@ public partial class WebAdmin_Group_EditGroupPolicy : CommonPage
             RadGrid1.MasterTableView.CurrentPageIndex += 1;
         }
 
-        Session["Users"] = users;
+        Session[UsersKey] = users;
         ViewState["changed"] = true;
 
         RadGrid1.Rebind();
@@ -634,15 +647,15 @@ public partial class WebAdmin_Group_EditGroupPolicy : CommonPage
             return;
         }
 
-        if (Session["Users"] != null)
+        if (Session[UsersKey] != null)
         {
-            (Session["Users"] as List<TorlaNorUser>).Clear();
+            (Session[UsersKey] as List<TorlaNorUser>).Clear();
         }
 
         //Users selected
         List<TorlaNorUser> users = new List<TorlaNorUser>(gp.GetUsers().Count);
         users.AddRange(gp.GetUsers());
-        Session["Users"] = users;
+        Session[UsersKey] = users;
         ViewState["changed"] = false;
     }
 }
