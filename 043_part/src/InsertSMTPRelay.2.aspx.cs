@@ -63,7 +63,7 @@ public partial class WebAdmin_Setting_InsertSMTPRelay : AcemailPage
                     break;
 
                 case "UPDATE":      // INSERT or UPDATE
-                    this.RadGrid1.DataSource = GeneralFunc.MergSmtpRelayData(Request.QueryString["domain"].ToString().Trim());
+                    this.RadGrid1.DataSource = GeneralFunc.MergSmtpRelayData(this.txtdmname.Text.Trim());
                     this.RadGrid1.DataBind();
                     break;
 
@@ -326,12 +326,12 @@ public partial class WebAdmin_Setting_InsertSMTPRelay : AcemailPage
     protected void RadGrid1_NeedDataSource(object sender, Telerik.Web.UI.GridNeedDataSourceEventArgs e)
     {
         // A row staged in Session is appended once to the grid's current table and then cleared,
-        // so later rebinds do not add it again. RadGrid1.DataSource must already be a DataTable.
-        // Values are stored as strings.
+        // so later rebinds do not add it again. The table is reloaded for the domain when the grid
+        // has no DataTable source. Values are stored as strings.
         DataRow dr = Session["SmtpRelayData"] as DataRow;
+        DataTable dSrc = GetSmtpRelaySource();
         if (dr != null)
         {
-            DataTable dSrc = RadGrid1.DataSource as DataTable;
             DataRow nDataRow = dSrc.NewRow();
 
             nDataRow["Host"] = dr["Host"].ToString();
@@ -355,6 +355,18 @@ public partial class WebAdmin_Setting_InsertSMTPRelay : AcemailPage
 
             Session["SmtpRelayData"] = null;
         }
+    }
+
+    private DataTable GetSmtpRelaySource()
+    {
+        DataTable dSrc = RadGrid1.DataSource as DataTable;
+        if (dSrc == null)
+        {
+            string domain = Request.QueryString["domain"] != null ? Request.QueryString["domain"].ToString().Trim() : this.txtdmname.Text.Trim();
+            dSrc = GeneralFunc.MergSmtpRelayData(domain) as DataTable;
+            this.RadGrid1.DataSource = dSrc;
+        }
+        return dSrc;
     }
 
     protected void RadGrid1_ItemCommand(object sender, Telerik.Web.UI.GridCommandEventArgs e)
@@ -395,7 +407,7 @@ public partial class WebAdmin_Setting_InsertSMTPRelay : AcemailPage
                 DataRow dr = Session["SmtpRelayData"] as DataRow;
                 if (dr != null)
                 {
-                    DataTable dSrc = RadGrid1.DataSource as DataTable;
+                    DataTable dSrc = GetSmtpRelaySource();
                     DataRow nDataRow = dSrc.NewRow();
 
                     nDataRow["Host"] = dr["Host"].ToString();
