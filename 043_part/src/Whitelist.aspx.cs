@@ -72,7 +72,7 @@ public partial class WebAdmin_Setting_Whitelist : CommonPage
         int numActiveItems = wl.Count;
         int curPageCursor = RadGrid1.CurrentPageIndex;
         int pageSize = RadGrid1.PageSize;
-        int startBufRow = numActiveItems - ((curPageCursor * pageSize));
+        int startBufRow = Math.Max(0, numActiveItems - ((curPageCursor * pageSize)));
         int moreThanOnePage = startBufRow / pageSize;
         int numRowsToLoad = (moreThanOnePage > 0) ? pageSize : startBufRow;
 
