@@ -95,6 +95,10 @@ public partial class WebAdmin_Setting_EditAntivirusSch : CommonPage
 
     protected void cmdsave_Click(object sender, EventArgs e)
     {
+        if (!Page.IsValid)
+        {
+            return;
+        }
         if (ViewState["index"] == null)
         {
             RadAjaxManager1.ResponseScripts.Add("ShowError('" + Resources.Translation.ExceptionRuleNotFound + "');");
