@@ -84,6 +84,11 @@ public class WebAdmin_Domain_EditContact : CommonPage, System.Web.SessionState.I
     private TorlaNorDomainXML obj;
     private ITorlaNorFolder objFolder;
 
+    private string EmailsKey
+    {
+        get { return "DomainContactEmails" + ViewState["contactID"]; }
+    }
+
     protected global::System.Web.Profile.DefaultProfile Profile
     {
         get
@@ -124,7 +129,7 @@ public class WebAdmin_Domain_EditContact : CommonPage, System.Web.SessionState.I
 
             // Opened without a contact ID, the page starts with an empty address list and country
             // lists with nothing selected.
-            Session["DomainContactEmails"] = new List<string>();
+            Session[EmailsKey] = new List<string>();
             WebMail_Common_Contact.LoadCountry(cbCountry, "");
             WebMail_Common_Contact.LoadCountry(cbCountryBusiness, "");
         }
@@ -176,11 +181,17 @@ public class WebAdmin_Domain_EditContact : CommonPage, System.Web.SessionState.I
             SetPersonalInfoContact(objContact.PersonalInfo);
             SetHomeInfo(objContact.HomeInfo);
             SetBusinessInfo(objContact.BusinessInfo);
+            if (cbCountry.Items.Count == 0)
+                WebMail_Common_Contact.LoadCountry(cbCountry, "");
+            if (cbCountryBusiness.Items.Count == 0)
+                WebMail_Common_Contact.LoadCountry(cbCountryBusiness, "");
             SetDisplayAs(objContact);
             SetEmails(objContact);
         }
-        catch (Exception)
+        catch (Exception ex)
         {
+            ViewState.Remove("contactID");
+            lblerror.Text = Server.HtmlEncode(ex.Message);
         }
     }
 
@@ -400,7 +411,7 @@ public class WebAdmin_Domain_EditContact : CommonPage, System.Web.SessionState.I
     {
         // The session list is reset before any early return. A contact with no addresses then
         // never shows addresses left over from an earlier contact.
-        Session["DomainContactEmails"] = new List<string>();
+        Session[EmailsKey] = new List<string>();
         if (objContact == null)
             return;
         if (objContact.PersonalInfo == null)
@@ -412,7 +423,7 @@ public class WebAdmin_Domain_EditContact : CommonPage, System.Web.SessionState.I
         // copy until the save.
         List<string> lstEmails = new List<string>(objContact.PersonalInfo.Emails.Count);
         lstEmails.AddRange(objContact.PersonalInfo.Emails);
-        Session["DomainContactEmails"] = lstEmails;
+        Session[EmailsKey] = lstEmails;
         RadGrid1.Rebind();
     }
     #endregion
@@ -457,7 +468,7 @@ public class WebAdmin_Domain_EditContact : CommonPage, System.Web.SessionState.I
     {
         // No session list, for example after the session expired, binds an empty grid instead of
         // failing.
-        if (Session["DomainContactEmails"] == null)
+        if (Session[EmailsKey] == null)
         {
             RadGrid1.DataSource = new List<WebAdmin_StringWrapper>();
             return;
@@ -465,7 +476,7 @@ public class WebAdmin_Domain_EditContact : CommonPage, System.Web.SessionState.I
         
         // The grid binds through WebAdmin_StringWrapper objects. Their StringValue is both the
         // column value and the data key that the update and delete handlers read back.
-        List<string> lstContactEmails = Session["DomainContactEmails"] as List<string>;
+        List<string> lstContactEmails = Session[EmailsKey] as List<string>;
 
         int itemCount = lstContactEmails.Count;
         int pageIndex = RadGrid1.CurrentPageIndex;
@@ -533,7 +544,7 @@ public class WebAdmin_Domain_EditContact : CommonPage, System.Web.SessionState.I
             const string ctsPattern3 = @"^[A-Z0-9._%&+-='*/^~?{}]+@[A-Z0-9.-]+\.[A-Z]{2,4}$";
             Regex ctsCompiledRegexT = new Regex(ctsPattern3, RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline | RegexOptions.IgnorePatternWhitespace);
 
-            List<string> lstContactEmails = (Session["DomainContactEmails"] == null) ? new List<string>() : (Session["DomainContactEmails"] as List<string>);
+            List<string> lstContactEmails = (Session[EmailsKey] == null) ? new List<string>() : (Session[EmailsKey] as List<string>);
             
             GridEditFormItem editItem = e.Item as GridEditFormItem;
             Hashtable values = new Hashtable();
@@ -559,7 +570,7 @@ public class WebAdmin_Domain_EditContact : CommonPage, System.Web.SessionState.I
                 }
                 // The list stays in session between requests. Every grid handler and the final
                 // save read it from there rather than from the grid rows.
-                Session["DomainContactEmails"] = lstContactEmails;
+                Session[EmailsKey] = lstContactEmails;
             }
         }
         catch (Exception ex)
@@ -580,7 +591,7 @@ public class WebAdmin_Domain_EditContact : CommonPage, System.Web.SessionState.I
 
         // Without the session list there is nothing to look the edited row up in, so the edit is
         // dropped.
-        if (Session["DomainContactEmails"] == null)
+        if (Session[EmailsKey] == null)
         {
             return;
         }
@@ -590,7 +601,7 @@ public class WebAdmin_Domain_EditContact : CommonPage, System.Web.SessionState.I
             const string ctsPattern3 = @"^[A-Z0-9._%&+-='*/^~?{}]+@[A-Z0-9.-]+\.[A-Z]{2,4}$";
             Regex ctsCompiledRegexT = new Regex(ctsPattern3, RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline | RegexOptions.IgnorePatternWhitespace);
 
-            List<string> lstContactEmails = Session["DomainContactEmails"] as List<string>;
+            List<string> lstContactEmails = Session[EmailsKey] as List<string>;
 
             GridItem eItem = (GridItem)RadGrid1.EditItems[0];
             // The address before the edit is taken from the row's data key, not from the edit
@@ -629,7 +640,7 @@ public class WebAdmin_Domain_EditContact : CommonPage, System.Web.SessionState.I
 
                 lstContactEmails[indexOriEmail] = email;
 
-                Session["DomainContactEmails"] = lstContactEmails;
+                Session[EmailsKey] = lstContactEmails;
             }
         }
         catch (Exception ex)
@@ -711,7 +722,7 @@ public class WebAdmin_Domain_EditContact : CommonPage, System.Web.SessionState.I
             #endregion
 
             #region Personal - Emails
-            List<string> lstEmails = Session["DomainContactEmails"] == null ? new List<string>() : Session["DomainContactEmails"] as List<string>;
+            List<string> lstEmails = Session[EmailsKey] == null ? new List<string>() : Session[EmailsKey] as List<string>;
             objPersonalInfo.Name = objName;
             objPersonalInfo.Emails = lstEmails;
 
@@ -828,13 +839,13 @@ public class WebAdmin_Domain_EditContact : CommonPage, System.Web.SessionState.I
     #region FN FOR GRID
     void DeleteContactEmails()
     {
-        if (Session["DomainContactEmails"] == null)
+        if (Session[EmailsKey] == null)
         {
             return;
         }
 
         int deleted = 0;
-        List<string> lstEmails = Session["DomainContactEmails"] as List<string>;
+        List<string> lstEmails = Session[EmailsKey] as List<string>;
         for (int i = 0; i < RadGrid1.SelectedItems.Count; i++)
         {
             GridItem item = RadGrid1.SelectedItems[i];
@@ -858,7 +869,7 @@ public class WebAdmin_Domain_EditContact : CommonPage, System.Web.SessionState.I
                     RadGrid1.MasterTableView.CurrentPageIndex = 0;
             }
             
-            Session["DomainContactEmails"] = lstEmails;
+            Session[EmailsKey] = lstEmails;
             RadGrid1.Rebind();
         }
     }
