@@ -11,8 +11,8 @@ using TaldaTec.TorlaNor.Config;
 public partial class WebAdmin_Domain_EditDomain : CommonPage
 {
     /// <summary>
-    /// Non-administrators are redirected before any domain data is read; the check runs only on the
-    /// first GET, not on AJAX postbacks.
+    /// Non-administrators are redirected before any domain data is read; the check runs on the
+    /// first GET and again on each AJAX request.
     /// </summary>
     protected void Page_Load(object sender, EventArgs e)
     {
@@ -54,6 +54,11 @@ public partial class WebAdmin_Domain_EditDomain : CommonPage
     protected void RadAjaxManager1_AjaxRequest(object sender, AjaxRequestEventArgs e)
     {
         if (string.IsNullOrEmpty(e.Argument))
+        {
+            return;
+        }
+
+        if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
         {
             return;
         }
