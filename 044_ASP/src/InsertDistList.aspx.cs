@@ -73,12 +73,12 @@ public partial class WebAdmin_Domain_InsertDistList : System.Web.UI.Page
         //Trys to get the grid data source
         if (RadGrid1.DataSource == null)
         {
-            RsSource = CreateDataSource(RsName);
+            RsSource = GetListSource();
             Row = ((DataTable)RsSource).NewRow();
         }
         else
         {
-            RsSource = (DataTable)RadGrid1.DataSource;
+            RsSource = GetListSource();
             Row = ((DataTable)RsSource).NewRow();
         }
 
@@ -128,7 +128,7 @@ public partial class WebAdmin_Domain_InsertDistList : System.Web.UI.Page
             //New Data Source.
             string RsName = txtname.Text.Trim().ToLower();
 
-            RsSource = CreateDataSource(RsName);
+            RsSource = GetListSource();
         }
         else
         {
@@ -165,14 +165,14 @@ public partial class WebAdmin_Domain_InsertDistList : System.Web.UI.Page
         keyValues[2] = ((GridDataItem)e.Item).GetDataKeyValue("UID");
 
         //Trys to get the grid data source
-        if (RadGrid1.DataSource == null)
+        if (GetListSource() == null)
         {
             // With no data source there is nothing to update, so the grid is not rebound either.
             return;
         }
         else
         {
-            RsSource = (DataTable)RadGrid1.DataSource;
+            RsSource = GetListSource();
 
             // The row is matched only on the hidden UID key, so edits to name or email never
             // change which row is found. The UID is placed inside single quotes in the filter
@@ -225,6 +225,17 @@ public partial class WebAdmin_Domain_InsertDistList : System.Web.UI.Page
         return RsSource;
     }
 
+    private DataTable GetListSource()
+    {
+        DataTable RsSource = ViewState["DistListSource"] as DataTable;
+        if (RsSource == null)
+        {
+            RsSource = CreateDataSource(txtname.Text.Trim().ToLower());
+        }
+        ViewState["DistListSource"] = RsSource;
+        return RsSource;
+    }
+
     protected void RadAjaxManager1_AjaxRequest(object sender, AjaxRequestEventArgs e)
     {
         AppState = eAppState.RsListToInsert;
@@ -240,9 +251,9 @@ public partial class WebAdmin_Domain_InsertDistList : System.Web.UI.Page
 
         // Nothing is saved when the grid has no source or no rows, so a list is never stored
         // without members.
-        if (RadGrid1.DataSource != null)
+        if (GetListSource() != null)
         {
-            DataTable ds = (DataTable)RadGrid1.DataSource;
+            DataTable ds = GetListSource();
 
             if (ds.Rows.Count > 0)
             {
