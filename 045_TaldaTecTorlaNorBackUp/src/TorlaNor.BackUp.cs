@@ -60,10 +60,12 @@ namespace TaldaTec.TorlaNor.BackUp
                         {
                             int p = Convert.ToInt32(status);
                         }
-                        // Only "100" or "-1" ends the wait. "Error" or any other non-numeric
-                        // status makes Convert.ToInt32 above throw, which also leaves the loop
-                        // through the empty catch, so the call returns as if it had finished.
-                        if (status == "100" || status == "-1")
+                        // Only "100" or "-1" ends the wait; "-1" gives "Error". "Error" or any other
+                        // non-numeric status makes Convert.ToInt32 above throw, which leaves the loop
+                        // through the catch below, which also gives "Error".
+                        if (status == "-1")
+                            return "Error";
+                        if (status == "100")
                             break;
                         // Progress is polled every 4 seconds. No timeout is kept here, so the wait
                         // lasts as long as the service keeps returning a number other than 100 or
@@ -73,9 +75,10 @@ namespace TaldaTec.TorlaNor.BackUp
                 }
                 catch (Exception)
                 {
+                    return "Error";
                 }
-                // The original backup reply is returned, not the final status, so callers only see
-                // "Error" when starting the backup failed.
+                // The original backup reply is returned once the status reaches 100; a failed start,
+                // a "-1" status or an unreadable status gives "Error".
                 return retVal;
             }
         }
