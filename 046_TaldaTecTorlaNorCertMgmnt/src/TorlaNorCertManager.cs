@@ -152,7 +152,7 @@ namespace TaldaTec.TorlaNor.CertMgmnt
 
             // check for the deleted cert path in case a cert was deleted and then
             // another one with the same name was created and also deleted
-            if (File.Exists(deletedCertPath))
+            if (File.Exists(certPath) && File.Exists(deletedCertPath))
             {
                 // File.Move throws if the destination exists, so an earlier retired copy must go
                 // first.
