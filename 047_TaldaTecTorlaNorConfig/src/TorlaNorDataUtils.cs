@@ -616,6 +616,7 @@ namespace TaldaTec.TorlaNor.Config
             bool b = false;
             bool c = false;
             bool d = false;
+            bool moved = false;
             // With no current file there is nothing to back up, and the later DeleteFile succeeds
             // on the missing backup.
             if (!File.Exists(filepath))
@@ -625,7 +626,7 @@ namespace TaldaTec.TorlaNor.Config
             else
             {
                 // Fails when filepathori already exists.
-                c = RenameFile(filepath, filepathori);
+                c = moved = RenameFile(filepath, filepathori);
             }
             if (c)
             {
@@ -643,6 +644,10 @@ namespace TaldaTec.TorlaNor.Config
                 }
                 else
                 {
+                    if (moved)
+                    {
+                        RenameFile(filepathori, filepath);
+                    }
                     b = false;
                 }
             }           
