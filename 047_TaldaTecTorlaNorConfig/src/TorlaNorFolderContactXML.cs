@@ -1472,6 +1472,11 @@ namespace TaldaTec.TorlaNor.Config
 			{
 				contactKeys.Add(string.Format("{0}, {1}", "categories", m_nullvalue));
 			}
+			else
+			{
+				contactKeys.Add(string.Format("{0}, {1}", "categories",
+											  string.Join(m_separator, categories.ToArray())));
+			}
 		}
 
 		/// <summary>
