@@ -1345,7 +1345,8 @@ namespace TaldaTec.TorlaNor.Config
                 // The back end saves under the attachment's stored name inside the target folder.
                 // When that name differs from the requested one, the file is renamed afterwards;
                 // the names are compared case-insensitively.
-                if (string.Compare(System.IO.Path.GetFileName(newName), System.IO.Path.GetFileName(pathToSaveTo), true) != 0)
+                if (attachment.AttachmentType != AttachmentType.EmbeddedEmail
+                    && string.Compare(System.IO.Path.GetFileName(newName), System.IO.Path.GetFileName(pathToSaveTo), true) != 0)
                 {
                     try
                     {
@@ -1558,9 +1559,10 @@ namespace TaldaTec.TorlaNor.Config
             // The stored entry uses the file's own name and the effective content type. When no
             // media type was given, that type is the one the back end detected.
             TorlaNorAttachment attach = new TorlaNorAttachment(Path.GetFileName(pathToAttachment), currentContentType);
-            // The entry is filed under the caller's AttachmentType, but the back-end file is
-            // always added as a normal attachment.
-            _AddAttachmentToList(attachment.AttachmentType, attach);
+            // The back-end file is always added as a normal attachment, so the entry is filed
+            // as a normal attachment too.
+            attach.AttachmentType = AttachmentType.Normal;
+            _AddAttachmentToList(AttachmentType.Normal, attach);
             return true;
         }
 
@@ -1694,11 +1696,18 @@ namespace TaldaTec.TorlaNor.Config
             {
                 email.LoadEml(mimeFilePath);
                 email.AddHeaderField(fieldName, fieldValue);
-                // The file is deleted before the save, so a failed save leaves no file at that
-                // path.
+                // The message is first saved to a temporary file; the original is replaced only
+                // after that save succeeds.
+                string tempPath = Path.GetTempFileName();
+                email.OverwriteExisting = true;
+                if (!email.SaveEml(tempPath))
+                {
+                    File.Delete(tempPath);
+                    return false;
+                }
                 if (File.Exists(mimeFilePath))
                     File.Delete(mimeFilePath);
-                email.SaveEml(mimeFilePath);
+                File.Move(tempPath, mimeFilePath);
             }
             catch (Exception)
             {
