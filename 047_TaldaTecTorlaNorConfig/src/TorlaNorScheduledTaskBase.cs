@@ -73,10 +73,19 @@ namespace TaldaTec.TorlaNor.Config
                     m_isAlreadyRunning = true;
                 }
             }
-            RunTaskActual();
-            // This line is skipped if RunTaskActual throws, so after an exception the flag stays
-            // true and later RunTask calls do nothing.
-            m_isAlreadyRunning = false;
+            try
+            {
+                RunTaskActual();
+            }
+            catch (Exception ex)
+            {
+                System.Diagnostics.Trace.TraceError("Scheduled task '{0}' failed: {1}", m_taskName, ex);
+            }
+            finally
+            {
+                // Cleared even if RunTaskActual throws, so later RunTask calls can run the task again.
+                m_isAlreadyRunning = false;
+            }
         }
 
         protected abstract void RunTaskActual();
