@@ -326,19 +326,25 @@ namespace TaldaTec.TorlaNor.Config
 					catch (Exception)
 					{
 					}
-					writer.WriteStartElement("SSLCert");
-					sslCertPath.SaveToFileSettingValue(writer);
-					sslCertPassword.SaveToFileSettingValue(writer);
-					writer.WriteEndElement();
 					try
 					{
-						// Restores the value captured before encryption. It runs once per
-						// certificate row, so every row's in-memory password ends up as it was
-						// before the save.
-						sslCertPassword.SettingValue = currentValue;
+						writer.WriteStartElement("SSLCert");
+						sslCertPath.SaveToFileSettingValue(writer);
+						sslCertPassword.SaveToFileSettingValue(writer);
+						writer.WriteEndElement();
 					}
-					catch (Exception)
+					finally
 					{
+						try
+						{
+							// Restores the value captured before encryption. It runs once per
+							// certificate row, so every row's in-memory password ends up as it was
+							// before the save.
+							sslCertPassword.SettingValue = currentValue;
+						}
+						catch (Exception)
+						{
+						}
 					}
 				}
 				writer.WriteEndElement();
