@@ -241,7 +241,7 @@ namespace TaldaTec.TorlaNor.Config
             catch (Exception)
             { }
 
-            return null;
+            return default(DateTime);
         }
 
     }
