@@ -39,6 +39,10 @@ namespace TaldaTec.TorlaNor.Imap
             else
             {
                nvc = LoadKeyValuesFromFile(SubscribedFileName);
+               if(nvc == null)
+               {
+                   return true;
+               }
                if(nvc[foldername.ToLower()] == null)
                {
                     try
@@ -83,6 +87,10 @@ namespace TaldaTec.TorlaNor.Imap
             else
             {
                nvc = LoadKeyValuesFromFile(SubscribedFileName);
+               if(nvc == null)
+               {
+                   return;
+               }
                nvc[foldername.ToLower()] = subscribed? SUBSCRIBED : UNSUBSCRIBED;
                WriteKeyValuesToFile(nvc, SubscribedFileName);
             }
@@ -102,6 +110,7 @@ namespace TaldaTec.TorlaNor.Imap
 			{
 				return kvs;
 			}
+			bool complete = false;
 				
 			try
 			{
@@ -122,6 +131,7 @@ namespace TaldaTec.TorlaNor.Imap
 						}
         			}
     			}
+				complete = true;
 			}
 			catch ( UnauthorizedAccessException )
 			{
@@ -145,9 +155,8 @@ namespace TaldaTec.TorlaNor.Imap
 			{
 			}
 
-			// Any read failure returns whatever was read so far, possibly empty, so callers see
-			// missing folders as unlisted.
-			return kvs;
+			// Any read failure returns null, so callers never rewrite the file from a partial list.
+			return complete ? kvs : null;
 		}
         
         private void WriteKeyValuesToFile(NameValueCollection keyValues, string filename)
