@@ -584,9 +584,9 @@ Trace.WriteLine("dbg->CreateMesssage");
                     Message);
                 return;
             }
-            // Any change while the old flags include Recent is only broadcast to the other
-            // sessions, not written to storage.
-            if ((OldFlags & ImapMessageFlags.wodImapMessageFlagIsRecent) > 0)
+            // A change that newly sets Recent is only broadcast to the other sessions, not
+            // written to storage.
+            if ((NewFlags & ImapMessageFlags.wodImapMessageFlagIsRecent) > 0 && (OldFlags & ImapMessageFlags.wodImapMessageFlagIsRecent) == 0)
             {
                 //Recent flags are only returned, imo, never set. The only time they are issued is when the message
                 //is freshly put on a mailbox for the first time. This should never be called.
@@ -1177,6 +1177,7 @@ Trace.WriteLine("dbg->SuscribeFolder");
             {
                 try
                 {
+                    imapFolderForOtherUser = null;
                     ImapUser imapuser = m_wodImapServer.Users[i];
                     if (string.Compare(User.Username, imapuser.Username, StringComparison.OrdinalIgnoreCase) != 0)
                     {
@@ -1201,6 +1202,7 @@ Trace.WriteLine("dbg->SuscribeFolder");
                     List<string> msgsToSent = null;
                     if (!lockFolder(imapFolderForOtherUser))
                     {
+                        imapFolderForOtherUser = null;
                         continue;
                     }
                     // The caller's Index is passed, not imapuser.Index, so the Recent handling
@@ -1250,6 +1252,7 @@ Trace.WriteLine("dbg->SuscribeFolder");
                         try
                         {
                             imapFolderData.IsLoading = true;
+                            imapFolderData.LastLoad = System.DateTime.Now;
                         }
                         finally
                         {
@@ -1269,13 +1272,14 @@ Trace.WriteLine("dbg->SuscribeFolder");
             }
             if (!lockAcquired)
             {
-                // LastLoad is set only when the ImapFolderData is created, so once that object is
-                // older than five minutes, every failed attempt takes the folder over.
+                // LastLoad is set each time the folder is marked busy, so only a load that has
+                // held it for more than five minutes is taken over.
                 TimeSpan timespan = System.DateTime.Now.Subtract(imapFolderData.LastLoad);
                 if (timespan.TotalMinutes > 5) //If it takes more than 5 min, probably the thread has crashed, it will be reseted
                 {
                     lockAcquired = true;
                     imapFolderData.IsLoading = true;
+                    imapFolderData.LastLoad = System.DateTime.Now;
                 }
             }
             if (!lockAcquired)
@@ -1851,7 +1855,7 @@ Trace.WriteLine(string.Format("dbg->Parsing {0}", imapmsg.UID));
         }
 
         /// <summary>
-        /// The FETCH line is built once, from this session's 1-based sequence number (LargeIndex +
+        /// The FETCH line uses the receiving session's 1-based sequence number (LargeIndex +
         /// 1). It is queued only for sessions where the same UID is found, and that session's copy
         /// takes the new flags.
         /// </summary>
@@ -1927,7 +1931,8 @@ Trace.WriteLine(string.Format("dbg->Parsing {0}", imapmsg.UID));
                                     continue;
                             }
 
-                            userData.StatusUpdate.Add(update);
+                            userData.StatusUpdate.Add(string.Format("* {0} FETCH (UID {1} FLAGS ({2}))\r\n", currMsg.LargeIndex + 1,
+                                Message.UID, strbuilder.ToString()));
                             currMsg.Flags = Message.Flags;
                         }
                     }
