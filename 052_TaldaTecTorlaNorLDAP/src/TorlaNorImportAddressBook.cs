@@ -240,7 +240,11 @@ namespace TaldaTec.TorlaNor.LDAP
                                 
                                 // The store insert runs before the directory push, so the
                                 // background thread works on an item that is already stored.
-                                objFolder.AddItem(ContactBase);
+                                string cid = objFolder.AddItem(ContactBase);
+                                if (string.IsNullOrEmpty(cid))
+                                {
+                                    throw new WebAdmin_Import_Exception("Contactbase failed to be added.");
+                                }
                                 
                                 AddContactToLDAP(objFolder, DomainXmlObj, ContactBase as TorlaNorContact);
                                 OK = OK + 1;
@@ -495,13 +499,16 @@ namespace TaldaTec.TorlaNor.LDAP
                         if (objDistlist != null)
                         {
                             // The line counts as imported only if the store returns a non-empty
-                            // id. An empty id neither throws nor counts as an error, so totals can
-                            // differ from OK+ERROR.
+                            // id. An empty id is reported as an error for the line.
                             string iud = MailFolder.AddItem(objDistlist);
                             if (!string.IsNullOrEmpty(iud))
                             {
                                 AddDistributionListToLDAP(MailFolder, DomainXmlObj, objDistlist);
                                 OK = OK + 1;
+                            }
+                            else
+                            {
+                                throw new WebAdmin_Import_Exception("Distribution failed to be added");
                             }
                         }
 
@@ -615,8 +622,8 @@ namespace TaldaTec.TorlaNor.LDAP
 
         /// <summary>
         /// Node is "folderPath/domain". Returns "Success" or one "line-key-reason" row per error.
-        /// Any unexpected exception is swallowed, and the result then comes from whatever errors
-        /// were gathered.
+        /// Any unexpected exception is added as an error row, and the result then comes from the
+        /// errors gathered.
         /// </summary>
         public string ImportAddressBookWeb(string FullPathFile, bool IsPerson, string Node, WriteStatusDelegate ws)
         {
@@ -685,8 +692,14 @@ namespace TaldaTec.TorlaNor.LDAP
                     ImportGroup(FullPathFile, SelectedFolder, DomainXmlObj, out Error, out LsError, ws);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                DetailError _err = new DetailError();
+                _err.Line = "";
+                _err.Reason = ex.Message;
+                _err.KeyName = "";
+                _err.Order = "0";
+                LsError.Add(_err);
             }
             if (LsError.Count == 0)
             {
