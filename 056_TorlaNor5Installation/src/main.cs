@@ -223,7 +223,7 @@ namespace TorlaNor5Installation
 
 
                             AddPermission(dir, account, FileSystemRights.FullControl, InheritanceFlags.None,
-                                    PropagationFlags.InheritOnly, AccessControlType.Allow);
+                                    PropagationFlags.None, AccessControlType.Allow);
                         }
                     }
                     catch (Exception ex) { Program.mainform.SetDetails(ex.Message); }
@@ -893,11 +893,11 @@ namespace TorlaNor5Installation
                 try
                 {
                     // Worked example: ":8080:" trims to ":8080", splits into "" and "8080", and
-                    // the last part gives port 8080. A last part that is not a number from 0 to
-                    // 65535 falls to the catch and gives 8383.
+                    // the second part gives port 8080 (a lone part is used as is). A port part
+                    // that is not a number from 0 to 65535 falls to the catch and gives 8383.
                     bindings = bindings.TrimEnd(':');
                     string[] array = bindings.Split(':');
-                    port = Convert.ToUInt16(array[array.Length - 1]);
+                    port = Convert.ToUInt16(array.Length > 1 ? array[1] : array[0]);
                     Trace.WriteLine("********The Port which is calculated is: " + port.ToString());
                 }
                 catch (Exception) { port = 8383; }
