@@ -1183,7 +1183,10 @@ namespace TaldaTec.TorlaNor.MessageRules
 
             if (mail.SaveAttachment(attachment, zipPath))
             {
-                ICSharpCode.SharpZipLib.Zip.ZipFile zipFile =
+                ICSharpCode.SharpZipLib.Zip.ZipFile zipFile = null;
+                try
+                {
+                zipFile =
                     new ICSharpCode.SharpZipLib.Zip.ZipFile(zipPath);
                 foreach (ICSharpCode.SharpZipLib.Zip.ZipEntry ent in zipFile)
                 {
@@ -1209,8 +1212,18 @@ namespace TaldaTec.TorlaNor.MessageRules
                         }
                     }
                 }
-
-                zipFile.Close();
+                }
+                catch (Exception)
+                {
+                    found = false;
+                }
+                finally
+                {
+                    if (zipFile != null)
+                    {
+                        zipFile.Close();
+                    }
+                }
             }
             
             if (System.IO.File.Exists(zipPath))
