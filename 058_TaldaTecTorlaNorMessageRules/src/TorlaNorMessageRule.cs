@@ -877,6 +877,11 @@ namespace TaldaTec.TorlaNor.MessageRules
             if (action is TorlaNorMessageRuleActionRemoveAttachment)
             {
                 Console.WriteLine(ACTION_REMOVEATTACHMENT);
+                XmlElement ActionElement = doc.CreateElement("", "Action", "");
+                XmlNode xmlAIDNode = doc.CreateElement("AID");
+                xmlAIDNode.InnerText = ACTION_REMOVEATTACHMENT;
+                element.AppendChild(ActionElement);
+                ActionElement.AppendChild(xmlAIDNode);
             }
         }
 
