@@ -461,8 +461,8 @@ public class IniReader
 			bool flag = false;
 			foreach (string s in values)
 			{
-				// Headers match by prefix, so section "Mail" also matches a "[MailBox]" line.
-				if (s.StartsWith("[" + section))
+				// Headers match on the full bracketed name, so section "Mail" does not match a "[MailBox]" line.
+				if (s.StartsWith("[" + section + "]"))
 					flag = true;
 				else if (flag)
 				{
