@@ -1053,7 +1053,7 @@ namespace TaldaTec.TorlaNor.Migration
                     name.NameFull = tempcontact.FullName;
                     name.NameLast = tempcontact.LastName;
                     name.NameFirst = tempcontact.FirstName;
-                    if (name.NameFull == null)
+                    if (name.NameFull == null && !string.IsNullOrEmpty(tempcontact.Email) && tempcontact.Email.IndexOf('@') >= 0)
                     {
                         name.NameFull = tempcontact.Email.Substring(0, tempcontact.Email.IndexOf('@'));
                     }
