@@ -287,10 +287,9 @@ namespace TaldaTec.TorlaNor.Migration {
 
             try {
                 string groupTable = "Group";
-                // Groups are stored as name@domain in AccountName and matched with LIKE '%domain'.
-                // A domain that is a suffix of another one, for example "mail.example.com" and
-                // "example.com", also pulls in the other domain's groups.
-                string sql = string.Format(@"SELECT * FROM [{0}] WHERE AccountName LIKE '%{1}' ORDER BY {2}", groupTable, EscapeSqlValue(domain), "AccountName");
+                // Groups are stored as name@domain in AccountName and matched with LIKE '%@domain',
+                // so only names whose whole domain part equals this domain are returned.
+                string sql = string.Format(@"SELECT * FROM [{0}] WHERE AccountName LIKE '%@{1}' ORDER BY {2}", groupTable, EscapeSqlValue(domain), "AccountName");
                 DbReader reader = new AccessReader(m_configMdbPath);
                 DataTable groupTableData = reader.GetDataTable(sql, groupTable);
                 if (groupTableData == null) return groupList;
@@ -354,10 +353,9 @@ namespace TaldaTec.TorlaNor.Migration {
 
             string groupTable = "GroupPolicy";
             string fieldName = "AccountName";
-            // Uses the same '%domain' suffix match as GetGroups, with the same risk of also
-            // matching a longer domain that ends in this one. Unlike GetGroups, exceptions here
-            // are not caught.
-            string sql = string.Format(@"SELECT * FROM [{0}] WHERE {1} LIKE '%{2}' ORDER BY {1}", groupTable, fieldName, EscapeSqlValue(domain));
+            // Uses the same '%@domain' match as GetGroups, so only this domain's policies are
+            // returned. Unlike GetGroups, exceptions here are not caught.
+            string sql = string.Format(@"SELECT * FROM [{0}] WHERE {1} LIKE '%@{2}' ORDER BY {1}", groupTable, fieldName, EscapeSqlValue(domain));
             DbReader reader = new AccessReader(m_configMdbPath);
             DataTable groupTableData = reader.GetDataTable(sql, groupTable);
             if (groupTableData == null) return groupList;
@@ -1143,16 +1141,15 @@ namespace TaldaTec.TorlaNor.Migration {
                                 }
                             }
                         }
-                        // A flag counts as off only when its key is present and equals "0". A
-                        // missing INI therefore marks every message as deleted, draft, flagged and
-                        // so on.
-                        currEmail.Deleted = (dic.ContainsKey("Deleted") && dic["Deleted"] == "0") ? false : true;
-                        currEmail.Draft = (dic.ContainsKey("Draft") && dic["Draft"] == "0") ? false : true;
-                        currEmail.Flagged = (dic.ContainsKey("Flagged") && dic["Flagged"] == "0") ? false : true;
-                        currEmail.Forwarded = (dic.ContainsKey("Forwarded") && dic["Forwarded"] == "0") ? false : true;
-                        currEmail.HasAttachment = (dic.ContainsKey("Attachment") && dic["Attachment"] == "0") ? false : true;
-                        currEmail.Recent = (dic.ContainsKey("Recent") && dic["Recent"] == "0") ? false : true;
-                        currEmail.Replied = (dic.ContainsKey("Answered") && dic["Answered"] == "0") ? false : true;
+                        // A flag counts as on only when its key is present and is not "0". A
+                        // missing INI therefore leaves every flag off.
+                        currEmail.Deleted = (dic.ContainsKey("Deleted") && dic["Deleted"] != "0") ? true : false;
+                        currEmail.Draft = (dic.ContainsKey("Draft") && dic["Draft"] != "0") ? true : false;
+                        currEmail.Flagged = (dic.ContainsKey("Flagged") && dic["Flagged"] != "0") ? true : false;
+                        currEmail.Forwarded = (dic.ContainsKey("Forwarded") && dic["Forwarded"] != "0") ? true : false;
+                        currEmail.HasAttachment = (dic.ContainsKey("Attachment") && dic["Attachment"] != "0") ? true : false;
+                        currEmail.Recent = (dic.ContainsKey("Recent") && dic["Recent"] != "0") ? true : false;
+                        currEmail.Replied = (dic.ContainsKey("Answered") && dic["Answered"] != "0") ? true : false;
                         // Seened has the opposite meaning: a message is unread only when Seened is
                         // exactly "0".
                         currEmail.Unread = (dic.ContainsKey("Seened") && dic["Seened"] == "0") ? true : false;
@@ -1616,10 +1613,11 @@ namespace TaldaTec.TorlaNor.Migration {
                             case "MONDAY": currSchedule.ScheduleRuleDay = ScheduleRuleDay.Monday; break;
                             case "TUESDAY": currSchedule.ScheduleRuleDay = ScheduleRuleDay.Tuesday; break;
                             case "WEDNESDAY": currSchedule.ScheduleRuleDay = ScheduleRuleDay.Wednesday; break;
+                            case "THURSDAY": currSchedule.ScheduleRuleDay = ScheduleRuleDay.Thursday; break;
                             case "FRIDAY": currSchedule.ScheduleRuleDay = ScheduleRuleDay.Friday; break;
                             case "SATURDAY": currSchedule.ScheduleRuleDay = ScheduleRuleDay.Saturday; break;
-                            // WEEKENDS is mapped to Sunday only. THURSDAY and unknown day names
-                            // leave the day at the object's default.
+                            // WEEKENDS is mapped to Sunday only. Unknown day names leave the day
+                            // at the object's default.
                             case "WEEKENDS": currSchedule.ScheduleRuleDay = ScheduleRuleDay.Sunday; break;
                             case "EVERYDAY": currSchedule.ScheduleRuleDay = ScheduleRuleDay.Everyday; break;
                             default: break;
