@@ -186,6 +186,7 @@ namespace MigrationUI
                 // Output must be read asynchronously after Start(). Otherwise a full output buffer
                 // could block the indexer while WaitForExit waits on it.
                 mailIndexer.BeginOutputReadLine();
+                mailIndexer.BeginErrorReadLine();
                 mailIndexer.WaitForExit();
                 mailIndexer.Close();
                 step5.SetProgressbar(100);
@@ -233,6 +234,7 @@ namespace MigrationUI
             mailIndexer.StartInfo.CreateNoWindow = true;
 
             mailIndexer.OutputDataReceived += new DataReceivedEventHandler(OutputHandler);
+            mailIndexer.ErrorDataReceived += new DataReceivedEventHandler(OutputHandler);
         }
 
 
