@@ -253,10 +253,9 @@ namespace MigrationUI
             TaldaTec.TorlaNor.Migration.TorlaNor4.Instance.TorlaNor4InstallationPath = InstallPath;
             TaldaTec.TorlaNor.Migration.TorlaNor4.Instance.TorlaNor4INIPath = INIPath;
 
-            // Runs even when validation failed above: the singleton paths are updated and Step4
-            // domains reload whenever either path differs from the last value seen, so a later
-            // valid retry with the same text will not reload again.
-            if (previous_InstallPath != InstallPath || previous_INIPath != INIPath)
+            // Runs only when validation passed above: Step4 domains reload whenever either path
+            // differs from the last value accepted.
+            if (!e.Cancel && (previous_InstallPath != InstallPath || previous_INIPath != INIPath))
             {
                 Step4 s4 = Wizard.GetStep("Step4") as Step4;
 
