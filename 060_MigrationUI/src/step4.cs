@@ -904,7 +904,8 @@ namespace MigrationUI
                 }
                 lock (locker)
                 {
-                    Monitor.Wait(locker);
+                    while (!m_wizard_exited && queue.Count == 0)
+                        Monitor.Wait(locker);
                 }
             }
         }
