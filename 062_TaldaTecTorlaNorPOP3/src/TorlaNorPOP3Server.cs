@@ -278,7 +278,10 @@ namespace TaldaTec.TorlaNor.POP3
 		void m_backendPOP3Server_ConnectionClosed(object sender, ConnectionEventArgs e)
 		{
 			// Drops the stored PASS argument so the map does not grow with closed connections.
-			m_dictPasswords.Remove(e.Connection.GetHashCode());
+			lock (m_dictPasswords)
+			{
+				m_dictPasswords.Remove(e.Connection.GetHashCode());
+			}
 		}
 
 		void m_backendPOP3Server_ConnectionAccepted(object sender, ConnectionEventArgs e)
@@ -365,7 +368,7 @@ namespace TaldaTec.TorlaNor.POP3
 			try
 			{
 				// A SocketError from any listener ends startup here. The SSL listeners after it
-				// are not started, and nothing is printed.
+				// are not started, and the error is traced and passed on to the caller.
 				this.m_backendPOP3Server.Start();
 				System.Console.WriteLine("POP3 server at {0}:{1} started..", this.m_backendPOP3Server.LocalBinding, this.m_backendPOP3Server.Port);
 				if (this.m_backendSSLPop3ServerList != null)
@@ -377,8 +380,11 @@ namespace TaldaTec.TorlaNor.POP3
 					}
 				}
 			}
-			catch (CleverComponents.InetSuite.SocketError)
+			catch (CleverComponents.InetSuite.SocketError se)
 			{
+				System.Diagnostics.Trace.WriteLine(string.Format("POP3 server start failed: {0}", se.Message));
+				System.Console.WriteLine("POP3 server start failed: {0}", se.Message);
+				throw;
 			}
 		}
 
