@@ -48,6 +48,7 @@ namespace TaldaTec.TorlaNor.POP3.Downloader {
 				return;
 			m_alreadyDownloading = true;
 			
+			try {
 			RetrieveAllPOP3SettingsByDomain ();
 			// The pool is built only when at least one enabled account exists.
 			if (m_listOfPOP3SettingsByDomain.Count > 0) {
@@ -55,8 +56,10 @@ namespace TaldaTec.TorlaNor.POP3.Downloader {
 				StartDownloadingLoop ();
 				DestroyPOP3DownloadersPool ();
 			}
+			} finally {
 			// Reset also when no accounts were found, so the next scheduled run can proceed.
 			m_alreadyDownloading = false;
+			}
 		}
 		
 		private void RetrieveAllPOP3SettingsByDomain () {
@@ -216,12 +219,12 @@ namespace TaldaTec.TorlaNor.POP3.Downloader {
 		public void RegisterAvailablePOP3Downloader (TorlaNorPOP3Downloader pop3Downloader) {
 			lock (m_pop3DownloadersList) {
 				m_pop3DownloadersList.Add (pop3Downloader);
-			}
 			
-			// The pool is null before it is created and after it is destroyed; a downloader
-			// registering then is added to the list without a release.
-			if (m_pop3DownloadersPool != null) {
-				m_pop3DownloadersPool.Release ();
+				// The pool is null before it is created and after it is destroyed; a downloader
+				// registering then is added to the list without a release.
+				if (m_pop3DownloadersPool != null) {
+					m_pop3DownloadersPool.Release ();
+				}
 			}
 		}
 		
