@@ -156,6 +156,7 @@ namespace TaldaTec.TorlaNor.POP3.Downloader
                     int currentMsgIndex = listOfIndexOfMessagesToDownload[i];
                     List<string> recipientList = new List<string>(); //used to store the recipent info of current messages
                     NameValueCollection currentMsgHeader = null;
+                    bool msgHandled = false;
                     try
                     {
                         m_pop3Client.Retrieve(currentMsgIndex);
@@ -175,6 +176,7 @@ namespace TaldaTec.TorlaNor.POP3.Downloader
                                 // A dropped duplicate is still deleted under option 1 so it is not
                                 // fetched again.
                                 _DeleteMailIfInstructedTo(m_deleteOptionSetting, currentMsgIndex);
+                                msgHandled = true;
                                 continue;
                             }
                             else
@@ -253,16 +255,17 @@ namespace TaldaTec.TorlaNor.POP3.Downloader
                             // A message left with no recipients is still deleted under option 1.
                             _DeleteMailIfInstructedTo(m_deleteOptionSetting, currentMsgIndex);
                         }
+                        msgHandled = true;
                     }
                     finally
                     {
                         //we should update the index of the last downloaded mail at this point
-                        if(m_deleteOptionSetting.EffectiveValue == 2 || //batch deletion 
-                            m_deleteOptionSetting.EffectiveValue == 3   //or keep on server
+                        if(msgHandled && (m_deleteOptionSetting.EffectiveValue == 2 || //batch deletion 
+                            m_deleteOptionSetting.EffectiveValue == 3)   //or keep on server
                             )
                         {
-                            // Options 2 and 3 store the UID of each message tried, including
-                            // failed or dropped ones, and save it at once, so the next run starts
+                            // Options 2 and 3 store the UID of each message handled, including
+                            // dropped ones, and save it at once, so the next run starts
                             // after it.
                             m_lastDownloadedMsgUID.SettingValue = m_pop3Client.GetUID(currentMsgIndex);
                             ((TorlaNorSettings)m_pop3DownloadManager.ConfigManager.GetUser(m_userNameAndPop3AccountPair.Key).Settings).Save();
