@@ -265,12 +265,14 @@ namespace TaldaTec.TorlaNor.SMTP
                     while (index < Buffersize && (index + 8 < Buffersize) && String.Compare(rtfBuffer.Substring(index, 9), @"\htmlrtf0") != 0)	// skip to ending
                         index++;
 
-                    if (index < Buffersize)
+                    if (index + 8 < Buffersize)
                     {
                         index += 9;
                     }
+                    else
+                        index = Buffersize;
 
-                    if (rtfBuffer[index] == ' ')		// remove space after tag
+                    if (index < Buffersize && rtfBuffer[index] == ' ')		// remove space after tag
                         index++;
                 }
 
