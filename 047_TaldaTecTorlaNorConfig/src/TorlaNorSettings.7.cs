@@ -385,36 +385,40 @@ namespace TaldaTec.TorlaNor.Config
                     // The account element name is the same as the section element opened above.
                     // Accounts are nested inside the list element, so a reader has to tell them
                     // apart by depth.
-                    writer.WriteStartElement("POP3DownloadAccount");
-
-                    // The field order here is the element order in the file, so the loading side
-                    // has to read them in the same sequence.
-                    __Enabled.SaveToFileSettingValue(writer);
-                    __UserName.SaveToFileSettingValue(writer);
-                    __Password.SaveToFileSettingValue(writer);
-                    __Server.SaveToFileSettingValue(writer);
-                    __Port.SaveToFileSettingValue(writer);
-                    __Use_SSL.SaveToFileSettingValue(writer);
-                    __DeleteOption.SaveToFileSettingValue(writer);
-                    __ParseHeaders.SaveToFileSettingValue(writer);
-                    __Description.SaveToFileSettingValue(writer);
-                    __DeleteAfterNoOfDays.SaveToFileSettingValue(writer);
-                    __LastDownloadedMessageUID.SaveToFileSettingValue(writer);
-                    __SSLIgnoreCertErrors.SaveToFileSettingValue(writer);
-                    __ParseDropNonLocalRcpts.SaveToFileSettingValue(writer);
-
-                    writer.WriteEndElement();
-
-                    // The plain value is put back so later code using this setting sees the
-                    // unencrypted password. If the write above throws, this restore is skipped and
-                    // the field keeps the encrypted value.
                     try
                     {
-                        __Password.SettingValue = password;
+                        writer.WriteStartElement("POP3DownloadAccount");
+
+                        // The field order here is the element order in the file, so the loading side
+                        // has to read them in the same sequence.
+                        __Enabled.SaveToFileSettingValue(writer);
+                        __UserName.SaveToFileSettingValue(writer);
+                        __Password.SaveToFileSettingValue(writer);
+                        __Server.SaveToFileSettingValue(writer);
+                        __Port.SaveToFileSettingValue(writer);
+                        __Use_SSL.SaveToFileSettingValue(writer);
+                        __DeleteOption.SaveToFileSettingValue(writer);
+                        __ParseHeaders.SaveToFileSettingValue(writer);
+                        __Description.SaveToFileSettingValue(writer);
+                        __DeleteAfterNoOfDays.SaveToFileSettingValue(writer);
+                        __LastDownloadedMessageUID.SaveToFileSettingValue(writer);
+                        __SSLIgnoreCertErrors.SaveToFileSettingValue(writer);
+                        __ParseDropNonLocalRcpts.SaveToFileSettingValue(writer);
+
+                        writer.WriteEndElement();
                     }
-                    catch (Exception)
+                    finally
                     {
-                        //Do Nothing
+                        // The plain value is put back so later code using this setting sees the
+                        // unencrypted password, also when the write above throws.
+                        try
+                        {
+                            __Password.SettingValue = password;
+                        }
+                        catch (Exception)
+                        {
+                            //Do Nothing
+                        }
                     }
                 }
                 // The first closes "POP3DownloadAccountList" and the second closes the outer
@@ -876,31 +880,36 @@ namespace TaldaTec.TorlaNor.Config
                         {
                             //Do Nothing
                         }
-                        writer.WriteStartElement("SMTPRelayRTR");
-                        __RouteToRemoteHost.SaveToFileSettingValue(writer);
-                        __RouteToRemotePort.SaveToFileSettingValue(writer);
-                        __RouteToRemoteAuthType.SaveToFileSettingValue(writer);
-                        __RouteToRemoteSMTPAuthAcct.SaveToFileSettingValue(writer);
-                        __RouteToRemoteSMTPAuthPass.SaveToFileSettingValue(writer);
-                        __RouteToRemoteUseSSL.SaveToFileSettingValue(writer);
-                        __RouteToRemotePOPAuthAcct.SaveToFileSettingValue(writer);
-                        __RouteToRemotePOPAuthPass.SaveToFileSettingValue(writer);
-                        __RouteToRemotePOPAuthSrvr.SaveToFileSettingValue(writer);
-                        __RouteToRemotePOPAuthPort.SaveToFileSettingValue(writer);
-                        __RouteToRemotePOPAuthUseSSL.SaveToFileSettingValue(writer);
-                        __RouteToRemoteSMTPIgnoreCertErrors.SaveToFileSettingValue(writer);
-                        __RouteToRemotePOPIgnoreCertErrors.SaveToFileSettingValue(writer);
-                        writer.WriteEndElement();
-                        // Both plain values are put back together. If the write above throws,
-                        // neither is restored.
                         try
                         {
-                            __RouteToRemoteSMTPAuthPass.SettingValue = remotesmtppass;
-                            __RouteToRemotePOPAuthPass.SettingValue = rremotepoppass;
+                            writer.WriteStartElement("SMTPRelayRTR");
+                            __RouteToRemoteHost.SaveToFileSettingValue(writer);
+                            __RouteToRemotePort.SaveToFileSettingValue(writer);
+                            __RouteToRemoteAuthType.SaveToFileSettingValue(writer);
+                            __RouteToRemoteSMTPAuthAcct.SaveToFileSettingValue(writer);
+                            __RouteToRemoteSMTPAuthPass.SaveToFileSettingValue(writer);
+                            __RouteToRemoteUseSSL.SaveToFileSettingValue(writer);
+                            __RouteToRemotePOPAuthAcct.SaveToFileSettingValue(writer);
+                            __RouteToRemotePOPAuthPass.SaveToFileSettingValue(writer);
+                            __RouteToRemotePOPAuthSrvr.SaveToFileSettingValue(writer);
+                            __RouteToRemotePOPAuthPort.SaveToFileSettingValue(writer);
+                            __RouteToRemotePOPAuthUseSSL.SaveToFileSettingValue(writer);
+                            __RouteToRemoteSMTPIgnoreCertErrors.SaveToFileSettingValue(writer);
+                            __RouteToRemotePOPIgnoreCertErrors.SaveToFileSettingValue(writer);
+                            writer.WriteEndElement();
                         }
-                        catch (Exception)
+                        finally
                         {
-                            //Do Nothing
+                            // Both plain values are put back together, also when the write above throws.
+                            try
+                            {
+                                __RouteToRemoteSMTPAuthPass.SettingValue = remotesmtppass;
+                                __RouteToRemotePOPAuthPass.SettingValue = rremotepoppass;
+                            }
+                            catch (Exception)
+                            {
+                                //Do Nothing
+                            }
                         }
                     }
                     writer.WriteEndElement();
