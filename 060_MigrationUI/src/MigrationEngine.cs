@@ -189,6 +189,7 @@ namespace MigrationUI
                 // Asynchronous reads must begin after Start, and WaitForExit then blocks until the
                 // indexer ends or Stop kills it.
                 mailIndexer.BeginOutputReadLine();
+                mailIndexer.BeginErrorReadLine();
 
                 mailIndexer.WaitForExit();
                 mailIndexer.Close();
@@ -235,8 +236,8 @@ namespace MigrationUI
             mailIndexer.StartInfo.UseShellExecute = false;
             mailIndexer.StartInfo.RedirectStandardOutput = true;
             mailIndexer.StartInfo.RedirectStandardError = true;
-            // Error and input are redirected but never read; only standard output has a handler
-            // and a BeginOutputReadLine call.
+            // Input is redirected but never written; standard error is read and dropped so a full
+            // error pipe cannot block the indexer, and only standard output has a handler.
             mailIndexer.StartInfo.RedirectStandardInput = true;
             mailIndexer.StartInfo.CreateNoWindow = true;
             mailIndexer.OutputDataReceived += new DataReceivedEventHandler(OutputHandler);
