@@ -52,4 +52,51 @@ public class ScheduleAndRuleTests
             }
         }
     }
+
+    private class FailingOnceTask : TorlaNorScheduledTaskBase
+    {
+        public int Runs;
+
+        public FailingOnceTask() : base("Failing once") { }
+
+        protected override void RunTaskActual()
+        {
+            Runs++;
+            if (Runs == 1)
+                throw new InvalidOperationException("first run fails");
+        }
+    }
+
+    [Fact]
+    public void TaskWhoseRunThrewRunsAgainNextTime()
+    {
+        // The schedule manager starts RunTask on a thread of its own, so nothing may escape it.
+        FailingOnceTask task = new FailingOnceTask();
+        Assert.Null(Record.Exception(() => task.RunTask()));
+        Assert.False(task.IsAlreadyRunning);
+        task.RunTask();
+        Assert.Equal(2, task.Runs);
+    }
+
+    [Fact]
+    public void RemoveAttachmentActionIsSavedAndRestored()
+    {
+        string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+        try
+        {
+            TorlaNorMessageRule rule = new TorlaNorMessageRule(
+                new List<ITorlaNorMessageRuleCondition> { new TorlaNorMessageRuleConditionAttachmentName(new List<string> { ".exe" }, false, false) },
+                MessageRulePredicate.AND,
+                new List<ITorlaNorMessageRuleAction> { new TorlaNorMessageRuleActionRemoveAttachment() },
+                "", "strip programs", true);
+            TorlaNorMessageRule.Save(path, new List<TorlaNorMessageRule> { rule });
+
+            TorlaNorMessageRule restored = Assert.Single(TorlaNorMessageRule.Restore(path));
+            Assert.IsType<TorlaNorMessageRuleActionRemoveAttachment>(Assert.Single(restored.Actions));
+        }
+        finally
+        {
+            File.Delete(path);
+        }
+    }
 }

@@ -180,5 +180,49 @@ namespace Imap.Tests
                 Assert.Equal(MessageFlags.Flagged, seen & MessageFlags.Flagged);
             }
         }
+
+        /// <summary>A raw IMAP session; each command returns its untagged lines and the tagged answer.</summary>
+        private Func<string, string> RawSession(TcpClient tcp)
+        {
+            StreamReader reader = new StreamReader(tcp.GetStream());
+            StreamWriter writer = new StreamWriter(tcp.GetStream()) { AutoFlush = true, NewLine = "\r\n" };
+            reader.ReadLine();
+            return command =>
+            {
+                writer.WriteLine("t " + command);
+                string answer = "", line;
+                while (!(line = reader.ReadLine()).StartsWith("t "))
+                    answer += line + "\n";
+                return answer + line;
+            };
+        }
+
+        [Fact]
+        public void SeenSetOnARecentMailReachedThroughAnotherSessionIsStored()
+        {
+            string user = m_imap.NewUser("recent", "First");
+            using (TcpClient tcpA = new TcpClient("127.0.0.1", m_imap.Port))
+            using (TcpClient tcpB = new TcpClient("127.0.0.1", m_imap.Port))
+            {
+                Func<string, string> a = RawSession(tcpA), b = RawSession(tcpB);
+                a("LOGIN " + user + " secret");
+                a("SELECT INBOX");
+                // A mail arrives; the second session's EXAMINE loads it, still Recent, into the first one.
+                string file = Path.Combine(m_imap.Root, Guid.NewGuid().ToString("N") + ".eml");
+                File.WriteAllText(file, "From: ann@example.org\r\nSubject: Second\r\n\r\nText of Second\r\n");
+                TaldaTec.TorlaNor.Config.TorlaNorConfigManager.Instance.GetUser(user)
+                    .GetFolder<TaldaTec.TorlaNor.Config.TorlaNorMailBase>("Inbox").AddItem(new TaldaTec.TorlaNor.Config.TorlaNorMailMessageLight(file));
+                b("LOGIN " + user + " secret");
+                b("EXAMINE INBOX");
+                string uid = System.Text.RegularExpressions.Regex.Match(b("FETCH 2 (UID)"), @"UID (\d+)").Groups[1].Value;
+                Assert.Contains("\nt OK", a("UID STORE " + uid + " +FLAGS (\\Seen)"));
+            }
+            using (ImapClient client = Login(user))
+            {
+                client.Inbox.Open(FolderAccess.ReadOnly);
+                IMessageSummary second = client.Inbox.Fetch(0, -1, MessageSummaryItems.Flags | MessageSummaryItems.Envelope).Single(m => m.Envelope.Subject == "Second");
+                Assert.Equal(MessageFlags.Seen, second.Flags.Value & MessageFlags.Seen);
+            }
+        }
     }
 }

@@ -78,5 +78,43 @@ namespace Migration.Tests
             // Carol and Dave, and the list "Friends" with its two members added again as contacts.
             Assert.Equal(5, alice.GetFolder<TorlaNorContactBase>("Personal Address Book").ItemsCount);
         }
+
+        /// <summary>
+        /// A contact whose name begins another one's ("Ann", "Anna") is read from its own
+        /// addrbook.ini section only: IniReader matches a section header whole.
+        /// </summary>
+        [Fact]
+        public void ContactSectionIsNotMixedWithALongerNamedOne()
+        {
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            TorlaNor4 source = TorlaNor4.Instance;
+            source.TorlaNor4InstallationPath = Path.Combine(bin, "torlanor4");
+            source.TorlaNor4INIPath = Torlanor4DataSet.Create(source.TorlaNor4InstallationPath, Path.Combine(bin, "windows"));
+            File.WriteAllText(Path.Combine(source.TorlaNor4InstallationPath, "users", Torlanor4DataSet.Domain, "alice", "addrbook.ini"),
+                "[Users]\r\nAnn=1\r\nAnna=1\r\n[Ann]\r\nEmailAddress=ann@other.org\r\nFirstName=Ann\r\n[Anna]\r\nEmailAddress=anna@other.org\r\nFirstName=Anna\r\n");
+            TorlaNor4User alice = source.GetUsers(Torlanor4DataSet.Domain).Single(u => u.AccountName == "alice");
+            Assert.Equal(new[] { "ann@other.org", "anna@other.org" }, source.GetContactFiles(alice, "alice").Select(c => c.Email));
+        }
+
+        /// <summary>
+        /// A TorlaNor 3.x message's flags come from the .INI beside its .tmp file: a message
+        /// without one is migrated with no flag set, not as deleted, draft or flagged.
+        /// </summary>
+        [Fact]
+        public void Version3MessageWithoutFlagFileHasNoFlags()
+        {
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            TorlaNor4 source = TorlaNor4.Instance;
+            source.TorlaNor4InstallationPath = Path.Combine(bin, "torlanor4");
+            source.TorlaNor4INIPath = Torlanor4DataSet.Create(source.TorlaNor4InstallationPath, Path.Combine(bin, "windows"));
+            File.WriteAllText(source.TorlaNor4INIPath, File.ReadAllText(source.TorlaNor4INIPath).Replace("Version=4.508", "Version=3.5"));
+            File.WriteAllText(Path.Combine(source.TorlaNor4InstallationPath, "users", Torlanor4DataSet.Domain, "alice", "00000002.INI"), "Flagged=1\r\nSeened=0\r\n");
+            TorlaNor4User alice = source.GetUsers(Torlanor4DataSet.Domain).Single(u => u.AccountName == "alice");
+            ITorlaNor5Mail[] inbox = source.GetMailFiles(alice, "Inbox").OrderBy(m => m.FileName).ToArray();
+            Assert.Equal(2, inbox.Length);
+            Assert.False(inbox[0].Deleted || inbox[0].Draft || inbox[0].Flagged || inbox[0].Forwarded || inbox[0].Replied || inbox[0].Unread);
+            Assert.True(inbox[1].Flagged && inbox[1].Unread);
+            Assert.False(inbox[1].Deleted || inbox[1].Draft);
+        }
     }
 }

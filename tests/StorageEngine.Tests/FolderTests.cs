@@ -154,5 +154,17 @@ namespace StorageEngine.Tests
             StorageEngineException ex = Assert.Throws<StorageEngineException>(() => folder.GetItemSummary(0, 10));
             Assert.Equal("Folder not found", ex.Message);
         }
+
+        [Fact]
+        public void ContactCategoriesAreStoredWithTheContact()
+        {
+            TorlaNorUser user = NewUser("categories");
+            ITorlaNorFolder book = user.GetFolder<TorlaNorContactBase>("Personal Address Book");
+            TorlaNorContact contact = NewContact("Cat", "Egory", "cat@example.org");
+            contact.Categories.Add("Family");
+            contact.Categories.Add("Golf");
+            string uid = book.AddItem(contact);
+            Assert.Equal(new List<string> { "Family", "Golf" }, ((TorlaNorContact)book.GetItem(uid)).Categories);
+        }
     }
 }
