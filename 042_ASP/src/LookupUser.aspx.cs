@@ -47,7 +47,7 @@ public class WebAdmin_Group_LookupUser : CommonPage, IRequiresSessionState
         // server-side page would hide matches on other pages.
         if (ShouldApplySortFilterOrGroup())
         {
-            if (RadGrid1.MasterTableView.SortExpressions.Count > 0)
+            if (RadGrid1.MasterTableView.SortExpressions.Count > 0 && RadGrid1.MasterTableView.FilterExpression == "")
             {
                 TorlaNorUser.SortBy sortBy = default(TorlaNorUser.SortBy);
                 SortingDirection sortingDirection = default(SortingDirection);

@@ -57,7 +57,7 @@ public partial class WebAdmin_Group_LookupGroup : CommonPage
         {
             // Only the first sort expression is passed to the server, so a multi-column sort is
             // reduced to its primary column.
-            if (RadGrid1.MasterTableView.SortExpressions.Count > 0)
+            if (RadGrid1.MasterTableView.SortExpressions.Count > 0 && RadGrid1.MasterTableView.FilterExpression == "")
             {
                 WebAdmin_Group.GetSortData(RadGrid1.MasterTableView.SortExpressions[0], out SortName, out Direction);
                 groups = WebAdmin_Group.LoadGroupsSortBy(ViewState["domain"].ToString(), pageindex, pagesize, out totalrow, SortName, Direction);

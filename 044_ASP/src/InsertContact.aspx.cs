@@ -13,6 +13,18 @@ public partial class WebAdmin_Domain_InsertContact : CommonPage
 {
     private TorlaNorDomainXML obj = null;
     private ITorlaNorFolder objFolder = null;    
+    private string EmailsKey
+    {
+        get
+        {
+            if (ViewState["emailsKey"] == null)
+            {
+                ViewState["emailsKey"] = "DomainContactEmails_" + Guid.NewGuid().ToString("N");
+            }
+            return ViewState["emailsKey"].ToString();
+        }
+    }
+
     protected void Page_Load(object sender, EventArgs e)
     {
         if (!this.IsPostBack)
@@ -29,7 +41,7 @@ public partial class WebAdmin_Domain_InsertContact : CommonPage
 
             // The address list starts empty on the first load of the page. Every later grid
             // command reads and writes this session entry.
-            Session["DomainContactEmails"] = new List<string>();
+            Session[EmailsKey] = new List<string>();
             
             WebMail_Common_Contact.LoadCountry(cbCountry, "");
             WebMail_Common_Contact.LoadCountry(cbCountryBusiness, "");
@@ -95,12 +107,12 @@ public partial class WebAdmin_Domain_InsertContact : CommonPage
     {
         // With no session list, for example after the session has expired, the grid binds to an
         // empty list.
-        if (Session["DomainContactEmails"] == null)
+        if (Session[EmailsKey] == null)
         {
             RadGrid1.DataSource = new List<WebAdmin_StringWrapper>();
             return;
         }
-        List<string> emails = Session["DomainContactEmails"] as List<string>;
+        List<string> emails = Session[EmailsKey] as List<string>;
         int totalemails = emails.Count;
         int currentpageindex = RadGrid1.CurrentPageIndex;
         int pagesize = RadGrid1.PageSize;
@@ -166,7 +178,7 @@ public partial class WebAdmin_Domain_InsertContact : CommonPage
             System.Text.RegularExpressions.Regex regex =
             new System.Text.RegularExpressions.Regex(pattern, System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Compiled | System.Text.RegularExpressions.RegexOptions.Singleline | System.Text.RegularExpressions.RegexOptions.IgnorePatternWhitespace);
 
-            List<string> emails = Session["DomainContactEmails"] == null ? new List<string>() : Session["DomainContactEmails"] as List<string>;
+            List<string> emails = Session[EmailsKey] == null ? new List<string>() : Session[EmailsKey] as List<string>;
             GridEditFormItem editedItem = e.Item as GridEditFormItem;
             System.Collections.Hashtable values = new System.Collections.Hashtable();
             editedItem.OwnerTableView.ExtractValuesFromItem(values, editedItem);
@@ -195,7 +207,7 @@ public partial class WebAdmin_Domain_InsertContact : CommonPage
                 RadGrid1.MasterTableView.CurrentPageIndex = RadGrid1.MasterTableView.CurrentPageIndex + 1;
             }
 
-            Session["DomainContactEmails"] = emails;
+            Session[EmailsKey] = emails;
         }
         catch (Exception ex)
         {
@@ -214,7 +226,7 @@ public partial class WebAdmin_Domain_InsertContact : CommonPage
         }
 
         // Without a session list there is nothing to update.
-        if (Session["DomainContactEmails"] == null)
+        if (Session[EmailsKey] == null)
         {
             return;
         }
@@ -226,7 +238,7 @@ public partial class WebAdmin_Domain_InsertContact : CommonPage
             new System.Text.RegularExpressions.Regex(pattern, System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Compiled | System.Text.RegularExpressions.RegexOptions.Singleline | System.Text.RegularExpressions.RegexOptions.IgnorePatternWhitespace);
 
             // we can be sure that we only have one item in the item collection because we disallow editing when in mode
-            List<string> emails = Session["DomainContactEmails"] as List<string>;
+            List<string> emails = Session[EmailsKey] as List<string>;
 
             //this is the item we are currently modifying
             GridItem editItem = RadGrid1.EditItems[0];
@@ -265,7 +277,7 @@ public partial class WebAdmin_Domain_InsertContact : CommonPage
             // The address is replaced in place so the list keeps its order and the row stays on
             // the same page.
             emails[index] = email;
-            Session["DomainContactEmails"] = emails;
+            Session[EmailsKey] = emails;
         }
         catch (Exception ex)
         {
@@ -300,7 +312,7 @@ public partial class WebAdmin_Domain_InsertContact : CommonPage
 
             // A missing session list saves the contact with no e-mail addresses instead of
             // failing.
-            List<string> emails = Session["DomainContactEmails"] == null ? new List<string>() : Session["DomainContactEmails"] as List<string>;
+            List<string> emails = Session[EmailsKey] == null ? new List<string>() : Session[EmailsKey] as List<string>;
 
             infoContact.Name = name;
             infoContact.Emails = emails;
@@ -375,13 +387,13 @@ public partial class WebAdmin_Domain_InsertContact : CommonPage
 
     private void DeleteContactEmails()
     {
-        if (Session["DomainContactEmails"] == null)
+        if (Session[EmailsKey] == null)
         {
             return;
         }
 
         int deleteCount = 0;
-        List<string> emails = Session["DomainContactEmails"] as List<string>;
+        List<string> emails = Session[EmailsKey] as List<string>;
         for (int j = 0; j < RadGrid1.SelectedItems.Count; j++)
         {
             GridItem item = RadGrid1.SelectedItems[j];
@@ -410,7 +422,7 @@ public partial class WebAdmin_Domain_InsertContact : CommonPage
                 }
             }
 
-            Session["DomainContactEmails"] = emails;
+            Session[EmailsKey] = emails;
             RadGrid1.Rebind();
         }
 
