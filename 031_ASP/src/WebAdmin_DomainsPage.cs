@@ -35,8 +35,9 @@ public partial class WebAdmin_DomainsPage : CommonPage, System.Web.SessionState.
 
         if (ShouldApplySortFilterOrGroup())
         {
-            // process the sorting here
-            if (RadGrid1.MasterTableView.SortExpressions.Count > 0)
+            // process the sorting here when no filter or grouping needs the full list
+            if (RadGrid1.MasterTableView.SortExpressions.Count > 0 && RadGrid1.MasterTableView.FilterExpression == "" &&
+                RadGrid1.MasterTableView.GroupByExpressions.Count == 0 && !this.isGrouping)
             {
                 TorlaNorDomainBase.SortBy sortBy;
                 SortingDirection dir;

@@ -318,6 +318,8 @@ public partial class WebAdmin_Domain_Setting_Autoreply : CommonPage
     private bool SaveAutoreply(string dom)
     {
         if (string.IsNullOrEmpty(dom)) return false;
+        bool isdomainadmin;
+        if (!WebAdmin_Utility.IsValidUser(Page.User.Identity.Name, dom, out isdomainadmin)) return false;
 
         TorlaNorDomainXML d = WebAdmin_DomainXML.GetDomain(dom);
         if (d == null)
@@ -448,6 +450,8 @@ public partial class WebAdmin_Domain_Setting_Autoreply : CommonPage
     private bool SaveAutoreply(TorlaNorDomainBase dom)
     {
         if (dom == null) return false;
+        bool isdomainadmin;
+        if (!WebAdmin_Utility.IsValidUser(Page.User.Identity.Name, dom.DomainName, out isdomainadmin)) return false;
 
         TorlaNorDomainXML d = dom as TorlaNorDomainXML;
         if (d == null)

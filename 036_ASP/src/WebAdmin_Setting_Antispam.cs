@@ -1463,7 +1463,7 @@ public class WebAdmin_Setting_Antispam : CommonPage, System.Web.SessionState.IRe
     protected void RadGrid1_GroupsChanging(object source, GridGroupsChangingEventArgs e)
     {
         isGrouping1 = true;
-        if (e.Action == GridGroupsChangingAction.Group && RadGrid1.CurrentPageIndex > 0)
+        if (e.Action == GridGroupsChangingAction.Ungroup && RadGrid1.CurrentPageIndex > 0)
         {
             isGrouping1 = false;
         }
@@ -1471,7 +1471,7 @@ public class WebAdmin_Setting_Antispam : CommonPage, System.Web.SessionState.IRe
     protected void RadGrid2_GroupsChanging(object source, GridGroupsChangingEventArgs e)
     {
         isGrouping2 = true;
-        if (e.Action == GridGroupsChangingAction.Group && RadGrid2.CurrentPageIndex > 0)
+        if (e.Action == GridGroupsChangingAction.Ungroup && RadGrid2.CurrentPageIndex > 0)
         {
             isGrouping2 = false;
         }

@@ -131,7 +131,7 @@ public class WebAdmin_Setting_EditSMTPDomainAliasing :  CommonPage, System.Web.S
             int q1 = count - pageIndex * pageSize;
             int q2 = q1 / pageSize;
 
-            int itemCount = q2 > 0 ? pageSize : q1;
+            int itemCount = q2 > 0 ? pageSize : Math.Max(q1, 0);
 
             List<WebAdmin_StringWrapper> data;
             int index;
