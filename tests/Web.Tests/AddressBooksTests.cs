@@ -121,6 +121,19 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void AdminExportsTheAddressBookWithAContactThatHasNoEmail()
+        {
+            FolderPage();
+            Assert.Contains("CloseAndRebind", Post("WebAdmin/Domain/InsertContact.aspx?domain=web.example&fp=new+folder",
+                "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=Save&txtfullname=Nora+Phone&HiddenNameFirst=Nora&HiddenNameLast=Phone"));
+
+            // The address book's contact export (ExportAddress) keeps a contact that has no e-mail.
+            const string book = "WebAdmin/ExportAddress.aspx?Type=cont&domain=web.example&fp=new+folder";
+            string file = Regex.Match(Post(book, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=Export"), "OpenContactFile\\('([^']*)'\\)").Groups[1].Value;
+            Assert.Contains("Nora Phone", SiteFixture.Text(m_site.Get("WebAdmin/ExportHandler.ashx?folder=" + file, m_cookies)));
+        }
+
+        [Fact]
         public void AdminRegeneratesTheLdapAddressBookAndSeesItsStatus()
         {
             // The page's Generate and its progress bar call the admin web service as its script does.

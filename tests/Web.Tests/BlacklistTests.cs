@@ -52,5 +52,21 @@ namespace Web.Tests
             TorlaNorUser user = m_site.Service.ConfigMgr.GetUser(SiteFixture.MailUser);
             Assert.Contains("pest@user.test", user.Settings.GetSettingField<List<string>, TorlaNorSettingFieldStringList>("Blacklist User").EffectiveValue);
         }
+
+        [Fact]
+        public void SystemBlacklistSetToDefaultFromItsSecondPageIsSavedAndShown()
+        {
+            const string path = "WebAdmin/Setting/Blacklist.aspx";
+            string page = SiteFixture.Text(m_site.Get(path, m_cookies));
+            for (int i = 0; i < 11; i++)
+                m_site.Post("WebAdmin/Setting/InsertBlacklist.aspx", "cmdsave=Save&txt=bulk" + i + "%40bad.test", m_cookies);
+            page = m_site.Post(path, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent1", m_cookies, page);
+            page = m_site.Post(path, "__EVENTTARGET=RadGrid1&__EVENTARGUMENT=Page%3A1", m_cookies, page);
+            Assert.Contains("bulk", page);
+            // Set to default (the toolbar's fifth button) and Save: the list empties while page 2 is shown.
+            page = m_site.Post(path, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent1&sinfo1%24stool1%24checked=1%2C0%2C1%2C0%2C1%2C0%2C0", m_cookies, page);
+            Assert.Contains("ShowError(\"Updated\")", page);
+            Assert.Empty(m_site.Service.ConfigMgr.Settings.GetSettingField<List<string>, TorlaNorSettingFieldStringList>("Blacklist System").EffectiveValue);
+        }
     }
 }

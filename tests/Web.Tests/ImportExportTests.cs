@@ -145,5 +145,20 @@ namespace Web.Tests
             Assert.Contains("\nEMAIL;PREF;INTERNET:grace@vcf.example\n", grace);
             Assert.Contains("\nTEL;HOME;VOICE:555-0404\n", grace);
         }
+
+        [Fact]
+        public void AdminImportsAVCardIntoADomainAddressBookWithItsCompany()
+        {
+            CookieContainer cookies = new CookieContainer();
+            m_site.SignIn("admin", SiteFixture.AdminPassword, cookies);
+            m_site.Service.ConfigMgr.GetDomain("web.example").AddFolder<TorlaNorContactBase>("Vendors");
+            const string import = "WebAdmin/Domain/ContactImport.aspx?domain=web.example&fp=Vendors";
+            byte[] vcf = Encoding.UTF8.GetBytes("BEGIN:VCARD\r\nVERSION:3.0\r\nN:Ode;Olga;;;\r\nFN:Olga Ode\r\nORG:Globex\r\nEMAIL;TYPE=INTERNET:olga@globex.example\r\nEND:VCARD\r\n");
+            string status = Next(import, m_site.Upload(import, "cmdnext=Next", "RadUpload1", "olga.vcf", vcf, cookies));
+            Assert.Equal("WebAdmin/Domain/ContactImportStatus.aspx?domain=web.example&fp=Vendors&t=vcf", status);
+            Get(status, cookies);
+            ITorlaNorFolder folder = m_site.Service.ConfigMgr.GetDomain("web.example").GetFolder<TorlaNorContactBase>("Vendors");
+            Assert.Equal("Globex", ((TorlaNorContact)Assert.Single(folder.GetItemSummary(0, folder.ItemsCount))).BusinessInfo.Company);
+        }
     }
 }

@@ -139,5 +139,32 @@ namespace Web.Tests
             Assert.Contains("imported.pfx", list);
             Assert.Contains("mail.web.example", list);
         }
+
+        [Fact]
+        public void SmtpRelayRouteEditedInTheDialogWaitsForTheDialogsSave()
+        {
+            string path = "WebAdmin/Setting/SMTPRelay.aspx", dialog = "WebAdmin/Setting/InsertSMTPRelay.aspx";
+            string edit = "WebAdmin/Setting/EditSMTPRelay.aspx?domain=edit.example", rule = "txtdmname=edit.example&opt=opt1";
+            Func<Dictionary<string, object>> route = () => ((TorlaNorSettingField<List<TorlaNorSettingField<Dictionary<string, object>>>>)m_site.Service.ConfigMgr.Settings
+                .GetSettingField<List<TorlaNorSettingField<Dictionary<string, object>>>>("SMTP Relay").EffectiveValue
+                .Find(r => ((TorlaNorSettingField<string>)r.EffectiveValue["SMTP Relay Domain"]).EffectiveValue == "edit.example")
+                .EffectiveValue["SMTP Relay Route To List"]).EffectiveValue[0].EffectiveValue;
+            string page = Get(path);
+            string form = m_site.Post(dialog, "__EVENTTARGET=RadGrid1%24cmd%24insertlink&" + rule, m_cookies);
+            form = m_site.Post(dialog, "RadGrid1%24ins%24cmdsaveedit=Ok&RadGrid1%24ins%24txthostedit=127.0.0.1&RadGrid1%24ins%24txtport1edit=2525&RadGrid1%24ins%24txtusersmtpedit=relayer&" + rule, m_cookies, form);
+            Assert.Contains("CloseAndRebind", m_site.Post(dialog, "cmdsave=OK&" + rule, m_cookies, form));
+            Assert.Contains("ShowError(\"Updated\")", Ajax(path, page, "SaveCurrent1"));
+            // The route row is edited in the edit dialog's grid; until the dialog is saved the rule keeps its route.
+            page = Get(path);
+            form = m_site.Post(edit, "__EVENTTARGET=RadGrid1&__EVENTARGUMENT=Command%3AEdit%3A0", m_cookies);
+            form = m_site.Post(edit, "RadGrid1%24e0%24cmdsaveedit=Ok&RadGrid1%24e0%24txthostedit=127.0.0.2&RadGrid1%24e0%24txtport1edit=2526&RadGrid1%24e0%24txtusersmtpedit=relayer&" + rule, m_cookies, form);
+            Assert.DoesNotContain("ShowError(\"", form);
+            Assert.Equal("127.0.0.1", ((TorlaNorSettingField<string>)route()["SMTP Relay Route To Remote Host"]).EffectiveValue);
+            Assert.Contains("CloseAndRebind", m_site.Post(edit, "cmdsave=OK&" + rule, m_cookies, form));
+            Assert.Contains("ShowError(\"Updated\")", Ajax(path, page, "SaveCurrent1"));
+            Assert.Equal("127.0.0.2", ((TorlaNorSettingField<string>)route()["SMTP Relay Route To Remote Host"]).EffectiveValue);
+            Assert.Equal(2526, ((TorlaNorSettingField<ushort>)route()["SMTP Relay Route To Remote Port"]).EffectiveValue);
+            Assert.Equal("relayer", ((TorlaNorSettingField<string>)route()["SMTP Relay Route To Remote SMTP Auth Account"]).EffectiveValue);
+        }
     }
 }

@@ -113,6 +113,53 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void SearchInSentItemsListsEveryRecipientOfAMail()
+        {
+            // A recipient whose name holds a comma ("Doe, John") is one address of the To line.
+            using (TcpClient client = new TcpClient("127.0.0.1", m_site.Service.SmtpPort))
+            using (StreamReader reader = new StreamReader(client.GetStream()))
+            using (StreamWriter writer = new StreamWriter(client.GetStream()) { NewLine = "\r\n", AutoFlush = true })
+            {
+                reader.ReadLine();
+                foreach (string line in new[] { "HELO remote.test", "MAIL FROM:<someone@remote.test>", "RCPT TO:<" + SiteFixture.MailUser + ">", "DATA",
+                    "From: someone@remote.test\r\nTo: \"Doe, John\" <john@remote.test>, " + SiteFixture.MailUser + "\r\nSubject: Two recipients\r\n\r\ntext\r\n.", "QUIT" })
+                {
+                    writer.WriteLine(line);
+                    reader.ReadLine();
+                }
+            }
+            string id = InGrid("Inbox", "Two recipients").Groups[1].Value;
+            Assert.Contains("\"Success\":true", Call("MoveSelectedMails", "{\"destfolderpath\":\"Sent Items\",\"idarr\":[\"" + id + "\"],\"indexarr\":[0],\"folderenc\":\"Inbox\",\"param\":null}"));
+            Assert.NotNull(InGrid("Sent Items", "Two recipients"));
+
+            // The page bounds the search by the days received in the user's time zone: the machine's here.
+            TorlaNorSettings settings = m_site.Service.ConfigMgr.GetUser(SiteFixture.MailUser).Settings;
+            TorlaNorSettingField<byte> zone = settings.GetSettingField<byte>("Webmail Gen TimeZone");
+            zone.OverridingOrInheriting = true;
+            zone.SettingValue = (byte)TorlaNorTimeZoneInfo.GetTimeZones().FindIndex(z => z.DisplayName == TorlaNorTimeZoneInfo.CurrentTimeZone.DisplayName);
+            settings.Save();
+            // Sent Items' grid shows the To column; the search lists the mail with both recipients in it.
+            string page = m_site.Post("WebMail/Default.aspx", "__EVENTTARGET=ctl00%24cphContent%24RadAjaxManager1&__EVENTARGUMENT=SearchMail" +
+                "&ctl00%24cphContent%24txtsub=two+recipients&ctl00%24cphContent%24RadioDateOption=1&ctl00%24cphContent%24RadioSearchOption=0", m_cookies);
+            Assert.Contains("Two recipients", page);
+            Assert.Contains("john@remote.test", page);
+            Assert.Contains(SiteFixture.MailUser, page);
+        }
+
+        [Fact]
+        public void SubjectWithTagsIsShownAsTextInTheGrid()
+        {
+            // An outside sender's subject is text: the grid's Subject cell shows its tags, encoded.
+            using (SmtpClient client = new SmtpClient("127.0.0.1", m_site.Service.SmtpPort))
+                client.Send(new MailMessage("someone@remote.test", SiteFixture.MailUser, "Tags <b>kept</b> as text", "text"));
+
+            string grid = null;
+            ServiceFixture.WaitFor(() => (grid = SiteFixture.Text(m_site.Get("WebMail/Default.aspx", m_cookies))).Contains("Tags "), 30);
+            Assert.Contains("<nobr>Tags &lt;b&gt;kept&lt;/b&gt; as text</nobr>", grid);
+            Assert.DoesNotContain("<b>kept</b>", grid);
+        }
+
+        [Fact]
         public void MailOpenedFromTheGridIsMarkedRead()
         {
             const string subject = "Opened from the grid";
