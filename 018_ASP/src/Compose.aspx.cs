@@ -998,7 +998,7 @@ public partial class WebMail_Compose : WebMail_Page, System.Web.SessionState.IRe
         }
         catch (Exception ex)
         {
-            RadAjaxManager1.ResponseScripts.Add(string.Format("ShowError(\"{0}\");", WebAdmin_Utility.FormatMessage(ex.ToString())));
+            RadAjaxManager1.ResponseScripts.Add(string.Format("ShowError(\"{0}\");", WebAdmin_Utility.FormatMessage(ex.Message)));
         }
     }
     #endregion 

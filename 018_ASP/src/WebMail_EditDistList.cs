@@ -348,8 +348,8 @@ public class WebMail_EditDistList : WebMail_Page, System.Web.SessionState.IRequi
         // 23 or 13, tempCount is at least 1, and the page shows a full 10 rows.
         int remained = contactsCount - pageIndex * pageSize;
         int tempCount = remained / pageSize;
-        // If the page index is past the end of the list, remained is zero or negative, so
-        // pageDataCount is zero or negative and the copy loop below adds nothing.
+        // If the page index is past the end of the list, remained is zero or negative; a negative
+        // pageDataCount would throw in the List constructor, so Clear goes back to the first page.
         int pageDataCount = tempCount > 0 ? pageSize : remained;
         List<WebMail_ContactObjectList> dataSource;
 
@@ -438,6 +438,7 @@ public class WebMail_EditDistList : WebMail_Page, System.Web.SessionState.IRequi
                 List<WebMail_ContactObjectList> clearMembers = WebMail_Session.GetSessionRefType<List<WebMail_ContactObjectList>>(DistMembers, GetImpersonateParam());
                 if (clearMembers != null)
                     clearMembers.Clear();
+                RadGrid1.MasterTableView.CurrentPageIndex = 0;
                 RadGrid1.Rebind();
                 break;
 

@@ -48,6 +48,10 @@ public class WinmailHandler : IHttpHandler, IReadOnlySessionState, IRequiresSess
         if (!string.IsNullOrEmpty(domain) && !string.IsNullOrEmpty(account))
         {
             userName = string.Format("{0}@{1}", account, domain);
+            if (!string.Equals(userName, context.User.Identity.Name, StringComparison.OrdinalIgnoreCase) && !WebAdmin_Utility.IsValidUser(context.User.Identity.Name, domain))
+            {
+                return;
+            }
             session = string.Format("domain={0}&acc={1}", domain, account);
         }
 
