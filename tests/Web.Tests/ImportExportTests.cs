@@ -160,5 +160,24 @@ namespace Web.Tests
             ITorlaNorFolder folder = m_site.Service.ConfigMgr.GetDomain("web.example").GetFolder<TorlaNorContactBase>("Vendors");
             Assert.Equal("Globex", ((TorlaNorContact)Assert.Single(folder.GetItemSummary(0, folder.ItemsCount))).BusinessInfo.Company);
         }
+
+        [Fact]
+        public void MailUserExportsACompanyWithACommaAsOneThunderbirdColumn()
+        {
+            CookieContainer cookies = new CookieContainer();
+            m_site.SignIn(SiteFixture.MailUser, SiteFixture.MailPassword, cookies);
+            Get("WebMail/Contact.aspx", cookies);
+            Assert.Contains("CloseAndRebind()", m_site.Post("WebMail/ContactItem.aspx",
+                "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=Save&txtfullname=Kim+Comma&txtcompany=Acme%2C+Inc.&txtphoneoffice=555-0707", cookies));
+            // Thunderbird's layout (t=3): every value is a quoted field.
+            string csv = Download("WebMail/ExportContact.aspx", Get("WebMail/ExportContact.aspx?t=3", cookies), cookies);
+            string row = Array.Find(csv.Split(new[] { "\r\n", "\n" }, StringSplitOptions.None), l => l.Contains("555-0707"));
+            Assert.Contains("\"555-0707\"", row);
+            Assert.Contains(",\"Acme, Inc.\",", row);
+            ITorlaNorFolder book = m_site.Service.ConfigMgr.GetUser(SiteFixture.MailUser).GetFolder<TorlaNorContactBase>("Personal Address Book");
+            foreach (ITorlaNorFolderItem contact in book.GetItemSummary(0, book.ItemsCount))
+                if (contact is TorlaNorContact && ((TorlaNorContact)contact).BusinessInfo != null && ((TorlaNorContact)contact).BusinessInfo.Phone == "555-0707")
+                    book.DeleteItem(contact.UID);
+        }
     }
 }
