@@ -1,6 +1,6 @@
 // Stand-in for anmar.SharpMimeTools.SharpAttachment (outside code): an attachment taken out of a
 // TNEF (winmail.dat) stream, with the members the project calls (064 TorlaNorTNEF and
-// TorlaNorMailInspector, 018 ExtractWinDat), written from those callers.
+// TorlaNorMailInspector, web ExtractWinDat), written from those callers.
 using System;
 using System.IO;
 

@@ -1,5 +1,5 @@
 // Stand-in for anmar.SharpMimeTools.SharpMimeTools (outside code): the static helpers the project
-// calls (047 Decoder and TorlaNorMailMessage, 003 MailField), written from those callers. It hands
+// calls (047 Decoder and TorlaNorMailMessage, web MailField), written from those callers. It hands
 // the decoding on to MimeKit.
 using System;
 using System.Text;
