@@ -6,9 +6,9 @@
 set -e
 cd "$(dirname "$0")/.."
 dir=$(realpath -m "${1:-install}")
-dotnet build 055_Service/mnowsvr.csproj -v q -nologo
+dotnet build Service/mnowsvr.csproj -v q -nologo
 mkdir -p "$dir"/{users,Logs,temp,smtpqueue,SE,Certs}
-cp -r 055_Service/bin/Debug/. "$dir"/
+cp -r Service/bin/Debug/. "$dir"/
 cp stubs/StorageEngine/webserverii.py stubs/StorageEngine/mn5rebuildall.py "$dir"/SE/
 python3 stubs/LicenseServer/license_server.py 8586 >"$dir"/Logs/license_server.log 2>&1 &
 echo $! >"$dir"/license_server.pid

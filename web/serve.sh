@@ -3,7 +3,7 @@
 # fastcgi-mono-server4 behind nginx, the pair that stands in for IIS. The nginx config, sockets,
 # logs and pid files go to a temp folder (default ${TMPDIR:-/tmp}/torlanor-web); no system config
 # is touched. The pages reach the service over IPC remoting, so start it first
-# (bash 055_Service/install.sh).
+# (bash Service/install.sh).
 #   bash web/serve.sh [port] [temp folder]
 # Stop: bash web/serve.sh stop [temp folder]
 set -e

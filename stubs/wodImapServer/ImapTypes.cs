@@ -1,6 +1,6 @@
 // Stand-in for the wodImapServer COM component's type library (outside code, interop namespace
 // Interop.calretro): the enums and the notification interface the project's IMAP handler uses,
-// written from its callers in 049_TaldaTecTorlaNorImap.
+// written from its callers in TaldaTec.TorlaNor.Imap.
 namespace Interop.calretro
 {
     using System;

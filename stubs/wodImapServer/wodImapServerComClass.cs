@@ -1,6 +1,6 @@
 // Stand-in for the wodImapServer COM component's server object (outside code, interop namespace
 // Interop.calretro); it takes the place of the ComImport coclass of the same name in
-// 050_Interopcalretro. A managed IMAP4rev1 server: each Start opens one more listener with the
+// Interop.calretro. A managed IMAP4rev1 server: each Start opens one more listener with the
 // current BindIP, Port, Security and Certificate, and every connection calls Notification.
 namespace Interop.calretro
 {
