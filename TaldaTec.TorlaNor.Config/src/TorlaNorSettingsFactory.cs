@@ -1876,7 +1876,7 @@ namespace TaldaTec.TorlaNor.Config
             if (container == null)
                 return null;
 
-            TorlaNorSettingField<bool> temp = new TorlaNorSettingField<bool>((bool)false, container, "SMTP Delivery Scheduled");
+            TorlaNorSettingField<bool> temp = new TorlaNorSettingField<bool>(false, container, "SMTP Delivery Scheduled");
             return temp;
         }
 
@@ -1982,7 +1982,7 @@ namespace TaldaTec.TorlaNor.Config
             if (container == null)
                 return null;
 
-            TorlaNorSettingField<bool> temp = new TorlaNorSettingField<bool>((bool)false, container, "SMTP Security Disable SMTP Auth");
+            TorlaNorSettingField<bool> temp = new TorlaNorSettingField<bool>(false, container, "SMTP Security Disable SMTP Auth");
             return temp;
         }
 
@@ -2116,7 +2116,7 @@ namespace TaldaTec.TorlaNor.Config
             if (container == null)
                 return null;
 
-            TorlaNorSettingField<bool> temp = new TorlaNorSettingField<bool>((bool)false, container, "POP3 Download Msg ID Duplicate Check");
+            TorlaNorSettingField<bool> temp = new TorlaNorSettingField<bool>(false, container, "POP3 Download Msg ID Duplicate Check");
             return temp;
         }
 
@@ -2380,7 +2380,7 @@ namespace TaldaTec.TorlaNor.Config
                     break;
             }
             
-            TorlaNorSettingField<ushort> temp = new TorlaNorSettingField<ushort>((ushort)defaultProtocolPort, container, "SSL Config Rule Port");
+            TorlaNorSettingField<ushort> temp = new TorlaNorSettingField<ushort>(defaultProtocolPort, container, "SSL Config Rule Port");
             return temp;
 
         }

@@ -125,37 +125,37 @@ namespace TaldaTec.TorlaNor.Config
                                 // values beyond Int32, which lands in the catch and leaves this
                                 // field's earlier value in place, though its lock and properties
                                 // may already have changed.
-                                mailboxQuota.SettingValue = (Int32)Convert.ToInt32(setting["Value"].InnerText);
+                                mailboxQuota.SettingValue = Convert.ToInt32(setting["Value"].InnerText);
                                 break;
                             case MAILBOX_QUOTA_WARNING_THRESHOLD:
                                 TorlaNorSettingFieldMaximumLimitInt warningThreshold = this.GetSettingField<Int32, TorlaNorSettingFieldMaximumLimitInt>(MAILBOX_QUOTA_WARNING_THRESHOLD);
                                 warningThreshold.SetLockedBy(setting["LockedBy"], setting["AccessLevel"]);
                                 warningThreshold.SetProperties(setting["Properties"].InnerText);
-                                warningThreshold.SettingValue = (Int32)Convert.ToInt32(setting["Value"].InnerText);
+                                warningThreshold.SettingValue = Convert.ToInt32(setting["Value"].InnerText);
                                 break;
                             case INCOMING_INTERNAL_LIMIT:
                                 TorlaNorSettingFieldMaximumLimitInt incomingInternalLimit = this.GetSettingField<Int32, TorlaNorSettingFieldMaximumLimitInt>(INCOMING_INTERNAL_LIMIT);
                                 incomingInternalLimit.SetLockedBy(setting["LockedBy"], setting["AccessLevel"]);
                                 incomingInternalLimit.SetProperties(setting["Properties"].InnerText);
-                                incomingInternalLimit.SettingValue = (Int32)Convert.ToInt32(setting["Value"].InnerText);
+                                incomingInternalLimit.SettingValue = Convert.ToInt32(setting["Value"].InnerText);
                                 break;
                             case INCOMING_EXTERNAL_LIMIT:
                                 TorlaNorSettingFieldMaximumLimitInt incomingExternalLimit = this.GetSettingField<Int32, TorlaNorSettingFieldMaximumLimitInt>(INCOMING_EXTERNAL_LIMIT);
                                 incomingExternalLimit.SetLockedBy(setting["LockedBy"], setting["AccessLevel"]);
                                 incomingExternalLimit.SetProperties(setting["Properties"].InnerText);
-                                incomingExternalLimit.SettingValue = (Int32)Convert.ToInt32(setting["Value"].InnerText);
+                                incomingExternalLimit.SettingValue = Convert.ToInt32(setting["Value"].InnerText);
                                 break;
                             case OUTGOING_INTERNAL_LIMIT:
                                 TorlaNorSettingFieldMaximumLimitInt outgoingInternalLimit = this.GetSettingField<Int32, TorlaNorSettingFieldMaximumLimitInt>(OUTGOING_INTERNAL_LIMIT);
                                 outgoingInternalLimit.SetLockedBy(setting["LockedBy"], setting["AccessLevel"]);
                                 outgoingInternalLimit.SetProperties(setting["Properties"].InnerText);
-                                outgoingInternalLimit.SettingValue = (Int32)Convert.ToInt32(setting["Value"].InnerText);
+                                outgoingInternalLimit.SettingValue = Convert.ToInt32(setting["Value"].InnerText);
                                 break;
                             case OUTGOING_EXTERNAL_LIMIT:
                                 TorlaNorSettingFieldMaximumLimitInt outgoingExternalLimit = this.GetSettingField<Int32, TorlaNorSettingFieldMaximumLimitInt>(OUTGOING_EXTERNAL_LIMIT);
                                 outgoingExternalLimit.SetLockedBy(setting["LockedBy"], setting["AccessLevel"]);
                                 outgoingExternalLimit.SetProperties(setting["Properties"].InnerText);
-                                outgoingExternalLimit.SettingValue = (Int32)Convert.ToInt32(setting["Value"].InnerText);
+                                outgoingExternalLimit.SettingValue = Convert.ToInt32(setting["Value"].InnerText);
                                 break;
                             // The action is a Byte, so a stored value above 255 or below 0 throws
                             // in Convert.ToByte and the action keeps its previous value.

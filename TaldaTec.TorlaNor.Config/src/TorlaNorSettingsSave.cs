@@ -832,18 +832,18 @@ namespace TaldaTec.TorlaNor.Config
 			{
 				writer.WriteStartElement("Antispam");
 				antispamEnabled.SaveToFile(writer);
-				DateTime dt = (DateTime) antispamUpdLastChkDt.SettingValue;
+				DateTime dt = antispamUpdLastChkDt.SettingValue;
 				SaveDateTimeSetting(writer, antispamUpdLastChkDt);
 				antispamUpdLastChkOtc.SaveToFile(writer);
-				dt = (DateTime) antispamUpdLastVRmodTime.SettingValue;
+				dt = antispamUpdLastVRmodTime.SettingValue;
 				SaveDateTimeSetting(writer, antispamUpdLastVRmodTime);
-				dt = (DateTime) antispamUpdLastDBmodTime.SettingValue;
+				dt = antispamUpdLastDBmodTime.SettingValue;
 				SaveDateTimeSetting(writer, antispamUpdLastDBmodTime);
 				antispamUpdEnabled.SaveToFile(writer);
 				// The schedule's rules are written under the UpdateRuleList name, which is kept
 				// apart from the purge schedule below.
 				SaveScheduleRuleSetting(writer, antispamUpdSchedule, "UpdateRuleList");
-				dt = (DateTime) antispamSubLastChkTime.SettingValue;
+				dt = antispamSubLastChkTime.SettingValue;
 				SaveDateTimeSetting(writer, antispamSubLastChkTime);
 				antispamSubLastChkOutcome.SaveToFile(writer);
 				antispamPurgeEnabled.SaveToFile(writer);

@@ -82,25 +82,25 @@ namespace TaldaTec.TorlaNor.Plugin.Antivirus
 			// The system's libclamav; the signature paths resolve against the working directory.
 			DllHmod = LoadLibrary("libclamav.so.12", RTLD_NOW);
 			DllFuncAddress = GetProcAddress(DllHmod, "cl_init");
-			mycl_init = (Mycl_init)Marshal.GetDelegateForFunctionPointer((IntPtr)DllFuncAddress, typeof(Mycl_init));
+			mycl_init = (Mycl_init)Marshal.GetDelegateForFunctionPointer(DllFuncAddress, typeof(Mycl_init));
 
 			DllFuncAddress = GetProcAddress(DllHmod, "cl_engine_new");
-			mycl_engine_new = (Mycl_engine_new)Marshal.GetDelegateForFunctionPointer((IntPtr)DllFuncAddress, typeof(Mycl_engine_new));
+			mycl_engine_new = (Mycl_engine_new)Marshal.GetDelegateForFunctionPointer(DllFuncAddress, typeof(Mycl_engine_new));
 
 			DllFuncAddress = GetProcAddress(DllHmod, "cl_load");
-			mycl_load = (Mycl_load)Marshal.GetDelegateForFunctionPointer((IntPtr)DllFuncAddress, typeof(Mycl_load));
+			mycl_load = (Mycl_load)Marshal.GetDelegateForFunctionPointer(DllFuncAddress, typeof(Mycl_load));
 
 			DllFuncAddress = GetProcAddress(DllHmod, "cl_engine_compile");
-			mycl_engine_compile = (Mycl_engine_compile)Marshal.GetDelegateForFunctionPointer((IntPtr)DllFuncAddress, typeof(Mycl_engine_compile));
+			mycl_engine_compile = (Mycl_engine_compile)Marshal.GetDelegateForFunctionPointer(DllFuncAddress, typeof(Mycl_engine_compile));
 
 			DllFuncAddress = GetProcAddress(DllHmod, "cl_scanfile");
-			mycl_scanfile = (Mycl_scanfile)Marshal.GetDelegateForFunctionPointer((IntPtr)DllFuncAddress, typeof(Mycl_scanfile));
+			mycl_scanfile = (Mycl_scanfile)Marshal.GetDelegateForFunctionPointer(DllFuncAddress, typeof(Mycl_scanfile));
 
 			DllFuncAddress = GetProcAddress(DllHmod, "cl_engine_free");
-			mycl_engine_free = (Mycl_engine_free)Marshal.GetDelegateForFunctionPointer((IntPtr)DllFuncAddress, typeof(Mycl_engine_free));
+			mycl_engine_free = (Mycl_engine_free)Marshal.GetDelegateForFunctionPointer(DllFuncAddress, typeof(Mycl_engine_free));
 
 			DllFuncAddress = GetProcAddress(DllHmod, "cl_retver");
-			myget_version = (Myget_version)Marshal.GetDelegateForFunctionPointer((IntPtr)DllFuncAddress, typeof(Myget_version));
+			myget_version = (Myget_version)Marshal.GetDelegateForFunctionPointer(DllFuncAddress, typeof(Myget_version));
 
 			// The result of Init is ignored; a failed init or load leaves the engine unusable with
 			// no error here.
