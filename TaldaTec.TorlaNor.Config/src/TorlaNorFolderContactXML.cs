@@ -1210,36 +1210,28 @@ namespace TaldaTec.TorlaNor.Config
 					info.Address.PostalCode = value;
 					break;
 				case "biz-cpny":
-					TorlaNorBusinessInfo info6 = info;
-					info6.Company = (value == m_nullvalue ? null : value);
+					info.Company = (value == m_nullvalue ? null : value);
 					break;
 				case "biz-dpt":
-					TorlaNorBusinessInfo info5 = info;
-					info5.Department = (value == m_nullvalue ? null : value);
+					info.Department = (value == m_nullvalue ? null : value);
 					break;
 				case "biz-fax":
-					TorlaNorBusinessInfo info4 = info;
-					info4.Fax = (value == m_nullvalue ? null : value);
+					info.Fax = (value == m_nullvalue ? null : value);
 					break;
 				case "biz-job":
-					TorlaNorBusinessInfo info3 = info;
-					info3.JobTitle = (value == m_nullvalue ? null : value);
+					info.JobTitle = (value == m_nullvalue ? null : value);
 					break;
 				case "biz-off":
-					TorlaNorBusinessInfo info2 = info;
-					info2.Office = (value == m_nullvalue ? null : value);
+					info.Office = (value == m_nullvalue ? null : value);
 					break;
 				case "biz-pgr":
-					TorlaNorBusinessInfo info1 = info;
-					info1.Pager = (value == m_nullvalue ? null : value);
+					info.Pager = (value == m_nullvalue ? null : value);
 					break;
 				case "biz-phon":
-					TorlaNorBusinessInfo info0 = info;
-					info0.Phone = (value == m_nullvalue ? null : value);
+					info.Phone = (value == m_nullvalue ? null : value);
 					break;
 				case "biz-web":
-					TorlaNorBusinessInfo businessInfo = info;
-					businessInfo.Website = (value == m_nullvalue ? null : value);
+					info.Website = (value == m_nullvalue ? null : value);
 					break;
 				default:
 					break;
@@ -1253,8 +1245,7 @@ namespace TaldaTec.TorlaNor.Config
 			{
 					//DisplayAs
 				case "psnl-display":
-					TorlaNorPersonalInfoContact info3 = info;
-					info3.DisplayAs = (value == m_nullvalue ? null : value);
+					info.DisplayAs = (value == m_nullvalue ? null : value);
 					break;
 
 				// Extra emails are appended after whatever is already in the list.
@@ -1295,19 +1286,16 @@ namespace TaldaTec.TorlaNor.Config
 				//psnl-nmid, psnl-nsuff, psnl-ntitle
 				//NameMiddle,
 				case "psnl-nmid":
-					TorlaNorPersonName name = info.Name;
-					name.NameMiddle = (value == m_nullvalue ? null : value);
+					info.Name.NameMiddle = (value == m_nullvalue ? null : value);
 					break;
 
 				//NameSuffix,
 				case "psnl-nsuff":
-					TorlaNorPersonName info1 = info.Name;
-					info1.NameSuffix = (value == m_nullvalue ? null : value);
+					info.Name.NameSuffix = (value == m_nullvalue ? null : value);
 					break;
 				//NameTitle
 				case "psnl-ntitle":
-					TorlaNorPersonName info0 = info.Name;
-					info0.NameTitle = (value == m_nullvalue ? null : value);
+					info.Name.NameTitle = (value == m_nullvalue ? null : value);
 					break;
 				default:
 					break;
@@ -1378,16 +1366,13 @@ namespace TaldaTec.TorlaNor.Config
 					info.Address.PostalCode = value;
 					break;
 				case "hm-fax":
-					TorlaNorHomeInfo info4 = info;
-					info4.Fax = (value == m_nullvalue ? null : value);
+					info.Fax = (value == m_nullvalue ? null : value);
 					break;
 				case "hm-phon":
-					TorlaNorHomeInfo info1 = info;
-					info1.Phone = (value == m_nullvalue ? null : value);
+					info.Phone = (value == m_nullvalue ? null : value);
 					break;
 				case "hm-web":
-					TorlaNorHomeInfo homeInfo = info;
-					homeInfo.Website = (value == m_nullvalue ? null : value);
+					info.Website = (value == m_nullvalue ? null : value);
 					break;
 				default:
 					break;
