@@ -864,8 +864,8 @@ namespace TaldaTec.TorlaNor.Config
 
             // Each call converts in its own GUID-named folder under winmailsavePath, which
             // ConvertToHTML later renames to rtffiles.
-            string thp = GenerateUniqueID();
-            string tempRtfPath = Path.Combine(winmailsavePath, thp);
+            string tempFolderName = GenerateUniqueID();
+            string tempRtfPath = Path.Combine(winmailsavePath, tempFolderName);
             if (!Directory.Exists(tempRtfPath))
             {
                 Directory.CreateDirectory(tempRtfPath);
@@ -875,15 +875,15 @@ namespace TaldaTec.TorlaNor.Config
             {
                 // The copy keeps the name RichTextVersion.rtf so the converter output, named after
                 // the RTF, matches the name in htmlfile.
-                string ddd = SafePathCombine(tempRtfPath, "RichTextVersion.rtf");
+                string tempRtfFile = SafePathCombine(tempRtfPath, "RichTextVersion.rtf");
                 string error = null;
 
-                File.Copy(rtfFile, ddd, true);
+                File.Copy(rtfFile, tempRtfFile, true);
 
-                bool s = ConvertToHTML(
-                    ddd, rtfPath, tempRtfPath, folder, htmlfile, out error);
+                bool converted = ConvertToHTML(
+                    tempRtfFile, rtfPath, tempRtfPath, folder, htmlfile, out error);
 
-                if (s)
+                if (converted)
                 {
                     return htmlfile;
                 }
@@ -912,17 +912,17 @@ namespace TaldaTec.TorlaNor.Config
             string htmlfile,
             out string error)
         {
-            string thml = string.Empty;
+            string htmlText = string.Empty;
             error = string.Empty;
             try
             {
-                bool d = false;
-                bool f = false;
+                bool converted = false;
+                bool htmlFromRtf = false;
                 // RTF that carries HTML is extracted directly; other RTF goes through
                 // ConvertRTFToHTML, which writes beside file in tmpPath.
                 if (TorlaNorTNEF.IsHTMLInRTF(file))
                 {
-                    f = true;
+                    htmlFromRtf = true;
                     DirectoryInfo di = null;
                     if (!Directory.Exists(rtfFolderPath))
                     {
@@ -937,14 +937,14 @@ namespace TaldaTec.TorlaNor.Config
                     {
                         string result = TorlaNorUtils.SafePathCombine(tmpPath, Path.GetFileName(htmlfile));
                         TorlaNorTNEF.ExtractHTMLFromRTF(file, result);
-                        d = true;
+                        converted = true;
                     }
                 }
                 else
                 {
-                    d = ConvertRTFToHTML(file, out error);
+                    converted = ConvertRTFToHTML(file, out error);
                 }
-                if (d)
+                if (converted)
                 {
                     try
                     {
@@ -955,7 +955,7 @@ namespace TaldaTec.TorlaNor.Config
                             QuietDirectoryDelete(rtfFolderPath, true);
                         }
                         Directory.Move(tmpPath, rtfFolderPath);
-                        thml = ReadHTML(htmlfile);
+                        htmlText = ReadHTML(htmlfile);
                     }
                     catch (Exception mnEx)
                     {
@@ -963,12 +963,12 @@ namespace TaldaTec.TorlaNor.Config
                     }
                     try
                     {
-                        if (!string.IsNullOrEmpty(thml))
+                        if (!string.IsNullOrEmpty(htmlText))
                         {
-                            if (!f)
+                            if (!htmlFromRtf)
                             {
                                 string url = "file:///" + tmpPath + "\\";
-                                string html = thml.Replace(url, "RtfImgHandler.ashx?folder=" + 
+                                string html = htmlText.Replace(url, "RtfImgHandler.ashx?folder=" + 
                                     System.Web.HttpUtility.UrlEncode(folder) + "&f=");
                                 SaveHTML(html, htmlfile);
                             }
@@ -977,7 +977,7 @@ namespace TaldaTec.TorlaNor.Config
                                 // Extracted HTML refers to images by cid:; the added i=1 sets
                                 // these links apart from converter links.
                                 string toReplace = "src=\"cid:";
-                                string html = thml.Replace(toReplace, 
+                                string html = htmlText.Replace(toReplace, 
                                     "src=\"RtfImgHandler.ashx?i=1&folder=" +
                                     System.Web.HttpUtility.UrlEncode(folder) + "&f=");
                                 SaveHTML(html, htmlfile);
@@ -997,7 +997,7 @@ namespace TaldaTec.TorlaNor.Config
                         return false;
                     }
                 }
-                return d;
+                return converted;
             }
             catch (Exception ex)
             {

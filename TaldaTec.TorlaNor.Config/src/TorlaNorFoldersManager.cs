@@ -720,7 +720,7 @@ namespace TaldaTec.TorlaNor.Config
         private List<ITorlaNorFolder> ParseFolderNames(object owner, string filename, FolderPermanencyType permanencyType)
         {
             // data container
-            string line = (string)null;
+            string line = null;
             FolderStructure parentStructure = null;
             FolderStructure rootStructure = new FolderStructure("MainRoot", FolderItemType.All, null);
 
@@ -912,9 +912,9 @@ namespace TaldaTec.TorlaNor.Config
             // this is for root
             if (!recursiveCall && folderStructure.Subfolders.Keys.Count == 0) return new List<ITorlaNorFolder>();
 
-            foreach (string foldest in folderStructure.Subfolders.Keys)
+            foreach (string subfolderName in folderStructure.Subfolders.Keys)
             {
-                structure = folderStructure.Subfolders[foldest];
+                structure = folderStructure.Subfolders[subfolderName];
 
                 if (folderList == null)
                     folderList = new List<ITorlaNorFolder>();

@@ -760,16 +760,16 @@ namespace TaldaTec.TorlaNor.Config
                 
                 // The composite is built for protocol t, so each rule starts from that protocol's
                 // values. Only the IP, port and certificate are overwritten from XML.
-                TorlaNorSettingField<Dictionary<string, object>> mscess = TorlaNorSettingsFactory.MakeSettingFieldSSLConfigComposite(this, t);
+                TorlaNorSettingField<Dictionary<string, object>> sslConfigRule = TorlaNorSettingsFactory.MakeSettingFieldSSLConfigComposite(this, t);
 
                 TorlaNorSettingField<string> sslRuleIpField =
-                    mscess.SettingValue[TorlaNorSettings.SSL_CONFIG_RULE_IP]
+                    sslConfigRule.SettingValue[TorlaNorSettings.SSL_CONFIG_RULE_IP]
                     as TorlaNorSettingField<string>;
                 TorlaNorSettingField<UInt16> sslRulePortField =
-                    mscess.SettingValue[TorlaNorSettings.SSL_CONFIG_RULE_PORT]
+                    sslConfigRule.SettingValue[TorlaNorSettings.SSL_CONFIG_RULE_PORT]
                     as TorlaNorSettingField<UInt16>;
                 TorlaNorSettingField<string> sslRuleCertField =
-                    mscess.SettingValue[TorlaNorSettings.SSL_CONFIG_RULE_CERTIFICATE]
+                    sslConfigRule.SettingValue[TorlaNorSettings.SSL_CONFIG_RULE_CERTIFICATE]
                     as TorlaNorSettingField<string>;
 
                 foreach(XmlNode node2 in configSetting)
@@ -800,7 +800,7 @@ namespace TaldaTec.TorlaNor.Config
                 }
 
                 // A rule is added even when none of its settings matched.
-                s.SettingValue.Add(mscess);
+                s.SettingValue.Add(sslConfigRule);
             }
         }
 

@@ -728,8 +728,7 @@ namespace TaldaTec.TorlaNor.Logging
                 //change the m_todays_date to now
                 lock (TorlaNorLogManager.m_currentDateSyncObj)
                 {
-                    DateTime _now = DateTime.Now;
-                    TorlaNorLogManager.m_currentDate = _now.Date;
+                    TorlaNorLogManager.m_currentDate = DateTime.Now.Date;
                 }
             }
 
@@ -780,15 +779,15 @@ namespace TaldaTec.TorlaNor.Logging
             {
                 //the specified log file is not found for the log ticket
                 //create it
-                string m_logFilePath = GenerateMasterLogFilePath(logType, domain, m_currentDate);
+                string logFilePath = GenerateMasterLogFilePath(logType, domain, m_currentDate);
                 //create the root directory for the log types if it doesn't exist
-                if (!Directory.Exists(Path.GetDirectoryName(m_logFilePath)))
+                if (!Directory.Exists(Path.GetDirectoryName(logFilePath)))
                 {
-                    Directory.CreateDirectory(Path.GetDirectoryName(m_logFilePath));
+                    Directory.CreateDirectory(Path.GetDirectoryName(logFilePath));
                 }
                 // FileShare.ReadWrite lets searches and other readers open the file while this
                 // writer keeps appending to it.
-                FileStream fs = new FileStream(m_logFilePath, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
+                FileStream fs = new FileStream(logFilePath, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
                 sw = new StreamWriter(fs);
                 // AutoFlush sends each line to disk at once, so readers of the shared file see it
                 // without waiting for Close.

@@ -1535,10 +1535,10 @@ namespace TaldaTec.TorlaNor.MessageRules
 
             // The size is cast to Int32 before comparing, so a size above Int32.MaxValue does not
             // keep its value.
-            Int32 fv = (Int32)mail.Size;
+            Int32 mailSize = (Int32)mail.Size;
             // The lower bound is exclusive and the upper bound is inclusive. With min 100 and max
             // 500, a size of 100 fails, 101 passes, and 500 passes.
-            if (fv > m_minSize && fv <= m_maxSize)
+            if (mailSize > m_minSize && mailSize <= m_maxSize)
             {
                 return true;
             }

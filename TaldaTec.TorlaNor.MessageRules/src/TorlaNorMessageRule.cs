@@ -284,9 +284,7 @@ namespace TaldaTec.TorlaNor.MessageRules
                     ConditionsElement = xmldoc.CreateElement("", "Conditions", "");
                     RuleElement.AppendChild(ConditionsElement);
 
-                    List<ITorlaNorMessageRuleCondition> _temp;
-                    _temp = tmpMR.Conditions;
-                    foreach (ITorlaNorMessageRuleCondition tmpCond in _temp)
+                    foreach (ITorlaNorMessageRuleCondition tmpCond in tmpMR.Conditions)
                     {
                         // Conditions are written in list order, and Restore adds them back in
                         // document order, so a saved rule keeps its evaluation order.
@@ -298,9 +296,7 @@ namespace TaldaTec.TorlaNor.MessageRules
                     ActionsElement = xmldoc.CreateElement("", "Actions", "");
                     RuleElement.AppendChild(ActionsElement);
 
-                    List<ITorlaNorMessageRuleAction> _temp1;
-                    _temp1 = tmpMR.Actions;
-                    foreach (ITorlaNorMessageRuleAction tmpAct in _temp1)
+                    foreach (ITorlaNorMessageRuleAction tmpAct in tmpMR.Actions)
                     {
                         ProcessActions(tmpAct, xmldoc, ActionsElement);
                     }
@@ -418,12 +414,12 @@ namespace TaldaTec.TorlaNor.MessageRules
             {
                 doc.Load(pathToXmlFile);
 
-                XmlNode m_node = doc.DocumentElement;
+                XmlNode rootNode = doc.DocumentElement;
                 // Only Rule elements directly under the root element are read. Other children of
                 // the root are ignored.
-                XmlNodeList m_nodelist = m_node.SelectNodes("Rule");
+                XmlNodeList ruleNodes = rootNode.SelectNodes("Rule");
 
-                foreach (XmlNode m_node1 in m_nodelist)
+                foreach (XmlNode ruleNode in ruleNodes)
                 {
                     List<ITorlaNorMessageRuleCondition> conditionList = new List<ITorlaNorMessageRuleCondition>();
                     List<ITorlaNorMessageRuleAction> actionList = new List<ITorlaNorMessageRuleAction>();
@@ -432,18 +428,18 @@ namespace TaldaTec.TorlaNor.MessageRules
                     
                     // A Rule without an isEnabled element loads as enabled, the same as the field
                     // default.
-                    if (m_node1["isEnabled"] == null)
+                    if (ruleNode["isEnabled"] == null)
                     {
                         isEnabled = true;
                     }
                     else
                     {
-                        isEnabled = Convert.ToBoolean(m_node1["isEnabled"].InnerText);
+                        isEnabled = Convert.ToBoolean(ruleNode["isEnabled"].InnerText);
                     }
                     // RuleName and Operand are required. If either is missing the indexer returns
                     // null and reading it throws.
-                    String ruleName = m_node1.Attributes["RuleName"].Value;
-                    String ruleOperand = m_node1["Operand"].InnerText;
+                    String ruleName = ruleNode.Attributes["RuleName"].Value;
+                    String ruleOperand = ruleNode["Operand"].InnerText;
                     MessageRulePredicate predicate;
                     // The comparison is exact and case-sensitive. Any other text, including a
                     // misspelled or lower-case "and", loads the rule as NOT.
@@ -454,26 +450,26 @@ namespace TaldaTec.TorlaNor.MessageRules
                     else
                         predicate = MessageRulePredicate.NOT;
 
-                    XmlNodeList m_nodelist2;
-                    m_nodelist2 = m_node1.SelectNodes("Conditions/Condition");
+                    XmlNodeList conditionNodes;
+                    conditionNodes = ruleNode.SelectNodes("Conditions/Condition");
                     //forper condtion inside rule
-                    foreach (XmlNode m_node2 in m_nodelist2)
+                    foreach (XmlNode conditionNode in conditionNodes)
                     {// to find what type of condition it is...
                         // Each Condition must have a CID element. A CID that matches none of the
                         // constants below is skipped without error, so that condition is dropped
                         // from the rule.
-                        switch (m_node2["CID"].InnerText)
+                        switch (conditionNode["CID"].InnerText)
                         {
                             case CONDITION_EMAILSIZE:
-                                Restore_ConditionEmailSize(conditionList, m_node2);
+                                Restore_ConditionEmailSize(conditionList, conditionNode);
                                 break;
 
                             case CONDITION_ATTACHMENTNAME:
-                                Restore_ConditionAttachName(conditionList, m_node2);
+                                Restore_ConditionAttachName(conditionList, conditionNode);
                                 break;
 
                             case CONDITION_CCFIELD:
-                                Restore_ConditionCCField(conditionList, m_node2);
+                                Restore_ConditionCCField(conditionList, conditionNode);
                                 break;
 
                             case CONDITION_FORALLMESSAGE:
@@ -481,7 +477,7 @@ namespace TaldaTec.TorlaNor.MessageRules
                                 break;
 
                             case CONDITION_FROMFIELD:
-                                Restore_ConditionFromField(conditionList, m_node2);
+                                Restore_ConditionFromField(conditionList, conditionNode);
                                 break;
 
                             case CONDITION_HASATTACHMENT:
@@ -489,60 +485,60 @@ namespace TaldaTec.TorlaNor.MessageRules
                                 break;
 
                             case CONDITION_HEADER:
-                                Restore_ConditionHeader(conditionList, m_node2);
+                                Restore_ConditionHeader(conditionList, conditionNode);
                                 break;
 
                             case CONDITION_MESSAGEBODY:
-                                Restore_ConditionMessagebody(conditionList, m_node2);
+                                Restore_ConditionMessagebody(conditionList, conditionNode);
                                 break;
 
                             case CONDITION_NOATTACHMENT:
-                                Restore_ConditionNumberOfAttachment(conditionList, m_node2);
+                                Restore_ConditionNumberOfAttachment(conditionList, conditionNode);
                                 break;
 
                             case CONDITION_PRIORITY:
-                                Restore_ConditionPriority(conditionList, m_node2);
+                                Restore_ConditionPriority(conditionList, conditionNode);
                                 break;
 
                             case CONDITION_RECEIVEDDate:
-                                Restore_ConditionReceivedDate(conditionList, m_node2);
+                                Restore_ConditionReceivedDate(conditionList, conditionNode);
                                 break;
 
                             case CONDITION_SENTDATE:
-                                Restore_ConditionSentDate(conditionList, m_node2);
+                                Restore_ConditionSentDate(conditionList, conditionNode);
                                 break;
 
                             case CONDITION_SUBJECTFIELD:
-                                Restore_ConditionSubjectField(conditionList, m_node2);
+                                Restore_ConditionSubjectField(conditionList, conditionNode);
                                 break;
 
                             case CONDITION_SUBJECTORMESSAGEBODY:
-                                Restore_ConditionSubjectOrMessageBodyFields(conditionList, m_node2);
+                                Restore_ConditionSubjectOrMessageBodyFields(conditionList, conditionNode);
                                 break;
 
                             case CONDITION_TOFIELD:
-                                Restore_ConditionToField(conditionList, m_node2);
+                                Restore_ConditionToField(conditionList, conditionNode);
                                 break;
 
                             case CONDITION_TOORCCFIELD:
-                                Restore_ConditionToOrCCFields(conditionList, m_node2);
+                                Restore_ConditionToOrCCFields(conditionList, conditionNode);
                                 break;
                         }
                     }
 
 
-                    XmlNodeList m_nodelist3;
-                    m_nodelist3 = m_node1.SelectNodes("Actions/Action");
+                    XmlNodeList actionNodes;
+                    actionNodes = ruleNode.SelectNodes("Actions/Action");
                     //for preaction inside rule
 
-                    foreach (XmlNode m_node3 in m_nodelist3)
+                    foreach (XmlNode actionNode in actionNodes)
                     {// to find what type of action it is...
                         // Each Action must have an AID element. An AID that matches none of the
                         // constants is skipped without error, so the action is dropped.
-                        switch (m_node3["AID"].InnerText)
+                        switch (actionNode["AID"].InnerText)
                         {
                             case ACTION_ADDLINETOHEADER:
-                                Restore_ActionAddLineToHeader(actionList, m_node3);
+                                Restore_ActionAddLineToHeader(actionList, actionNode);
                                 break;
 
                             case ACTION_FLAG:
@@ -554,11 +550,11 @@ namespace TaldaTec.TorlaNor.MessageRules
                                 break;
 
                             case ACTION_MOVETOFOLDER:
-                                Restore_ActionMoveToFolder(actionList, m_node3);
+                                Restore_ActionMoveToFolder(actionList, actionNode);
                                 break;
 
                             case ACTION_PREFIXSUBJECT:
-                                Restore_ActionPrefixSubject(actionList, m_node3);
+                                Restore_ActionPrefixSubject(actionList, actionNode);
                                 break;
 
                             case ACTION_PRIORITY:
@@ -595,17 +591,17 @@ namespace TaldaTec.TorlaNor.MessageRules
             actionList.Add(action1);
         }
 
-        private static void Restore_ActionPrefixSubject(List<ITorlaNorMessageRuleAction> actionList, XmlNode m_node3)
+        private static void Restore_ActionPrefixSubject(List<ITorlaNorMessageRuleAction> actionList, XmlNode actionNode)
         {
-            String prefixText = m_node3["AValue1"].InnerText;
+            String prefixText = actionNode["AValue1"].InnerText;
             TorlaNorMessageRuleActionPrefixSubject action1 = new TorlaNorMessageRuleActionPrefixSubject(prefixText);
             actionList.Add(action1);
         }
 
-        private static void Restore_ActionMoveToFolder(List<ITorlaNorMessageRuleAction> actionList, XmlNode m_node3)
+        private static void Restore_ActionMoveToFolder(List<ITorlaNorMessageRuleAction> actionList, XmlNode actionNode)
         {
-            String user = m_node3["AValue1"].InnerText;
-            String destinationFolder = m_node3["AValue2"].InnerText;
+            String user = actionNode["AValue1"].InnerText;
+            String destinationFolder = actionNode["AValue2"].InnerText;
             TorlaNorMessageRuleActionMoveToFolder action1 = new TorlaNorMessageRuleActionMoveToFolder(user, destinationFolder);
             actionList.Add(action1);
         }
@@ -622,10 +618,10 @@ namespace TaldaTec.TorlaNor.MessageRules
             actionList.Add(action1);
         }
 
-        private static void Restore_ActionAddLineToHeader(List<ITorlaNorMessageRuleAction> actionList, XmlNode m_node3)
+        private static void Restore_ActionAddLineToHeader(List<ITorlaNorMessageRuleAction> actionList, XmlNode actionNode)
         {
-            string fieldName = m_node3["AValue1"].InnerText;
-            string fieldValue = m_node3["AValue2"].InnerText;
+            string fieldName = actionNode["AValue1"].InnerText;
+            string fieldValue = actionNode["AValue2"].InnerText;
             TorlaNorMessageRuleActionAddLineToHeader action1 = new TorlaNorMessageRuleActionAddLineToHeader(fieldName, fieldValue);
             actionList.Add(action1);
         }

@@ -116,8 +116,8 @@ namespace TaldaTec.TorlaNor.Plugin.Antivirus
 		{
 			bool retVal = true;
 
-			string source = "";
-			string target = "";
+			string liveFile = "";
+			string downloadedFile = "";
 
 			// Temp holds what FreshClam downloads; the paths without Temp are the live files the
 			// engine loads from signaturePath.
@@ -151,56 +151,54 @@ namespace TaldaTec.TorlaNor.Plugin.Antivirus
 						m_clamEngine.UnloadDLL();
 
 						try {
-							// Here source is the live file and target the downloaded one; the
-							// error text below names them in that sense.
-							source = newSigPathMain;
-							target = newSigMain;
-							if (!System.IO.File.Exists(source)) {
+							liveFile = newSigPathMain;
+							downloadedFile = newSigMain;
+							if (!System.IO.File.Exists(liveFile)) {
 								// A missing live file is always copied in, whatever the Temp
 								// file's size.
-								System.IO.File.Copy(target, source, true);
-								updatedList.Add(source);
+								System.IO.File.Copy(downloadedFile, liveFile, true);
+								updatedList.Add(liveFile);
 							}
 							else {
 								// Only file length is compared, so a download of the same size as
 								// the live file is never copied.
 								if (mainTemp.Length != mainLive.Length) {
-									System.IO.File.Copy(target, source, true);
-									updatedList.Add(source);
+									System.IO.File.Copy(downloadedFile, liveFile, true);
+									updatedList.Add(liveFile);
 								}
 							}
 
 							// See if there is a new daily file
-							source = newSigPathDaily;
-							target = newSigDaily;
-							if (!System.IO.File.Exists(source)) {
-								System.IO.File.Copy(target, source, true);
-								updatedList.Add(source);
+							liveFile = newSigPathDaily;
+							downloadedFile = newSigDaily;
+							if (!System.IO.File.Exists(liveFile)) {
+								System.IO.File.Copy(downloadedFile, liveFile, true);
+								updatedList.Add(liveFile);
 							}
 							else {
 								if (dailyTemp.Length != dailyLive.Length) {
-									System.IO.File.Copy(target, source, true);
-									updatedList.Add(source);
+									System.IO.File.Copy(downloadedFile, liveFile, true);
+									updatedList.Add(liveFile);
 								}
 							}
 							// See if there is a new bytecode file
-							source = newSigPathByteCode;
-							target = newSigByteCode;
-							if (!System.IO.File.Exists(source)) {
-								System.IO.File.Copy(target, source, true);
-								updatedList.Add(source);
+							liveFile = newSigPathByteCode;
+							downloadedFile = newSigByteCode;
+							if (!System.IO.File.Exists(liveFile)) {
+								System.IO.File.Copy(downloadedFile, liveFile, true);
+								updatedList.Add(liveFile);
 							}
 							else {
 								if (byteCodeTemp.Length != byteCodeLive.Length) {
-									System.IO.File.Copy(target, source, true);
-									updatedList.Add(source);
+									System.IO.File.Copy(downloadedFile, liveFile, true);
+									updatedList.Add(liveFile);
 								}
 							}
 						}
 						catch (Exception ex) {
 							// The first failing copy stops the rest; files already copied stay
 							// replaced and are still reported in updatedList.
-							errorMessage = string.Format("Failed to replace {0} with {1}. Error:{2}", source, target, ex.ToString());
+							errorMessage = string.Format("Failed to replace {0} with {1}. Error:{2}", liveFile, downloadedFile, ex.ToString());
 							retVal = false;
 						}
 
