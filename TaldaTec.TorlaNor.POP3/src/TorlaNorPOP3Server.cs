@@ -64,11 +64,11 @@ namespace TaldaTec.TorlaNor.POP3
 		/// </summary>
 		private void LoadSSLSettings()
 		{
-			TorlaNorSettingField<List<TorlaNorSettingField<Dictionary<string, object>>>> field2 = m_configMgr.Settings.GetSettingField<List<TorlaNorSettingField<Dictionary<string, object>>>>("POP3 Server SSL");
+			TorlaNorSettingField<List<TorlaNorSettingField<Dictionary<string, object>>>> sslRules = m_configMgr.Settings.GetSettingField<List<TorlaNorSettingField<Dictionary<string, object>>>>("POP3 Server SSL");
 
-			TorlaNorSettingField<List<TorlaNorSettingField<Dictionary<string, object>>>> field3 = m_configMgr.Settings.GetSettingField<List<TorlaNorSettingField<Dictionary<string, object>>>>("SSL Cert List");
+			TorlaNorSettingField<List<TorlaNorSettingField<Dictionary<string, object>>>> certList = m_configMgr.Settings.GetSettingField<List<TorlaNorSettingField<Dictionary<string, object>>>>("SSL Cert List");
 
-			foreach (TorlaNorSettingField<Dictionary<string, object>> field in field2.EffectiveValue)
+			foreach (TorlaNorSettingField<Dictionary<string, object>> field in sslRules.EffectiveValue)
 			{
 				String ip = (field.EffectiveValue["SSL Config Rule IP"] as TorlaNorSettingField<string>).EffectiveValue;
 				int port = (int)(field.EffectiveValue["SSL Config Rule Port"] as TorlaNorSettingField<ushort>).EffectiveValue;
@@ -78,7 +78,7 @@ namespace TaldaTec.TorlaNor.POP3
 
 				// The password is matched by certificate path. With no matching entry, the import
 				// is tried with an empty password.
-				foreach (TorlaNorSettingField<Dictionary<string, object>> valDict in field3.EffectiveValue)
+				foreach (TorlaNorSettingField<Dictionary<string, object>> valDict in certList.EffectiveValue)
 				{
 					String valStr = (valDict.EffectiveValue["SSL Cert Path"] as TorlaNorSettingField<string>).EffectiveValue;
 					if (cert_path == valStr)
@@ -407,8 +407,8 @@ namespace TaldaTec.TorlaNor.POP3
 			List<ushort> list = m_configMgr.Settings.GetSettingField<List<ushort>>("POP3 Server Port").EffectiveValue;
 			// Only the first configured port is used. An empty list throws here, before any
 			// listener starts.
-			ushort num = (ushort)list[0];
-			m_backendPOP3Server.Port = (int)num;
+			ushort port = list[0];
+			m_backendPOP3Server.Port = (int)port;
 		}
 
 
@@ -480,8 +480,7 @@ namespace TaldaTec.TorlaNor.POP3
 			try
 			{
 				// All marked UIDs go in one call, and its result is returned as is.
-				bool result = mnInbox.DeleteItem(deletedTorlaNorIDs);
-				return result;
+				return mnInbox.DeleteItem(deletedTorlaNorIDs);
 			}
 			catch (StorageEngineApi.StorageEngineException)
 			{
