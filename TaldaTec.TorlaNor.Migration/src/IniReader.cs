@@ -14,12 +14,12 @@ public class IniReader
 	private string m_Section;
 
 	/// <summary>
-	/// Every read checks this first and returns its fallback without touching conf2, which exists
+	/// Every read checks this first and returns its fallback without touching iniModule, which exists
 	/// only when the file did.
 	/// </summary>
 	private bool file_exists;
 
-	private IniReaderModule conf2;
+	private IniReaderModule iniModule;
 	private List<string> values;
 
 	/// <summary>
@@ -38,7 +38,7 @@ public class IniReader
 			// raw lines for the section methods.
 			using (StreamReader sr = new StreamReader(file))
 			{
-				conf2 = new IniReaderModule(sr);
+				iniModule = new IniReaderModule(sr);
 				sr.Close();
 			}
 			file_exists = true;
@@ -112,7 +112,7 @@ public class IniReader
 		{
 			// A missing key, null value or parse failure returns defVal. Parse rejects thousands
 			// separators ("1,000") and values beyond int range ("3000000000").
-			return Int32.Parse(conf2.GetValue(section, key));
+			return Int32.Parse(iniModule.GetValue(section, key));
 		}
 		catch
 		{
@@ -133,7 +133,7 @@ public class IniReader
 
 		try
 		{
-			return Int32.Parse(conf2.GetValue(section, key));
+			return Int32.Parse(iniModule.GetValue(section, key));
 		}
 		catch
 		{
@@ -154,7 +154,7 @@ public class IniReader
 
 		try
 		{
-			return Int32.Parse(conf2.GetValue(key));
+			return Int32.Parse(iniModule.GetValue(key));
 		}
 		catch
 		{
@@ -174,7 +174,7 @@ public class IniReader
 
 		try
 		{
-			return Int32.Parse(conf2.GetValue(key));
+			return Int32.Parse(iniModule.GetValue(key));
 		}
 		catch
 		{
@@ -197,7 +197,7 @@ public class IniReader
 
 		try
 		{
-			return conf2.GetValue(section, key);
+			return iniModule.GetValue(section, key);
 		}
 		catch
 		{
@@ -218,7 +218,7 @@ public class IniReader
 
 		try
 		{
-			return conf2.GetValue(section, key);
+			return iniModule.GetValue(section, key);
 		}
 		catch
 		{
@@ -238,7 +238,7 @@ public class IniReader
 
 		try
 		{
-			return conf2.GetValue(key);
+			return iniModule.GetValue(key);
 		}
 		catch
 		{
@@ -261,7 +261,7 @@ public class IniReader
 		try
 		{
 			// Int64 range, so "3000000000" parses here although ReadInteger would fall back.
-			return Int64.Parse(conf2.GetValue(section, key));
+			return Int64.Parse(iniModule.GetValue(section, key));
 		}
 		catch
 		{
@@ -282,7 +282,7 @@ public class IniReader
 
 		try
 		{
-			return Int64.Parse(conf2.GetValue(section, key));
+			return Int64.Parse(iniModule.GetValue(section, key));
 		}
 		catch
 		{
@@ -303,7 +303,7 @@ public class IniReader
 
 		try
 		{
-			return Int64.Parse(conf2.GetValue(key));
+			return Int64.Parse(iniModule.GetValue(key));
 		}
 		catch
 		{
@@ -323,7 +323,7 @@ public class IniReader
 
 		try
 		{
-			return Int64.Parse(conf2.GetValue(key));
+			return Int64.Parse(iniModule.GetValue(key));
 		}
 		catch
 		{
@@ -347,7 +347,7 @@ public class IniReader
 		{
 			// Boolean.Parse accepts only "true" or "false", ignoring case and surrounding
 			// whitespace. "1" or "yes" give the fallback.
-			return Boolean.Parse(conf2.GetValue(section, key));
+			return Boolean.Parse(iniModule.GetValue(section, key));
 		}
 		catch
 		{
@@ -368,7 +368,7 @@ public class IniReader
 
 		try
 		{
-			return Boolean.Parse(conf2.GetValue(section, key));
+			return Boolean.Parse(iniModule.GetValue(section, key));
 		}
 		catch
 		{
@@ -391,7 +391,7 @@ public class IniReader
 
 		try
 		{
-			return Boolean.Parse(conf2.GetValue(key));
+			return Boolean.Parse(iniModule.GetValue(key));
 		}
 		catch
 		{
@@ -411,7 +411,7 @@ public class IniReader
 
 		try
 		{
-			return Boolean.Parse(conf2.GetValue(key));
+			return Boolean.Parse(iniModule.GetValue(key));
 		}
 		catch
 		{

@@ -612,7 +612,7 @@ namespace TaldaTec.TorlaNor.Migration {
                 string[] spilt_string = tempString.Split(':');
                 if (spilt_string.Length == 2) {
                     pop3DownloadAccountServer = spilt_string[0];
-                    pop3DownloadAccountPort = (ushort)ushort.Parse(spilt_string[1]);
+                    pop3DownloadAccountPort = ushort.Parse(spilt_string[1]);
                 }
                 else {
                     pop3DownloadAccountServer = tempString;
@@ -1543,8 +1543,8 @@ namespace TaldaTec.TorlaNor.Migration {
         /// </summary>
         public string GetVersion() {
             try {
-                IniReader m_reader = new IniReader(m_expmailini);
-                string version = m_reader.ReadString("Version", "Version");
+                IniReader reader = new IniReader(m_expmailini);
+                string version = reader.ReadString("Version", "Version");
                 return version;
             }
             catch {
@@ -1554,7 +1554,7 @@ namespace TaldaTec.TorlaNor.Migration {
 
         private void GetIMAPServerSettings(ITorlaNor5SystemIMAPServerSettings iTorlaNor5SystemIMAPServerSettings) {
             IniReader reader = new IniReader(m_expmailini);
-            int imap4PORT = (int)reader.ReadInteger("System", "IMAP4Port");
+            int imap4PORT = reader.ReadInteger("System", "IMAP4Port");
             iTorlaNor5SystemIMAPServerSettings.IMAPServerPort = new System.Collections.Generic.List<ushort>();
             iTorlaNor5SystemIMAPServerSettings.IMAPServerPort.Add((ushort)imap4PORT);
             // Connection limits and timeouts are fixed values for the new server and are not read
@@ -1565,7 +1565,7 @@ namespace TaldaTec.TorlaNor.Migration {
 
         private void GetPOP3ServerSettings(ITorlaNor5SystemPOP3ServerSettings iTorlaNor5SystemPOP3ServerSettings) {
             IniReader reader = new IniReader(m_expmailini);
-            int pop3PORT = (int)reader.ReadInteger("System", "POP3Port");
+            int pop3PORT = reader.ReadInteger("System", "POP3Port");
             iTorlaNor5SystemPOP3ServerSettings.POP3ServerPort = new System.Collections.Generic.List<ushort>();
             iTorlaNor5SystemPOP3ServerSettings.POP3ServerPort.Add((ushort)pop3PORT);
             iTorlaNor5SystemPOP3ServerSettings.POP3ServerMaxConnections = 50;
@@ -1574,11 +1574,11 @@ namespace TaldaTec.TorlaNor.Migration {
 
         private void GetPOP3DownloadSettings(ITorlaNor5SystemPOP3DownloadSettings iTorlaNor5SystemPOP3DownloadSettings) {
             IniReader reader = new IniReader(m_expmailini);
-            int tempPOP3DownloadMaxConcurrentConnections = (int)reader.ReadInteger("System", "POP3ProxyMaxThreads");
+            int tempPOP3DownloadMaxConcurrentConnections = reader.ReadInteger("System", "POP3ProxyMaxThreads");
             // 0 or a missing key means 3 retries, and the retry time falls back to 60 in the same
             // way.
-            int tempPOP3DownloadConnectionRetry = (reader.ReadInteger("System", "POP3Retry") == 0) ? 3 : (int)reader.ReadInteger("System", "POP3Retry");
-            int tempPOP3DownloadRetryTime = (reader.ReadInteger("System", "POP3RetryTime") == 0) ? 60 : (int)reader.ReadInteger("System", "POP3RetryTime");
+            int tempPOP3DownloadConnectionRetry = (reader.ReadInteger("System", "POP3Retry") == 0) ? 3 : reader.ReadInteger("System", "POP3Retry");
+            int tempPOP3DownloadRetryTime = (reader.ReadInteger("System", "POP3RetryTime") == 0) ? 60 : reader.ReadInteger("System", "POP3RetryTime");
             // An empty POP3Scan means these default headers are parsed.
             string tempPOP3DownloadFieldsToParse = (reader.ReadString("System", "POP3Scan") == "") ? "to,cc,received,x-rcpt-to,bcc" : reader.ReadString("System", "POP3Scan");
             int tempPOP3DownloadNoOfMessages = reader.ReadInteger("System", "NoOfMessagesToDownload");
@@ -1649,10 +1649,10 @@ namespace TaldaTec.TorlaNor.Migration {
 
         private void GetSMTPServerSettings(ITorlaNor5SystemSMTPServerSettings iTorlaNor5SystemSMTPServerSettings) {
             IniReader reader = new IniReader(m_expmailini);
-            int smtpPORT = (int)reader.ReadInteger("System", "SMTPPort");
+            int smtpPORT = reader.ReadInteger("System", "SMTPPort");
 
             string tempRouteMailTo = reader.ReadString("System", "RouteMailTo");
-            int tempHybridGateway = (int)reader.ReadInteger("System", "HybridGateway");
+            int tempHybridGateway = reader.ReadInteger("System", "HybridGateway");
 
             int tempSMTPServerMode;
             // Mode 0 delivers normally. Any RouteMailTo value gives mode 1, or mode 2 when
@@ -1796,9 +1796,9 @@ namespace TaldaTec.TorlaNor.Migration {
             IniReader reader = new IniReader(m_expmailini);
             // Stored the other way round: SMTP auth is disabled unless SMTPAuthLoginEnable is
             // exactly 1.
-            bool tempSMTPSecurityDisableSMTPAuth = (((int)reader.ReadInteger("System", "SMTPAuthLoginEnable"))== 1) ? false : true;
+            bool tempSMTPSecurityDisableSMTPAuth = (reader.ReadInteger("System", "SMTPAuthLoginEnable")== 1) ? false : true;
             // Also reversed: SMTPForeignRelay=1 becomes 0 and anything else becomes 1.
-            int tempSMTPForeignRelay = ((int)reader.ReadInteger("System", "SMTPForeignRelay")== 1) ? 0 : 1;
+            int tempSMTPForeignRelay = (reader.ReadInteger("System", "SMTPForeignRelay")== 1) ? 0 : 1;
             iTorlaNor5SystemSMTPSecuritySettings.SMTPSecurityDisableSMTPAuth = tempSMTPSecurityDisableSMTPAuth;
             iTorlaNor5SystemSMTPSecuritySettings.SMTPSecurityRelayExternal = 3;
             iTorlaNor5SystemSMTPSecuritySettings.SMTPSecurityRelayForeign = tempSMTPForeignRelay;
@@ -1846,7 +1846,7 @@ namespace TaldaTec.TorlaNor.Migration {
 
         private void GetSMTPGatewaySettings(ITorlaNor5SystemSMTPGatewaySettings iTorlaNor5SystemSMTPGatewaySettings) {
             IniReader reader = new IniReader(m_expmailini);
-            int tempSMTPGateVerifyEnableOption = ((int)reader.ReadInteger("System", "ForceCheckRCPTIsInternal")== 1) ? 1 : 0; //0 Use DNS Lookup,1 Verify against the below userlist only
+            int tempSMTPGateVerifyEnableOption = (reader.ReadInteger("System", "ForceCheckRCPTIsInternal")== 1) ? 1 : 0; //0 Use DNS Lookup,1 Verify against the below userlist only
             System.Collections.Generic.List<string> tempSMTPGateUserList = new System.Collections.Generic.List<string>();
             // Each non-blank line of aliases.txt is one allowed recipient for gateway
             // verification.
@@ -1910,7 +1910,7 @@ namespace TaldaTec.TorlaNor.Migration {
         }
 
         private void GetAntispamSettings(ITorlaNor5AntiSpamSettings iTorlaNor5AntiSpamSettings) {
-            IniReader m_reader = new IniReader(m_expmailini);
+            IniReader reader = new IniReader(m_expmailini);
             //Declare Settings
             bool Enabled = true;
             System.DateTime Update_Last_Checked_Datetime = System.DateTime.MinValue;
@@ -1932,39 +1932,39 @@ namespace TaldaTec.TorlaNor.Migration {
 
             //Get Settings
             //get Spamdetect
-            if (m_reader.ReadString("System", "Spamdetect") == "0") Enabled = false;
+            if (reader.ReadString("System", "Spamdetect") == "0") Enabled = false;
 
             //get SpamDisableDatabaseUpdate
-            if (m_reader.ReadString("System", ";SpamDisableDatabaseUpdate") == "1") Update_Enabled = false;
+            if (reader.ReadString("System", ";SpamDisableDatabaseUpdate") == "1") Update_Enabled = false;
 
             //get SpamDisablePurge
-            if (m_reader.ReadString("System", "SpamDisablePurge") == "1") Purge_Enabled = false;
+            if (reader.ReadString("System", "SpamDisablePurge") == "1") Purge_Enabled = false;
 
             //get SpamPurgeLog
-            if (m_reader.ReadString("System", "SpamPurgeLog") == "1") Purge_Logging_Enabled = true;
+            if (reader.ReadString("System", "SpamPurgeLog") == "1") Purge_Logging_Enabled = true;
 
             //get SpamDayPurge
-            Purge_Days_To_Keep = (ushort)m_reader.ReadInteger("System", "SpamDayPurge", 7);
+            Purge_Days_To_Keep = (ushort)reader.ReadInteger("System", "SpamDayPurge", 7);
 
             //get SpamBlockRussian
-            if (m_reader.ReadString("System", "SpamBlockRussian") == "0") Scan_Block_Russian = false;
+            if (reader.ReadString("System", "SpamBlockRussian") == "0") Scan_Block_Russian = false;
 
             //get SpamBlockCJK
-            if (m_reader.ReadString("System", "SpamBlockCJK") == "1") Scan_Block_Cjk = true;
+            if (reader.ReadString("System", "SpamBlockCJK") == "1") Scan_Block_Cjk = true;
 
             //get SpamAllowNonDelivery
-            if (m_reader.ReadString("System", "SpamAllowNonDelivery") == "1") Scan_Allow_Non_Delivery = true;
+            if (reader.ReadString("System", "SpamAllowNonDelivery") == "1") Scan_Allow_Non_Delivery = true;
 
             //get SpamMaxScanSize
-            Scan_Max_Size = m_reader.ReadInteger("System", "SpamMaxScanSize");
+            Scan_Max_Size = reader.ReadInteger("System", "SpamMaxScanSize");
 
 
             //get SchedTask
-            string tempSpamUpdateSchedule = m_reader.ReadString("System", ";spamupdateschedule");
+            string tempSpamUpdateSchedule = reader.ReadString("System", ";spamupdateschedule");
             if (string.IsNullOrEmpty(tempSpamUpdateSchedule)) {
                 // With no fixed time set, updates run every SpamUpdatePeriod minutes all day. The
                 // default of 15 gives 900 seconds.
-                int SpamUpdatePeriod = m_reader.ReadInteger("System", "SpamUpdatePeriod", 15);
+                int SpamUpdatePeriod = reader.ReadInteger("System", "SpamUpdatePeriod", 15);
 
                 Update_Schedule.ScheduleRuleType = ScheduleRuleType.Interval;
                 Update_Schedule.ScheduleRuleStartImmediately = true;
@@ -1981,9 +1981,9 @@ namespace TaldaTec.TorlaNor.Migration {
             }
 
             //get SchedTask2
-            string tempPurgeSchedule = m_reader.ReadString("System", ";spampurgeschedule");
+            string tempPurgeSchedule = reader.ReadString("System", ";spampurgeschedule");
             if (string.IsNullOrEmpty(tempPurgeSchedule)) {
-                int SpamPurgePeriod = m_reader.ReadInteger("System", "SpamPurgePeriod");
+                int SpamPurgePeriod = reader.ReadInteger("System", "SpamPurgePeriod");
                 // A purge period of 0 or a missing one means a daily purge at midnight instead of
                 // an interval.
                 if (SpamPurgePeriod > 0) {
