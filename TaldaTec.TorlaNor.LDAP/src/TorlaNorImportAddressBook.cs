@@ -19,7 +19,7 @@ namespace TaldaTec.TorlaNor.LDAP
         private const int _GroupCount = 4;
         private const int _DisplayName = 2;
         private bool InitialStorage;
-        private TorlaNorConfigManager m;
+        private TorlaNorConfigManager configManager;
         private bool RemotingLdap;
 
         private List<DetailError> LsError = new List<DetailError>();
@@ -289,8 +289,8 @@ namespace TaldaTec.TorlaNor.LDAP
                     // gives 5/10*95+5 = 52.5. With a single line the divisor is zero and the
                     // double division gives NaN, not an exception; the earlier report of 100
                     // covers that case.
-                    double ercent = 1.0 * iosList / (_List.Count - 1) * 95 + 5;
-                    ExecutePerCentage(ercent, ws);
+                    double percent = 1.0 * iosList / (_List.Count - 1) * 95 + 5;
+                    ExecutePerCentage(percent, ws);
 
                 }
             }
@@ -391,7 +391,7 @@ namespace TaldaTec.TorlaNor.LDAP
 
                         DisName = string.Empty;
 
-                        DisName = SplitRepComma[2];
+                        DisName = SplitRepComma[_DisplayName];
                         DisName = DisName.Replace(Convert.ToChar(239), ',');
 
                         DegFolderPath = SplitRepComma[0].Replace(Convert.ToChar(239), ',');
@@ -500,8 +500,8 @@ namespace TaldaTec.TorlaNor.LDAP
                         {
                             // The line counts as imported only if the store returns a non-empty
                             // id. An empty id is reported as an error for the line.
-                            string iud = MailFolder.AddItem(objDistlist);
-                            if (!string.IsNullOrEmpty(iud))
+                            string itemID = MailFolder.AddItem(objDistlist);
+                            if (!string.IsNullOrEmpty(itemID))
                             {
                                 AddDistributionListToLDAP(MailFolder, DomainXmlObj, objDistlist);
                                 OK = OK + 1;
@@ -538,8 +538,8 @@ namespace TaldaTec.TorlaNor.LDAP
                         lserror.Add(_error);
                     }
                     Thread.Sleep(10);
-                    double ercent = 1.0 * iosList / (Readline.Count - 1) * 95 + 5;
-                    ExecutePerCentage(ercent, ws);
+                    double percent = 1.0 * iosList / (Readline.Count - 1) * 95 + 5;
+                    ExecutePerCentage(percent, ws);
                 }
                 // Summary with the d-keys filled: td is the total lines, tid the lists imported,
                 // eid the failures. It is set only when the file exists, so a missing file leaves
@@ -589,14 +589,14 @@ namespace TaldaTec.TorlaNor.LDAP
             string[] tempFolderName;
 
             int a = 0;
-            bool callback = true;
+            bool isValid = true;
 
             tempFolderName = _Strfolder.Split('/');
             if (tempFolderName.Length == 1)
             {
                 if (tempFolderName[0].IndexOfAny(Forbid) >= 0)
                 {
-                    callback = false;
+                    isValid = false;
                 }
             }
             else
@@ -606,18 +606,18 @@ namespace TaldaTec.TorlaNor.LDAP
                 {
                     if (tempFolderName[a].IndexOfAny(Forbid) >= 0)
                     {
-                        callback = false;
+                        isValid = false;
                         break;
                     }
                     if (String.IsNullOrEmpty(tempFolderName[a]))
                     {
                         //Empty
-                        callback = false;
+                        isValid = false;
                         break;
                     }
                 }
             }
-            return callback;
+            return isValid;
         }
 
         /// <summary>
@@ -717,7 +717,7 @@ namespace TaldaTec.TorlaNor.LDAP
         /// </summary>
         public void InitalMailCofig(TorlaNorConfigManager Inm)
         {
-            m = Inm;
+            configManager = Inm;
             RemotingLdap = true;
         }
         #endregion New Method
@@ -1005,11 +1005,11 @@ namespace TaldaTec.TorlaNor.LDAP
         {
             Trace.WriteLine("Inside Getdomain");
             ValidateConfigManager();
-            if (null == m || string.IsNullOrEmpty(name))
+            if (null == configManager || string.IsNullOrEmpty(name))
                 return null;
             try
             {
-                return this.m.GetDomain(name) as TorlaNorDomainXML;
+                return this.configManager.GetDomain(name) as TorlaNorDomainXML;
             }
             catch (Exception)
             {
@@ -1020,22 +1020,22 @@ namespace TaldaTec.TorlaNor.LDAP
 
         /// <summary>
         /// Loads the config singleton on first use and starts its storage engine. Any failure
-        /// clears m and marks storage as uninitialised, and the caller then reports "Storage
-        /// Engine".
+        /// clears configManager and marks storage as uninitialised, and the caller then reports
+        /// "Storage Engine".
         /// </summary>
         private void ValidateConfigManager()
         {
             try
             {
-                if (null == m)
+                if (null == configManager)
                 {
                     Trace.WriteLine("Config Manager is null ");
-                    m = TorlaNorConfigManager.Instance;
-                    m.InitStorageEngine();
-                    if (null != m)
+                    configManager = TorlaNorConfigManager.Instance;
+                    configManager.InitStorageEngine();
+                    if (null != configManager)
                     {
-                        int aa = m.NoOfDomains;
-                        Trace.WriteLine("Number of Domain is " + aa.ToString());
+                        int domainCount = configManager.NoOfDomains;
+                        Trace.WriteLine("Number of Domain is " + domainCount.ToString());
                     }
                 }
                 else
@@ -1046,7 +1046,7 @@ namespace TaldaTec.TorlaNor.LDAP
             catch (Exception ex)
             {
                 InitialStorage = false;
-                m = null;
+                configManager = null;
                 Trace.WriteLine("Error is in ValidConfigManager " + ex);
             }
         }
@@ -1104,16 +1104,16 @@ namespace TaldaTec.TorlaNor.LDAP
                         TorlaNorContactBase AddedContact = AddContact(PersonInfo, hm, binf, LsCateGory);
                         if (AddedContact != null)
                         {
-                            string IUd = objFolder.AddItem(AddedContact);
-                            if (!string.IsNullOrEmpty(IUd))
+                            string itemID = objFolder.AddItem(AddedContact);
+                            if (!string.IsNullOrEmpty(itemID))
                             {
-                                AddedContact = objFolder.GetItem(IUd) as TorlaNorContactBase;
+                                AddedContact = objFolder.GetItem(itemID) as TorlaNorContactBase;
                                 EmailNameKey Key = new EmailNameKey();
                                 Key.Name = name.Trim();
                                 Key.Email = ls[i].Email.Trim();
                                 Key.Path = objFolder.Name.Trim();
 
-                                objDic.Add(Key, IUd);
+                                objDic.Add(Key, itemID);
                                 LstDistList.AddMember(AddedContact);
                                 AddContactToLDAP(objFolder, objDomain, AddedContact as TorlaNorContact);
 
