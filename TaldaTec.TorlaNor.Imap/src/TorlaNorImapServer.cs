@@ -1070,7 +1070,7 @@ Trace.WriteLine("dbg->SuscribeFolder");
         private void fillMailbox(ImapUser User, TorlaNorFolderMailBase torlanorFolder, FillMailBoxCaller caller)
         {
             string error = "Unknown error";
-            string error2 = "";
+            string errorDetails = "";
             // first condition is true when there was errors setting up user folders and some command arrived
             ImapUserData userData = User.Tag as ImapUserData;
             try
@@ -1084,24 +1084,24 @@ Trace.WriteLine("dbg->SuscribeFolder");
             }
             catch (StorageEngineException e)
             {
-                error2 = e.ToString();
+                errorDetails = e.ToString();
                 error = MSG_STORAGE_ENGINE_ERROR;
             }
             catch (NotSupportedException e)
             {
-                error2 = e.ToString();
+                errorDetails = e.ToString();
                 error = "Internal Error";
             }
             catch (NullReferenceException e)
             {
-                error2 = e.ToString();
+                errorDetails = e.ToString();
                 error = "Internal Error - null reference";
             }
             catch (Exception e)
             {
-                error2 = e.ToString();
+                errorDetails = e.ToString();
             }
-            System.Diagnostics.Trace.WriteLine(string.Format("IMAP, fillMailBox(), {0}, {1}, {2}, {3}", userData.LastCommand, User.Username, torlanorFolder.Name, error2));
+            System.Diagnostics.Trace.WriteLine(string.Format("IMAP, fillMailBox(), {0}, {1}, {2}, {3}", userData.LastCommand, User.Username, torlanorFolder.Name, errorDetails));
             if (caller == FillMailBoxCaller.NoopOrCheck)
             {
                 //fail silently since its a heavily automated command
@@ -1870,7 +1870,7 @@ Trace.WriteLine(string.Format("dbg->Parsing {0}", imapmsg.UID));
                 int flagpower = lFlags & (1 << j);
                 if (flagpower != 0)
                 {
-                    ImapMessageFlags m_flags = (ImapMessageFlags)flagpower;
+                    ImapMessageFlags flag = (ImapMessageFlags)flagpower;
                     if (strbuilder.Length == 0)
                         strbuilder.Append("\\" + imapFlagNames[j]);
                     else
@@ -2027,11 +2027,11 @@ Trace.WriteLine(string.Format("dbg->Parsing {0}", imapmsg.UID));
                 int flagpower = flags & (1 << j);
                 if (flagpower != 0)
                 {
-                    ImapMessageFlags m_flags = (ImapMessageFlags)flagpower;
+                    ImapMessageFlags flag = (ImapMessageFlags)flagpower;
                     if (strbuilder.Length == 0)
-                        strbuilder.Append("\\" + m_flags.ToString());
+                        strbuilder.Append("\\" + flag.ToString());
                     else
-                        strbuilder.Append(" \\" + m_flags.ToString());
+                        strbuilder.Append(" \\" + flag.ToString());
                 }
             }
             return strbuilder.ToString();
@@ -2049,7 +2049,7 @@ Trace.WriteLine(string.Format("dbg->Parsing {0}", imapmsg.UID));
                 return true;
             }
             string error = "Unknown error";
-            string error2 = "";
+            string errorDetails = "";
             try
             {
                 setImapUserFolders(User);
@@ -2058,24 +2058,24 @@ Trace.WriteLine(string.Format("dbg->Parsing {0}", imapmsg.UID));
             catch (StorageEngineException e)
             {
                 error = MSG_STORAGE_ENGINE_ERROR;
-                error2 = e.ToString();
+                errorDetails = e.ToString();
             }
             catch (NotSupportedException e)
             {
                 error = "Internal Error";
-                error2 = e.ToString();
+                errorDetails = e.ToString();
             }
             catch (NullReferenceException e)
             {
                 error = "Internal Error - null reference";
-                error2 = e.ToString();
+                errorDetails = e.ToString();
             }
             catch (Exception e)
             {
-                error2 = e.ToString();
+                errorDetails = e.ToString();
             }
 
-            System.Diagnostics.Trace.WriteLine(string.Format("IMAP, LoadUserFolders, {0}, {1}, {2}", userData.LastCommand, User.Username, error2));
+            System.Diagnostics.Trace.WriteLine(string.Format("IMAP, LoadUserFolders, {0}, {1}, {2}", userData.LastCommand, User.Username, errorDetails));
 
 
             string[] items = userData.LastCommand.Split(new char[] { ' ' });

@@ -133,8 +133,7 @@ namespace TorlaNor5Installation
 
         static string DotNetRunTimePath32()
         {
-            string ret = System.Runtime.InteropServices.RuntimeEnvironment.GetRuntimeDirectory();
-            return ret;
+            return System.Runtime.InteropServices.RuntimeEnvironment.GetRuntimeDirectory();
         }
 
         static string DotNetRunTimePath64()

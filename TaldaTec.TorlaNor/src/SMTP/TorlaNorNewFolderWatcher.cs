@@ -69,18 +69,18 @@ namespace TaldaTec.TorlaNor.SMTP
         /// </summary>
         private void WatcherThread()
         {
-            DirectoryInfo winampDirecInfo;
+            DirectoryInfo newFolderInfo;
             FileInfo[] files;
 
             //STEP 4a:
-            winampDirecInfo = new DirectoryInfo(Path.Combine(".", "smtpqueue", "new"));
+            newFolderInfo = new DirectoryInfo(Path.Combine(".", "smtpqueue", "new"));
             
             Trace.WriteLine("Entering WatcherThread");
             // Stops when the app domain unloads or QuitWatching sets the volatile flag; the flag
             // is only seen between sleeps.
             while ((AppDomain.CurrentDomain.IsFinalizingForUnload() == false) && (!m_quitWatching))
             {
-                DateTime modificationDate = Directory.GetLastWriteTime(winampDirecInfo.FullName);
+                DateTime modificationDate = Directory.GetLastWriteTime(newFolderInfo.FullName);
                 // An unchanged timestamp means no rescan; it checks again in 3 s.
                 if (m_LastChecked == modificationDate)
                 {
@@ -89,7 +89,7 @@ namespace TaldaTec.TorlaNor.SMTP
                 }
                 m_LastChecked = modificationDate;
 
-                files = winampDirecInfo.GetFiles("*.QJB");
+                files = newFolderInfo.GetFiles("*.QJB");
                 foreach (FileInfo file in files)
                 {
 

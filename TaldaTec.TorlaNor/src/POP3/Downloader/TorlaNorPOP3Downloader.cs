@@ -451,15 +451,15 @@ namespace TaldaTec.TorlaNor.POP3.Downloader
                 job.LogTicketID = m_logTicket.TicketID;
                 job.LogFileName = m_logTicket.LogFileName;
                 job.LogDirectory = m_logTicket.LogFileDirectory;
-                string fileName2 = TorlaNorUtils.GenerateUniqueID();
-                string dstPath = Path.Combine(".", "smtpqueue", "new", string.Format("{0}{1}.{2}", "LIN", fileName2, "DAT"));
+                string jobFileName = TorlaNorUtils.GenerateUniqueID();
+                string dstPath = Path.Combine(".", "smtpqueue", "new", string.Format("{0}{1}.{2}", "LIN", jobFileName, "DAT"));
                 // The data file is copied before the job file is written, so the watcher never
                 // sees a job file whose data file is missing.
                 File.Copy(tempFile, dstPath);
-                job.SaveJobFile(fileName2, Path.Combine(".", "smtpqueue", "new"));
+                job.SaveJobFile(jobFileName, Path.Combine(".", "smtpqueue", "new"));
                 FileInfo finfo = new FileInfo(tempFile);
 
-                m_logTicket.Info(string.Format("Msg #{0}: Downloaded & queued:{1}, S:{2}, SJ:{3} SZ:{4}", messageIndex, fileName2, header.Get("From"), header.Get("Subject"), finfo.Length));
+                m_logTicket.Info(string.Format("Msg #{0}: Downloaded & queued:{1}, S:{2}, SJ:{3} SZ:{4}", messageIndex, jobFileName, header.Get("From"), header.Get("Subject"), finfo.Length));
 
             }
             catch (Exception ex)
