@@ -227,13 +227,13 @@ public partial class WebAdmin_Domain_Setting_Autoreply : CommonPage
         TorlaNorSettingField<List<string>> autoreplyattachment = dom.Settings.GetSettingField<List<string>>("Autoreply Attachments");
 
         // temporary storage
-        byte _1 = autoreplyenabled.SettingValue;
-        bool _2 = autoreplydirect.SettingValue;
-        byte _3 = autoreplyfreq.SettingValue;
-        string _4 = autoreplysubject.SettingValue;
-        DateTime _5 = autoreplyfrom.SettingValue;
-        DateTime _6 = autoreplyto.SettingValue;
-        string _7 = autoreplymsg.SettingValue;
+        byte oldEnabled = autoreplyenabled.SettingValue;
+        bool oldDirect = autoreplydirect.SettingValue;
+        byte oldFreq = autoreplyfreq.SettingValue;
+        string oldSubject = autoreplysubject.SettingValue;
+        DateTime oldFrom = autoreplyfrom.SettingValue;
+        DateTime oldTo = autoreplyto.SettingValue;
+        string oldMsg = autoreplymsg.SettingValue;
         
         bool[] _OI = new bool[]{autoreplyenabled.OverridingOrInheriting
             ,autoreplydirect.OverridingOrInheriting
@@ -302,13 +302,13 @@ public partial class WebAdmin_Domain_Setting_Autoreply : CommonPage
         catch (Exception ex)
         {
             //For setting restoration
-            RestoreSetting<byte>(autoreplyenabled, _L[0], _OI[0], _V[0], _LB[0], _1);
-            RestoreSetting<bool>(autoreplydirect, _L[1], _OI[1], _V[1], _LB[1], _2);
-            RestoreSetting<byte>(autoreplyfreq, _L[2], _OI[2], _V[2], _LB[2], _3);
-            RestoreSetting<string>(autoreplysubject, _L[3], _OI[3], _V[3], _LB[3], _4);
-            RestoreSetting<DateTime>(autoreplyfrom, _L[4], _OI[4], _V[4], _LB[4], _5);
-            RestoreSetting<DateTime>(autoreplyto, _L[5], _OI[5], _V[5], _LB[5], _6);
-            RestoreSetting<string>(autoreplymsg, _L[6], _OI[6], _V[6], _LB[6], _7);
+            RestoreSetting<byte>(autoreplyenabled, _L[0], _OI[0], _V[0], _LB[0], oldEnabled);
+            RestoreSetting<bool>(autoreplydirect, _L[1], _OI[1], _V[1], _LB[1], oldDirect);
+            RestoreSetting<byte>(autoreplyfreq, _L[2], _OI[2], _V[2], _LB[2], oldFreq);
+            RestoreSetting<string>(autoreplysubject, _L[3], _OI[3], _V[3], _LB[3], oldSubject);
+            RestoreSetting<DateTime>(autoreplyfrom, _L[4], _OI[4], _V[4], _LB[4], oldFrom);
+            RestoreSetting<DateTime>(autoreplyto, _L[5], _OI[5], _V[5], _LB[5], oldTo);
+            RestoreSetting<string>(autoreplymsg, _L[6], _OI[6], _V[6], _LB[6], oldMsg);
 
             currStatus.Checked = false;
             currErr.Text = ex.Message;
@@ -337,13 +337,13 @@ public partial class WebAdmin_Domain_Setting_Autoreply : CommonPage
         TorlaNorSettingField<List<string>> autoreplyattachment = d.Settings.GetSettingField<List<string>>("Autoreply Attachments");
 
         // temporary storage
-        byte _1 = autoreplyenabled.SettingValue;
-        bool _2 = autoreplydirect.SettingValue;
-        byte _3 = autoreplyfreq.SettingValue;
-        string _4 = autoreplysubject.SettingValue;
-        DateTime _5 = autoreplyfrom.SettingValue;
-        DateTime _6 = autoreplyto.SettingValue;
-        string _7 = autoreplymsg.SettingValue;
+        byte oldEnabled = autoreplyenabled.SettingValue;
+        bool oldDirect = autoreplydirect.SettingValue;
+        byte oldFreq = autoreplyfreq.SettingValue;
+        string oldSubject = autoreplysubject.SettingValue;
+        DateTime oldFrom = autoreplyfrom.SettingValue;
+        DateTime oldTo = autoreplyto.SettingValue;
+        string oldMsg = autoreplymsg.SettingValue;
 
         bool[] _OI = new bool[]{autoreplyenabled.OverridingOrInheriting
             ,autoreplydirect.OverridingOrInheriting
@@ -433,13 +433,13 @@ public partial class WebAdmin_Domain_Setting_Autoreply : CommonPage
                 catch (Exception ex1)
                 {
                     //For setting restoration
-                    RestoreSetting<byte>(autoreplyenabled, _L[0], _OI[0], _V[0], _LB[0], _1);
-                    RestoreSetting<bool>(autoreplydirect, _L[1], _OI[1], _V[1], _LB[1], _2);
-                    RestoreSetting<byte>(autoreplyfreq, _L[2], _OI[2], _V[2], _LB[2], _3);
-                    RestoreSetting<string>(autoreplysubject, _L[3], _OI[3], _V[3], _LB[3], _4);
-                    RestoreSetting<DateTime>(autoreplyfrom, _L[4], _OI[4], _V[4], _LB[4], _5);
-                    RestoreSetting<DateTime>(autoreplyto, _L[5], _OI[5], _V[5], _LB[5], _6);
-                    RestoreSetting<string>(autoreplymsg, _L[6], _OI[6], _V[6], _LB[6], _7);
+                    RestoreSetting<byte>(autoreplyenabled, _L[0], _OI[0], _V[0], _LB[0], oldEnabled);
+                    RestoreSetting<bool>(autoreplydirect, _L[1], _OI[1], _V[1], _LB[1], oldDirect);
+                    RestoreSetting<byte>(autoreplyfreq, _L[2], _OI[2], _V[2], _LB[2], oldFreq);
+                    RestoreSetting<string>(autoreplysubject, _L[3], _OI[3], _V[3], _LB[3], oldSubject);
+                    RestoreSetting<DateTime>(autoreplyfrom, _L[4], _OI[4], _V[4], _LB[4], oldFrom);
+                    RestoreSetting<DateTime>(autoreplyto, _L[5], _OI[5], _V[5], _LB[5], oldTo);
+                    RestoreSetting<string>(autoreplymsg, _L[6], _OI[6], _V[6], _LB[6], oldMsg);
                 }
                 return false;
             }
@@ -469,13 +469,13 @@ public partial class WebAdmin_Domain_Setting_Autoreply : CommonPage
         TorlaNorSettingField<List<string>> autoreplyattachment = d.Settings.GetSettingField<List<string>>("Autoreply Attachments");
 
         // temporary storage
-        byte _1 = autoreplyenabled.SettingValue;
-        bool _2 = autoreplydirect.SettingValue;
-        byte _3 = autoreplyfreq.SettingValue;
-        string _4 = autoreplysubject.SettingValue;
-        DateTime _5 = autoreplyfrom.SettingValue;
-        DateTime _6 = autoreplyto.SettingValue;
-        string _7 = autoreplymsg.SettingValue;
+        byte oldEnabled = autoreplyenabled.SettingValue;
+        bool oldDirect = autoreplydirect.SettingValue;
+        byte oldFreq = autoreplyfreq.SettingValue;
+        string oldSubject = autoreplysubject.SettingValue;
+        DateTime oldFrom = autoreplyfrom.SettingValue;
+        DateTime oldTo = autoreplyto.SettingValue;
+        string oldMsg = autoreplymsg.SettingValue;
 
         bool[] _OI = new bool[]{autoreplyenabled.OverridingOrInheriting
             ,autoreplydirect.OverridingOrInheriting
@@ -565,13 +565,13 @@ public partial class WebAdmin_Domain_Setting_Autoreply : CommonPage
             catch (Exception ex1)
             {
                 //For setting restoration
-                RestoreSetting<byte>(autoreplyenabled, _L[0], _OI[0], _V[0], _LB[0], _1);
-                RestoreSetting<bool>(autoreplydirect, _L[1], _OI[1], _V[1], _LB[1], _2);
-                RestoreSetting<byte>(autoreplyfreq, _L[2], _OI[2], _V[2], _LB[2], _3);
-                RestoreSetting<string>(autoreplysubject, _L[3], _OI[3], _V[3], _LB[3], _4);
-                RestoreSetting<DateTime>(autoreplyfrom, _L[4], _OI[4], _V[4], _LB[4], _5);
-                RestoreSetting<DateTime>(autoreplyto, _L[5], _OI[5], _V[5], _LB[5], _6);
-                RestoreSetting<string>(autoreplymsg, _L[6], _OI[6], _V[6], _LB[6], _7);
+                RestoreSetting<byte>(autoreplyenabled, _L[0], _OI[0], _V[0], _LB[0], oldEnabled);
+                RestoreSetting<bool>(autoreplydirect, _L[1], _OI[1], _V[1], _LB[1], oldDirect);
+                RestoreSetting<byte>(autoreplyfreq, _L[2], _OI[2], _V[2], _LB[2], oldFreq);
+                RestoreSetting<string>(autoreplysubject, _L[3], _OI[3], _V[3], _LB[3], oldSubject);
+                RestoreSetting<DateTime>(autoreplyfrom, _L[4], _OI[4], _V[4], _LB[4], oldFrom);
+                RestoreSetting<DateTime>(autoreplyto, _L[5], _OI[5], _V[5], _LB[5], oldTo);
+                RestoreSetting<string>(autoreplymsg, _L[6], _OI[6], _V[6], _LB[6], oldMsg);
             }
             return false;
         }

@@ -165,13 +165,13 @@ public partial class WebAdmin_User_Setting_Autoreply : CommonPage
         TorlaNorSettingField<string> autoreplymsg = user.Settings.GetSettingField<string>("Autoreply Msg");
 
         // temporary storage
-        byte _1 = autoreplyenabled.SettingValue;
-        bool _2 = autoreplydirect.SettingValue;
-        byte _3 = autoreplyfreq.SettingValue;
-        string _4 = autoreplysubject.SettingValue;
-        DateTime _5 = autoreplyfrom.SettingValue;
-        DateTime _6 = autoreplyto.SettingValue;
-        string _7 = autoreplymsg.SettingValue;
+        byte oldEnabled = autoreplyenabled.SettingValue;
+        bool oldDirect = autoreplydirect.SettingValue;
+        byte oldFreq = autoreplyfreq.SettingValue;
+        string oldSubject = autoreplysubject.SettingValue;
+        DateTime oldFrom = autoreplyfrom.SettingValue;
+        DateTime oldTo = autoreplyto.SettingValue;
+        string oldMsg = autoreplymsg.SettingValue;
         bool[] _OI = { autoreplyenabled.OverridingOrInheriting, autoreplydirect.OverridingOrInheriting, autoreplyfreq.OverridingOrInheriting, autoreplysubject.OverridingOrInheriting, autoreplyfrom.OverridingOrInheriting, autoreplyto.OverridingOrInheriting, autoreplymsg.OverridingOrInheriting };
         bool[] _L = { autoreplyenabled.Locked, autoreplydirect.Locked, autoreplyfreq.Locked, autoreplysubject.Locked, autoreplyfrom.Locked, autoreplyto.Locked, autoreplymsg.Locked };
         bool[] _V = { autoreplyenabled.Visible, autoreplydirect.Visible, autoreplyfreq.Visible, autoreplysubject.Visible, autoreplyfrom.Visible, autoreplyto.Visible, autoreplymsg.Visible };
@@ -194,13 +194,13 @@ public partial class WebAdmin_User_Setting_Autoreply : CommonPage
         }
         catch (Exception ex)
         {
-            WebAdmin_Utility.RestoreSetting<byte>(autoreplyenabled, _L[0], _OI[0], _V[0], _LB[0], _1);
-            WebAdmin_Utility.RestoreSetting<bool>(autoreplydirect, _L[1], _OI[1], _V[1], _LB[1], _2);
-            WebAdmin_Utility.RestoreSetting<byte>(autoreplyfreq, _L[2], _OI[2], _V[2], _LB[2], _3);
-            WebAdmin_Utility.RestoreSetting<string>(autoreplysubject, _L[3], _OI[3], _V[3], _LB[3], _4);
-            WebAdmin_Utility.RestoreSetting<DateTime>(autoreplyfrom, _L[4], _OI[4], _V[4], _LB[4], _5);
-            WebAdmin_Utility.RestoreSetting<DateTime>(autoreplyto, _L[5], _OI[5], _V[5], _LB[5], _6);
-            WebAdmin_Utility.RestoreSetting<string>(autoreplymsg, _L[6], _OI[6], _V[6], _LB[6], _7);
+            WebAdmin_Utility.RestoreSetting<byte>(autoreplyenabled, _L[0], _OI[0], _V[0], _LB[0], oldEnabled);
+            WebAdmin_Utility.RestoreSetting<bool>(autoreplydirect, _L[1], _OI[1], _V[1], _LB[1], oldDirect);
+            WebAdmin_Utility.RestoreSetting<byte>(autoreplyfreq, _L[2], _OI[2], _V[2], _LB[2], oldFreq);
+            WebAdmin_Utility.RestoreSetting<string>(autoreplysubject, _L[3], _OI[3], _V[3], _LB[3], oldSubject);
+            WebAdmin_Utility.RestoreSetting<DateTime>(autoreplyfrom, _L[4], _OI[4], _V[4], _LB[4], oldFrom);
+            WebAdmin_Utility.RestoreSetting<DateTime>(autoreplyto, _L[5], _OI[5], _V[5], _LB[5], oldTo);
+            WebAdmin_Utility.RestoreSetting<string>(autoreplymsg, _L[6], _OI[6], _V[6], _LB[6], oldMsg);
             currStatus.Checked = false;
             currErr.Text = ex.Message;
         }
