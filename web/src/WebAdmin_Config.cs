@@ -83,7 +83,7 @@ public static class WebAdmin_Config
 
         if( retry )
         {
-            bool rEx = false;
+            bool remotingFailed = false;
             Exception fEx = null;
             // Up to three reconnects, each after a one-second pause, so a failing link blocks the
             // request for at least three seconds before the last RemotingException is thrown.
@@ -104,13 +104,13 @@ public static class WebAdmin_Config
                 }
                 catch( System.Runtime.Remoting.RemotingException remEx )
                 {
-                    rEx = true;
+                    remotingFailed = true;
                     fEx = remEx;
                 }
             }
             // Only a remoting failure is rethrown; if every attempt produced a null proxy the
             // method returns false and the cached entry is left as it was.
-            if( rEx )
+            if( remotingFailed )
                 throw fEx;
         }
         return false;

@@ -47,15 +47,15 @@ public class WebMail_DistList
                 // A blank address gives an empty email list, so a contact can be created from a
                 // name alone.
                 if (!string.IsNullOrEmpty(ls[i].Email)) email.Add(ls[i].Email);
-                string _pnfull = ls[i].Name;
-                string _finnm = null; string _minnm = null; string _lanm = null;
-                WebMail_Common_Contact.GetNamesData(_pnfull, out _finnm, out _minnm, out _lanm);
+                string fullName = ls[i].Name;
+                string firstName = null; string middleName = null; string lastName = null;
+                WebMail_Common_Contact.GetNamesData(fullName, out firstName, out middleName, out lastName);
                 TorlaNorPersonName name = new TorlaNorPersonName();
-                name.NameFull = _pnfull;
+                name.NameFull = fullName;
                 // Name parts are trimmed, and an empty part is stored as null rather than "".
-                name.NameFirst = string.IsNullOrEmpty(_finnm) ? null : _finnm.Trim();
-                name.NameMiddle = string.IsNullOrEmpty(_minnm) ? null : _minnm.Trim();
-                name.NameLast = string.IsNullOrEmpty(_lanm) ? null : _lanm.Trim();
+                name.NameFirst = string.IsNullOrEmpty(firstName) ? null : firstName.Trim();
+                name.NameMiddle = string.IsNullOrEmpty(middleName) ? null : middleName.Trim();
+                name.NameLast = string.IsNullOrEmpty(lastName) ? null : lastName.Trim();
                 TorlaNorPersonalInfoContact personalInfo = new TorlaNorPersonalInfoContact();
                 personalInfo.Name = name;
                 personalInfo.Emails=email;
@@ -117,14 +117,14 @@ public class WebMail_DistList
 
                 List<string> email = new List<string>();
                 if (!string.IsNullOrEmpty(ls[i].Email)) email.Add(ls[i].Email);
-                string _pnfull = ls[i].Name;
-                string _finnm = null; string _minnm = null; string _lanm = null;
-                WebMail_Common_Contact.GetNamesData(_pnfull, out _finnm, out _minnm, out _lanm);
+                string fullName = ls[i].Name;
+                string firstName = null; string middleName = null; string lastName = null;
+                WebMail_Common_Contact.GetNamesData(fullName, out firstName, out middleName, out lastName);
                 TorlaNorPersonName name = new TorlaNorPersonName();
-                name.NameFull = _pnfull;
-                name.NameFirst = string.IsNullOrEmpty(_finnm) ? null : _finnm.Trim();
-                name.NameMiddle = string.IsNullOrEmpty(_minnm) ? null : _minnm.Trim();
-                name.NameLast = string.IsNullOrEmpty(_lanm) ? null : _lanm.Trim();
+                name.NameFull = fullName;
+                name.NameFirst = string.IsNullOrEmpty(firstName) ? null : firstName.Trim();
+                name.NameMiddle = string.IsNullOrEmpty(middleName) ? null : middleName.Trim();
+                name.NameLast = string.IsNullOrEmpty(lastName) ? null : lastName.Trim();
                 TorlaNorPersonalInfoContact personalInfo = new TorlaNorPersonalInfoContact();
                 personalInfo.Name = name;
                 personalInfo.Emails = email;
@@ -183,14 +183,14 @@ public class WebMail_DistList
 
                 List<string> email = new List<string>();
                 if (!string.IsNullOrEmpty(ls[i].Email)) email.Add(ls[i].Email);
-                string _pnfull = ls[i].Name;
-                string _finnm = null; string _minnm = null; string _lanm = null;
-                WebMail_Common_Contact.GetNamesData(_pnfull, out _finnm, out _minnm, out _lanm);
+                string fullName = ls[i].Name;
+                string firstName = null; string middleName = null; string lastName = null;
+                WebMail_Common_Contact.GetNamesData(fullName, out firstName, out middleName, out lastName);
                 TorlaNorPersonName name = new TorlaNorPersonName();
-                name.NameFull = _pnfull;
-                name.NameFirst = string.IsNullOrEmpty(_finnm) ? null : _finnm.Trim();
-                name.NameMiddle = string.IsNullOrEmpty(_minnm) ? null : _minnm.Trim();
-                name.NameLast = string.IsNullOrEmpty(_lanm) ? null : _lanm.Trim();
+                name.NameFull = fullName;
+                name.NameFirst = string.IsNullOrEmpty(firstName) ? null : firstName.Trim();
+                name.NameMiddle = string.IsNullOrEmpty(middleName) ? null : middleName.Trim();
+                name.NameLast = string.IsNullOrEmpty(lastName) ? null : lastName.Trim();
                 TorlaNorPersonalInfoContact personalInfo = new TorlaNorPersonalInfoContact();
                 personalInfo.Name = name;
                 personalInfo.Emails = email;
@@ -212,7 +212,7 @@ public class WebMail_DistList
                         // blank), and the trimmed folder name. For example, " Ann Lee " with no
                         // address in folder "Work" gives the key ("Ann Lee", "", "Work").
                         EmailNameKey _key = new EmailNameKey();
-                        _key.Name = _pnfull.Trim();
+                        _key.Name = fullName.Trim();
                         _key.Email = string.IsNullOrEmpty(ls[i].Email) ? string.Empty : ls[i].Email.Trim();
                         _key.Path = objFolder.Name.Trim();
                         // Dictionary.Add throws if the key is already present, for example when

@@ -26,19 +26,19 @@ public partial class WebAdmin_Version : CommonPage
 		TorlaNorConfigManager torlaNorConfigManager = WebAdmin_Config.ConfigManager;
 		Dictionary<string, string> dictAssemblyVersions = torlaNorConfigManager.StatsManager.LoadStatAssembliesVersion(assemblyNames);
 		
-		string mn5 = null;
+		string mainVersion = null;
 		try
 		{
-			bool getMN5 = dictAssemblyVersions.TryGetValue(assemblyNames[0], out mn5);
+			bool found = dictAssemblyVersions.TryGetValue(assemblyNames[0], out mainVersion);
 			
-			if (getMN5)
+			if (found)
 			{
 				dictAssemblyVersions.Remove(assemblyNames[0]);
 			}
 		}
 		catch (Exception)
 		{
-			mn5 = "N/A";
+			mainVersion = "N/A";
 		}
 
 		StringBuilder strBlder = new StringBuilder();
@@ -46,7 +46,7 @@ public partial class WebAdmin_Version : CommonPage
 		strBlder.Append("<table>");
 		strBlder.Append("<tr>");
 		strBlder.Append("<td><span class=\"formlabel\" style=\"font-weight: bold;\">TorlaNor! 5 Version : </span></td>");
-		strBlder.Append("<td><span class=\"formlabel\" style=\"font-weight: bold;\">" + mn5 + "</span></td>");
+		strBlder.Append("<td><span class=\"formlabel\" style=\"font-weight: bold;\">" + mainVersion + "</span></td>");
 		strBlder.Append("</tr>");
 		strBlder.Append("</table>");
 		strBlder.Append("<br />");

@@ -410,9 +410,9 @@ public partial class WebAdmin_Domain_Setting_Webmail : CommonPage
             ChangeSetting(s1, sinfogen1, (byte)((RadioInitOption.SelectedIndex == 0) ? 1 : 2), (byte)2);
             ChangeSetting(s2, sinfogen2, DropDownTimezone.SelectedIndex >= 0 ? System.Convert.ToByte(DropDownTimezone.SelectedIndex) : (byte)0x00, (byte)0x00);
 
-            string xx1 = DropDownTheme.Text == "TorlaNor!" ? "Default" : DropDownTheme.Text;
+            string theme = DropDownTheme.Text == "TorlaNor!" ? "Default" : DropDownTheme.Text;
 
-            ChangeSetting(s3, sinfogen3, DropDownTheme.SelectedIndex >= 0 ? xx1 : "Default", "Default");
+            ChangeSetting(s3, sinfogen3, DropDownTheme.SelectedIndex >= 0 ? theme : "Default", "Default");
             ChangeSetting(s4, sinfogen4, DropDownLanguage.SelectedIndex >= 0 ? DropDownLanguage.SelectedValue : "", "");
 
             bool retVal = d.Settings.Save();
@@ -473,9 +473,9 @@ public partial class WebAdmin_Domain_Setting_Webmail : CommonPage
                 }
                 if (sinfogen3.ApplyChecked)
                 {
-                    string xx1 = DropDownTheme.Text == "TorlaNor!" ? "Default" : DropDownTheme.Text;
+                    string theme = DropDownTheme.Text == "TorlaNor!" ? "Default" : DropDownTheme.Text;
 
-                    ChangeSetting(s3, sinfogen3, DropDownTheme.SelectedIndex >= 0 ? xx1 : "Default", "Default");
+                    ChangeSetting(s3, sinfogen3, DropDownTheme.SelectedIndex >= 0 ? theme : "Default", "Default");
                 }
                 if (sinfogen4.ApplyChecked)
                 {
@@ -539,9 +539,9 @@ public partial class WebAdmin_Domain_Setting_Webmail : CommonPage
                 }
                 if (sinfogen3.ApplyChecked)
                 {
-                    string xx1 = DropDownTheme.Text == "TorlaNor!" ? "Default" : DropDownTheme.Text;
+                    string theme = DropDownTheme.Text == "TorlaNor!" ? "Default" : DropDownTheme.Text;
 
-                    ChangeSetting(s3, sinfogen3, DropDownTheme.SelectedIndex >= 0 ? xx1 : "Default", "Default");
+                    ChangeSetting(s3, sinfogen3, DropDownTheme.SelectedIndex >= 0 ? theme : "Default", "Default");
                 }
                 if (sinfogen4.ApplyChecked)
                 {

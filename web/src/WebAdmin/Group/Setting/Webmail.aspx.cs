@@ -352,9 +352,9 @@ public partial class WebAdmin_Group_Setting_Webmail : CommonPage
             WebAdmin_Utility.ChangeSetting(s1, sinfogen1, (byte)((RadioInitOption.SelectedIndex == 0) ? 1 : 2), (byte)2);
             WebAdmin_Utility.ChangeSetting(s2, sinfogen2, DropDownTimezone.SelectedIndex >= 0 ? System.Convert.ToByte(DropDownTimezone.SelectedIndex) : (byte)0x00, (byte)0x00);
 
-            string xx1 = DropDownTheme.Text == "TorlaNor!" ? "Default" : DropDownTheme.Text;
+            string theme = DropDownTheme.Text == "TorlaNor!" ? "Default" : DropDownTheme.Text;
 
-            WebAdmin_Utility.ChangeSetting(s3, sinfogen3, DropDownTheme.SelectedIndex >= 0 ? xx1 : "Default", "Default");
+            WebAdmin_Utility.ChangeSetting(s3, sinfogen3, DropDownTheme.SelectedIndex >= 0 ? theme : "Default", "Default");
             WebAdmin_Utility.ChangeSetting(s4, sinfogen4, DropDownLanguage.SelectedIndex >= 0 ? DropDownLanguage.SelectedValue : "", "");
 
             bool retVal = d.Settings.Save();
