@@ -1320,8 +1320,8 @@ public partial class WebAdmin_AddressBooks : CommonPage
             {
                 // Selected items are read through DataKeyValues by item index. Rows whose keys
                 // fail to read are skipped.
-                bool isAlias = Convert.ToBoolean(((Hashtable)item.OwnerTableView.DataKeyValues[item.ItemIndex])["IsDomainDistributionList"]);
-                string accountName = ((Hashtable)item.OwnerTableView.DataKeyValues[item.ItemIndex])["Name"].ToString();
+                bool isAlias = Convert.ToBoolean(item.OwnerTableView.DataKeyValues[item.ItemIndex]["IsDomainDistributionList"]);
+                string accountName = item.OwnerTableView.DataKeyValues[item.ItemIndex]["Name"].ToString();
 
                 if (isAlias)
                 {
@@ -1399,7 +1399,7 @@ public partial class WebAdmin_AddressBooks : CommonPage
         {
             GridItem item = grid.SelectedItems[i];
             const string key = "AccountName";
-            userList.Add(((Hashtable)item.OwnerTableView.DataKeyValues[item.ItemIndex])[key].ToString());
+            userList.Add(item.OwnerTableView.DataKeyValues[item.ItemIndex][key].ToString());
         }
 
         List<string> errorUserList = new List<string>();
@@ -1431,7 +1431,7 @@ public partial class WebAdmin_AddressBooks : CommonPage
         {
             GridItem item = grid.SelectedItems[i];
             const string key = "AliasName";
-            aliasList.Add(((Hashtable)item.OwnerTableView.DataKeyValues[item.ItemIndex])[key].ToString());
+            aliasList.Add(item.OwnerTableView.DataKeyValues[item.ItemIndex][key].ToString());
         }
 
         List<string> errorAliasList = new List<string>();
@@ -1470,7 +1470,7 @@ public partial class WebAdmin_AddressBooks : CommonPage
                 try
                 {
                     GridItem item = RadGrid3.SelectedItems[i];
-                    string strDeleteID = ((Hashtable)item.OwnerTableView.DataKeyValues[item.ItemIndex])["ID"].ToString();
+                    string strDeleteID = item.OwnerTableView.DataKeyValues[item.ItemIndex]["ID"].ToString();
 
                     TorlaNorContact objDeleteContact = objFolder.GetItem(strDeleteID) as TorlaNorContact;
                     TorlaNorDistList objDeleteDist = objFolder.GetItem(strDeleteID) as TorlaNorDistList;

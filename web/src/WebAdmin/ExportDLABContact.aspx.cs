@@ -106,7 +106,7 @@ public partial class WebAdmin_ExportDLABContact : System.Web.UI.Page, System.Web
 		{
 			string varFolderPath = Request.QueryString["fp"];
 			// The "fp" query value is the folder path inside the domain's contact store.
-			this.objFolder = (ITorlaNorFolder) this.obj.GetFolder<TorlaNorContactBase>(varFolderPath);
+			this.objFolder = this.obj.GetFolder<TorlaNorContactBase>(varFolderPath);
 			if (objFolder == null)
 			{
 				throw new System.Exception(string.Format(Translation.ExceptionFolderUnableToGet, varFolderPath));

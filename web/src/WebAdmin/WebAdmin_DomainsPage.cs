@@ -149,8 +149,8 @@ public partial class WebAdmin_DomainsPage : CommonPage, System.Web.SessionState.
         // Loop through the selected rows and get the data
         for (int i = 0; i < RadGrid1.SelectedItems.Count; i++)
         {
-            Telerik.Web.UI.GridItem item = RadGrid1.SelectedItems[i] as Telerik.Web.UI.GridItem;
-            bool result = WebAdmin_DomainXML.DeleteDomain(((Hashtable) item.OwnerTableView.DataKeyValues[item.ItemIndex])["DomainName"].ToString());
+            Telerik.Web.UI.GridItem item = RadGrid1.SelectedItems[i];
+            bool result = WebAdmin_DomainXML.DeleteDomain(item.OwnerTableView.DataKeyValues[item.ItemIndex]["DomainName"].ToString());
             if (result)
             {
                 count++;

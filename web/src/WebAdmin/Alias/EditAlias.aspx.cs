@@ -205,7 +205,7 @@ public partial class WebAdmin_Alias_EditAlias : CommonPage, System.Web.SessionSt
             GridItem oldRow = RadGrid1.EditItems[0];
             // The old address is read from the row's data key, not its text, so it is the value
             // that was bound before editing.
-            string oldemail = ((Hashtable)oldRow.OwnerTableView.DataKeyValues[oldRow.ItemIndex])["StringValue"].ToString();
+            string oldemail = oldRow.OwnerTableView.DataKeyValues[oldRow.ItemIndex]["StringValue"].ToString();
             int index = members.IndexOf(oldemail);
             if (index < 0)
             {
@@ -487,7 +487,7 @@ public partial class WebAdmin_Alias_EditAlias : CommonPage, System.Web.SessionSt
         for (int i = 0; i < RadGrid1.SelectedItems.Count; i++)
         {
             GridItem row = RadGrid1.SelectedItems[i];
-            bool removed = member.Remove(((Hashtable) row.OwnerTableView.DataKeyValues[row.ItemIndex])["StringValue"].ToString());
+            bool removed = member.Remove(row.OwnerTableView.DataKeyValues[row.ItemIndex]["StringValue"].ToString());
             if (removed)
             {
                 tobeDeg += 1;

@@ -166,7 +166,7 @@ public partial class WebAdmin_Alias_InsertAlias : CommonPage
             GridItem editedItem = RadGrid1.EditItems[0];
             // The edited row's original address is read from the grid's data key, not from the
             // edit form.
-            string oldemail = (editedItem.OwnerTableView.DataKeyValues[editedItem.ItemIndex] as Hashtable)["StringValue"].ToString();
+            string oldemail = editedItem.OwnerTableView.DataKeyValues[editedItem.ItemIndex]["StringValue"].ToString();
             int index = members.IndexOf(oldemail);
             if (index < 0)
             {
@@ -400,7 +400,7 @@ public partial class WebAdmin_Alias_InsertAlias : CommonPage
         for (int i = 0; i < RadGrid1.SelectedItems.Count; i++)
         {
             GridItem item = RadGrid1.SelectedItems[i];
-            if (members.Remove((item.OwnerTableView.DataKeyValues[item.ItemIndex] as Hashtable)["StringValue"].ToString()))
+            if (members.Remove(item.OwnerTableView.DataKeyValues[item.ItemIndex]["StringValue"].ToString()))
             {
                 deletecount++;
             }

@@ -28,7 +28,7 @@ public partial class WebAdmin_Alias_LookupUser1 : CommonPage, System.Web.Session
             return;
         }
 
-        GridDataItem parentItem = (GridDataItem)e.DetailTableView.ParentItem;
+        GridDataItem parentItem = e.DetailTableView.ParentItem;
         string accountName = parentItem.OwnerTableView.DataKeyValues[parentItem.ItemIndex]["AccountName"].ToString();
         TorlaNorUser vUser = WebAdmin_Users.GetUser(ViewState["domain"].ToString(), accountName);
         if(vUser == null)

@@ -603,11 +603,11 @@ public class WebAdmin_Domain_EditContact : CommonPage, System.Web.SessionState.I
 
             List<string> lstContactEmails = Session[EmailsKey] as List<string>;
 
-            GridItem eItem = (GridItem)RadGrid1.EditItems[0];
+            GridItem eItem = RadGrid1.EditItems[0];
             // The address before the edit is taken from the row's data key, not from the edit
             // form. The list entry can then be found and replaced in place, which keeps its
             // position.
-            string originalEmail = ((System.Collections.Hashtable)(eItem.OwnerTableView.DataKeyValues[eItem.ItemIndex]))["StringValue"].ToString();
+            string originalEmail = eItem.OwnerTableView.DataKeyValues[eItem.ItemIndex]["StringValue"].ToString();
             // IndexOf is case-sensitive, while the duplicate checks below ignore case. The key
             // must match the stored entry exactly.
             int indexOriEmail = lstContactEmails.IndexOf(originalEmail);
@@ -852,7 +852,7 @@ public class WebAdmin_Domain_EditContact : CommonPage, System.Web.SessionState.I
 
             // Removal goes by the row's data key value. List.Remove drops only the first
             // case-sensitive match, and the shown handlers keep entries unique ignoring case.
-            bool bResult = lstEmails.Remove(((System.Collections.Hashtable)(item.OwnerTableView.DataKeyValues[item.ItemIndex]))["StringValue"].ToString());
+            bool bResult = lstEmails.Remove(item.OwnerTableView.DataKeyValues[item.ItemIndex]["StringValue"].ToString());
             if (bResult)
                 deleted++;
         }

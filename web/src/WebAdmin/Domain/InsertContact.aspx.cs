@@ -246,7 +246,7 @@ public partial class WebAdmin_Domain_InsertContact : CommonPage
             // The address as it was before editing comes from the grid's data key, not the edit
             // form. IndexOf is an exact, case-sensitive match, so the key must equal the stored
             // string.
-            string olderStringValue = ((System.Collections.Hashtable)(editItem.OwnerTableView.DataKeyValues[editItem.ItemIndex]))["StringValue"].ToString();
+            string olderStringValue = editItem.OwnerTableView.DataKeyValues[editItem.ItemIndex]["StringValue"].ToString();
             int index = emails.IndexOf(olderStringValue);
             if (index < 0)
             {
@@ -399,7 +399,7 @@ public partial class WebAdmin_Domain_InsertContact : CommonPage
             GridItem item = RadGrid1.SelectedItems[j];
             // Each selected row is removed by its data key value. Remove drops only the first
             // exact match, and rows that are not found do not count.
-            bool remove = emails.Remove(((System.Collections.Hashtable)(item.OwnerTableView.DataKeyValues[item.ItemIndex]))["StringValue"].ToString());
+            bool remove = emails.Remove(item.OwnerTableView.DataKeyValues[item.ItemIndex]["StringValue"].ToString());
             if (remove)
             {
                 deleteCount++;

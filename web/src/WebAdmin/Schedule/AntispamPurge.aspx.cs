@@ -269,7 +269,7 @@ public partial class WebAdmin_Schedule_AntispamPurge : CommonPage, System.Web.Se
 
         for (int i = 0; i < RadGrid1.SelectedItems.Count; i++)
         {
-            GridItem item = RadGrid1.SelectedItems[i] as GridItem;
+            GridItem item = RadGrid1.SelectedItems[i];
             string Index = item.OwnerTableView.DataKeyValues[item.ItemIndex]["Index"].ToString();
             int Index_int = Convert.ToInt32(Index);
             indexs.Add(Index_int);
@@ -366,7 +366,7 @@ public partial class WebAdmin_Schedule_AntispamPurge : CommonPage, System.Web.Se
 
         try
         {
-            tmp = new TorlaNorScheduleRuleCollection((TorlaNorScheduleRuleCollection)Schedule.EffectiveValue);
+            tmp = new TorlaNorScheduleRuleCollection(Schedule.EffectiveValue);
 
             ChangeSetting(Schedule, sinfo1);
            
@@ -375,7 +375,7 @@ public partial class WebAdmin_Schedule_AntispamPurge : CommonPage, System.Web.Se
             {
                 if (ViewState["PurgeSchChanged"] != null && (bool)ViewState["PurgeSchChanged"])
                 {
-                    cm.ScheduleManager.UpdateScheduleForATask("MAILBOX_CLEANER_SCHEDULED_TASK", (TorlaNorScheduleRuleCollection)Schedule.EffectiveValue);
+                    cm.ScheduleManager.UpdateScheduleForATask("MAILBOX_CLEANER_SCHEDULED_TASK", Schedule.EffectiveValue);
                 }
                 this.RadAjaxManager1.ResponseScripts.Add("ShowError(\"" + Resources.Translation.SucMsgSvrUpdated + "\");");
             }

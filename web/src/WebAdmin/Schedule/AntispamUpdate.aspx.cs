@@ -283,7 +283,7 @@ public partial class WebAdmin_Schedule_AntispamUpdate : CommonPage
         for (int i = 0; i < this.RadGrid1.SelectedItems.Count; i++)
         {
             GridItem item = this.RadGrid1.SelectedItems[i];
-            string idx = ((Hashtable)item.OwnerTableView.DataKeyValues[item.ItemIndex])["Index"].ToString();
+            string idx = item.OwnerTableView.DataKeyValues[item.ItemIndex]["Index"].ToString();
             int index = Convert.ToInt32(idx);
             eraser.Add(index);
         }

@@ -245,8 +245,8 @@ public partial class WebAdmin_Schedule_Backup : CommonPage, System.Web.SessionSt
         TorlaNorScheduleRuleCollection bsch = this.Session["BackupSch"] as TorlaNorScheduleRuleCollection;
         for (int i = 0; i < RadGrid1.SelectedItems.Count; i++)
         {
-            GridItem item = (GridItem)RadGrid1.SelectedItems[i];
-            string itemkey = ((Hashtable)item.OwnerTableView.DataKeyValues[item.ItemIndex])["Index"].ToString();
+            GridItem item = RadGrid1.SelectedItems[i];
+            string itemkey = item.OwnerTableView.DataKeyValues[item.ItemIndex]["Index"].ToString();
             int index = Convert.ToInt32(itemkey);
             itemIndex.Add(index);
         }

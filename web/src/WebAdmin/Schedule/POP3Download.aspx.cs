@@ -278,7 +278,7 @@ public partial class WebAdmin_Schedule_POP3Download : CommonPage
         {
             GridItem item = this.RadGrid1.SelectedItems[i];
             // Determine the Data Key Value
-            String str = ((Hashtable)item.OwnerTableView.DataKeyValues[item.ItemIndex])["Index"].ToString();
+            String str = item.OwnerTableView.DataKeyValues[item.ItemIndex]["Index"].ToString();
             int iIndex = Convert.ToInt32(str);
             lstIndex.Add(iIndex);
 

@@ -290,7 +290,7 @@ public partial class WebAdmin_Setting_Antivirus : CommonPage
         for (int i = 0; i < grid.SelectedItems.Count; i++)
         {
             GridItem item = grid.SelectedItems[i];
-            string index = ((Hashtable)item.OwnerTableView.DataKeyValues[item.ItemIndex])["Index"].ToString();
+            string index = item.OwnerTableView.DataKeyValues[item.ItemIndex]["Index"].ToString();
             int dataIndex = Convert.ToInt32(index);
             indices.Add(dataIndex);
         }

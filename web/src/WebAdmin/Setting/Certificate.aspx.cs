@@ -258,7 +258,7 @@ public partial class WebAdmin_Setting_Certificate : CommonPage, System.Web.Sessi
 
                                         if ( _path != null && (!String.IsNullOrEmpty(_path.EffectiveValue) ))
                                         {
-                                            return ((Hashtable)item.OwnerTableView.DataKeyValues[item.ItemIndex])["FileName"]
+                                            return item.OwnerTableView.DataKeyValues[item.ItemIndex]["FileName"]
                                                 .ToString().Equals(_path.EffectiveValue, StringComparison.OrdinalIgnoreCase);                                            
                                         }                                        
                                    }
@@ -267,7 +267,7 @@ public partial class WebAdmin_Setting_Certificate : CommonPage, System.Web.Sessi
 
             if (index >= 0)
             {
-                string certName = ((Hashtable)item.OwnerTableView.DataKeyValues[item.ItemIndex])["FileName"].ToString();
+                string certName = item.OwnerTableView.DataKeyValues[item.ItemIndex]["FileName"].ToString();
 
                 //Check whether this certificate is using in IMAP, POP3, SMTP servers.
                 bool IMAP_USED = IsCertificateUsingIn(certName, cfg, "IMAP Server SSL");

@@ -147,7 +147,7 @@ public partial class WebAdmin_Setting_InsertSMTPDomainAliasing : CommonPage, Sys
             GridItem item = RadGrid1.EditItems[0];
 			// The key is read from the grid's data keys rather than the edited text, because it is
 			// the alias as it was before the edit.
-			String key = ((System.Collections.Hashtable)item.OwnerTableView.DataKeyValues[item.ItemIndex])["StringValue"].ToString();
+			String key = item.OwnerTableView.DataKeyValues[item.ItemIndex]["StringValue"].ToString();
 			int index = servers.IndexOf(key);
 			if (index < 0)
 			{
@@ -292,7 +292,7 @@ public partial class WebAdmin_Setting_InsertSMTPDomainAliasing : CommonPage, Sys
 		for (int i = 0; i < RadGrid1.SelectedItems.Count; i++)
 		{
 			GridItem item = RadGrid1.SelectedItems[i];
-			bool removed = servers.Remove( ((System.Collections.Hashtable)item.OwnerTableView.DataKeyValues[item.ItemIndex])["StringValue"].ToString() );
+			bool removed = servers.Remove( item.OwnerTableView.DataKeyValues[item.ItemIndex]["StringValue"].ToString() );
 			if (removed) count++;
 		}
 

@@ -245,7 +245,7 @@ public partial class WebAdmin_Setting_POP3Server : CommonPage
             GridItem item = RadGrid1.SelectedItems[i];
             // The "Index" key holds the rule's position in the whole session list, not its row on
             // the current page. This holds even when the grid was sorted or filtered.
-            string index = (item.OwnerTableView.DataKeyValues[item.ItemIndex] as Hashtable)["Index"].ToString();
+            string index = item.OwnerTableView.DataKeyValues[item.ItemIndex]["Index"].ToString();
             int sslindex = Convert.ToInt32(index);
             iSelectedTable.Add(sslindex);
         }

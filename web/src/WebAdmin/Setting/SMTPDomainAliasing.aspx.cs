@@ -234,7 +234,7 @@ public partial class WebAdmin_Setting_SMTPDomainAliasing : CommonPage
                         TorlaNorSettingField<string> d = da.EffectiveValue["SMTP Domain Aliasing Rule Domain"] as TorlaNorSettingField<string>;
                         if (d != null && !string.IsNullOrEmpty(d.EffectiveValue))
                         {
-                            return ((System.Collections.Hashtable)gi.OwnerTableView.DataKeyValues[gi.ItemIndex])["DomainName"].ToString().Equals(d.EffectiveValue, StringComparison.OrdinalIgnoreCase);
+                            return gi.OwnerTableView.DataKeyValues[gi.ItemIndex]["DomainName"].ToString().Equals(d.EffectiveValue, StringComparison.OrdinalIgnoreCase);
                         }
                     }
 

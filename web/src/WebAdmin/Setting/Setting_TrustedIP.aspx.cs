@@ -222,7 +222,7 @@ public class WebAdmin_Setting_TrustedIP : CommonPage, System.Web.SessionState.IR
         for (int i = 0; i < RadGrid1.SelectedItems.Count; i++)
         {
             GridItem dataItem = RadGrid1.SelectedItems[i];
-            bool remove = tip.Remove(((Hashtable)dataItem.OwnerTableView.DataKeyValues[dataItem.ItemIndex])["StringValue"].ToString());
+            bool remove = tip.Remove(dataItem.OwnerTableView.DataKeyValues[dataItem.ItemIndex]["StringValue"].ToString());
             if (remove)
             {
                 deletedItems += 1;

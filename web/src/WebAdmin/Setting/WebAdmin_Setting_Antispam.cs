@@ -1589,7 +1589,7 @@ public class WebAdmin_Setting_Antispam : CommonPage, System.Web.SessionState.IRe
         var rc = Session[sessionObj] as TorlaNorScheduleRuleCollection;
         for (int i = 0; i < grid.SelectedItems.Count; i++)
         {
-            GridItem Item = (GridItem)grid.SelectedItems[i];
+            GridItem Item = grid.SelectedItems[i];
             String clientId = Item.OwnerTableView.DataKeyValues[Item.ItemIndex]["Index"].ToString();
             int index2Del = Convert.ToInt32(clientId);
             indexes.Add(index2Del);

@@ -590,7 +590,7 @@ public partial class WebAdmin_Setting_EditSMTPRelay : CommonPage
             GridItem item = RadGrid1.EditItems[0];
             // The edited row is found by its original Host data key. The new host value is checked
             // separately below, because it may differ from the key.
-            string equalhash = ((Hashtable)item.OwnerTableView.DataKeyValues[item.ItemIndex])["Host"].ToString();
+            string equalhash = item.OwnerTableView.DataKeyValues[item.ItemIndex]["Host"].ToString();
             int match = list.FindIndex(delegate(TorlaNorSettingField<Dictionary<string, object>> obj)
             {
                 if (obj != null &&
@@ -835,7 +835,7 @@ public partial class WebAdmin_Setting_EditSMTPRelay : CommonPage
         {
             List<string> list = Session["SMTPRelayDNSList"] as List<string>;
             GridItem item = RadGrid2.EditItems[0];
-            string equalhash = ((Hashtable)item.OwnerTableView.DataKeyValues[item.ItemIndex])["StringValue"].ToString();
+            string equalhash = item.OwnerTableView.DataKeyValues[item.ItemIndex]["StringValue"].ToString();
             // IndexOf is exact and case-sensitive. It relies on the data key holding the very
             // string stored in the list.
             int match = list.IndexOf(equalhash);
@@ -1014,7 +1014,7 @@ public partial class WebAdmin_Setting_EditSMTPRelay : CommonPage
         for (int i = 0; i < RadGrid1.SelectedItems.Count; i++)
         {
             GridItem item = RadGrid1.SelectedItems[i];
-            string equalhash = ((Hashtable)item.OwnerTableView.DataKeyValues[item.ItemIndex])["Host"].ToString();
+            string equalhash = item.OwnerTableView.DataKeyValues[item.ItemIndex]["Host"].ToString();
             int index = list.FindIndex(delegate(TorlaNorSettingField<Dictionary<string, object>> e)
             {
                 if (e != null &&
@@ -1059,7 +1059,7 @@ public partial class WebAdmin_Setting_EditSMTPRelay : CommonPage
         for (int i = 0; i < RadGrid2.SelectedItems.Count; i++)
         {
             GridItem item = RadGrid2.SelectedItems[i];
-            string stringVal = ((Hashtable)item.OwnerTableView.DataKeyValues[item.ItemIndex])["StringValue"].ToString();
+            string stringVal = item.OwnerTableView.DataKeyValues[item.ItemIndex]["StringValue"].ToString();
             // Remove is case-sensitive and deletes only the first exact match.
             bool success = list.Remove(stringVal);
             if (success)

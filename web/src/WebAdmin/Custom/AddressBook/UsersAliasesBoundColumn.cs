@@ -57,7 +57,7 @@ namespace WebAdmin.Custom.AddressBook
 
 		private void FilterByName(object sender, RadComboBoxItemsRequestedEventArgs e)
 		{
-			Page page = (Page)Owner.Page;
+			Page page = Owner.Page;
 			string domainName = page.Request.QueryString["domain"];
 			string filterByText = e.Text;
 			HtmlInputHidden h_nodeval = page.FindControl("txtnodeval") as HtmlInputHidden;
@@ -114,7 +114,7 @@ namespace WebAdmin.Custom.AddressBook
 
 		private void FilterByEmail(object sender, RadComboBoxItemsRequestedEventArgs e)
 		{
-			Page page = (Page)Owner.Page;
+			Page page = Owner.Page;
 			string domainName = page.Request.QueryString["domain"];
 			string filterByText = e.Text;
 			HtmlInputHidden h_nodeval = page.FindControl("txtnodeval") as HtmlInputHidden;

@@ -200,7 +200,7 @@ public partial class WebAdmin_User_Setting_Blacklist : CommonPage
         {
             GridItem gridRow = RadGrid1.SelectedItems[i];
 
-            bool result = tlist.Remove(((Hashtable)gridRow.OwnerTableView.DataKeyValues[gridRow.ItemIndex])["StringValue"].ToString());
+            bool result = tlist.Remove(gridRow.OwnerTableView.DataKeyValues[gridRow.ItemIndex]["StringValue"].ToString());
             if (result)
             {
                 deletingCount++;

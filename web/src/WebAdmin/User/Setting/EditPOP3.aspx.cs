@@ -158,7 +158,7 @@ public class WebAdmin_User_Setting_EditPOP3 : CommonPage
             string userName = ViewState["userName"].ToString();
 
             // Entries that are null or have no username can never match.
-            TorlaNorSettingField<Dictionary<string, object>> pop3 = ((List<TorlaNorSettingField<Dictionary<string, object>>>)pop3s).Find(el =>
+            TorlaNorSettingField<Dictionary<string, object>> pop3 = pop3s.Find(el =>
                 {
                     if ((el != null) && ((el.EffectiveValue["POP3 Download Account Username"] as TorlaNorSettingField<string>) != null) && (!string.IsNullOrEmpty(((TorlaNorSettingField<string>)el.EffectiveValue["POP3 Download Account Username"]).EffectiveValue)))
                     {

@@ -295,7 +295,7 @@ public partial class WebAdmin_User_Setting_POP3Download : CommonPage
                     TorlaNorSettingField<string> pop3UserName = e.EffectiveValue["POP3 Download Account Username"] as TorlaNorSettingField<string>;
                     if (pop3UserName != null && !string.IsNullOrEmpty(pop3UserName.EffectiveValue))
                     {
-                        return ((Hashtable)item.OwnerTableView.DataKeyValues[item.ItemIndex])["UserName"].ToString().Equals(pop3UserName.EffectiveValue, StringComparison.OrdinalIgnoreCase);
+                        return item.OwnerTableView.DataKeyValues[item.ItemIndex]["UserName"].ToString().Equals(pop3UserName.EffectiveValue, StringComparison.OrdinalIgnoreCase);
                     }
                 }
                 return false;

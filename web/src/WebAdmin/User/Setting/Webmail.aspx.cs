@@ -707,18 +707,18 @@ public partial class WebAdmin_User_Setting_Webmail : CommonPage
 
 			// The index is written back plus one, the inverse of SetDataReading. For example,
 			// index 5 is stored as 6.
-			ChangeSetting(sortfolderField, sinforead2, (byte)(Convert.ToByte(DropDownSortFolder.SelectedIndex + 1)), (byte)6);
+			ChangeSetting(sortfolderField, sinforead2, Convert.ToByte(DropDownSortFolder.SelectedIndex + 1), (byte)6);
 
 			ChangeSetting(sortdirField, sinforead3, (DropDownSortDir.SelectedIndex == 1 ? true : false), false);
 
 			// The list text is stored as the byte, so the text must parse within 0 to 255.
-			ChangeSetting(checkmailfreqField, sinforead4, (byte)(Convert.ToByte(DropDownCheckMailFreq.Text)), (byte)5);
+			ChangeSetting(checkmailfreqField, sinforead4, Convert.ToByte(DropDownCheckMailFreq.Text), (byte)5);
 
 			// Indexes 0 to 3 are stored as 1 to 4. No selection (-1) is stored as 3.
-			ChangeSetting(alertoptField, sinforead5, (byte)(RadioAlertOption.SelectedIndex >= 0 && RadioAlertOption.SelectedIndex <= 3 ? RadioAlertOption.SelectedIndex + 1 : (int)3), (byte)3);
+			ChangeSetting(alertoptField, sinforead5, (byte)(RadioAlertOption.SelectedIndex >= 0 && RadioAlertOption.SelectedIndex <= 3 ? RadioAlertOption.SelectedIndex + 1 : 3), (byte)3);
 
 			// Indexes 0 to 2 are stored as 1 to 3. No selection is stored as 1.
-			ChangeSetting(panelocationField, sinforead6, (byte)(RadioPaneOption.SelectedIndex >= 0 && RadioPaneOption.SelectedIndex <= 2 ? RadioPaneOption.SelectedIndex + 1 : (int)1), (byte)1);
+			ChangeSetting(panelocationField, sinforead6, (byte)(RadioPaneOption.SelectedIndex >= 0 && RadioPaneOption.SelectedIndex <= 2 ? RadioPaneOption.SelectedIndex + 1 : 1), (byte)1);
 
 			ChangeSetting(autopreField, sinforead7, chkautopre_hiddeninp.Value == "checked" ? true : false, true);
 
@@ -803,19 +803,19 @@ public partial class WebAdmin_User_Setting_Webmail : CommonPage
 					ChangeSetting(pagecountField, sinforead1, Convert.ToUInt16(DropDownPageCount.Text), (ushort)50);
 
 				if (sinforead2.ApplyChecked)
-					ChangeSetting(sortfolderField, sinforead2, (byte)(Convert.ToByte(DropDownSortFolder.SelectedIndex + 1)), (byte)6);
+					ChangeSetting(sortfolderField, sinforead2, Convert.ToByte(DropDownSortFolder.SelectedIndex + 1), (byte)6);
 
 				if (sinforead3.ApplyChecked)
 					ChangeSetting(sortdirField, sinforead3, (DropDownSortDir.SelectedIndex == 1 ? true : false), false);
 
 				if (sinforead4.ApplyChecked)
-					ChangeSetting(checkmailfreqField, sinforead4, (byte)(Convert.ToByte(DropDownCheckMailFreq.Text)), (byte)5);
+					ChangeSetting(checkmailfreqField, sinforead4, Convert.ToByte(DropDownCheckMailFreq.Text), (byte)5);
 
 				if (sinforead5.ApplyChecked)
-					ChangeSetting(alertoptField, sinforead5, (byte)(RadioAlertOption.SelectedIndex >= 0 && RadioAlertOption.SelectedIndex <= 3 ? RadioAlertOption.SelectedIndex + 1 : (int)3), (byte)3);
+					ChangeSetting(alertoptField, sinforead5, (byte)(RadioAlertOption.SelectedIndex >= 0 && RadioAlertOption.SelectedIndex <= 3 ? RadioAlertOption.SelectedIndex + 1 : 3), (byte)3);
 
 				if (sinforead6.ApplyChecked)
-					ChangeSetting(panelocationField, sinforead6, (byte)(RadioPaneOption.SelectedIndex >= 0 && RadioPaneOption.SelectedIndex <= 2 ? RadioPaneOption.SelectedIndex + 1 : (int)1), (byte)1);
+					ChangeSetting(panelocationField, sinforead6, (byte)(RadioPaneOption.SelectedIndex >= 0 && RadioPaneOption.SelectedIndex <= 2 ? RadioPaneOption.SelectedIndex + 1 : 1), (byte)1);
 
 				if (sinforead7.ApplyChecked)
 					ChangeSetting(autopreField, sinforead7, chkautopre_hiddeninp.Value == "checked" ? true : false, true);
@@ -899,19 +899,19 @@ public partial class WebAdmin_User_Setting_Webmail : CommonPage
 					ChangeSetting(pagecountField, sinforead1, Convert.ToUInt16(DropDownPageCount.Text), (ushort)50);
 
 				if (sinforead2.ApplyChecked)
-					ChangeSetting(sortfolderField, sinforead2, (byte)(Convert.ToByte(DropDownSortFolder.SelectedIndex + 1)), (byte)6);
+					ChangeSetting(sortfolderField, sinforead2, Convert.ToByte(DropDownSortFolder.SelectedIndex + 1), (byte)6);
 
 				if (sinforead3.ApplyChecked)
 					ChangeSetting(sortdirField, sinforead3, (DropDownSortDir.SelectedIndex == 1 ? true : false), false);
 
 				if (sinforead4.ApplyChecked)
-					ChangeSetting(checkmailfreqField, sinforead4, (byte)(Convert.ToByte(DropDownCheckMailFreq.Text)), (byte)5);
+					ChangeSetting(checkmailfreqField, sinforead4, Convert.ToByte(DropDownCheckMailFreq.Text), (byte)5);
 
 				if (sinforead5.ApplyChecked)
-					ChangeSetting(alertoptField, sinforead5, (byte)(RadioAlertOption.SelectedIndex >= 0 && RadioAlertOption.SelectedIndex <= 3 ? RadioAlertOption.SelectedIndex + 1 : (int)3), (byte)3);
+					ChangeSetting(alertoptField, sinforead5, (byte)(RadioAlertOption.SelectedIndex >= 0 && RadioAlertOption.SelectedIndex <= 3 ? RadioAlertOption.SelectedIndex + 1 : 3), (byte)3);
 
 				if (sinforead6.ApplyChecked)
-					ChangeSetting(panelocationField, sinforead6, (byte)(RadioPaneOption.SelectedIndex >= 0 && RadioPaneOption.SelectedIndex <= 2 ? RadioPaneOption.SelectedIndex + 1 : (int)1), (byte)1);
+					ChangeSetting(panelocationField, sinforead6, (byte)(RadioPaneOption.SelectedIndex >= 0 && RadioPaneOption.SelectedIndex <= 2 ? RadioPaneOption.SelectedIndex + 1 : 1), (byte)1);
 
 				if (sinforead7.ApplyChecked)
 					ChangeSetting(autopreField, sinforead7, chkautopre_hiddeninp.Value == "checked" ? true : false, true);
@@ -1464,7 +1464,7 @@ public partial class WebAdmin_User_Setting_Webmail : CommonPage
 		try
 		{
 			// save and catch exception, do restoring..
-			ChangeSetting(actionField, sinforr1, (byte)(RadioActionOption.SelectedIndex >= 0 && RadioActionOption.SelectedIndex <= 2 ? RadioActionOption.SelectedIndex + 1 : (int)2), (byte)2);
+			ChangeSetting(actionField, sinforr1, (byte)(RadioActionOption.SelectedIndex >= 0 && RadioActionOption.SelectedIndex <= 2 ? RadioActionOption.SelectedIndex + 1 : 2), (byte)2);
 
 			ChangeSetting(reqrrField, sinforr2, chkreqreceipt_hiddeninp.Value == "checked" ? true : false, false);
 
@@ -1521,7 +1521,7 @@ public partial class WebAdmin_User_Setting_Webmail : CommonPage
 			{
 				// save and catch exception, do restoring..
 				if (sinforr1.ApplyChecked)
-					ChangeSetting(actionField, sinforr1, (byte)(RadioActionOption.SelectedIndex >= 0 && RadioActionOption.SelectedIndex <= 2 ? RadioActionOption.SelectedIndex + 1 : (int)2), (byte)2);
+					ChangeSetting(actionField, sinforr1, (byte)(RadioActionOption.SelectedIndex >= 0 && RadioActionOption.SelectedIndex <= 2 ? RadioActionOption.SelectedIndex + 1 : 2), (byte)2);
 
 				if (sinforr2.ApplyChecked)
 					ChangeSetting(reqrrField, sinforr2, chkreqreceipt_hiddeninp.Value == "checked" ? true : false, false);
@@ -1576,7 +1576,7 @@ public partial class WebAdmin_User_Setting_Webmail : CommonPage
 			{
 				// save and catch exception, do restoring..
 				if (sinforr1.ApplyChecked)
-					ChangeSetting(actionField, sinforr1, (byte)(RadioActionOption.SelectedIndex >= 0 && RadioActionOption.SelectedIndex <= 2 ? RadioActionOption.SelectedIndex + 1 : (int)2), (byte)2);
+					ChangeSetting(actionField, sinforr1, (byte)(RadioActionOption.SelectedIndex >= 0 && RadioActionOption.SelectedIndex <= 2 ? RadioActionOption.SelectedIndex + 1 : 2), (byte)2);
 
 				if (sinforr2.ApplyChecked)
 					ChangeSetting(reqrrField, sinforr2, chkreqreceipt_hiddeninp.Value == "checked" ? true : false, false);
