@@ -45,28 +45,28 @@ public partial class _Default : System.Web.UI.Page
             Response.Redirect("~/Login.aspx", true);
         }
 
-        TorlaNorSettingField<string> sb = cm.Settings.GetSettingField<string>("Storage Engine Path");
-        TorlaNorSettingField<string> spql = cm.Settings.GetSettingField<string>("SMTP Server Spool Path");
+        TorlaNorSettingField<string> mailbox = cm.Settings.GetSettingField<string>("Storage Engine Path");
+        TorlaNorSettingField<string> spool = cm.Settings.GetSettingField<string>("SMTP Server Spool Path");
         TorlaNorSettingField<string> log = cm.Settings.GetSettingField<string>("Logging Logs Path");
 
         // A path equal to the bare default folder name is shown resolved against the service
         // directory; any other stored value is shown unchanged.
-        if (sb.EffectiveValue == "Mailbox")
+        if (mailbox.EffectiveValue == "Mailbox")
         {
-            this.txtmailbox.Text = System.IO.Path.Combine(cm.TorlaNorServiceDirectory, sb.EffectiveValue);
+            this.txtmailbox.Text = System.IO.Path.Combine(cm.TorlaNorServiceDirectory, mailbox.EffectiveValue);
         }
         else
         {
-            this.txtmailbox.Text = sb.EffectiveValue;
+            this.txtmailbox.Text = mailbox.EffectiveValue;
         }
 
-        if (spql.EffectiveValue == "SMTPQueue")
+        if (spool.EffectiveValue == "SMTPQueue")
         {
-            this.txtsmtpqueue.Text = System.IO.Path.Combine(cm.TorlaNorServiceDirectory, spql.EffectiveValue);
+            this.txtsmtpqueue.Text = System.IO.Path.Combine(cm.TorlaNorServiceDirectory, spool.EffectiveValue);
         }
         else
         {
-            this.txtsmtpqueue.Text = spql.EffectiveValue;
+            this.txtsmtpqueue.Text = spool.EffectiveValue;
         }
 
         if (log.EffectiveValue == "Logs")
@@ -128,8 +128,8 @@ public partial class _Default : System.Web.UI.Page
         TorlaNorSettingField<string> defaultdm = cm.Settings.GetSettingField<string>("Misc Default Domain");
         TorlaNorSettingField<List<TorlaNorSettingField<Dictionary<string, object>>>> relay = cm.Settings.GetSettingField<List<TorlaNorSettingField<Dictionary<string, object>>>>("SMTP Relay");
         TorlaNorSettingFieldIPRange iprange = cm.Settings.GetSettingField<TorlaNorIPRange, TorlaNorSettingFieldIPRange>("Security Trusted IP");
-        TorlaNorSettingField<string> sb = cm.Settings.GetSettingField<string>("Storage Engine Path");
-        TorlaNorSettingField<string> spql = cm.Settings.GetSettingField<string>("SMTP Server Spool Path");
+        TorlaNorSettingField<string> mailbox = cm.Settings.GetSettingField<string>("Storage Engine Path");
+        TorlaNorSettingField<string> spool = cm.Settings.GetSettingField<string>("SMTP Server Spool Path");
         TorlaNorSettingField<string> log = cm.Settings.GetSettingField<string>("Logging Logs Path");
         TorlaNorSettingField<string> hname = cm.Settings.GetSettingField<string>("Misc Host Name");
 
@@ -148,8 +148,8 @@ public partial class _Default : System.Web.UI.Page
         string defaultdmtmp = defaultdm.SettingValue;
         List<TorlaNorSettingField<Dictionary<string, object>>> relaytmp = new List<TorlaNorSettingField<Dictionary<string, object>>>(relay.EffectiveValue.Count);
         List<string> iprangetmp = new List<string>(iprange.EffectiveValue.TrustedIPs.Count);
-        string sbtmp = sb.SettingValue;
-        string spqltmp = spql.SettingValue;
+        string mailboxtmp = mailbox.SettingValue;
+        string spooltmp = spool.SettingValue;
         string logtmp = log.SettingValue;
         string hnametmp = hname.SettingValue;
         #endregion
@@ -188,8 +188,8 @@ public partial class _Default : System.Web.UI.Page
             ChangeSetting(defaultdm, txtdmname.Text.Trim());
             ChangeSetting(relay, msfLs);
             ChangeSetting(iprange, ips);
-            ChangeSetting(sb, txtmailbox.Text.Trim());
-            ChangeSetting(spql, txtsmtpqueue.Text.Trim());
+            ChangeSetting(mailbox, txtmailbox.Text.Trim());
+            ChangeSetting(spool, txtsmtpqueue.Text.Trim());
             ChangeSetting(log, txtlog.Text.Trim());
 
             string hostname = WebAdmin_Setting.GetServerHostName();
@@ -247,8 +247,8 @@ public partial class _Default : System.Web.UI.Page
             RestoreSetting(defaultdm, defaultdmtmp);
             RestoreSetting(relay, relaytmp);
             RestoreSetting(iprange, iprangetmp);
-            RestoreSetting(sb, sbtmp);
-            RestoreSetting(spql, spqltmp);
+            RestoreSetting(mailbox, mailboxtmp);
+            RestoreSetting(spool, spooltmp);
             RestoreSetting(log, logtmp);
             RestoreSetting(hname, hnametmp);
             #endregion
