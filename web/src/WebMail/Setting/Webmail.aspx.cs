@@ -132,8 +132,8 @@ public partial class WebMail_Setting_Webmail : WebMail_Page
 
         // Operator precedence makes this (Visible & !Locked) | ... for each setting, so one
         // visible, unlocked setting enables save.
-        bool enableSettingingSave = s1.Visible & !s1.Locked | s2.Visible & !s2.Locked | s3.Visible & !s3.Locked | s4.Visible & !s4.Locked;
-        return enableSettingingSave;
+        bool enableSave = s1.Visible & !s1.Locked | s2.Visible & !s2.Locked | s3.Visible & !s3.Locked | s4.Visible & !s4.Locked;
+        return enableSave;
     }
 
     private bool SetDataReading(TorlaNorUser u)
@@ -237,10 +237,10 @@ public partial class WebMail_Setting_Webmail : WebMail_Page
         sinforead9.SetSetting(s9);
         sinforead10.SetSetting(s10);
 
-        bool enableSettingingSave = s1.Visible & !s1.Locked | s2.Visible & !s2.Locked | s3.Visible & !s3.Locked
+        bool enableSave = s1.Visible & !s1.Locked | s2.Visible & !s2.Locked | s3.Visible & !s3.Locked
             | s4.Visible & !s4.Locked | s5.Visible & !s5.Locked | s6.Visible & !s6.Locked | s7.Visible & !s7.Locked
             | s8.Visible & !s8.Locked | s9.Visible & !s9.Locked | s10.Visible & !s10.Locked;
-        return enableSettingingSave;
+        return enableSave;
     }
 
     private bool SetDataSending(TorlaNorUser u)
@@ -291,8 +291,8 @@ public partial class WebMail_Setting_Webmail : WebMail_Page
         sinfosend3.SetSetting(s3);
         sinfosend4.SetSetting(s4);
 
-        bool enableSettingingSave = s1.Visible & !s1.Locked | s2.Visible & !s2.Locked | s3.Visible & !s3.Locked | s4.Visible & !s4.Locked;
-        return enableSettingingSave;
+        bool enableSave = s1.Visible & !s1.Locked | s2.Visible & !s2.Locked | s3.Visible & !s3.Locked | s4.Visible & !s4.Locked;
+        return enableSave;
     }
 
     private bool SetDataComposing(TorlaNorUser u)
@@ -330,9 +330,9 @@ public partial class WebMail_Setting_Webmail : WebMail_Page
         sinfocomp4.SetSetting(s3);
         sinfocomp5.SetSetting(s4);
 
-        bool enableSettingingSave = s1.Visible & !s1.Locked | s2.Visible & !s2.Locked | s3.Visible & !s3.Locked
+        bool enableSave = s1.Visible & !s1.Locked | s2.Visible & !s2.Locked | s3.Visible & !s3.Locked
             | s4.Visible & !s4.Locked;
-        return enableSettingingSave;
+        return enableSave;
     }
 
     private bool SetDataSignature(TorlaNorUser u)
@@ -350,8 +350,8 @@ public partial class WebMail_Setting_Webmail : WebMail_Page
         sinfosign1.SetSetting(s1);
         sinfosign1.EnableInheriting = false;
 
-        bool enableSettingingSave = s1.Visible & !s1.Locked;
-        return enableSettingingSave;
+        bool enableSave = s1.Visible & !s1.Locked;
+        return enableSave;
     }
 
     private bool SetDataMiscellaneous(TorlaNorUser u)
@@ -382,8 +382,8 @@ public partial class WebMail_Setting_Webmail : WebMail_Page
         sinforr2.SetSetting(s2);
         sinfomisc1.SetSetting(s3);
 
-        bool enableSettingingSave = s1.Visible & !s1.Locked | s2.Visible & !s2.Locked | s3.Visible & !s3.Locked;
-        return enableSettingingSave;
+        bool enableSave = s1.Visible & !s1.Locked | s2.Visible & !s2.Locked | s3.Visible & !s3.Locked;
+        return enableSave;
     }
     #endregion
 
@@ -410,7 +410,7 @@ public partial class WebMail_Setting_Webmail : WebMail_Page
             SaveGeneral, SaveReading, SaveSending, SaveComposing, SaveSignature, SaveMiscellaneous
         };
 
-        SetDataDelegate[] synedlg = new SetDataDelegate[] 
+        SetDataDelegate[] setdatadlg = new SetDataDelegate[] 
         {
             SetDataGeneral, SetDataReading, SetDataSending, SetDataComposing, SetDataSignature, SetDataMiscellaneous
         };
@@ -424,7 +424,7 @@ public partial class WebMail_Setting_Webmail : WebMail_Page
             // refill shows the restored values, and after a successful save it shows the new
             // effective values and lock states.
             savedlg[selindex](user);
-            synedlg[selindex](user);
+            setdatadlg[selindex](user);
         }
     }
 
@@ -456,8 +456,8 @@ public partial class WebMail_Setting_Webmail : WebMail_Page
             // An empty selection (-1) is stored as time zone 0. Convert.ToByte throws above 255,
             // and that leads to the rollback.
             ChangeSetting<byte>(s2, sinfogen2, DropDownTimezone.SelectedIndex >= 0 ? Convert.ToByte(DropDownTimezone.SelectedIndex) : (byte)0, 0);
-            string thm = DropDownTheme.Text == "TorlaNor!" ? "Default" : DropDownTheme.Text;
-            ChangeSetting<string>(s3, sinfogen3, DropDownTheme.SelectedIndex >= 0 ? thm : "Default", "Default");
+            string theme = DropDownTheme.Text == "TorlaNor!" ? "Default" : DropDownTheme.Text;
+            ChangeSetting<string>(s3, sinfogen3, DropDownTheme.SelectedIndex >= 0 ? theme : "Default", "Default");
             ChangeSetting<string>(s4, sinfogen4, DropDownLanguage.SelectedIndex >= 0 ? DropDownLanguage.SelectedValue : "", "");
 
             // update the model
