@@ -223,7 +223,7 @@ public partial class WebMail_Default : WebMail_Page
     private void ReadSettings()
     {
         ViewState["pageIndex"] = 0;
-        TorlaNorSettingField<ushort> fReadEnableForwardAsAttachment = objAccount.Settings.GetSettingField<ushort>("Webmail Read Msg Per Page");
+        TorlaNorSettingField<ushort> fReadMsgPerPage = objAccount.Settings.GetSettingField<ushort>("Webmail Read Msg Per Page");
         TorlaNorSettingField<byte> fReadPrePaneLocation = objAccount.Settings.GetSettingField<byte>("Webmail Read Pre Pane Location");
         TorlaNorSettingField<byte> fReadCheckFre = objAccount.Settings.GetSettingField<byte>("Webmail Read Check Fre");
         TorlaNorSettingField<bool> fReadAutoPre = objAccount.Settings.GetSettingField<bool>("Webmail Read Auto Pre");
@@ -260,7 +260,7 @@ public partial class WebMail_Default : WebMail_Page
         }
 
         // A stored page size of 0 means no value is set. The grid then uses 50 rows per page.
-        ushort max = fReadEnableForwardAsAttachment.EffectiveValue == 0 ? (ushort)50 : fReadEnableForwardAsAttachment.EffectiveValue;
+        ushort max = fReadMsgPerPage.EffectiveValue == 0 ? (ushort)50 : fReadMsgPerPage.EffectiveValue;
         this.RadGrid1.PageSize = max;
         // The page size and the pane visibility are kept in ViewState because postbacks skip
         // ReadSettings. NodeClick reads pane4Visible back to restore the pane.

@@ -1540,7 +1540,7 @@ public partial class WebMail_Open : WebMail_Page
         return statusBarHTML;
     }
 
-    private string GetStatusBarHTML1()
+    private string GetRichTextStatusBarHTML()
     {
         string statusBarHTML = "<div id=\"prg{0}\" style=\"display:none;\"><img src=\"../App_Themes/Common/Loading.gif\" alt=\"loading\" />&nbsp;" +
                     "<span style=\"font: 11px Verdana;\">Rich Text conversion in progress....</span></div>";
@@ -1549,7 +1549,7 @@ public partial class WebMail_Open : WebMail_Page
 
     private string GetBodyContainer(string uid, string contents)
     {
-        string statusBarHTML = string.Format(GetStatusBarHTML1(), uid);
+        string statusBarHTML = string.Format(GetRichTextStatusBarHTML(), uid);
         return string.Format("{0}<div id=\"div{1}\" style=\"height: 100%; padding: 0; margin: 0;\">{2}</div>", statusBarHTML, uid, contents);
     }
 
