@@ -1503,7 +1503,7 @@ public partial class WebMail_Contact : WebMail_Page
                 GridItem item = RadGrid1.SelectedItems[i];
                 // The ID comes from the grid's data keys at the item's index, not from a cell, so
                 // it is available even though the ID column is hidden.
-                ls.Add(((Hashtable)item.OwnerTableView.DataKeyValues[item.ItemIndex])["ID"].ToString());
+                ls.Add(item.OwnerTableView.DataKeyValues[item.ItemIndex]["ID"].ToString());
             }
             return ls;
         }

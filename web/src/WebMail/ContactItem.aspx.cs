@@ -669,7 +669,7 @@ public partial class WebMail_ContactItem : WebMail_Page
             // Only the first row in edit mode is used. Its old address is read from the grid's
             // data key, not from the form.
             GridItem editItem = RadGrid1.EditItems[0];
-            string oldEmail = ((Hashtable)editItem.OwnerTableView.DataKeyValues[editItem.ItemIndex])["StringValue"]
+            string oldEmail = editItem.OwnerTableView.DataKeyValues[editItem.ItemIndex]["StringValue"]
                 .ToString();
             // IndexOf compares exactly, so the old address must match its stored case.
             int index = emails.IndexOf(oldEmail);
@@ -1040,7 +1040,7 @@ public partial class WebMail_ContactItem : WebMail_Page
             {
                 GridItem item = RadGrid1.SelectedItems[i];
                 // Remove takes the first matching address, and only real removals are counted.
-                bool flag = selectedUIDs.Remove(((Hashtable)item.OwnerTableView.DataKeyValues[item.ItemIndex])["StringValue"].ToString());
+                bool flag = selectedUIDs.Remove(item.OwnerTableView.DataKeyValues[item.ItemIndex]["StringValue"].ToString());
                 if (flag)
                 {
                     index++;

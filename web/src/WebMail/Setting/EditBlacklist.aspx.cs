@@ -75,7 +75,7 @@ public class WebMail_Setting_EditBlacklist : WebMail_Page, System.Web.SessionSta
 	    }
 	    try
 	    {
-            List<string> blacklist = (List<string>)WebMail_Session.GetSessionRefType<List<string>>(UserBlacklist, impo);
+            List<string> blacklist = WebMail_Session.GetSessionRefType<List<string>>(UserBlacklist, impo);
             string oldValue = ViewState["str"].ToString();
             // Matching ignores case and surrounding whitespace, and null entries are skipped. If
             // duplicates exist, FindIndex returns the first match only.

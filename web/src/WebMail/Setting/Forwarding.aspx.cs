@@ -109,16 +109,16 @@ public partial class WebMail_Setting_Forwarding : WebMail_Page, IRequiresSession
 
         // These are the user's own stored values, not the effective ones, because RestoreSetting
         // writes them back into SettingValue.
-        bool tmp1 = (objEnabled as TorlaNorSettingField<bool>).SettingValue;
-        string tmp2 = (objAddress as TorlaNorSettingField<string>).SettingValue;
-        bool tmp3 = (objKeep as TorlaNorSettingField<bool>).SettingValue;
+        bool tmp1 = objEnabled.SettingValue;
+        string tmp2 = objAddress.SettingValue;
+        bool tmp3 = objKeep.SettingValue;
 
         try
         {
             ChangeSetting(objSetting, sinfo1,
-                objEnabled as TorlaNorSettingField<bool>,
-                objAddress as TorlaNorSettingField<string>,
-                objKeep as TorlaNorSettingField<bool>);
+                objEnabled,
+                objAddress,
+                objKeep);
 
             // A false return is turned into an exception so that the catch below handles it the
             // same way as a thrown error and rolls the fields back.
@@ -130,9 +130,9 @@ public partial class WebMail_Setting_Forwarding : WebMail_Page, IRequiresSession
         }
         catch (Exception ex)
         {
-            RestoreSetting(objSetting, objEnabled as TorlaNorSettingField<bool>,
-                objAddress as TorlaNorSettingField<string>,
-                objKeep as TorlaNorSettingField<bool>,
+            RestoreSetting(objSetting, objEnabled,
+                objAddress,
+                objKeep,
                 tmp1, tmp2, tmp3);
             RadAjaxManager1.ResponseScripts.Add(string.Format("ShowError(\"{0}\");", WebAdmin_Utility.FormatMessage(ex.Message)));
         }

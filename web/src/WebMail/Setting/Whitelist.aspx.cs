@@ -196,7 +196,7 @@ public partial class WebMail_Setting_Whitelist : WebMail_Page
             GridItem currentItem = RadGrid1.SelectedItems[i];
             // Rows are matched by their StringValue data key, and List.Remove drops only the first
             // equal entry.
-            bool result = tmpList.Remove(((Hashtable)currentItem.OwnerTableView.DataKeyValues[currentItem.ItemIndex])["StringValue"].ToString());
+            bool result = tmpList.Remove(currentItem.OwnerTableView.DataKeyValues[currentItem.ItemIndex]["StringValue"].ToString());
             if (result)
                 ++count;
         } // End for
