@@ -37,6 +37,19 @@ public class CommonPage : System.Web.UI.Page, System.Web.SessionState.IRequiresS
         }
     }
 
+    /// <summary>
+    /// The name of this dialog's own session entry for a list it edits until Save (the name kept in
+    /// the view state), so that two dialogs open at once don't work on one list.
+    /// </summary>
+    protected string DialogSessionKey(string name)
+    {
+        if (ViewState[name + "Key"] == null)
+        {
+            ViewState[name + "Key"] = name + "_" + Guid.NewGuid().ToString("N");
+        }
+        return ViewState[name + "Key"].ToString();
+    }
+
     public CultureInfo GetCurrentCulture()
     {
         return Thread.CurrentThread.CurrentUICulture;

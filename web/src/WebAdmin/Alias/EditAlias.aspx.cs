@@ -23,7 +23,6 @@ public partial class WebAdmin_Alias_EditAlias : CommonPage, System.Web.SessionSt
 
             ViewState["domain"] = domain;
             ViewState["aliasName"] = aliasName;
-            ViewState["membersKey"] = Guid.NewGuid().ToString("N");
             // Starts false so a save without member edits tells EditAlias the member list was not
             // touched; every add, rename or delete sets it true.
             ViewState["changed"] = false;
@@ -36,7 +35,7 @@ public partial class WebAdmin_Alias_EditAlias : CommonPage, System.Web.SessionSt
 
     private string MembersKey
     {
-        get { return "Members_" + ViewState["membersKey"]; }
+        get { return DialogSessionKey("Members"); }
     }
 
     /// <summary>

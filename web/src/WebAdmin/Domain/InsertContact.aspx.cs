@@ -15,14 +15,7 @@ public partial class WebAdmin_Domain_InsertContact : CommonPage
     private ITorlaNorFolder objFolder = null;    
     private string EmailsKey
     {
-        get
-        {
-            if (ViewState["emailsKey"] == null)
-            {
-                ViewState["emailsKey"] = "DomainContactEmails_" + Guid.NewGuid().ToString("N");
-            }
-            return ViewState["emailsKey"].ToString();
-        }
+        get { return DialogSessionKey("DomainContactEmails"); }
     }
 
     protected void Page_Load(object sender, EventArgs e)

@@ -16,14 +16,7 @@ public partial class WebAdmin_Group_InsertGroupPolicy : CommonPage
 {
     private string UsersKey
     {
-        get
-        {
-            if (ViewState["usersKey"] == null)
-            {
-                ViewState["usersKey"] = "Users_" + Guid.NewGuid().ToString("N");
-            }
-            return ViewState["usersKey"].ToString();
-        }
+        get { return DialogSessionKey("Users"); }
     }
 
     #region Page Load

@@ -17,14 +17,7 @@ public partial class WebAdmin_Group_EditGroupPolicy : CommonPage
 
     private string UsersKey
     {
-        get
-        {
-            if (ViewState["usersKey"] == null)
-            {
-                ViewState["usersKey"] = "Users_" + Guid.NewGuid().ToString("N");
-            }
-            return ViewState["usersKey"].ToString();
-        }
+        get { return DialogSessionKey("Users"); }
     }
 
     /// <summary>
