@@ -437,9 +437,9 @@ namespace TaldaTec.TorlaNor.Config
                 }
 
                 // Migrated Code from DeleteUser
-                for (int idx = 0; idx < user.GroupHierarchies.Count; ++idx)
+                for (int idx = 0; idx < user.GroupHierarchies.Count; )
                 {
-                    if (user.DisassociateWithGroupHierarchy(user.GroupHierarchies[idx]) == false)
+                    if (user.GroupHierarchies[idx].DeleteUser(user.AccountName) == false)
                     {
                         idx++;
                     }
@@ -501,7 +501,7 @@ namespace TaldaTec.TorlaNor.Config
                 // Same scheme as above: success shortens GroupHierarchies, so the index stays put.
                 while (idx3 < user.GroupHierarchies.Count)
                 {
-                    if (user.DisassociateWithGroupHierarchy(user.GroupHierarchies[idx3]) == false)
+                    if (user.GroupHierarchies[idx3].DeleteUser(user.AccountName) == false)
                     {
                         idx3++;
                     }
@@ -628,9 +628,9 @@ namespace TaldaTec.TorlaNor.Config
                     }
                 }
 
-                for (int idx = 0; idx < alias.GroupHierarchies.Count; ++idx)
+                for (int idx = 0; idx < alias.GroupHierarchies.Count; )
                 {
-                    if (alias.DisassociateWithGroupHierarchy(alias.GroupHierarchies[idx]) == false)
+                    if (alias.GroupHierarchies[idx].DeleteAlias(alias.AliasName) == false)
                     {
                         idx++;
                     }
@@ -682,7 +682,7 @@ namespace TaldaTec.TorlaNor.Config
                 int idx3 = 0;
                 while (idx3 < alias.GroupHierarchies.Count)
                 {
-                    if (alias.DisassociateWithGroupHierarchy(alias.GroupHierarchies[idx3]) == false)
+                    if (alias.GroupHierarchies[idx3].DeleteAlias(alias.AliasName) == false)
                     {
                         idx3++;
                     }

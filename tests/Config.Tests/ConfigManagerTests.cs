@@ -82,6 +82,32 @@ public class ConfigManagerTests
     }
 
     [Fact]
+    public void DeletedUsersAreLeftInNoGroupHierarchy()
+    {
+        TorlaNorConfigManager cm = TorlaNorConfigManager.Instance;
+        try
+        {
+            TorlaNorDomainXML domain = AddDomain(cm, "h.test");
+            TorlaNorGroupHierarchy sales = new TorlaNorGroupHierarchy("sales"), staff = new TorlaNorGroupHierarchy("staff");
+            Assert.True(domain.AddGroupHierarchy(sales) && domain.AddGroupHierarchy(staff));
+            TorlaNorUser ann = new TorlaNorUser("ann"), bob = new TorlaNorUser("bob");
+            Assert.True(domain.AddUser(ann) && domain.AddUser(bob));
+            Assert.True(sales.AddUser(ann) && staff.AddUser(ann) && sales.AddUser(bob));
+
+            Assert.True(domain.DeleteUser("bob"));
+            Assert.Equal(new[] { "ann" }, sales.GetUsers().Select(u => u.AccountName));
+            domain.DeleteAllUsers();
+            Assert.Empty(ann.GroupHierarchies);
+            Assert.Empty(sales.GetUsers());
+            Assert.Empty(staff.GetUsers());
+        }
+        finally
+        {
+            cm.DeleteDomain("h.test");
+        }
+    }
+
+    [Fact]
     public void EveryZoneHasATimeZoneItemWithItsOffsetsOverTheComingYear()
     {
         // The settings keep a position in GetTimeZones(): each system zone's times must be in an item, told apart by its text.
