@@ -11,11 +11,8 @@ public partial class WebAdmin_Domain_InsertDomain : CommonPage
 {
     protected void Page_Load(object sender, EventArgs e)
     {
-        if (!IsPostBack)
-        {
-            if (WebAdmin_Utility.GetPermissionLevel(this.Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
-                Response.Redirect("~/Logout.aspx");
-        }
+        if (WebAdmin_Utility.GetPermissionLevel(this.Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
+            Response.Redirect("~/Logout.aspx");
     }
 
     protected void cmdsave_Click(object sender, EventArgs e)

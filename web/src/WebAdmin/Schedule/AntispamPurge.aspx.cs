@@ -20,14 +20,14 @@ public partial class WebAdmin_Schedule_AntispamPurge : CommonPage, System.Web.Se
 
     protected void Page_Load(object sender, EventArgs e)
     {
+        //check the access level
+        if (WebAdmin_Utility.GetPermissionLevel(this.Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
+        {
+            Response.Redirect("~/Logout.aspx", true);
+            return;
+        }
         if (!IsPostBack)
         {
-            //check the access level
-            if (WebAdmin_Utility.GetPermissionLevel(this.Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
-            {
-                Response.Redirect("~/Logout.aspx", true);
-                return;
-            }
             TransalationTool.Transalate_Grid(RadGrid1, GetCurrentCulture());
             this.SetData();
         }

@@ -35,11 +35,10 @@ public partial class WebAdmin_Schedule_POP3Download : CommonPage
     #region Page
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (WebAdmin_Utility.GetPermissionLevel(this.Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
+            Response.Redirect("~/Logout.aspx", true);
         if (!this.IsPostBack)
         {
-            if (WebAdmin_Utility.GetPermissionLevel(this.Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
-                Response.Redirect("~/Logout.aspx", true);
-
             TransalationTool.Transalate_Grid(RadGrid1, this.GetCurrentCulture());
             SetData();
 

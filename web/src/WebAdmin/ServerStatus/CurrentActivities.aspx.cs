@@ -35,15 +35,12 @@ public partial class WebAdmin_ServerStatus_CurrentActivities : CommonPage
 
     protected void Page_Load(object sender, System.EventArgs e)
     {
-        // The access check runs only on the first request; postbacks are not checked again.
-        if (!IsPostBack)
+        // The access check runs on every request, postbacks too.
+        if (WebAdmin_Utility.GetPermissionLevel(this.Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
         {
-            if (WebAdmin_Utility.GetPermissionLevel(this.Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
-            {
-                // Passing true ends the response here, so nothing else on the page runs for a
-                // non-administrator.
-                Response.Redirect("~/Logout.aspx", true);
-            } // if
+            // Passing true ends the response here, so nothing else on the page runs for a
+            // non-administrator.
+            Response.Redirect("~/Logout.aspx", true);
         } // if
     } // Page_Load
 

@@ -13,12 +13,11 @@ public partial class WebAdmin_ServerStatus_SearchLogs : CommonPage
     #region Page Events
     protected void Page_Load(object sender, EventArgs e)
     {
+        // Anyone below Super access is sent to the logout page, and the rest of the request
+        // does not run.
+        if (WebAdmin_Utility.GetPermissionLevel(this.Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin) { Response.Redirect("~/Logout.aspx", true); }
         if (!IsPostBack)
         {
-            // Anyone below Super access is sent to the logout page, and the rest of the request
-            // does not run.
-            if (WebAdmin_Utility.GetPermissionLevel(this.Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin) { Response.Redirect("~/Logout.aspx", true); }
-
             this.RadioOption.Attributes.Add("onclick", "CheckRadioOption()");
 
             TransalationTool.Transalate_Grid(this.RadGrid1, this.GetCurrentCulture());

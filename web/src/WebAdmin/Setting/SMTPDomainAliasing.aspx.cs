@@ -10,14 +10,14 @@ public partial class WebAdmin_Setting_SMTPDomainAliasing : CommonPage
 
     protected void Page_Load(object sender, System.EventArgs e)
     {        
+        // Only admins may use this page. Anyone else is redirected to logout, and the response
+        // ends there.
+        if (WebAdmin_Utility.GetPermissionLevel(this.Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
+        {
+            Response.Redirect("~/Logout.aspx", true);
+        }
         if (!IsPostBack)
         {
-            // Only admins may use this page. Anyone else is redirected to logout, and the response
-            // ends there.
-            if (WebAdmin_Utility.GetPermissionLevel(this.Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
-            {
-                Response.Redirect("~/Logout.aspx", true);
-            }
             TransalationTool.Transalate_Grid(RadGrid1, this.GetCurrentCulture());
             SetData();
         }

@@ -16,12 +16,12 @@ public partial class WebAdmin_Setting_SMTPServer : CommonPage
 
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
+        {
+            Response.Redirect("~/Logout.aspx", true);
+        }
         if (!IsPostBack)
         {
-            if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
-            {
-                Response.Redirect("~/Logout.aspx", true);
-            }
             TransalationTool.Transalate_Grid(RadGrid1,
                 GetCurrentCulture());
             WebAdmin_Setting.LoadServerMode(DropDownServerMode);

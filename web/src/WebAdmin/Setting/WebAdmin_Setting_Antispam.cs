@@ -1008,11 +1008,10 @@ public class WebAdmin_Setting_Antispam : CommonPage, System.Web.SessionState.IRe
 
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (WebAdmin_Utility.GetPermissionLevel(this.Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
+            Response.Redirect("~/Logout.aspx", true);
         if (!IsPostBack)
         {
-            if (WebAdmin_Utility.GetPermissionLevel(this.Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
-                Response.Redirect("~/Logout.aspx", true);
-
             TransalationTool.Transalate_Grid(RadGrid1, RadGrid2, GetCurrentCulture()); //translate 2 grids
 
             SetData();

@@ -7,14 +7,13 @@ public partial class WebAdmin_Setting_SMTPGateway : CommonPage
 {
 	protected void Page_Load(object sender, EventArgs e)
     {
+        if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
+        {
+            // This page can only be accessed by site administrator
+            Response.Redirect("~/Logout.aspx", true);
+        }
         if (!IsPostBack)
         {
-            if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
-            {
-                // This page can only be accessed by site administrator
-                Response.Redirect("~/Logout.aspx", true);
-            }
-
             // Load combobox elements
             WebAdmin_Setting.LoadVerifyUsing(this.DropDownVerify);
 
