@@ -1,1 +1,1 @@
-<%@ Page Language="C#" AutoEventWireup="true" Inherits="Auth" %>
+<%@ Page Language="C#" AutoEventWireup="true" Theme="" StyleSheetTheme="" Inherits="Auth" %>

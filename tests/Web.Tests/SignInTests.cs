@@ -1,3 +1,4 @@
+using System;
 using System.Net;
 using Xunit;
 
@@ -43,6 +44,19 @@ namespace Web.Tests
             CookieContainer cookies = new CookieContainer();
             Assert.EndsWith("/WebMail/Default.aspx", m_site.SignIn(SiteFixture.MailUser, SiteFixture.MailPassword, cookies));
             Assert.Contains("RadTreeViewSideNav", SiteFixture.Text(m_site.Get("WebMail/Default.aspx", cookies)));
+        }
+
+        [Fact]
+        public void AuthPageSignsInFromAFormPostAndNotFromTheQueryString()
+        {
+            CookieContainer cookies = new CookieContainer();
+            string credentials = "username=admin&pwd=" + Uri.EscapeDataString(SiteFixture.AdminPassword);
+            using (HttpWebResponse get = m_site.Get("Auth.aspx?" + credentials, cookies))
+                Assert.Null(get.Headers["Location"]);
+            using (HttpWebResponse post = m_site.Get("Auth.aspx", cookies, credentials, "application/x-www-form-urlencoded"))
+                Assert.EndsWith("/Redirect.ashx", post.Headers["Location"]);
+            using (HttpWebResponse redirect = m_site.Get("Redirect.ashx", cookies))
+                Assert.EndsWith("/WebAdmin/Default.aspx", redirect.Headers["Location"]);
         }
 
         [Fact]

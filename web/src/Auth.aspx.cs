@@ -16,8 +16,8 @@ public partial class Auth : System.Web.UI.Page
     {
         if (!this.IsPostBack)
         {
-            string strUserName = Request.QueryString["username"];
-            string strPassword = Request.QueryString["pwd"];
+            string strUserName = Request.Form["username"];
+            string strPassword = Request.Form["pwd"];
             string redirect = Request.QueryString["redirect"];
             string strQueryString = Request.RawUrl;
             string tmp = null;
