@@ -817,7 +817,7 @@ public partial class WebMail_Compose : WebMail_Page, System.Web.SessionState.IRe
             TorlaNorAttachment att = objMail.Attachments[i];
             attFolder = tmpPath + TorlaNorUtils.GenerateUniqueID(); // create a unique folder of it self
             Directory.CreateDirectory(attFolder);
-            saveFile = Path.Combine(attFolder, att.Name);
+            saveFile = Path.Combine(attFolder, Path.GetFileName(att.Name));
             if (!objMail.SaveAttachment(att, saveFile))
             {
                 Global.LogError(string.Format(Resources.Translation.ExceptionAttachedSaveFailed,
