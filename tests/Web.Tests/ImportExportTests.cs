@@ -147,6 +147,25 @@ namespace Web.Tests
         }
 
         [Fact]
+        public void MailUserExportsACompanyWithACommaEscapedInTheVCard()
+        {
+            CookieContainer cookies = new CookieContainer();
+            m_site.SignIn(SiteFixture.MailUser, SiteFixture.MailPassword, cookies);
+            Get("WebMail/Contact.aspx", cookies);
+            m_site.Post("WebMail/ContactItem.aspx", "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=Save&txtfullname=Lee+Vcf&txtcompany=Initech%2C+Ltd.", cookies);
+            string contacts = Get("WebMail/Contact.aspx", cookies);
+            MatchCollection ids = Regex.Matches(contacts, "keys:\\{\"ID\":\"([^\"]*)\"");
+            ITorlaNorFolder book = m_site.Service.ConfigMgr.GetUser(SiteFixture.MailUser).GetFolder<TorlaNorContactBase>("Personal Address Book");
+            int row = 0;
+            while ((book.GetItem(ids[row].Groups[1].Value) as TorlaNorContact)?.BusinessInfo?.Company != "Initech, Ltd.") row++;
+            string exported = m_site.Post("WebMail/Contact.aspx",
+                "__EVENTTARGET=ctl00%24cphContent%24RadAjaxManager1&__EVENTARGUMENT=Export+to+VCARD&ctl00%24cphContent%24RadGrid1%24selected=" + row, cookies, contacts);
+            string folder = Regex.Match(exported, "OpenMultipleFile\\('([^']*)', 1\\)").Groups[1].Value;
+            book.DeleteItem(ids[row].Groups[1].Value);
+            Assert.Contains("\nORG:Initech\\, Ltd.", Get("WebAdmin/ExportHandler.ashx?vcf=1&idx=0&folder=" + folder, cookies));
+        }
+
+        [Fact]
         public void AdminImportsAVCardIntoADomainAddressBookWithItsCompany()
         {
             CookieContainer cookies = new CookieContainer();

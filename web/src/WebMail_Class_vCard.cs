@@ -431,13 +431,16 @@ public class WebMail_Class_vCard
     }
 
     public static void BuildProperties_GEO(vCardPropertyCollection properties, vCard card) {
-        // Emitted only when both coordinates are present. The two are joined with ';' into one
-        // plain string, so 25.03 and 121.56 give "25.03;121.56" in a culture that uses '.' for
+        // Emitted only when both coordinates are present. The two are values separated by ';'
+        // (not escaped), so 25.03 and 121.56 give "25.03;121.56" in a culture that uses '.' for
         // decimals.
         if (card.Latitude != null && card.Longitude != null) {
             vCardProperty property = new vCardProperty();
             property.Name = "GEO";
-            property.Value = card.Latitude.ToString() + ";" + card.Longitude.ToString();
+            vCardValueCollection values = new vCardValueCollection(';');
+            values.Add(card.Latitude.ToString());
+            values.Add(card.Longitude.ToString());
+            property.Value = values;
             properties.Add(property);
         }
     }
@@ -795,7 +798,7 @@ public class WebMail_Class_vCard
         int index = 0;
 
         // index always points at the first character not yet copied to result. Each pass copies up
-        // to the next match, then one replacement character.
+        // to the next match, then a backslash and one replacement character.
         do {
             // Find the index of the next character that needs to be escaped
             int nextIndex = value.IndexOfAny(escaped, index);
@@ -809,15 +812,21 @@ public class WebMail_Class_vCard
             // Replace new line characters with their special counterparts
             char escapeValue;
 
-            // Newline and carriage return are replaced by the letters n and r. Any other matched
-            // character is copied unchanged.
+            // A line break is written as \n, which readers take back as the line break: the CR of a
+            // CR LF pair is left out, and a lone CR gives \n too. Any other matched character is
+            // copied unchanged after the backslash.
             switch (value[nextIndex]) {
                 case '\n': {
                         escapeValue = 'n';
                         break;
                     }
                 case '\r': {
-                        escapeValue = 'r';
+                        if (nextIndex + 1 < value.Length && value[nextIndex + 1] == '\n') {
+                            result.Append(value, index, nextIndex - index);
+                            index = nextIndex + 1;
+                            continue;
+                        }
+                        escapeValue = 'n';
                         break;
                     }
                 default: {
@@ -828,6 +837,7 @@ public class WebMail_Class_vCard
 
             // Escape this character and move onto the next
             result.Append(value, index, nextIndex - index); // Append the front part of the string
+            result.Append('\\'); // Append the backslash
             result.Append(escapeValue); // Append the escaped suffix
             index = nextIndex + 1;
         }
