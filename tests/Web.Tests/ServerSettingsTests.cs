@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
@@ -79,6 +80,22 @@ namespace Web.Tests
         {
             Assert.Contains("ShowError(\"Updated\")", Save("WebAdmin/Setting/POP3Server.aspx", "txtport=1110"));
             Assert.Matches("<Name>POP3 Server Port</Name>\\s*<Value>\\s*<Port>1110</Port>\\s*</Value>", SettingXml());
+        }
+
+        [Fact]
+        public void Pop3SaveWithANonNumericBoxKeepsTheSslRules()
+        {
+            string path = "WebAdmin/Setting/POP3Server.aspx", dialog = "WebAdmin/Setting/InsertSSLConfig.aspx?type=POP3";
+            string page = Get(path);
+            Assert.Contains("CloseAndRebind", PostBack(dialog, Get(dialog), "cmdsave=OK&txtport=9995"));
+            page = PostBack(path, page, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent1");
+            Assert.Contains("ShowError(\"Updated\")", page);
+            Func<int> rules = () => m_site.Service.ConfigMgr.Settings.GetSettingField<List<TorlaNorSettingField<Dictionary<string, object>>>>("POP3 Server SSL").EffectiveValue.Count;
+            Assert.Equal(1, rules());
+
+            // The failed save puts every setting back as it was, the SSL rules too.
+            Assert.DoesNotContain("ShowError(\"Updated\")", PostBack(path, page, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent1&txtmaxcon=many"));
+            Assert.Equal(1, rules());
         }
 
         [Fact]

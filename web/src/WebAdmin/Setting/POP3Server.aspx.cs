@@ -375,6 +375,9 @@ public partial class WebAdmin_Setting_POP3Server : CommonPage
         {
 
             tmpPort.AddRange(port.SettingValue);
+            // Copy the rule list before anything can throw or ChangeSetting replaces it with the
+            // session list, so that a failed save puts the old rules back.
+            tmpsscoconfiglist.AddRange(ssoconfiglist.EffectiveValue);
             List<ushort> defaultPorts = new List<ushort>();
             defaultPorts.Add(DefaultPort);
             // The port list is cleared only after tmpPort has copied it, so the snapshot still
@@ -389,9 +392,6 @@ public partial class WebAdmin_Setting_POP3Server : CommonPage
             // Convert.ToInt32 throw, which leads to the restore path.
             ChangeSetting<int>(maxcon, this.sinfo2, string.IsNullOrEmpty(txtmaxcon.Text) ? maxcon.EffectiveValue : Convert.ToInt32(txtmaxcon.Text), 50);
             ChangeSetting<int>(timeout, this.sinfo3, string.IsNullOrEmpty(txttimeout.Text) ? timeout.EffectiveValue : Convert.ToInt32(txttimeout.Text), 60);
-            // Copy the rule list before ChangeSetting replaces it with the session list, so that a
-            // failed save can put the old rules back.
-            tmpsscoconfiglist.AddRange(ssoconfiglist.EffectiveValue);
             ChangeSetting(ssoconfiglist, this.sinfo4);
 
             bool bret = configManager.Settings.Save();

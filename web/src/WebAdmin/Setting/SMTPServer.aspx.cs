@@ -422,6 +422,7 @@ public partial class WebAdmin_Setting_SMTPServer : CommonPage
         try
         {
             currentPorts.AddRange(ports.SettingValue);
+            currentSsl.AddRange(ssl.EffectiveValue);
 
             ChangeSetting(mode, sinfo1, Convert.ToByte(DropDownServerMode.SelectedIndex), (byte)0);
 
@@ -441,7 +442,6 @@ public partial class WebAdmin_Setting_SMTPServer : CommonPage
             val = (string.IsNullOrEmpty(txtmaxcon.Text) ? maxcon.EffectiveValue : Convert.ToInt32(txtmaxcon.Text));
             ChangeSetting(maxcon, sinfo4, val, 100);
 
-            currentSsl.AddRange(ssl.EffectiveValue);
             ChangeSetting(ssl, sinfo5);
 
             byte val2 = (chksupportvrfy_hiddeninp.Value == "checked" ? (byte)1 : (byte)0);
