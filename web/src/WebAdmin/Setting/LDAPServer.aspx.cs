@@ -255,8 +255,9 @@ public partial class WebAdmin_Setting_LDAPServer : CommonPage
         {
             manager = WebAdmin_Config.LDAPManager; 
                         
-            string username = "cn=Manager";
-            string password = "secret";
+            // The directory manager's name and password are the site's appSettings (web.config).
+            string username = WebConfigurationManager.AppSettings["LDAPManagerName"];
+            string password = WebConfigurationManager.AppSettings["LDAPManagerPassword"];
             // Only the first port is passed on. An empty list throws here, and the message is
             // returned instead of null.
             manager.SetLdapNamePass(username, password, string.Format("{0}", ls[0]));
