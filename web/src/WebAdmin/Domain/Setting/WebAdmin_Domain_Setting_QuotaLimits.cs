@@ -98,49 +98,49 @@ public partial class WebAdmin_Domain_Setting_QuotaLimits : DomainPageBase
         database.AddInParameter(command, "@Name1", DbType.String, target1);
         database.ExecuteNonQuery(command);
 
-        database.AddInParameter(command, "@Value1", DbType.String, txtwarnth.Value);
-        database.AddInParameter(command, "@Lock_Value", DbType.Byte, value2);
-        database.AddInParameter(command, "@Name1", DbType.String, target2);
+        command.Parameters["@Value1"].Value = txtwarnth.Value;
+        command.Parameters["@Lock_Value"].Value = value2;
+        command.Parameters["@Name1"].Value = target2;
         database.ExecuteNonQuery(command);
 
-        database.AddInParameter(command, "@Value1", DbType.String, txtincint.Value);
-        database.AddInParameter(command, "@Lock_Value", DbType.Byte, value3);
-        database.AddInParameter(command, "@Name1", DbType.String, target3);
+        command.Parameters["@Value1"].Value = txtincint.Value;
+        command.Parameters["@Lock_Value"].Value = value3;
+        command.Parameters["@Name1"].Value = target3;
         database.ExecuteNonQuery(command);
 
-        database.AddInParameter(command, "@Value1", DbType.String, txtincext.Value);
-        database.AddInParameter(command, "@Lock_Value", DbType.Byte, value4);
-        database.AddInParameter(command, "@Name1", DbType.String, target4);
+        command.Parameters["@Value1"].Value = txtincext.Value;
+        command.Parameters["@Lock_Value"].Value = value4;
+        command.Parameters["@Name1"].Value = target4;
         database.ExecuteNonQuery(command);
 
-        database.AddInParameter(command, "@Value1", DbType.String, txtoutint.Value);
-        database.AddInParameter(command, "@Lock_Value", DbType.Byte, value5);
-        database.AddInParameter(command, "@Name1", DbType.String, target5);
+        command.Parameters["@Value1"].Value = txtoutint.Value;
+        command.Parameters["@Lock_Value"].Value = value5;
+        command.Parameters["@Name1"].Value = target5;
         database.ExecuteNonQuery(command);
 
-        database.AddInParameter(command, "@Value1", DbType.String, txtoutext.Value);
-        database.AddInParameter(command, "@Lock_Value", DbType.Byte, value6);
-        database.AddInParameter(command, "@Name1", DbType.String, target6);
+        command.Parameters["@Value1"].Value = txtoutext.Value;
+        command.Parameters["@Lock_Value"].Value = value6;
+        command.Parameters["@Name1"].Value = target6;
         database.ExecuteNonQuery(command);
 
-        database.AddInParameter(command, "@Value1", DbType.String, txtdmmboxsize.Value);
-        database.AddInParameter(command, "@Lock_Value", DbType.Byte, value7);
-        database.AddInParameter(command, "@Name1", DbType.String, target7);
+        command.Parameters["@Value1"].Value = txtdmmboxsize.Value;
+        command.Parameters["@Lock_Value"].Value = value7;
+        command.Parameters["@Name1"].Value = target7;
         database.ExecuteNonQuery(command);
 
-        database.AddInParameter(command, "@Value1", DbType.String, txtdmsmtpqsize.Value);
-        database.AddInParameter(command, "@Lock_Value", DbType.Byte, value8);
-        database.AddInParameter(command, "@Name1", DbType.String, target8);
+        command.Parameters["@Value1"].Value = txtdmsmtpqsize.Value;
+        command.Parameters["@Lock_Value"].Value = value8;
+        command.Parameters["@Name1"].Value = target8;
         database.ExecuteNonQuery(command);
 
-        database.AddInParameter(command, "@Value1", DbType.String, txtdmsmtpqcount.Value);
-        database.AddInParameter(command, "@Lock_Value", DbType.Byte, value9);
-        database.AddInParameter(command, "@Name1", DbType.String, target9);
+        command.Parameters["@Value1"].Value = txtdmsmtpqcount.Value;
+        command.Parameters["@Lock_Value"].Value = value9;
+        command.Parameters["@Name1"].Value = target9;
         database.ExecuteNonQuery(command);
 
-        database.AddInParameter(command, "@Value1", DbType.String, DropDownLimitsAction.SelectedItem.Value);
-        database.AddInParameter(command, "@Lock_Value", DbType.Byte, value10);
-        database.AddInParameter(command, "@Name1", DbType.String, target10);
+        command.Parameters["@Value1"].Value = DropDownLimitsAction.SelectedItem.Value;
+        command.Parameters["@Lock_Value"].Value = value10;
+        command.Parameters["@Name1"].Value = target10;
         database.ExecuteNonQuery(command);
 
         /*******************************************************/
@@ -156,40 +156,40 @@ public partial class WebAdmin_Domain_Setting_QuotaLimits : DomainPageBase
         database.AddInParameter(command, "@Name1", DbType.String, target1);
         database.ExecuteNonQuery(command);
 
-        database.AddInParameter(command, "@Lock_Value", DbType.Byte, lock2);
-        database.AddInParameter(command, "@Name1", DbType.String, target2);
+        command.Parameters["@Lock_Value"].Value = lock2;
+        command.Parameters["@Name1"].Value = target2;
         database.ExecuteNonQuery(command);
 
-        database.AddInParameter(command, "@Lock_Value", DbType.Byte, lock3);
-        database.AddInParameter(command, "@Name1", DbType.String, target3);
+        command.Parameters["@Lock_Value"].Value = lock3;
+        command.Parameters["@Name1"].Value = target3;
         database.ExecuteNonQuery(command);
 
-        database.AddInParameter(command, "@Lock_Value", DbType.Byte, lock4);
-        database.AddInParameter(command, "@Name1", DbType.String, target4);
+        command.Parameters["@Lock_Value"].Value = lock4;
+        command.Parameters["@Name1"].Value = target4;
         database.ExecuteNonQuery(command);
 
-        database.AddInParameter(command, "@Lock_Value", DbType.Byte, lock5);
-        database.AddInParameter(command, "@Name1", DbType.String, target5);
+        command.Parameters["@Lock_Value"].Value = lock5;
+        command.Parameters["@Name1"].Value = target5;
         database.ExecuteNonQuery(command);
 
-        database.AddInParameter(command, "@Lock_Value", DbType.Byte, lock6);
-        database.AddInParameter(command, "@Name1", DbType.String, target6);
+        command.Parameters["@Lock_Value"].Value = lock6;
+        command.Parameters["@Name1"].Value = target6;
         database.ExecuteNonQuery(command);
 
-        database.AddInParameter(command, "@Lock_Value", DbType.Byte, lock7);
-        database.AddInParameter(command, "@Name1", DbType.String, target7);
+        command.Parameters["@Lock_Value"].Value = lock7;
+        command.Parameters["@Name1"].Value = target7;
         database.ExecuteNonQuery(command);
 
-        database.AddInParameter(command, "@Lock_Value", DbType.Byte, lock8);
-        database.AddInParameter(command, "@Name1", DbType.String, target8);
+        command.Parameters["@Lock_Value"].Value = lock8;
+        command.Parameters["@Name1"].Value = target8;
         database.ExecuteNonQuery(command);
 
-        database.AddInParameter(command, "@Lock_Value", DbType.Byte, lock9);
-        database.AddInParameter(command, "@Name1", DbType.String, target9);
+        command.Parameters["@Lock_Value"].Value = lock9;
+        command.Parameters["@Name1"].Value = target9;
         database.ExecuteNonQuery(command);
 
-        database.AddInParameter(command, "@Lock_Value", DbType.Byte, lock10);
-        database.AddInParameter(command, "@Name1", DbType.String, target10);
+        command.Parameters["@Lock_Value"].Value = lock10;
+        command.Parameters["@Name1"].Value = target10;
         database.ExecuteNonQuery(command);
 
         // --- commit transaction
