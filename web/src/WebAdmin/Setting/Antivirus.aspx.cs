@@ -16,11 +16,10 @@ public partial class WebAdmin_Setting_Antivirus : CommonPage
     private bool isGrouping1;
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
+            Response.Redirect("~/Logout.aspx", true);
         if (!IsPostBack)
         {
-            if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
-                Response.Redirect("~/Logout.aspx", true);
-
             TransalationTool.Transalate_Grid(RadGrid1, GetCurrentCulture());
             SetData();
         }

@@ -25,13 +25,12 @@ public partial class WebAdmin_Setting_Backup : CommonPage
     /// <param name="e">System event argument</param>
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
+        {
+            Response.Redirect("~/Logout.aspx", true);
+        }
         if (Page.IsPostBack == false)
         {
-            if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
-            {
-                Response.Redirect("~/Logout.aspx", true);
-            }
-
             TransalationTool.Transalate_Grid(RadGrid1, GetCurrentCulture());
             SetData();
         }

@@ -17,9 +17,9 @@ public partial class WebAdmin_Setting_Blacklist : CommonPage
 {
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin) { Response.Redirect("~/Logout.aspx", true); }
         if (!IsPostBack)
         {
-            if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin) { Response.Redirect("~/Logout.aspx", true); }
             TransalationTool.Transalate_Grid(RadGrid1, base.GetCurrentCulture());
 
             SetData();

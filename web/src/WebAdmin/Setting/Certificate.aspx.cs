@@ -21,13 +21,12 @@ public partial class WebAdmin_Setting_Certificate : CommonPage, System.Web.Sessi
 
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (WebAdmin_Utility.GetPermissionLevel(this.Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
+        {
+            Response.Redirect("~/Logout.aspx", true);
+        }
         if (!IsPostBack)
         {
-            if (WebAdmin_Utility.GetPermissionLevel(this.Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
-            {
-                Response.Redirect("~/Logout.aspx", true);
-            }
-
             TransalationTool.Transalate_Grid(RadGrid1, GetCurrentCulture());
 
             CleanUpFiles();

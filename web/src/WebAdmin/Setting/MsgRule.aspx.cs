@@ -17,16 +17,15 @@ public partial class WebAdmin_Setting_MsgRule : CommonPage
 {
     protected void Page_Load(object sender, EventArgs e)
     {
+        TorlaNorUser.AccessLevel level = WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name);
+        // Only full-control administrators may manage system-wide rules; everyone else is
+        // logged out.
+        if (level != TorlaNorUser.AccessLevel.SystemAdmin)
+        {
+            Response.Redirect("~/Logout.aspx", true);
+        }
         if (!IsPostBack)
         {
-            TorlaNorUser.AccessLevel level = WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name);
-            // Only full-control administrators may manage system-wide rules; everyone else is
-            // logged out.
-            if (level != TorlaNorUser.AccessLevel.SystemAdmin)
-            {
-                Response.Redirect("~/Logout.aspx", true);
-            }
-            
             TransalationTool.Transalate_ListBox(this.lst1, GetCurrentCulture());
             SetData();
         }

@@ -17,11 +17,10 @@ using Resources;
 
         protected void Page_Load(object sender, EventArgs e)
         {
+            if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
+                Response.Redirect("~/Logout.aspx", true);
             if (!IsPostBack)
             {
-                if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
-                    Response.Redirect("~/Logout.aspx", true);
-
                 SetData();
             }
         }

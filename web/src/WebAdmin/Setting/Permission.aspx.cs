@@ -8,13 +8,12 @@ public partial class WebAdmin_Setting_Permission : CommonPage
 {
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin) 
+        {
+            Response.Redirect("~/Logout.aspx", true);
+        }
         if (!IsPostBack) 
         {
-            if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin) 
-            {
-                Response.Redirect("~/Logout.aspx", true);
-            }
-
             SetData();
         }
     }

@@ -61,12 +61,12 @@ public class WebAdmin_Setting_QuotaLimits : CommonPage
 
     protected void Page_Load(Object sender, EventArgs e)
     {
+        if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
+        {
+            Response.Redirect("~/Logout.aspx", true);
+        }
         if (!IsPostBack)
         {
-            if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
-            {
-                Response.Redirect("~/Logout.aspx", true);
-            }
             WebAdmin_Setting.LoadQuotaLimitsAction(DropDownLimitsAction);
             SetData();
         }

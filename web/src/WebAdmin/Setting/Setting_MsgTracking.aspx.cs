@@ -15,13 +15,12 @@ public partial class WebAdmin_Setting_MsgTracking : CommonPage
 {
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
+        {
+            Response.Redirect("~/Logout.aspx", true);
+        }
         if (!IsPostBack)
         {
-            if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
-            {
-                Response.Redirect("~/Logout.aspx", true);
-            }
-
             opt1.Attributes.Add("onclick", "CheckTrackStyle()");
             opt2.Attributes.Add("onclick", "CheckTrackStyle()");
             opt3.Attributes.Add("onclick", "CheckTrackStyle()");

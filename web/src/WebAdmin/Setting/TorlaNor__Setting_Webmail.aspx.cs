@@ -9,14 +9,13 @@ public partial class WebAdmin_Setting_Webmail : CommonPage, System.Web.SessionSt
 {
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
+        {
+            Response.Redirect("~/Logout.aspx", true);
+            return;
+        }
         if (!IsPostBack)
         {
-            if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
-            {
-                Response.Redirect("~/Logout.aspx", true);
-                return;
-            }
-
             // Load Everythings
             WebAdmin_Setting.LoadTimeZone(DropDownTimezone);
             WebAdmin_Setting.LoadTheme(DropDownTheme);

@@ -14,13 +14,12 @@ public partial class WebAdmin_Setting_StorageEngine : CommonPage
 {
   protected void Page_Load( object sender, EventArgs e )
   {
+    if ( WebAdmin_Utility.GetPermissionLevel( Page.User.Identity.Name ) != TorlaNorUser.AccessLevel.SystemAdmin )
+    {
+      Response.Redirect( "~/Logout.aspx" );
+    }
     if ( ! IsPostBack )
     {
-      if ( WebAdmin_Utility.GetPermissionLevel( Page.User.Identity.Name ) != TorlaNorUser.AccessLevel.SystemAdmin )
-      {
-        Response.Redirect( "~/Logout.aspx" );
-      }
-
       SetData();
     }
   }

@@ -15,13 +15,12 @@ public partial class WebAdmin_Setting_Signature : CommonPage
     #region Events
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (WebAdmin_Utility.GetPermissionLevel(this.Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
+        {
+            this.Page.Response.Redirect("~/Logout.aspx", true);
+        }
         if (!IsPostBack)
         {
-            if (WebAdmin_Utility.GetPermissionLevel(this.Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
-            {
-                this.Page.Response.Redirect("~/Logout.aspx", true);
-            }
-
             // get culture so we always display a language known to the user. 
             TransalationTool.Transalate_RadEditor(RadEditor1, GetCurrentCulture());
 
