@@ -6,6 +6,8 @@ public partial class WebAdmin_Domain_Setting_Tnef : CommonPage, System.Web.Sessi
 {
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (IsPostBack && !WebAdmin_Utility.IsValidUser(Page.User.Identity.Name, (string)ViewState["domain"]))
+            Response.Redirect("~/Logout.aspx", true);
         if (!IsPostBack)
         {
             string dom = Request.QueryString["domain"];

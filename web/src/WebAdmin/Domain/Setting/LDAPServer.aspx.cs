@@ -19,6 +19,8 @@ public partial class WebAdmin_Domain_Setting_LDAPServer : CommonPage
     #region page load
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (IsPostBack && !WebAdmin_Utility.IsValidUser(Page.User.Identity.Name, (string)ViewState["domain"]))
+            Response.Redirect("~/Logout.aspx", true);
         if (!IsPostBack)
         {
             string dom = Request.QueryString["domain"];

@@ -8,6 +8,8 @@ public partial class WebAdmin_Domain_Setting_Autoreply : CommonPage
 {
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (IsPostBack && !WebAdmin_Utility.IsValidUser(Page.User.Identity.Name, (string)ViewState["domain"]))
+            Response.Redirect("~/Logout.aspx", true);
         if (!Page.IsPostBack)
         {
             RadioAutoReply.Attributes.Add("onclick", "CheckRadioAutoreply()");

@@ -665,6 +665,8 @@ public class WebAdmin_Domain_Setting_Antispam: CommonPage, global::System.Web.Se
     #region Page logic
 
     protected void Page_Load(object sender, EventArgs e) {
+        if (IsPostBack && !WebAdmin_Utility.IsValidUser(Page.User.Identity.Name, (string)ViewState["domain"]))
+            Response.Redirect("~/Logout.aspx", true);
         if (!IsPostBack) {
             string domainName = Request.QueryString["domain"];
             ViewState["domain"] = domainName;

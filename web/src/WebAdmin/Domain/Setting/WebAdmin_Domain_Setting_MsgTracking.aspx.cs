@@ -80,6 +80,8 @@ public class WebAdmin_Domain_Setting_MsgTracking : CommonPage, IRequiresSessionS
         this.Page.RegisterRequiresPostBack(this.opt1);
         this.Page.RegisterRequiresPostBack(this.opt2);
         this.Page.RegisterRequiresPostBack(this.opt3);
+        if (IsPostBack && !WebAdmin_Utility.IsValidUser(Page.User.Identity.Name, (string)ViewState["domain"]))
+            Response.Redirect("~/Logout.aspx", true);
         if (this.IsPostBack == false)
         {
             this.opt1.Attributes.Add("onclick", "CheckTrackStyle()");

@@ -18,6 +18,8 @@ public partial class WebAdmin_Group_Setting_QuotaLimits : CommonPage
     /// </summary>
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (IsPostBack && !WebAdmin_Utility.IsValidUser(Page.User.Identity.Name, (string)ViewState["domain"]))
+            Response.Redirect("~/Logout.aspx", true);
         if (!IsPostBack)
         {
             string domain = Request.QueryString["domain"];

@@ -139,6 +139,8 @@ public partial class WebAdmin_Group_Setting_Permission : CommonPage, IRequiresSe
     }
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (IsPostBack && !WebAdmin_Utility.IsValidUser(Page.User.Identity.Name, (string)ViewState["domain"]))
+            Response.Redirect("~/Logout.aspx", true);
         // The domain and group are read from the query string only on the first load and kept in
         // ViewState for postbacks. Users who fail the domain check are redirected to logout, and
         // the true argument ends the request.

@@ -11,6 +11,8 @@ public partial class WebAdmin_User_Setting_POP3Download : CommonPage
     {
        
 
+        if (IsPostBack && !WebAdmin_Utility.IsValidUser(Page.User.Identity.Name, (string)ViewState["domain"]))
+            Response.Redirect("~/Logout.aspx", true);
         // Everything below runs only on the first request. Later postbacks read the domain and
         // account from ViewState, so query-string changes made after that are ignored.
         if (!IsPostBack)

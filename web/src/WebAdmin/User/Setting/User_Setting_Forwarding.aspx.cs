@@ -18,6 +18,8 @@ public partial class WebAdmin_User_Setting_Forwarding : CommonPage
 
 	protected void Page_Load(object sender, EventArgs e)
 	{
+		if (IsPostBack && !WebAdmin_Utility.IsValidUser(Page.User.Identity.Name, (string)ViewState["domain"]))
+			Response.Redirect("~/Logout.aspx", true);
 		if (this.IsPostBack == false)
 		{
 			string domain = Request.QueryString["domain"];
