@@ -33,6 +33,8 @@ public partial class WebAdmin_AddressBooks : CommonPage
     #region PageEvents
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (IsPostBack && !WebAdmin_Utility.IsValidUser(Page.User.Identity.Name, (string)ViewState["domain"]))
+            Response.Redirect("~/Logout.aspx", true);
         if (!IsPostBack)
         {
             string domain = Request.QueryString["domain"];

@@ -20,6 +20,8 @@ public partial class WebAdmin_AliasesPage : CommonPage, System.Web.SessionState.
     protected void Page_Load(object sender, EventArgs e)
     {
         
+        if (IsPostBack && !WebAdmin_Utility.IsValidUser(Page.User.Identity.Name, (string)ViewState["domain"]))
+            Response.Redirect("~/Logout.aspx", true);
         if (!IsPostBack)
         {   
             // Domain comes only from the first request's query string and is kept in ViewState, so

@@ -12,6 +12,8 @@ public partial class WebAdmin_GroupPoliciesPage : CommonPage
 {
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (IsPostBack && !WebAdmin_Utility.IsValidUser(Page.User.Identity.Name, (string)ViewState["domain"]))
+            Response.Redirect("~/Logout.aspx", true);
         if (!IsPostBack)
         {
             string domain = Request.QueryString["domain"];

@@ -16,6 +16,13 @@ public partial class WebAdmin_Domain_EditDomain : CommonPage
     /// </summary>
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
+        {
+            // Passing true ends the response here, so neither SetData nor a postback runs for a
+            // non-administrator.
+            Response.Redirect("~/Logout.aspx", true);
+            return;
+        }
         if (!IsPostBack)
         {
             string domain = Request.QueryString["domain"];
@@ -23,13 +30,6 @@ public partial class WebAdmin_Domain_EditDomain : CommonPage
             // rename after the text box changes.
             ViewState["domain"] = domain;
 
-            if (WebAdmin_Utility.GetPermissionLevel(Page.User.Identity.Name) != TorlaNorUser.AccessLevel.SystemAdmin)
-            {
-                // Passing true ends the response here, so SetData never runs for a
-                // non-administrator.
-                Response.Redirect("~/Logout.aspx", true);
-                return;
-            }
             SetData();
         }
     }

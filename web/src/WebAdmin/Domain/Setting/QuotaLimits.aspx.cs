@@ -63,6 +63,8 @@ public class WebAdmin_Domain_Setting_QuotaLimits : CommonPage
 
     protected void Page_Load(Object sender, EventArgs e)
     {
+        if (IsPostBack && !WebAdmin_Utility.IsValidUser(Page.User.Identity.Name, (string)ViewState["domain"]))
+            Response.Redirect("~/Logout.aspx", true);
         if (!IsPostBack)
         {
             String ss = Request.QueryString["domain"];

@@ -27,6 +27,8 @@ public partial class WebAdmin_User_Setting_Webmail : CommonPage
 	/// </summary>
 	protected void Page_Load(object sender, EventArgs e)
 	{
+		if (IsPostBack && !WebAdmin_Utility.IsValidUser(Page.User.Identity.Name, (string)ViewState["domain"]))
+		    Response.Redirect("~/Logout.aspx", true);
 		if (!IsPostBack)
 		{
 			string dname = Request.QueryString["domain"];
