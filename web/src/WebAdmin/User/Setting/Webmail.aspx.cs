@@ -417,7 +417,7 @@ public partial class WebAdmin_User_Setting_Webmail : CommonPage
 			SaveSelectedWebmailAjax(obj, e.Argument, sback[i]);
 		else if (e.Argument != "SaveAll" && !e.Argument.Contains("SaveCurrent"))	/* single user */
 		{
-			// If an earlier SaveCurrent1 already stored the current user, currStatus is still true
+			// If an earlier SaveCurrent2 already stored the current user, currStatus is still true
 			// and the user is not written twice. The flag then tells SaveWebmailAjax which message
 			// to show.
 			if(!currStatus.Checked)
@@ -435,9 +435,9 @@ public partial class WebAdmin_User_Setting_Webmail : CommonPage
 		/* features from agent management */
 		if (e.Argument == "SaveCurrent1")        /* 1st time */
 		{
-			// Saves the current user and reports the result at once. currStatus stays true after a
-			// success so that a following save of other users in the same flow knows the current
-			// user is done. It is cleared here only after the message is built.
+			// Saves the current user and reports the result at once; currStatus is cleared after the
+			// message. A save to other accounts stores the current user with SaveCurrent2, which
+			// keeps the flag for their message.
 			scurrent[i](obj);
 
 			if (currStatus.Checked)
