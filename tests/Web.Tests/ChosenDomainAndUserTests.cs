@@ -72,13 +72,20 @@ namespace Web.Tests
             Assert.NotEqual((byte)1, domain.GetGroupPolicy("sales").Settings.GetSettingField<byte>("Permission Sending").EffectiveValue);
         }
 
-        [Fact]
-        public void DomainAdministratorsTreeNamesAndChoosesHisDomain()
+        /// <summary>The domain administrator boss@chosen.test, added by the system administrator and signed in.</summary>
+        private CookieContainer SignedInDomainAdministrator()
         {
             m_site.Post("WebAdmin/User/InsertUser.aspx?domain=chosen.test",
                 "cmdsave=Save&txtaccname=boss&txtpwd=pw1&txtcpwd=pw1&txtfnm=Boss&txtmnm=&txtlnm=&cbpm=Domain+administrator&cbpm%24value=DomainAdmin", m_cookies);
             CookieContainer boss = new CookieContainer();
             m_site.SignIn("boss@chosen.test", "pw1", boss);
+            return boss;
+        }
+
+        [Fact]
+        public void DomainAdministratorsTreeNamesAndChoosesHisDomain()
+        {
+            CookieContainer boss = SignedInDomainAdministrator();
             Assert.Contains("{value:\"Domains\",text:\"Domains (chosen.test)\",enabled:true,visible:true,attributes:{\"nodetxt\":\"Domains\",\"help\":\"40\",\"chosen\":\"chosen.test\"}",
                 SiteFixture.Text(m_site.Get("WebAdmin/Default.aspx", boss)));
         }
@@ -86,10 +93,7 @@ namespace Web.Tests
         [Fact]
         public void DomainAdministratorsSaveOfAServerSettingsPageChangesNothing()
         {
-            m_site.Post("WebAdmin/User/InsertUser.aspx?domain=chosen.test",
-                "cmdsave=Save&txtaccname=boss&txtpwd=pw1&txtcpwd=pw1&txtfnm=Boss&txtmnm=&txtlnm=&cbpm=Domain+administrator&cbpm%24value=DomainAdmin", m_cookies);
-            CookieContainer boss = new CookieContainer();
-            m_site.SignIn("boss@chosen.test", "pw1", boss);
+            CookieContainer boss = SignedInDomainAdministrator();
             // The page as the system administrator is served it, its save posted back by the domain administrator.
             string path = "WebAdmin/Setting/SMTPDelivery.aspx";
             m_site.Post(path, "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=SaveCurrent1&txtretrycount=17", boss, SiteFixture.Text(m_site.Get(path, m_cookies)));
