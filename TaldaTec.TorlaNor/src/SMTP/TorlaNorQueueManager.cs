@@ -20,6 +20,8 @@ namespace TaldaTec.TorlaNor.SMTP
         private static volatile TorlaNorQueueManager m_instance;
 
         private static volatile bool m_quit = false;
+        // Counts the runs Start has begun; delivery threads leave once it is no longer their own run.
+        private static volatile int m_run = 0;
         
         #region Members Added for Autoreply Handling
         public static volatile bool m_accessViolationEncountered = false;
@@ -66,6 +68,9 @@ namespace TaldaTec.TorlaNor.SMTP
         void Reset()
         {
             m_quit = false;
+            // Done together with clearing m_quit, so threads of the last run still asleep between
+            // passes leave when they wake instead of going on beside the new run's threads.
+            m_run++;
             m_accessViolationEncountered = false;
             m_configMgr = null;
             m_logMgr = null;
@@ -233,20 +238,21 @@ namespace TaldaTec.TorlaNor.SMTP
         {
             // One thread each for local and non-local delivery, so one kind never waits on the
             // other.
-            Thread localQueueThread = new Thread(SafeProcessQueues);
+            int run = m_run;
+            Thread localQueueThread = new Thread(delegate(object state) { SafeProcessQueues(state, run); });
             localQueueThread.Start(LOCAL_QUEUE);
 
-            Thread nonLocalQueueThread = new Thread(SafeProcessQueues);
+            Thread nonLocalQueueThread = new Thread(delegate(object state) { SafeProcessQueues(state, run); });
             nonLocalQueueThread.Start(NON_LOCAL_QUEUE);
         }
 
         /// <summary>
-        /// Runs one queue kind until Stop sets m_quit, logging each pass's exception and going on;
-        /// passes are two seconds apart.
+        /// Runs one queue kind until Stop sets m_quit or a later Start begins another run, logging
+        /// each pass's exception and going on; passes are two seconds apart.
         /// </summary>
-        private void SafeProcessQueues(object state)
+        private void SafeProcessQueues(object state, int run)
         {
-            while (!m_quit)
+            while (!m_quit && run == m_run)
             {
                 try
                 {
@@ -269,9 +275,9 @@ namespace TaldaTec.TorlaNor.SMTP
         {
             TorlaNorPostman postman = null;
             bool localQueue = false;
+            TorlaNorSMTPJob nextJob = null;
             try
             {
-                TorlaNorSMTPJob nextJob;
                 // The thread's state string picks the queue; anything but LOCAL_QUEUE, compared
                 // without case, is treated as non-local.
                 if (string.Compare((string)state, LOCAL_QUEUE, true) == 0)
@@ -348,11 +354,23 @@ namespace TaldaTec.TorlaNor.SMTP
                     }
                     catch (Exception) { } //Continue and process the job as normal
 
+                    // From here the job is no longer kept as the next one: it is delivered, or
+                    // submitted again if a failure comes first.
+                    if (localQueue == true)
+                    {
+                        m_nextLocalJob = null;
+                    }
+                    else
+                    {
+                        m_nextNonLocalJob = null;
+                    }
                     // Recorded only after the memory check, so a job deferred for memory is not
                     // counted as read.
                     jobsReadThisPass.Add(nextJob.PathToQueueJobFile.ToLower());
                     Trace.WriteLine(String.Format(@"Delivering {0}", nextJob.PathToQueueJobFile));
                     postman.StartDelivery(nextJob);
+                    // The postman now has the job and returns itself to the pool when it is done.
+                    postman = null;
 
                     #region Update the number of postman worked and jobs processed so far
                     //Update the number of postman worked and jobs processed so far
@@ -383,13 +401,13 @@ namespace TaldaTec.TorlaNor.SMTP
             catch (Exception e)
             {
                 Trace.Write(string.Format("ProcessQueue: Exception: {0}", e.ToString()));
-                // If the failure happens after a postman was taken, it goes back to the pool and
-                // its job is submitted again; a job that cannot be submitted again goes to the bad
-                // folder.
+                // If the failure happens after a postman was taken and before it was handed the job,
+                // it goes back to the pool and the job is submitted again; a job that cannot be
+                // submitted again goes to the bad folder.
                 if (postman != null)
                 {
                     RegisterAvailablePostman(postman, localQueue);
-                    RegisterNewJobAndForget(postman.Job.PathToQueueJobFile);
+                    RegisterNewJobAndForget(nextJob.PathToQueueJobFile);
                     postman = null;
                 }
             }
