@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
+using System.Threading;
 using MailKit;
 using MailKit.Net.Smtp;
 using MailKit.Security;
@@ -202,6 +203,29 @@ namespace Smtp.Tests
         }
 
         [Fact]
+        public void RelayedMailWithoutLocalSenderIsScannedByTheServerAVSetting()
+        {
+            TorlaNorSettingField<bool> antispam = TorlaNorConfigManager.Instance.Settings.GetSettingField<bool>("Antispam Enabled");
+            antispam.SettingValue = false;
+            try
+            {
+                // Queued as the server queues an unauthenticated relay from a foreign sender.
+                string id = TorlaNorUtils.GenerateUniqueID();
+                string queue = Path.Combine(m_fixture.Root, "smtpqueue", "new");
+                File.WriteAllText(Path.Combine(queue, "EOU" + id + ".DAT"), "From: someone@remote.test\r\nTo: bob@remote.test\r\nSubject: relayed virus\r\n\r\n" + SmtpFixture.Eicar + "\r\n");
+                new TorlaNorSMTPJob("someone@remote.test", new List<string> { "bob@remote.test" }, 2, string.Empty, DateTime.MinValue, false, IPAddress.Loopback, "remote.test").SaveJobFile(id, queue);
+                for (int i = 0; i < 150 && Directory.GetFiles(Path.Combine(m_fixture.Root, "smtpqueue"), "*" + id + "*", SearchOption.AllDirectories).Length > 0; i++)
+                    Thread.Sleep(200);
+                Assert.Empty(Directory.GetFiles(Path.Combine(m_fixture.Root, "smtpqueue"), "*" + id + "*", SearchOption.AllDirectories));
+                Assert.DoesNotContain(m_fixture.SinkMessages, m => m.Contains("relayed virus"));
+            }
+            finally
+            {
+                antispam.SettingValue = true;
+            }
+        }
+
+        [Fact]
         public void BlacklistedSenderIsRefusedAndWhitelistedOnePasses()
         {
             DomainSetting<byte>("Antispam Scan Direction").SettingValue = (byte)(ScanningDirection.ExternalSender | ScanningDirection.InternalSender);
@@ -237,6 +261,35 @@ namespace Smtp.Tests
             Assert.Equal(new[] { "new junk" }, junk.GetItemSummary(0, 100).Select(m => ((TorlaNorMailBase)m).Subject));
             Assert.Null(m_fixture.WaitForMail("henry", "Inbox", "old inbox", 1));
             Assert.Equal(new[] { "new sent" }, sent.GetItemSummary(0, 100).Select(m => ((TorlaNorMailBase)m).Subject));
+        }
+
+        [Fact]
+        public void CleanerGoesOnPastAMailItCannotDelete()
+        {
+            TorlaNorUser frank = m_fixture.User("frank");
+            ITorlaNorFolder archive = frank.GetFolder<TorlaNorMailBase>("Archive") ?? frank.AddFolder<TorlaNorMailBase>("Archive");
+            archive.AddItem(Stored("old archive", 30));
+            // A folder where a mail file should be: the storage engine cannot delete it. Newest, so walked first.
+            string uid = archive.AddItem(Stored("undeletable", 30));
+            string broken = archive.GetFileNames(0, 100)[uid];
+            File.Delete(broken);
+            Directory.CreateDirectory(broken);
+            Directory.SetLastWriteTime(broken, DateTime.Now.AddHours(1));
+            File.WriteAllText("autoclean", Address("frank") + "\n20\n");
+
+            TorlaNorMailboxCleaner.Instance.InitiliaseMailboxCleaner(TorlaNorConfigManager.Instance, TorlaNorLogManager.Instance);
+            Thread run = new Thread(() => new MailboxCleanerScheduledTask(MailboxCleanerScheduledTask.MAILBOX_CLEANER_SCHEDULED_TASK).RunTask()) { IsBackground = true };
+            run.Start();
+            try
+            {
+                Assert.True(run.Join(TimeSpan.FromSeconds(30)));
+                Assert.DoesNotContain("old archive", archive.GetItemSummary(0, 100).Select(m => ((TorlaNorMailBase)m).Subject));
+            }
+            finally
+            {
+                Directory.Delete(broken);
+                run.Join(TimeSpan.FromSeconds(30));
+            }
         }
 
         /// <summary>A mail received the given number of days ago, as a file.</summary>

@@ -1948,10 +1948,10 @@ namespace TaldaTec.TorlaNor.SMTP
                 {
                     MessageTrackingSettings msgTrackingSettingsIncomingGateway = new MessageTrackingSettings();
                     GetMessageTrackingSettings(new TorlaNorMailAddress(rcpt), ref msgTrackingSettingsIncomingGateway, true);
-                    // The loop ends at the first recipient that should not be tracked, so
-                    // recipients listed after it are skipped as well.
+                    // A recipient that should not be tracked is skipped; the recipients listed
+                    // after it are still checked.
                     if (!CheckIfMailShouldBeTrackedForIncoming(artifactTray, msgTrackingSettingsIncomingGateway, recipientAddress, true))
-                        return;
+                        continue;
 
                     DeliverIncomingMailToMessageTrackingAccount(artifactTray, recipientAddress, msgTrackingSettingsIncomingGateway);
                 }
@@ -2392,9 +2392,9 @@ namespace TaldaTec.TorlaNor.SMTP
             }
             else
             {
-                // With no sender user, the server-wide Antispam Enabled setting decides whether
-                // viruses are scanned.
-                return ((TorlaNorSettings)m_postman.QueueManager.ConfigManager.Settings).GetSettingField<bool>("Antispam Enabled").EffectiveValue;
+                // With no sender user, the server-wide AV Enabled setting decides whether viruses
+                // are scanned.
+                return ((TorlaNorSettings)m_postman.QueueManager.ConfigManager.Settings).GetSettingField<bool>("AV Enabled").EffectiveValue;
             }
         }
 

@@ -287,8 +287,9 @@ namespace TaldaTec.TorlaNor.SMTP {
                     }
 
                     while(mail != null) {
+                        TorlaNorMailBase nextMail = null;
                         try {
-                            TorlaNorMailBase nextMail = (TorlaNorMailBase)f.GetNextItem(mail.UID);
+                            nextMail = (TorlaNorMailBase)f.GetNextItem(mail.UID);
 
                             // Age is measured against the current time at each mail, not against
                             // one fixed start time.
@@ -309,6 +310,9 @@ namespace TaldaTec.TorlaNor.SMTP {
                         }
                         catch(Exception) {
                             ticket.Error(String.Format("Failed to purge a mail for user:{0}, folder:{1}", userEmailAddress, f.Name));
+                            // A failed fetch of the successor leaves nextMail null and ends the
+                            // walk; after any later failure the walk goes on with the successor.
+                            mail = nextMail;
                         }
                     }
                 }
