@@ -320,18 +320,18 @@ namespace MigrationUI
                         return;
                     if (!user_exclusion.Contains(user.AccountName))
                     {
-                        if (!TorlaNor5.Instance.UserExists(user.AccountName, user.DomainName))
-                        {
-                            output(String.Format("          Creating user {0}@{1}", user.AccountName, user.DomainName));
-                            TorlaNor5.Instance.CreateUser(user, domain, adminUserName, adminPassword);
-                        }
-                        else
-                        {
-                            output(String.Format("          User {0}@{1} already exists, not recreating", user.AccountName, user.DomainName));
-                        }
-
                         try
                         {
+                            if (!TorlaNor5.Instance.UserExists(user.AccountName, user.DomainName))
+                            {
+                                output(String.Format("          Creating user {0}@{1}", user.AccountName, user.DomainName));
+                                TorlaNor5.Instance.CreateUser(user, domain, adminUserName, adminPassword);
+                            }
+                            else
+                            {
+                                output(String.Format("          User {0}@{1} already exists, not recreating", user.AccountName, user.DomainName));
+                            }
+
                             TorlaNor5.Instance.SetUserForwardingSettings(user.AccountName, user.DomainName, user);
                             TorlaNor5.Instance.SetUserAutoreplySettings(user.AccountName, user.DomainName, user);
                             TorlaNor5.Instance.SetUserWebmailSettings(user.AccountName, user.DomainName, user);
@@ -343,7 +343,7 @@ namespace MigrationUI
                         }
                         catch (Exception e)
                         {
-                            error("Error while setting user settings --> " + e.Message);
+                            error("Error while creating user or setting user settings --> " + e.Message);
                         }
                     }
                 }
