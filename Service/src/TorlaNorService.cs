@@ -455,6 +455,7 @@ namespace Service
 
 			TorlaNorLogManager.Instance.Error(TorlaNorLogType.Service, "Combined", null, String.Format("Failed to initialise storage engine. Error: {0}", ex));
 			Stop();
+			throw ex;
 		}
 
 		// Make sure to call StartStorageEngine before calling this method. Starting the storage

@@ -1507,8 +1507,8 @@ namespace TaldaTec.TorlaNor.Config
 
                 // Second pass for group policies whose parent was not in the domain yet when they
                 // were read. A policy that still cannot be attached goes to the back of the queue.
-                // When one does attach, idx goes back to 0 so the remaining entries are tried
-                // again, since the new policy may be the parent they were waiting for.
+                // When one does attach, idx goes back to -1 (0 after ++idx) so all the remaining
+                // entries are tried again, since the new policy may be the parent they were waiting for.
                 for (int idx = 0; idx < orphaned_parent.Count; ++idx)
                 {
                     string parentGroupPolicyName = orphaned_parent.Dequeue();
@@ -1523,7 +1523,7 @@ namespace TaldaTec.TorlaNor.Config
                     {
                         // Restart the scan, because this policy may be the parent of entries
                         // already skipped in this pass.
-                        idx = 0;
+                        idx = -1;
                         List<TorlaNorUser> failedUsers = new List<TorlaNorUser>();
                         List<TorlaNorUser> grpUsers;
                         // Users read for this policy were held back while it had no parent. Attach
@@ -1659,7 +1659,7 @@ namespace TaldaTec.TorlaNor.Config
                     {
                         // Restart the scan, because this hierarchy may be the parent of entries
                         // that were skipped earlier.
-                        idx = 0;
+                        idx = -1;
                         List<TorlaNorUser> failedUsers = new List<TorlaNorUser>();
                         List<TorlaNorUser> grpUsers;
                         if (grp_user_dictionary2.TryGetValue(groupHierarchy, out grpUsers))

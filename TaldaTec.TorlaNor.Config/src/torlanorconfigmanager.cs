@@ -196,8 +196,8 @@ namespace TaldaTec.TorlaNor.Config
         }
         public ReadOnlyCollection<TorlaNorDomainBase> GetDomain(TorlaNorDomainBase.SortBy sortBy, SortingDirection sortDir)
         {
-            List<TorlaNorDomainBase> cloneList = this.m_domainList;
-            // sort: the original unchanged list is changed
+            List<TorlaNorDomainBase> cloneList = new List<TorlaNorDomainBase>(this.m_domainList);
+            // sort: only the copy is sorted, the original list keeps its order
             switch (sortBy)
             {
                 case TorlaNorDomainBase.SortBy.DomainName:

@@ -735,6 +735,9 @@ namespace TaldaTec.TorlaNor.Logging
             /**
              * log the master line
              */
+            // The open tickets lock guards m_openTickets, read below. It is taken before the master
+            // lock, in the same order as CloseTicket, which logs while holding it.
+            lock (TorlaNorLogManager.m_openTicketsChildLogStreamWriteDictSyncObj)
             lock (TorlaNorLogManager.m_masterLogStreamWriterDict)
             {
                 //Get the master file (if it doesn't exist create one).

@@ -82,6 +82,24 @@ public class ConfigManagerTests
     }
 
     [Fact]
+    public void SortedDomainListLeavesTheManagersOrderAlone()
+    {
+        TorlaNorConfigManager cm = TorlaNorConfigManager.Instance;
+        try
+        {
+            AddDomain(cm, "zz.test");
+            AddDomain(cm, "aa.test");
+            Assert.Equal(new[] { "aa.test", "zz.test" }, cm.GetDomain(TorlaNorDomainBase.SortBy.DomainName, SortingDirection.Ascending).Select(d => d.DomainName));
+            Assert.Equal(new[] { "zz.test", "aa.test" }, cm.GetDomain().Select(d => d.DomainName));
+        }
+        finally
+        {
+            cm.DeleteDomain("zz.test");
+            cm.DeleteDomain("aa.test");
+        }
+    }
+
+    [Fact]
     public void DeletedUsersAreLeftInNoGroupHierarchy()
     {
         TorlaNorConfigManager cm = TorlaNorConfigManager.Instance;
@@ -104,6 +122,32 @@ public class ConfigManagerTests
         finally
         {
             cm.DeleteDomain("h.test");
+        }
+    }
+
+    [Fact]
+    public void GroupPoliciesAndHierarchiesListedBeforeTheirParentsAllLoad()
+    {
+        // c's parent b and d's parent a come later in the file, and b's parent a later still.
+        string dir = Path.Combine(Path.GetTempPath(), "order-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        try
+        {
+            Func<string, string, string, string> item = (kind, name, parent) => string.Format("<TorlaNor{0}><{0}Name>{1}</{0}Name><Description/>{2}</TorlaNor{0}>", kind, name, parent == null ? "" : "<Parent>" + parent + "</Parent>");
+            File.WriteAllText(Path.Combine(dir, "Config.xml"), "<TorlaNorDomainXML><DomainName>order.test</DomainName><TorlaNorGroupPolicyList>"
+                + item("GroupPolicy", "c", "b") + item("GroupPolicy", "d", "a") + item("GroupPolicy", "b", "a") + item("GroupPolicy", "a", null)
+                + "</TorlaNorGroupPolicyList><TorlaNorGroupHierarchyList>"
+                + item("GroupHierarchy", "c", "a/b") + item("GroupHierarchy", "d", "a") + item("GroupHierarchy", "b", "a") + item("GroupHierarchy", "a", null)
+                + "</TorlaNorGroupHierarchyList></TorlaNorDomainXML>");
+            TorlaNorDomainXML domain = TorlaNorDomainXML.LoadFromFile(dir);
+            Assert.Equal("b", domain.GetGroupPolicy("c").Parent.GroupPolicyName);
+            Assert.Equal("a", domain.GetGroupPolicy("d").Parent.GroupPolicyName);
+            Assert.Equal("a/b", domain.GetGroupHierarchy("a/b/c").Parent.GroupHierarchyName);
+            Assert.Equal("a", domain.GetGroupHierarchy("a/d").Parent.GroupHierarchyName);
+        }
+        finally
+        {
+            Directory.Delete(dir, true);
         }
     }
 
