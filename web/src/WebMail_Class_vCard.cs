@@ -490,6 +490,7 @@ public class WebMail_Class_vCard
                 // Added as a name/value pair so that EncodeProperty finds ENCODING and
                 // quoted-printable encodes the label text.
                 property.Subproperties.Add("ENCODING", "QUOTED-PRINTABLE");
+                property.Subproperties.Add("CHARSET", "UTF-8");
                 properties.Add(property);
             }
         }
@@ -546,6 +547,7 @@ public class WebMail_Class_vCard
                 // As in LABEL, the pair form makes EncodeProperty pick quoted-printable for the
                 // note text.
                 property.Subproperties.Add("ENCODING", "QUOTED-PRINTABLE");
+                property.Subproperties.Add("CHARSET", "UTF-8");
                 properties.Add(property);
             }
         }
@@ -863,13 +865,14 @@ public class WebMail_Class_vCard
         // Temporary build string
         StringBuilder result = new StringBuilder();
 
-        foreach (char c in value) {
+        foreach (byte c in Encoding.UTF8.GetBytes(value)) {
             int intValue = (int)c;
 
-            // Tab, 0x20–0x3C and 0x3E–0x7E pass through. '=' (0x3D), control characters and
-            // anything above 0x7E become '=' plus hex, so "a=b" gives "a=3Db".
+            // The text goes byte by byte in UTF-8 (the CHARSET the NOTE and LABEL lines name). Tab,
+            // 0x20–0x3C and 0x3E–0x7E pass through. '=' (0x3D), control characters and every byte
+            // above 0x7E become '=' plus hex, so "a=b" gives "a=3Db" and "é" gives "=C3=A9".
             if ((intValue == 0x09) || ((intValue >= 0x20) && (intValue <= 0x3c)) || ((intValue >= 0x3e) && (intValue <= 0x7e))) {
-                result.Append(c);
+                result.Append((char)c);
             }
             else {
                 result.Append('=');

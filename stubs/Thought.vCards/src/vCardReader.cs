@@ -255,6 +255,11 @@ namespace Thought.vCards
 
         private static string DecodeQuotedPrintable(string value, string charset)
         {
+            Encoding enc = Encoding.UTF8;
+            if (!string.IsNullOrEmpty(charset))
+            {
+                try { enc = Encoding.GetEncoding(charset); } catch (ArgumentException) { }
+            }
             List<byte> bytes = new List<byte>();
             for (int i = 0; i < value.Length; i++)
             {
@@ -265,12 +270,7 @@ namespace Thought.vCards
                     bytes.Add((byte)(hi * 16 + lo));
                     i += 2;
                 }
-                else bytes.Add((byte)value[i]);
-            }
-            Encoding enc = Encoding.UTF8;
-            if (!string.IsNullOrEmpty(charset))
-            {
-                try { enc = Encoding.GetEncoding(charset); } catch (ArgumentException) { }
+                else bytes.AddRange(enc.GetBytes(value.Substring(i, 1))); // text left unencoded stays as it reads
             }
             return enc.GetString(bytes.ToArray());
         }

@@ -90,6 +90,8 @@ namespace ASP
                 writer.Write(infos[i].ToolbarID);
             }
 
+            writer.Write("\").get_items().getItem(1).get_isChecked();\r\n\r\n\t\tif ((!c1 && lck1) || (!c2 && lck2) || (!c3 && lck3) || (!c4 && lck4) || (!c5 && lck5) || (!c6 && lck6) || (!c7 && lck7) || (!c8 && lck8) || (!c9 && lck9) || (!c10 && lck10))\r\n\t\t\tCheckLocked();\r\n\r\n\t\telse\r\n\t\t\tCheckApply();\r\n\t}\r\n\r\n\tfunction CheckApply()\r\n\t{\r\n\t\tvar c1 = $find(\"");
+
             // --- apply states
             for (int i = 0; i < infos.Length; i++)
             {
@@ -120,14 +122,15 @@ namespace ASP
             writer.Write(Translate("JavaGeneralConfirmtoApply"));
             writer.Write("';\r\n\r\n\t    if (arg == 'ok')\r\n\t    {\r\n\t\t\tchanged = false;\r\n\t        $find(\"");
             writer.Write(RadAjaxManager1.ClientID);
-            writer.Write(RadAjaxManager1.ClientID);
             writer.Write("\").ajaxRequest(\"SaveAll\");\r\n\t\t}\r\n\t}\r\n\r\n\tfunction ConfirmApplyCurrent(arg)\r\n\t{\r\n\t    if (arg == true)\r\n\t\t{\r\n\t\t\tchanged = false;\r\n\t        $find(\"");
             writer.Write(RadAjaxManager1.ClientID);
+            writer.Write("\").ajaxRequest(\"SaveCurrent2\");\r\n\t\t}\r\n\t}\r\n\r\n\tfunction LockSetting10(toolbar, toolbarItem)\r\n\t{\r\n\t    if (toolbarItem.get_isChecked())\r\n\t\t{\r\n\t\t\tDisableToolbar(toolbar);\r\n\t\t\t$find(\"");
             writer.Write(DropDownLimitsAction.ClientID);
             writer.Write("\").disable();\r\n\t\t}\r\n\r\n\t\telse\r\n\t\t{\r\n\t\t\tEnableToolbar(toolbar);\r\n\t\t\tif (toolbar.get_items().getItem(0).get_isChecked())\r\n\t\t\t    $find(\"");
             writer.Write(DropDownLimitsAction.ClientID);
             writer.Write("\").enable();\r\n\r\n\t\t\telse\r\n\t\t\t    $find(\"");
             writer.Write(DropDownLimitsAction.ClientID);
+            writer.Write("\").disable();\r\n\t\t}\r\n\t}\r\n\r\n\tfunction EnableSetting10(toolbar, toolbarItem)\r\n\t{\r\n\t    if (toolbarItem.get_isChecked())\r\n\t\t    $find(\"");
             writer.Write(DropDownLimitsAction.ClientID);
             writer.Write("\").enable();\r\n\r\n\t\telse\r\n\t\t\t$find(\"");
             writer.Write(DropDownLimitsAction.ClientID);
