@@ -150,45 +150,47 @@ namespace Web.Tests
         public void MailUserExportsACompanyWithACommaEscapedInTheVCard()
         {
             CookieContainer cookies = new CookieContainer();
-            m_site.SignIn(SiteFixture.MailUser, SiteFixture.MailPassword, cookies);
-            Get("WebMail/Contact.aspx", cookies);
-            m_site.Post("WebMail/ContactItem.aspx", "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=Save&txtfullname=Lee+Vcf&txtcompany=Initech%2C+Ltd.", cookies);
-            string contacts = Get("WebMail/Contact.aspx", cookies);
-            MatchCollection ids = Regex.Matches(contacts, "keys:\\{\"ID\":\"([^\"]*)\"");
-            ITorlaNorFolder book = m_site.Service.ConfigMgr.GetUser(SiteFixture.MailUser).GetFolder<TorlaNorContactBase>("Personal Address Book");
-            int row = 0;
-            while ((book.GetItem(ids[row].Groups[1].Value) as TorlaNorContact)?.BusinessInfo?.Company != "Initech, Ltd.") row++;
-            string exported = m_site.Post("WebMail/Contact.aspx",
-                "__EVENTTARGET=ctl00%24cphContent%24RadAjaxManager1&__EVENTARGUMENT=Export+to+VCARD&ctl00%24cphContent%24RadGrid1%24selected=" + row, cookies, contacts);
-            string folder = Regex.Match(exported, "OpenMultipleFile\\('([^']*)', 1\\)").Groups[1].Value;
-            book.DeleteItem(ids[row].Groups[1].Value);
-            Assert.Contains("\nORG:Initech\\, Ltd.", Get("WebAdmin/ExportHandler.ashx?vcf=1&idx=0&folder=" + folder, cookies));
+            string contacts;
+            Assert.Contains("\nORG:Initech\\, Ltd.", SaveAndExportContact(cookies, "txtfullname=Lee+Vcf&txtcompany=Initech%2C+Ltd.", c => c?.BusinessInfo?.Company == "Initech, Ltd.", out contacts));
         }
 
         [Fact]
         public void MailUserExportsAChineseNoteAndStreetThatTheVCardImportReadsBack()
         {
             CookieContainer cookies = new CookieContainer();
-            m_site.SignIn(SiteFixture.MailUser, SiteFixture.MailPassword, cookies);
-            Get("WebMail/Contact.aspx", cookies);
-            m_site.Post("WebMail/ContactItem.aspx", "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=Save&txtfullname=Wu+Note&txtnotes=" + Uri.EscapeDataString("中文") + "&txtstreet=" + Uri.EscapeDataString("长街"), cookies);
-            string contacts = Get("WebMail/Contact.aspx", cookies);
-            MatchCollection ids = Regex.Matches(contacts, "keys:\\{\"ID\":\"([^\"]*)\"");
-            ITorlaNorFolder book = m_site.Service.ConfigMgr.GetUser(SiteFixture.MailUser).GetFolder<TorlaNorContactBase>("Personal Address Book");
-            int row = 0;
-            while ((book.GetItem(ids[row].Groups[1].Value) as TorlaNorContact)?.PersonalInfo?.Notes != "中文") row++;
-            string exported = m_site.Post("WebMail/Contact.aspx",
-                "__EVENTTARGET=ctl00%24cphContent%24RadAjaxManager1&__EVENTARGUMENT=Export+to+VCARD&ctl00%24cphContent%24RadGrid1%24selected=" + row, cookies, contacts);
-            string folder = Regex.Match(exported, "OpenMultipleFile\\('([^']*)', 1\\)").Groups[1].Value;
-            book.DeleteItem(ids[row].Groups[1].Value);
-            byte[] vcf = Encoding.UTF8.GetBytes(Get("WebAdmin/ExportHandler.ashx?vcf=1&idx=0&folder=" + folder, cookies));
+            string contacts;
+            byte[] vcf = Encoding.UTF8.GetBytes(SaveAndExportContact(cookies, "txtfullname=Wu+Note&txtnotes=" + Uri.EscapeDataString("中文") + "&txtstreet=" + Uri.EscapeDataString("长街"),
+                c => c?.PersonalInfo?.Notes == "中文", out contacts));
             Get(Next("WebMail/ContactImport.aspx", m_site.Upload("WebMail/ContactImport.aspx", "cmdnext=OK", "RadUpload1", "wu.vcf", vcf, cookies)), cookies);
             // The imported contact is the one the list did not hold.
+            ITorlaNorFolder book = m_site.Service.ConfigMgr.GetUser(SiteFixture.MailUser).GetFolder<TorlaNorContactBase>("Personal Address Book");
             string uid = book.GetItemSummary(0, book.ItemsCount).Find(i => !contacts.Contains("keys:{\"ID\":\"" + i.UID + "\"")).UID;
             TorlaNorContact wu = (TorlaNorContact)book.GetItem(uid);
             book.DeleteItem(uid);
             Assert.Equal("中文", wu.PersonalInfo.Notes);
             Assert.Equal("长街", wu.HomeInfo.Address.Street);
+        }
+
+        /// <summary>
+        /// The mail user saves a contact from the given form fields and exports it with the contact
+        /// list's Export to VCARD; the contact is deleted and its vCard returned. contacts is the
+        /// list's page that held it.
+        /// </summary>
+        private string SaveAndExportContact(CookieContainer cookies, string fields, Func<TorlaNorContact, bool> isTheContact, out string contacts)
+        {
+            m_site.SignIn(SiteFixture.MailUser, SiteFixture.MailPassword, cookies);
+            Get("WebMail/Contact.aspx", cookies);
+            m_site.Post("WebMail/ContactItem.aspx", "__EVENTTARGET=RadAjaxManager1&__EVENTARGUMENT=Save&" + fields, cookies);
+            contacts = Get("WebMail/Contact.aspx", cookies);
+            MatchCollection ids = Regex.Matches(contacts, "keys:\\{\"ID\":\"([^\"]*)\"");
+            ITorlaNorFolder book = m_site.Service.ConfigMgr.GetUser(SiteFixture.MailUser).GetFolder<TorlaNorContactBase>("Personal Address Book");
+            int row = 0;
+            while (!isTheContact(book.GetItem(ids[row].Groups[1].Value) as TorlaNorContact)) row++;
+            string exported = m_site.Post("WebMail/Contact.aspx",
+                "__EVENTTARGET=ctl00%24cphContent%24RadAjaxManager1&__EVENTARGUMENT=Export+to+VCARD&ctl00%24cphContent%24RadGrid1%24selected=" + row, cookies, contacts);
+            string folder = Regex.Match(exported, "OpenMultipleFile\\('([^']*)', 1\\)").Groups[1].Value;
+            book.DeleteItem(ids[row].Groups[1].Value);
+            return Get("WebAdmin/ExportHandler.ashx?vcf=1&idx=0&folder=" + folder, cookies);
         }
 
         [Fact]
