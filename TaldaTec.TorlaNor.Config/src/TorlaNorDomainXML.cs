@@ -862,9 +862,9 @@ namespace TaldaTec.TorlaNor.Config
         }
 
         /// <summary>
-        /// With deleteChildGroupPolicies true, the policies linked to this one are removed with
-        /// their users. With false, they are kept and their settings go back to the domain
-        /// settings. In both cases the parent of the deleted policy drops it as a child.
+        /// With deleteChildGroupPolicies true, the policies below this one, at every depth, are
+        /// removed with their users. With false, its children are kept and their settings go back to
+        /// the domain settings. In both cases the parent of the deleted policy drops it as a child.
         /// </summary>
         public override bool DeleteGroupPolicy(string groupPolicyName, bool deleteChildGroupPolicies)
         {
@@ -892,16 +892,20 @@ namespace TaldaTec.TorlaNor.Config
                 if (deleteChildGroupPolicies)
                 {
                     // Detached policies are matched either by settings parent or by Parent
-                    // reference, since either link may be the one that is set.
+                    // reference, since either link may be the one that is set. A policy under any
+                    // policy deleted so far goes too; a child is always added after its parent, so
+                    // one forward pass reaches every depth.
+                    List<TorlaNorGroupPolicy> deleted = new List<TorlaNorGroupPolicy> { parentGrp };
                     for (int idx2 = 0; idx2 < m_grpolicy.Count; ++idx2)
                     {
-                        if (m_grpolicy[idx2].Settings.Parent == parentGrp.Settings ||
-                                m_grpolicy[idx2].Parent == parentGrp)
+                        if (deleted.Exists(d => m_grpolicy[idx2].Settings.Parent == d.Settings ||
+                                m_grpolicy[idx2].Parent == d))
                         {
                             TorlaNorGroupPolicy childGrpToDelete = m_grpolicy[idx2];
 
                             m_grpolicy[idx2].Settings.Parent = null;
                             m_grpolicy.RemoveAt(idx2);
+                            deleted.Add(childGrpToDelete);
                             
                             childGrpToDelete.DeleteAllUsers();
                             // Remove child from parent children list
@@ -932,7 +936,7 @@ namespace TaldaTec.TorlaNor.Config
                 else
                 {
                     // Remove children relationship between parent and children group
-                    // Also re-point children group's parent to grand parent(null if parent is root)
+                    // Children become top-level policies under the domain settings
                     for (int idx2 = 0; idx2 < m_grpolicy.Count; ++idx2)
                     {
                         // If any of the items in the collection have a lower link to the policy being deleted, then
@@ -943,6 +947,7 @@ namespace TaldaTec.TorlaNor.Config
                         {
                             // Children are kept but now inherit directly from the domain settings.
                             m_grpolicy[idx2].Settings.Parent = Settings;
+                            parentGrp.RemoveChild(m_grpolicy[idx2]);
                         }
 
                         // Remove upper links in children policies from all related children.
@@ -1111,8 +1116,9 @@ namespace TaldaTec.TorlaNor.Config
         } // AddGroupHierarchy
 
         /// <summary>
-        /// Removes the hierarchy and its users, then removes its direct children and their users,
-        /// and finally unlinks it from its own parent. Any exception returns false.
+        /// Removes the hierarchy and its users, then removes the hierarchies below it, at every
+        /// depth, and their users, and finally unlinks it from its own parent. Any exception
+        /// returns false.
         /// </summary>
         public override bool DeleteGroupHierarchy(string groupHierarchyName)
         {
@@ -1133,13 +1139,16 @@ namespace TaldaTec.TorlaNor.Config
                 m_grhierarchy.RemoveAt(idx);
                 parentGrp.DeleteAllUsers();
 
-                //Remove children group to the root level and remove the link to the parent group
+                //Remove the hierarchies under any one removed so far (a child is always added after
+                //its parent, so one forward pass reaches every depth) and the link to the parent group
+                List<TorlaNorGroupHierarchy> deleted = new List<TorlaNorGroupHierarchy> { parentGrp };
                 for (int idx2 = 0; idx2 < m_grhierarchy.Count; ++idx2)
                 {
-                    if (m_grhierarchy[idx2].Parent == parentGrp)
+                    if (deleted.Exists(d => m_grhierarchy[idx2].Parent == d))
                     {
                         TorlaNorGroupHierarchy childGrp = m_grhierarchy[idx2];
                         m_grhierarchy.RemoveAt(idx2);
+                        deleted.Add(childGrp);
                         childGrp.DeleteAllUsers();
 
                         parentGrp.RemoveChild(childGrp);
@@ -2162,16 +2171,16 @@ namespace TaldaTec.TorlaNor.Config
                     {
                         case MatchingCondition.Beginning:
                             return e.AccountName.IndexOf(searchString, StringComparison.OrdinalIgnoreCase) == 0 ||
-                                e.FirstName.IndexOf(searchString, StringComparison.OrdinalIgnoreCase) == 0 ||
-                                e.LastName.IndexOf(searchString, StringComparison.OrdinalIgnoreCase) == 0;
+                                e.FirstName?.IndexOf(searchString, StringComparison.OrdinalIgnoreCase) == 0 ||
+                                e.LastName?.IndexOf(searchString, StringComparison.OrdinalIgnoreCase) == 0;
                         case MatchingCondition.Anywhere:
                             return e.AccountName.IndexOf(searchString, StringComparison.OrdinalIgnoreCase) >= 0 ||
-                                e.FirstName.IndexOf(searchString, StringComparison.OrdinalIgnoreCase) >= 0 ||
-                                e.LastName.IndexOf(searchString, StringComparison.OrdinalIgnoreCase) >= 0;
+                                e.FirstName?.IndexOf(searchString, StringComparison.OrdinalIgnoreCase) >= 0 ||
+                                e.LastName?.IndexOf(searchString, StringComparison.OrdinalIgnoreCase) >= 0;
                         default://Exact Match
                             return e.AccountName.Equals(searchString, StringComparison.OrdinalIgnoreCase) ||
-                                e.FirstName.Equals(searchString, StringComparison.OrdinalIgnoreCase) ||
-                                e.LastName.Equals(searchString, StringComparison.OrdinalIgnoreCase);
+                                e.FirstName?.Equals(searchString, StringComparison.OrdinalIgnoreCase) == true ||
+                                e.LastName?.Equals(searchString, StringComparison.OrdinalIgnoreCase) == true;
                     }
                 }); // this.m_users.FindAll
             }
@@ -2311,19 +2320,19 @@ namespace TaldaTec.TorlaNor.Config
                             if (members == null)
                             {
                                 return e.AliasName.IndexOf(searchString, StringComparison.OrdinalIgnoreCase) == 0
-                                    || e.Description.IndexOf(searchString, StringComparison.OrdinalIgnoreCase) == 0;
+                                    || e.Description?.IndexOf(searchString, StringComparison.OrdinalIgnoreCase) == 0;
                             }
                             else
                             {
                                 if (members.Count < 1)
                                 {
                                     return e.AliasName.IndexOf(searchString, StringComparison.OrdinalIgnoreCase) == 0
-                                        || e.Description.IndexOf(searchString, StringComparison.OrdinalIgnoreCase) == 0;
+                                        || e.Description?.IndexOf(searchString, StringComparison.OrdinalIgnoreCase) == 0;
                                 }
                                 else
                                 {
                                     match_aliasname = e.AliasName.IndexOf(searchString, StringComparison.OrdinalIgnoreCase) == 0;
-                                    match_description = e.Description.IndexOf(searchString, StringComparison.OrdinalIgnoreCase) == 0;
+                                    match_description = e.Description?.IndexOf(searchString, StringComparison.OrdinalIgnoreCase) == 0;
                                     if (!match_aliasname && !match_description)
                                     {
                                         return members.Exists(m => m.IndexOf(searchString, StringComparison.OrdinalIgnoreCase) == 0);
@@ -2338,19 +2347,19 @@ namespace TaldaTec.TorlaNor.Config
                             if (members == null)
                             {
                                 return e.AliasName.IndexOf(searchString, StringComparison.OrdinalIgnoreCase) >= 0
-                                    || e.Description.IndexOf(searchString, StringComparison.OrdinalIgnoreCase) >= 0;
+                                    || e.Description?.IndexOf(searchString, StringComparison.OrdinalIgnoreCase) >= 0;
                             }
                             else
                             {
                                 if (members.Count < 1)
                                 {
                                     return e.AliasName.IndexOf(searchString, StringComparison.OrdinalIgnoreCase) >= 0
-                                    || e.Description.IndexOf(searchString, StringComparison.OrdinalIgnoreCase) >= 0;
+                                    || e.Description?.IndexOf(searchString, StringComparison.OrdinalIgnoreCase) >= 0;
                                 }
                                 else
                                 {
                                     match_aliasname = e.AliasName.IndexOf(searchString, StringComparison.OrdinalIgnoreCase) >= 0;
-                                    match_description = e.Description.IndexOf(searchString, StringComparison.OrdinalIgnoreCase) >= 0;
+                                    match_description = e.Description?.IndexOf(searchString, StringComparison.OrdinalIgnoreCase) >= 0;
                                     if (!match_aliasname && !match_description)
                                     {
                                         return members.Exists(m => m.IndexOf(searchString, StringComparison.OrdinalIgnoreCase) >= 0);
@@ -2365,19 +2374,19 @@ namespace TaldaTec.TorlaNor.Config
                             if (members == null)
                             {
                                 return e.AliasName.Equals(searchString, StringComparison.OrdinalIgnoreCase)
-                                     || e.Description.Equals(searchString, StringComparison.OrdinalIgnoreCase);
+                                     || e.Description?.Equals(searchString, StringComparison.OrdinalIgnoreCase) == true;
                             }
                             else
                             {
                                 if (members.Count < 1)
                                 {
                                     return e.AliasName.Equals(searchString, StringComparison.OrdinalIgnoreCase)
-                                         || e.Description.Equals(searchString, StringComparison.OrdinalIgnoreCase);
+                                         || e.Description?.Equals(searchString, StringComparison.OrdinalIgnoreCase) == true;
                                 }
                                 else
                                 {
                                     match_aliasname = e.AliasName.Equals(searchString, StringComparison.OrdinalIgnoreCase);
-                                    match_description = e.Description.Equals(searchString, StringComparison.OrdinalIgnoreCase);
+                                    match_description = e.Description?.Equals(searchString, StringComparison.OrdinalIgnoreCase) == true;
                                     if (!match_aliasname && !match_description)
                                     {
                                         return members.Exists(m => m.Equals(searchString, StringComparison.OrdinalIgnoreCase));

@@ -126,6 +126,100 @@ public class ConfigManagerTests
     }
 
     [Fact]
+    public void AllFieldsSearchesPassOverAMissingNameOrDescription()
+    {
+        TorlaNorConfigManager cm = TorlaNorConfigManager.Instance;
+        try
+        {
+            TorlaNorDomainXML domain = AddDomain(cm, "find.test");
+            TorlaNorUser ann = new TorlaNorUser("ann"), bob = new TorlaNorUser("bob");
+            ann.LastName = "Smith";
+            bob.FirstName = "Sam";
+            Assert.True(domain.AddUser(ann) && domain.AddUser(bob));
+            Assert.Equal(new[] { "ann", "bob" }, domain.GetUser(TorlaNorDomainBase.GetUserBy.AllFields, TorlaNorDomainBase.MatchingCondition.Beginning, "s").Select(u => u.AccountName));
+            Assert.Equal(new[] { "bob" }, domain.GetUser(TorlaNorDomainBase.GetUserBy.AllFields, TorlaNorDomainBase.MatchingCondition.Exact, "sam").Select(u => u.AccountName));
+
+            Assert.True(domain.AddAlias(new TorlaNorAlias("sales", new List<string> { "ann" })) && domain.AddAlias(new TorlaNorAlias("team", new List<string>(), "Support")));
+            Assert.Equal(new[] { "sales", "team" }, domain.GetAlias(TorlaNorDomainBase.GetAliasBy.AllFields, TorlaNorDomainBase.MatchingCondition.Anywhere, "s").Select(a => a.AliasName));
+            Assert.Equal(new[] { "sales" }, domain.GetAlias(TorlaNorDomainBase.GetAliasBy.AllFields, TorlaNorDomainBase.MatchingCondition.Exact, "ann").Select(a => a.AliasName));
+        }
+        finally
+        {
+            cm.DeleteDomain("find.test");
+        }
+    }
+
+    [Fact]
+    public void DeletingAGroupPolicyWithItsChildrenDeletesEveryDepthBelowIt()
+    {
+        TorlaNorConfigManager cm = TorlaNorConfigManager.Instance;
+        try
+        {
+            TorlaNorDomainXML domain = AddDomain(cm, "gp.test");
+            TorlaNorGroupPolicy a = new TorlaNorGroupPolicy("a"), b = new TorlaNorGroupPolicy("b"), c = new TorlaNorGroupPolicy("c"), d = new TorlaNorGroupPolicy("d");
+            Assert.True(domain.AddGroupPolicy(a) && domain.AddGroupPolicy(b, "a") && domain.AddGroupPolicy(c, "b") && domain.AddGroupPolicy(d, "c"));
+            TorlaNorUser ann = new TorlaNorUser("ann");
+            Assert.True(domain.AddUser(ann) && c.AddUser(ann));
+
+            Assert.True(domain.DeleteGroupPolicy("a", true));
+            Assert.Equal(0, domain.NoOfGroupPolicies);
+            Assert.Null(ann.GroupPolicy);
+            Assert.Same(domain.Settings, ann.Settings.Parent);
+        }
+        finally
+        {
+            cm.DeleteDomain("gp.test");
+        }
+    }
+
+    [Fact]
+    public void DeletingAGroupPolicyButNotItsChildrenLeavesThemTopLevelOverAReload()
+    {
+        TorlaNorConfigManager cm = TorlaNorConfigManager.Instance;
+        try
+        {
+            TorlaNorDomainXML domain = AddDomain(cm, "gk.test");
+            TorlaNorGroupPolicy a = new TorlaNorGroupPolicy("a"), b = new TorlaNorGroupPolicy("b");
+            Assert.True(domain.AddGroupPolicy(a) && domain.AddGroupPolicy(b, "a"));
+            TorlaNorUser ann = new TorlaNorUser("ann");
+            Assert.True(domain.AddUser(ann) && b.AddUser(ann));
+
+            Assert.True(domain.DeleteGroupPolicy("a", false));
+            Assert.True(domain.Save());
+            TorlaNorGroupPolicy kept = TorlaNorDomainXML.LoadFromFile(Path.Combine(cm.UsersDirectory, "gk.test")).GetGroupPolicy("b");
+            Assert.NotNull(kept);
+            Assert.Null(kept.Parent);
+            Assert.Equal(new[] { "ann" }, kept.GetUsers().Select(u => u.AccountName));
+        }
+        finally
+        {
+            cm.DeleteDomain("gk.test");
+        }
+    }
+
+    [Fact]
+    public void DeletingAGroupHierarchyDeletesEveryDepthBelowIt()
+    {
+        TorlaNorConfigManager cm = TorlaNorConfigManager.Instance;
+        try
+        {
+            TorlaNorDomainXML domain = AddDomain(cm, "gh.test");
+            TorlaNorGroupHierarchy a = new TorlaNorGroupHierarchy("a"), b = new TorlaNorGroupHierarchy("b"), c = new TorlaNorGroupHierarchy("c");
+            Assert.True(domain.AddGroupHierarchy(a) && domain.AddGroupHierarchy(b, "a") && domain.AddGroupHierarchy(c, "a/b"));
+            TorlaNorUser ann = new TorlaNorUser("ann");
+            Assert.True(domain.AddUser(ann) && c.AddUser(ann));
+
+            Assert.True(domain.DeleteGroupHierarchy("a"));
+            Assert.Equal(0, domain.NoOfGroupHierarchies);
+            Assert.Empty(ann.GroupHierarchies);
+        }
+        finally
+        {
+            cm.DeleteDomain("gh.test");
+        }
+    }
+
+    [Fact]
     public void GroupPoliciesAndHierarchiesListedBeforeTheirParentsAllLoad()
     {
         // c's parent b and d's parent a come later in the file, and b's parent a later still.
