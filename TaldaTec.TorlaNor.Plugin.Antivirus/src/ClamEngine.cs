@@ -16,6 +16,10 @@ namespace TaldaTec.TorlaNor.Plugin.Antivirus
 		static IntPtr engine = IntPtr.Zero;
 		static uint signaturcount = 0;
 		static string VirusName = string.Empty;
+		/// <summary>
+		/// Why the last LoadDLL failed (null after a good load); every scan throws it until a load succeeds.
+		/// </summary>
+		static string loadFailure = null;
 
 		const uint CL_DB_DIRECTORY = 0x0800;
 		const uint CL_DB_PHISHING = 0x0002;
@@ -102,9 +106,10 @@ namespace TaldaTec.TorlaNor.Plugin.Antivirus
 			DllFuncAddress = GetProcAddress(DllHmod, "cl_retver");
 			myget_version = (Myget_version)Marshal.GetDelegateForFunctionPointer(DllFuncAddress, typeof(Myget_version));
 
-			// The result of Init is ignored; a failed init or load leaves the engine unusable with
-			// no error here.
-			this.Init(Signature_DB_Path);
+			// A failed init, load or compile leaves the engine unusable, so it is thrown here and kept for
+			// the scans.
+			loadFailure = this.Init(Signature_DB_Path) == 0 ? null : string.Format("Failed to load the signature databases in {0}", Signature_DB_Path);
+			if (loadFailure != null) throw new ClamScannerExceptions(loadFailure);
 		}
 
 		/// <summary>
@@ -190,6 +195,7 @@ namespace TaldaTec.TorlaNor.Plugin.Antivirus
 			// false output = not 0
 
 			try {
+				if (loadFailure != null) throw new ClamScannerExceptions(loadFailure);
 				UIntPtr size = UIntPtr.Zero;
 				IntPtr virName = (IntPtr)0;
 				// ScanArchive (CL_SCAN_PARSE_ARCHIVE) and libclamav's CL_SCAN_PARSE_MAIL (0x40), so the

@@ -38,8 +38,9 @@ namespace TaldaTec.TorlaNor.Plugin.Antivirus
 		{
 			Trace.WriteLine("ClamScanner - loading DLLs");
 			// Loading happens on first use of Instance, so the first scan or version query pays
-			// for reading the signature databases.
-			m_clamEngine.LoadDLL(signaturePath);
+			// for reading the signature databases. A failed load is kept by the engine and thrown by
+			// every scan, so the scanner still exists for UpdateDB to bring in databases.
+			try { m_clamEngine.LoadDLL(signaturePath); } catch (ClamScannerExceptions) { }
 		}
 
 		/// <summary>
@@ -207,15 +208,15 @@ namespace TaldaTec.TorlaNor.Plugin.Antivirus
 					}
 					catch (Exception ex) {
 						errorMessage = string.Format("Failed to load/unload Clam engine. Error:{0}", ex.ToString());
-						retVal = false;
+						return false;
 					}
 				}
 				finally {
 					rwl.ReleaseWriterLock();
 				}
 				if (updatedList.Count > 0) {
-					// This message overwrites any copy or reload error set above, and retVal stays
-					// as set, so a partial copy can return false with a success message.
+					// This message overwrites any copy error set above (a reload error has returned),
+					// and retVal stays as set, so a partial copy can return false with a success message.
 					errorMessage = string.Format(string.Format("Successfully updated files:{0}", string.Join(",", updatedList.ToArray())));
 				}
 				else {

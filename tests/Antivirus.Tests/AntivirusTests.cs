@@ -50,6 +50,25 @@ public class AntivirusTests
     }
 
     [Fact]
+    public void LoadFromFolderWithoutSignaturesFailsAndScansSayWhy()
+    {
+        string empty = Path.Combine(Root, "NoSignatures");
+        Directory.CreateDirectory(empty);
+        ClamEngine engine = new ClamEngine();
+        try
+        {
+            Assert.Throws<ClamScannerExceptions>(() => engine.LoadDLL(empty));
+            string virusName;
+            Assert.Contains(empty, Assert.Throws<ClamScannerExceptions>(() => engine.ScanFile(Mail("hello, nothing here"), out virusName)).Message);
+        }
+        finally
+        {
+            // The native engine is shared, so the good definitions are loaded again for the other tests.
+            engine.LoadDLL(Path.Combine("Antivirus", "Clam"));
+        }
+    }
+
+    [Fact]
     public void UpdateWithoutReachableMirrorLogsFreshclamFailure()
     {
         TcpListener l = new TcpListener(IPAddress.Loopback, 0);
