@@ -888,54 +888,58 @@ namespace TaldaTec.TorlaNor.Logging
         public int GetLatestTickets(int lastRetrievedTicketHashcode, ref List<TorlaNorLogTicket> resultList, int maxNoOfTicketsToBeReturned)
         {
             resultList.Clear();
-            if (maxNoOfTicketsToBeReturned == 0)
+            // The list is read under its own lock, the one CreateTicket adds and removes under.
+            lock (TorlaNorLogManager.m_latestTickets)
             {
-                // A maximum of 0 means no limit, in practice the whole remembered list.
-                maxNoOfTicketsToBeReturned = TorlaNorLogManager.m_latestTickets.Count;
-            }
-            if (lastRetrievedTicketHashcode == 0)
-            {
-                //return the last 20 tickets
-                int startIndex = 0;
-                int count = 20;
-                // Fewer than 20 tickets returns all of them. Otherwise it returns the last 20; for
-                // example, with 35 tickets the range starts at index 15.
-                if (TorlaNorLogManager.m_latestTickets.Count < 20)
+                if (maxNoOfTicketsToBeReturned == 0)
                 {
-                    //no of m_latestTickets is less than 20
-                    //so count is the total number of m_latestTickets
-                    count = TorlaNorLogManager.m_latestTickets.Count;
+                    // A maximum of 0 means no limit, in practice the whole remembered list.
+                    maxNoOfTicketsToBeReturned = TorlaNorLogManager.m_latestTickets.Count;
+                }
+                if (lastRetrievedTicketHashcode == 0)
+                {
+                    //return the last 20 tickets
+                    int startIndex = 0;
+                    int count = 20;
+                    // Fewer than 20 tickets returns all of them. Otherwise it returns the last 20; for
+                    // example, with 35 tickets the range starts at index 15.
+                    if (TorlaNorLogManager.m_latestTickets.Count < 20)
+                    {
+                        //no of m_latestTickets is less than 20
+                        //so count is the total number of m_latestTickets
+                        count = TorlaNorLogManager.m_latestTickets.Count;
+                    }
+                    else
+                    {
+                        //count indicates the no of m_latestTickets from the end
+                        startIndex = TorlaNorLogManager.m_latestTickets.Count - 20;
+                    }
+                    resultList.AddRange(TorlaNorLogManager.m_latestTickets.GetRange(startIndex, count));
                 }
                 else
                 {
-                    //count indicates the no of m_latestTickets from the end
-                    startIndex = TorlaNorLogManager.m_latestTickets.Count - 20;
-                }
-                resultList.AddRange(TorlaNorLogManager.m_latestTickets.GetRange(startIndex, count));
-            }
-            else
-            {
-                //iterate the loop from the end. i am hopping that the requests for tickets are
-                //going to be at the tail end that the head-end. hence iterating from the head-end
-                //is expected to slow than the tail end.
-                for (int i = TorlaNorLogManager.m_latestTickets.Count - 1; i >= 0; i--)
-                {
-                    // If no ticket matches the cursor hash, for instance because it has left the
-                    // 500-entry queue, the result stays empty and 0 is returned.
-                    if (TorlaNorLogManager.m_latestTickets[i].GetHashCode() == lastRetrievedTicketHashcode)
+                    //iterate the loop from the end. i am hopping that the requests for tickets are
+                    //going to be at the tail end that the head-end. hence iterating from the head-end
+                    //is expected to slow than the tail end.
+                    for (int i = TorlaNorLogManager.m_latestTickets.Count - 1; i >= 0; i--)
                     {
-                        //found the starting tickets
-                        //iterate the range until m_latest_tickets.Count-1
-                        //grab a max of maxNoOfTicketsToBeReturned
-                        //break out of the loop after that.
-                        for (int j = i + 1; j < TorlaNorLogManager.m_latestTickets.Count && resultList.Count < maxNoOfTicketsToBeReturned; j++)
+                        // If no ticket matches the cursor hash, for instance because it has left the
+                        // 500-entry queue, the result stays empty and 0 is returned.
+                        if (TorlaNorLogManager.m_latestTickets[i].GetHashCode() == lastRetrievedTicketHashcode)
                         {
-                            resultList.Add(TorlaNorLogManager.m_latestTickets[j]);
-                        }
+                            //found the starting tickets
+                            //iterate the range until m_latest_tickets.Count-1
+                            //grab a max of maxNoOfTicketsToBeReturned
+                            //break out of the loop after that.
+                            for (int j = i + 1; j < TorlaNorLogManager.m_latestTickets.Count && resultList.Count < maxNoOfTicketsToBeReturned; j++)
+                            {
+                                resultList.Add(TorlaNorLogManager.m_latestTickets[j]);
+                            }
 
-                        //in the case where the requested tickets reaches the end of the current tickets
-                        //then break out of the loop 
-                        break;
+                            //in the case where the requested tickets reaches the end of the current tickets
+                            //then break out of the loop 
+                            break;
+                        }
                     }
                 }
             }
